@@ -1,0 +1,9 @@
+namespace Seed
+{
+    /// <summary>
+    /// Empty class with no fields, members or behavior.
+    /// </summary>
+    internal class TeamMgr
+    {
+    }
+}
