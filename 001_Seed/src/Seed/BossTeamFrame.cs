@@ -97,7 +97,7 @@ namespace Seed
 				// is sent to team chat.
 				text = CommonTools.TextFilter(text);
 				text = CommonTools.RemoveStringColor(text);
-				MsgChat.SendMessage(MessageType.TEAM, text, 0L);
+				MsgChat.SendMessage(MessageType.kTeam, text, 0L);
 				this.touchKeyBoard = null;
 			}
 		}

@@ -402,7 +402,7 @@ namespace Seed
 			ConnectingFrame.StartConnect(string.Empty);
 
 			contact.FindRoleFriendsByLevel sendMsg = new contact.FindRoleFriendsByLevel();
-			sendMsg.relation_level = contact.RelationLevel.Friend;
+			sendMsg.relation_level = contact.RelationLevel.FRIEND;
 			byte[] value = SysUtil.GetByteFromProtoBuf(sendMsg);
 			NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(14, 0), value);
 			App.game.netMgr.SendMsg(msg);

@@ -71,7 +71,7 @@ namespace Seed
 				// before it is sent.
 				text = CommonTools.TextFilter(text);
 				text = CommonTools.RemoveStringColor(text);
-				MsgChat.SendMessage(chat.MessageType.Tem, text, 0L);
+				MsgChat.SendMessage(chat.MessageType.kTeam, text, 0L);
 				this.touchKeyBoard = null;
 			}
 		}
