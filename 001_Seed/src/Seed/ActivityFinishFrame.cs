@@ -1,5 +1,4 @@
 using ProtoBuf.Meta;
-using gbp.ProtobufPacketManaged;
 
 
 namespace Seed

@@ -1,7 +1,6 @@
 using System;
 
 using ProtoBuf.Meta;
-using gbp.ProtobufPacketManaged;
 
 
 namespace Seed

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 
 using ProtoBuf.Meta;
-using gbp.ProtobufPacketManaged;
 
 
 namespace Seed

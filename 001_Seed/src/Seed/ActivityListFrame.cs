@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using ProtoBuf.Meta;
-using gbp.ProtobufPacketManaged;
 
 /*
 this frame is used to show all activities information (like PVE Activity, PVP Activity and other)

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using seed;
 using common;
 using Config;
-using GCGame;
 using system;
 using exploit;
 using UnityEngine;
-using GCGame.Table;
 
 namespace Seed
 {

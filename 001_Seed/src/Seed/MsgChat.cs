@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using chat;
 using pve;
-using ADCSharp;
 
 namespace Seed
 {

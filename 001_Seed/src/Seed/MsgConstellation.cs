@@ -1,8 +1,6 @@
-using Spine.Unity;
 using System.Collections.Generic;
 using UnityEngine;
 using words;
-using ADCSharp;
 
 namespace Seed
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Seed;
-using Wanderer.GameLogic;
 
 namespace Seed
 {

@@ -3,7 +3,6 @@ using System;
 
 using lib;
 using gift;
-using com.game.module.Core;
 using Boomlagoon.JSON;
 
 

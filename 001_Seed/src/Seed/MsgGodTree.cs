@@ -1,5 +1,3 @@
-using cy;
-using GameFramework.Network;
 using homeland;
 
 namespace Seed

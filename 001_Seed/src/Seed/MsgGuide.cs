@@ -1,5 +1,3 @@
-using cy;
-using GameFramework.Network;
 using novice;
 using System.Collections.Generic;
 using UnityEngine;

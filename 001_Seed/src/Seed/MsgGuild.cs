@@ -1,5 +1,3 @@
-using cy;
-using GameFramework.Network;
 using group;
 
 namespace Seed

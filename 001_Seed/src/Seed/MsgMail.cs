@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using SimpleJson;
 namespace Seed
 {
     /// <summary>

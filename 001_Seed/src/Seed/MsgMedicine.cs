@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using LZ4;
 namespace Seed{
 	class MsgMedicine{
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf;
-using Protocal;
 using wanted;
 
 namespace Seed

@@ -1,4 +1,3 @@
-using Net.Msg;
 using script;
 using UnityEngine;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Net.Msg;
 using pvp;
 using UnityEngine;
 

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using MapMsg_Def;
-using AgentGame_Def;
-using Core;
 
 namespace Seed
 {

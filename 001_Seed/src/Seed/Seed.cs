@@ -5,15 +5,6 @@ using System.Runtime.CompilerServices;
 using Boomlagoon.JSON;
 using ProtoBuf;
 using Mono.Data.Sqlite;
-using Framework.Localization;
-using Framework.Native;
-using Framework.Util;
-using Framework.Utility;
-using U3D_Render.Common;
-using U3D_Render.Utility;
-using U3D_Render.Controller;
-using U3D_Render.Effect;
-using Spine;
 using UnityEngine;
 using Seed;
 namespace Seed

@@ -1,5 +1,4 @@
 using System;
-using app.message;
 using Boomlagoon.JSON;
 using UnityEngine;
 namespace Seed

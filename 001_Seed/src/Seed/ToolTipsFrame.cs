@@ -1,5 +1,4 @@
 using UnityEngine;
-using app.message;
 using Boomlagoon.JSON;
 namespace Seed
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System;
-using app.message;
 using Boomlagoon.JSON;
 
 namespace Seed

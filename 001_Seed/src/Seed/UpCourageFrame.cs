@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using app.message;
 using Boomlagoon.JSON;
 
 namespace Seed

@@ -1,6 +1,3 @@
-using Core;
-using MapMsg_Def;
-using AgentGame_Def;
 using UnityEngine;
 
 namespace Seed

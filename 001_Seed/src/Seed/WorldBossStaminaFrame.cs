@@ -1,5 +1,4 @@
 using Boomlagoon.JSON;
-using MiniJSON;
 
 namespace Seed
 {
