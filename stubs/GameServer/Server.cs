@@ -1,0 +1,237 @@
+// Stand-in for the game server and the sign-in server. TCP: each frame is a 4-byte big-endian
+// length N, then a 4-byte big-endian id ((package << 16) | sub) and N - 4 bytes of protobuf body;
+// a request gets the replies given in Replies or in <repliesDir>/<package>-<sub>.json (read at each
+// request), else its own id with an empty body. HTTP: any method on /path answers
+// <repliesDir>/http/<path>.json (or Http[path]) with 200, else 404.
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.Json;
+using System.Threading;
+
+namespace GameServer
+{
+    public class Server : IDisposable
+    {
+        public int GamePort { get; private set; }
+        public int HttpPort { get; private set; }
+        public string RepliesDir { get; }
+        // Given in code, these win over files. Key: the request's (package, sub); each entry is
+        // the id to send under and a protobuf-net message (null: empty body). Empty list: no reply.
+        public readonly ConcurrentDictionary<(int Package, int Sub), List<(int Id, object Message)>> Replies = new();
+        // Key: the path without the leading slash, as in replies/http/<path>.json.
+        public readonly ConcurrentDictionary<string, string> Http = new();
+        // Every request frame received, in order of arrival.
+        public readonly ConcurrentQueue<(int Id, byte[] Body)> Received = new();
+
+        TcpListener tcp;
+        HttpListener http;
+        readonly List<TcpClient> clients = new();
+
+        public Server(int gamePort = 0, int httpPort = 0, string repliesDir = null)
+        {
+            GamePort = gamePort;
+            HttpPort = httpPort;
+            RepliesDir = Path.GetFullPath(repliesDir ?? DefaultReplies());
+        }
+
+        public static int Id(int package, int sub) { return (package << 16) | sub; }
+
+        public void Start()
+        {
+            tcp = new TcpListener(IPAddress.Loopback, GamePort);
+            tcp.Start();
+            GamePort = ((IPEndPoint)tcp.LocalEndpoint).Port;
+            if (HttpPort == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                HttpPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            http = new HttpListener();
+            http.Prefixes.Add("http://127.0.0.1:" + HttpPort + "/");
+            http.Start();
+            var listener = tcp;
+            new Thread(() => Accept(listener)) { IsBackground = true }.Start();
+            new Thread(() => Answer(http)) { IsBackground = true }.Start();
+        }
+
+        public void Stop()
+        {
+            tcp?.Stop();
+            http?.Close();
+            lock (clients) { foreach (var c in clients) c.Close(); clients.Clear(); }
+        }
+
+        public void Dispose() { Stop(); }
+
+        void Accept(TcpListener listener)
+        {
+            while (true)
+            {
+                TcpClient client;
+                try { client = listener.AcceptTcpClient(); }
+                catch (Exception) { return; }
+                lock (clients) clients.Add(client);
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
+            }
+        }
+
+        void Serve(TcpClient client)
+        {
+            try
+            {
+                var stream = client.GetStream();
+                var head = new byte[4];
+                while (true)
+                {
+                    stream.ReadExactly(head);
+                    var frame = new byte[ReadInt(head, 0)];
+                    stream.ReadExactly(frame);
+                    int id = ReadInt(frame, 0);
+                    Received.Enqueue((id, frame[4..]));
+                    int package = id >> 16, sub = id & 0xFFFF;
+                    Console.WriteLine("request " + package + "-" + sub);
+                    foreach (var (replyId, body) in RepliesFor(package, sub))
+                    {
+                        var output = new byte[8 + body.Length];
+                        WriteInt(output, 0, 4 + body.Length);
+                        WriteInt(output, 4, replyId);
+                        body.CopyTo(output, 8);
+                        stream.Write(output);
+                    }
+                }
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
+            catch (Exception e) { Console.Error.WriteLine(e); }
+            finally
+            {
+                lock (clients) clients.Remove(client);
+                client.Close();
+            }
+        }
+
+        List<(int, byte[])> RepliesFor(int package, int sub)
+        {
+            var list = new List<(int, byte[])>();
+            var file = Path.Combine(RepliesDir, package + "-" + sub + ".json");
+            if (Replies.TryGetValue((package, sub), out var given))
+            {
+                foreach (var (id, message) in given) list.Add((id, Serialize(message)));
+            }
+            else if (File.Exists(file))
+            {
+                using var doc = JsonDocument.Parse(File.ReadAllText(file));
+                foreach (var entry in doc.RootElement.EnumerateArray())
+                {
+                    var ids = entry.GetProperty("id");
+                    var type = FindType(entry.GetProperty("type").GetString());
+                    var message = entry.TryGetProperty("body", out var body) ? Fill(type, body) : Activator.CreateInstance(type);
+                    list.Add((Id(ids[0].GetInt32(), ids[1].GetInt32()), Serialize(message)));
+                }
+            }
+            else list.Add((Id(package, sub), new byte[0]));
+            return list;
+        }
+
+        static byte[] Serialize(object message)
+        {
+            if (message == null) return new byte[0];
+            var stream = new MemoryStream();
+            ProtoBuf.Serializer.NonGeneric.Serialize(stream, message);
+            return stream.ToArray();
+        }
+
+        static Type FindType(string name)
+        {
+            return typeof(pve.GetSamsaraResponse).Assembly.GetType(name)
+                ?? AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(t => t != null)
+                ?? throw new InvalidOperationException("no message type " + name);
+        }
+
+        // Makes a value of the type from JSON: messages by property name, lists, enums by name or
+        // number, numbers, bool, string, byte[] from base64.
+        static object Fill(Type type, JsonElement json)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            if (json.ValueKind == JsonValueKind.Null) return null;
+            if (type == typeof(string)) return json.GetString();
+            if (type == typeof(byte[])) return json.GetBytesFromBase64();
+            if (type == typeof(bool)) return json.GetBoolean();
+            if (type.IsEnum)
+                return json.ValueKind == JsonValueKind.String ? Enum.Parse(type, json.GetString()) : Enum.ToObject(type, json.GetInt64());
+            if (type.IsPrimitive) return Convert.ChangeType(json.GetDecimal(), type);
+            if (typeof(IList).IsAssignableFrom(type))
+            {
+                var list = (IList)Activator.CreateInstance(type);
+                FillList(list, json);
+                return list;
+            }
+            var message = Activator.CreateInstance(type);
+            foreach (var field in json.EnumerateObject())
+            {
+                var property = type.GetProperty(field.Name) ?? throw new InvalidOperationException(type.FullName + " has no " + field.Name);
+                if (!property.CanWrite && property.GetValue(message) is IList list) FillList(list, field.Value);
+                else property.SetValue(message, Fill(property.PropertyType, field.Value));
+            }
+            return message;
+        }
+
+        static void FillList(IList list, JsonElement json)
+        {
+            var item = list.GetType().GetGenericArguments()[0];
+            foreach (var element in json.EnumerateArray()) list.Add(Fill(item, element));
+        }
+
+        void Answer(HttpListener listener)
+        {
+            while (true)
+            {
+                HttpListenerContext context;
+                try { context = listener.GetContext(); }
+                catch (Exception) { return; }
+                try
+                {
+                    context.Request.InputStream.CopyTo(Stream.Null);
+                    var path = Uri.UnescapeDataString(context.Request.Url.AbsolutePath).TrimStart('/');
+                    var file = Path.Combine(RepliesDir, "http", path + ".json");
+                    var text = Http.TryGetValue(path, out var given) ? given : File.Exists(file) ? File.ReadAllText(file) : null;
+                    Console.WriteLine("http " + context.Request.HttpMethod + " /" + path + (text == null ? " 404" : ""));
+                    var bytes = Encoding.UTF8.GetBytes(text ?? "");
+                    var response = context.Response;
+                    response.StatusCode = text == null ? 404 : 200;
+                    response.ContentType = "application/json";
+                    response.ContentLength64 = bytes.Length;
+                    response.OutputStream.Write(bytes);
+                    response.Close();
+                }
+                catch (Exception e) { Console.Error.WriteLine(e); }
+            }
+        }
+
+        static int ReadInt(byte[] b, int at) { return b[at] << 24 | b[at + 1] << 16 | b[at + 2] << 8 | b[at + 3]; }
+
+        static void WriteInt(byte[] b, int at, int value)
+        {
+            b[at] = (byte)(value >> 24); b[at + 1] = (byte)(value >> 16); b[at + 2] = (byte)(value >> 8); b[at + 3] = (byte)value;
+        }
+
+        // stubs/GameServer/replies, found from the current directory or the program's folder upward.
+        static string DefaultReplies()
+        {
+            foreach (var start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+                for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
+                    foreach (var candidate in new[] { Path.Combine(dir.FullName, "stubs", "GameServer", "replies"), Path.Combine(dir.FullName, "replies") })
+                        if (Directory.Exists(candidate) && File.Exists(Path.Combine(candidate, "..", "GameServer.csproj")))
+                            return candidate;
+            return "replies";
+        }
+    }
+}
