@@ -262,7 +262,7 @@ namespace Seed
                 if(jsonObject["public"].Array.Length < printRecord)
                 {
                     // Without a user id, the entry is a time value rather than the step number.
-                    jsonObject["public"].Array.Add((Timer.NowTicks()/1000).ToString());
+                    jsonObject["public"].Array.Add((SysUtil.NowTicks()/1000).ToString());
                     Save();
                 }
             }

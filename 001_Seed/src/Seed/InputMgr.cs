@@ -1,0 +1,24 @@
+using UnityEngine;
+
+namespace Seed
+{
+    /// <summary>
+    /// Owns the scene's input; mainCamera is the camera touches are read through.
+    /// </summary>
+    class InputMgr
+    {
+        public Camera mainCamera = null;
+
+        public void Start()
+        {
+        }
+
+        public void Update()
+        {
+        }
+
+        public void Shutdown()
+        {
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Seed
+{
+    /// <summary>
+    /// Runs the single-player stage on the client.
+    /// </summary>
+    class SimulationMgr
+    {
+        public void Start()
+        {
+        }
+
+        public void Update()
+        {
+        }
+
+        public void OnGUI()
+        {
+        }
+
+        public void Pause(bool flag)
+        {
+        }
+
+        public void Shutdown()
+        {
+        }
+    }
+}
