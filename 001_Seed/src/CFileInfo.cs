@@ -2,6 +2,7 @@ using UnityEngine;
 //文件对象,记录每个文件的MD5,大小,及更新版本号
 
 public class CFileInfo{
+	public string name;
 	public string MD5;
 	public int uncompressSize;
 	public int compressSize;
@@ -16,6 +17,37 @@ public class CFileInfo{
 		compressSize = int.Parse(compresssize);
 		version = v;
 		nVersion = int.Parse(version);
+	}
+
+	/// <summary>
+	/// The file's line in a resource index: name:md5|uncompressed|compressed|version.
+	/// </summary>
+	public string strInfo;
+
+	/// <summary>
+	/// Reads one index line; a line that is not name:md5|size|size|version gives null.
+	/// </summary>
+	public static CFileInfo CreateFileInfo(string line){
+		int colon = line.IndexOf(':');
+		if(colon <= 0){
+			return null;
+		}
+		string[] parts = line.Substring(colon + 1).Trim().Split('|');
+		int n;
+		if(parts.Length != 4 || !int.TryParse(parts[1], out n) || !int.TryParse(parts[2], out n) || !int.TryParse(parts[3], out n)){
+			return null;
+		}
+		CFileInfo info = new CFileInfo(parts[0], parts[1], parts[2], parts[3]);
+		info.name = line.Substring(0, colon);
+		info.Save();
+		return info;
+	}
+
+	/// <summary>
+	/// Writes the current values into strInfo.
+	/// </summary>
+	public void Save(){
+		strInfo = name + ":" + MD5 + "|" + uncompressSize + "|" + compressSize + "|" + version;
 	}
 
 	public int getVersion(){

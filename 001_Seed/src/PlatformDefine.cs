@@ -46,6 +46,7 @@ class PlatformDefine
 	public static string encrypt		= string.Empty;
 	public static string extparams		= string.Empty;
 	public static int platformid		= 0;
+	public const int YOUYOU				= 2;			//youyou 平台的 platformid
 	public static string ostype			= "ios";
 	public static string osversion		= "7.1";
 	public static bool isjailbreak		= false;
@@ -69,7 +70,7 @@ class PlatformDefine
 
 	public static bool isQuickJoinLogin = false;
 
-	public static string[] splash_lang = new string[(int)SPLASH_LANG_ENUM.MAX];
+	public static string[] splash_lang = new string[(int)SPLASH_LANG_ENUM.splash_lang_num];
     public static bool mIsSDK = false;
 
     static public Dictionary<string, string> ResUrlList = new Dictionary<string, string>();

@@ -6,7 +6,7 @@ public class ProtocolInfo : MonoBehaviour {
 	public GameObject PlayerInfo;
 	public GameObject BuyInfo;
 
-	public UIPanelControllers infoPanelCol;
+	public UIPanelController infoPanelCol;
 
 	public UILabel textLab;
 

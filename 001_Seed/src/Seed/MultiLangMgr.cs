@@ -46,7 +46,7 @@ namespace Seed
             {
                 return id.ToString();
             }
-            return args.Length == 0 ? data.text : string.Format(data.text, args);
+            return args == null || args.Length == 0 ? data.text : string.Format(data.text, args);
         }
 
         public string GetText(string key, params object[] args)

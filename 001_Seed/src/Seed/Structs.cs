@@ -47,6 +47,9 @@ enum SPLASH_LANG_ENUM
     lang_install_app,
     lang_alter_first_start_context,
     lang_alter_first_start_title,
+    ERROR_TITLE,
+    ERROR_BOTH,
+    ERROR_CONFIRM,
     splash_lang_num
 }
 
@@ -142,7 +145,10 @@ namespace Seed
     {
         TT_Task = 1,
         TT_FlyUp,
-        TT_GradeUp
+        TT_GradeUp,
+        WeightTip,
+        HealthTip,
+        LevelTip
     }
 
     public enum ItemSmallTypeE:int
