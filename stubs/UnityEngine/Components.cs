@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): renderer, audio, physics, animation and particle
-// components. They keep the values the game sets and draw, play or simulate nothing.
+// Stand-in for the Unity engine (UnityEngine): renderer, audio, physics, animation, particle and
+// 3D text components. They keep the values the game sets and draw, play or simulate nothing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -84,6 +84,7 @@ namespace UnityEngine
         public float time { get; set; }
         public void Play() { isPlaying = clip != null; }
         public void Play(ulong delay) { Play(); }
+        public void PlayDelayed(float delay) { Play(); }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
         public void PlayOneShot(AudioClip c) { }
@@ -190,24 +191,40 @@ namespace UnityEngine
         public bool IsAlive() { return isPlaying; }
     }
 
+    /// <summary>The old particle kit: the emitter keeps its settings and emits nothing.</summary>
+    public class ParticleEmitter : Component
+    {
+        public bool emit { get; set; } = true;
+        public float minEmission { get; set; } = 50f;
+        public float maxEmission { get; set; } = 50f;
+        public float maxEnergy { get; set; } = 1f;
+    }
+    public class ParticleRenderer : Renderer { }
+
+    /// <summary>3D text; the stand-in renderer prints its text.</summary>
+    public class TextMesh : Component
+    {
+        public string text { get; set; } = string.Empty;
+        public float characterSize { get; set; } = 1f;
+        public int fontSize { get; set; }
+        internal override string Shown() { return string.IsNullOrEmpty(text) ? null : text; }
+    }
+
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
     /// <summary>A camera that draws nothing; its screen is Screen.width by Screen.height.</summary>
     public class Camera : Behaviour
     {
-        static readonly List<Camera> all = new List<Camera>();
         public static Camera main
         {
             get
             {
-                foreach (Camera c in all) if (!c.destroyed && c.isActiveAndEnabled && c.gameObject.tag == "MainCamera") return c;
+                foreach (Camera c in allCameras) if (c.gameObject.tag == "MainCamera") return c;
                 return null;
             }
         }
         public static Camera current { get { return main; } }
-        public static Camera[] allCameras { get { return all.FindAll(c => !c.destroyed && c.isActiveAndEnabled).ToArray(); } }
-        void Awake() { all.Add(this); }
-        void OnDestroy() { all.Remove(this); }
+        public static Camera[] allCameras { get { return Array.FindAll(FindObjectsOfType<Camera>(), c => c.enabled); } }
 
         public float fieldOfView { get; set; } = 60f;
         public float orthographicSize { get; set; } = 1f;

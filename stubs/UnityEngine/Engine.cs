@@ -49,6 +49,8 @@ namespace UnityEngine
             Time.Reset();
             PlayerPrefs.DeleteAll();
             Application.ResetLevel();
+            Input.Reset();
+            Random.seed = 0;
         }
 
         /// <summary>Runs one frame: Start, FixedUpdate, Update, Invoke, coroutines, LateUpdate, OnGUI, then destruction and level loads.</summary>
@@ -457,7 +459,7 @@ namespace UnityEngine
 
         // ----- serialized defaults and placeholders -----
 
-        /// <summary>As Unity's serializer does: public strings start empty, arrays and lists empty.</summary>
+        /// <summary>As Unity's serializer does: public strings start empty, arrays and lists empty, the game's [Serializable] classes made.</summary>
         static void InitSerializedFields(Component c)
         {
             foreach (FieldInfo f in SerializedFields(c.GetType()))
@@ -467,6 +469,8 @@ namespace UnityEngine
                 if (t == typeof(string)) f.SetValue(c, string.Empty);
                 else if (t.IsArray && t.GetArrayRank() == 1) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
                 else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(t));
+                else if (t.IsClass && !t.IsGenericType && t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(t)
+                    && !t.Assembly.GetName().Name.StartsWith("System") && t.GetConstructor(Type.EmptyTypes) != null) f.SetValue(c, Activator.CreateInstance(t));
             }
         }
 

@@ -77,6 +77,8 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             if (type == typeof(Transform)) return trans;
+            foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (GetComponent(r.required) == null) AddComponent(r.required);
             Component c = (Component)Activator.CreateInstance(type, true);
             c.go = this;
             components.Add(c);
