@@ -21,6 +21,7 @@ namespace UnityEngine
         static int level;
         static string levelName = string.Empty;
         static readonly List<LogCallback> callbacks = new List<LogCallback>();
+        static LogCallback registered;
 
         /// <summary>The host's part: where the game's data, saved files and streaming assets are.</summary>
         public static void SetPaths(string dataPath, string persistentDataPath, string streamingAssetsPath)
@@ -60,7 +61,7 @@ namespace UnityEngine
             if (l is int i) { level = i; levelName = i.ToString(); }
             else { levelName = (string)l; level = 1; }
         }
-        internal static void ResetLevel() { level = 0; levelName = string.Empty; callbacks.Clear(); }
+        internal static void ResetLevel() { level = 0; levelName = string.Empty; callbacks.Clear(); registered = null; }
 
         public static void Quit() { Engine.QuitRequested = true; }
         public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
@@ -71,15 +72,13 @@ namespace UnityEngine
             add { callbacks.Add(value); }
             remove { callbacks.Remove(value); }
         }
-        public static void RegisterLogCallback(LogCallback handler)
-        {
-            callbacks.Clear();
-            if (handler != null) callbacks.Add(handler);
-        }
+        /// <summary>The one old-style callback; it does not touch logMessageReceived's listeners.</summary>
+        public static void RegisterLogCallback(LogCallback handler) { registered = handler; }
         public static void RegisterLogCallbackThreaded(LogCallback handler) { RegisterLogCallback(handler); }
 
         internal static void Report(string text, string stack, LogType type)
         {
+            if (registered != null) registered(text, stack, type);
             foreach (LogCallback cb in callbacks.ToArray()) cb(text, stack, type);
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): WWW and WWWForm. WWW does real HTTP with
-// HttpClient; it is done when the answer (or the error) has arrived, so a coroutine can wait on it.
+// HttpClient (file:// URLs read the file); it is done when the answer (or the error) has arrived, so a coroutine can wait on it.
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -27,6 +27,14 @@ namespace UnityEngine
             {
                 try
                 {
+                    if (url.StartsWith("file://"))
+                    {
+                        string path = Uri.UnescapeDataString(url.Substring(7));
+                        if (System.IO.File.Exists(path)) body = System.IO.File.ReadAllBytes(path);
+                        else failure = "Couldn't open file " + path;
+                        done = true;
+                        return;
+                    }
                     HttpRequestMessage req = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
                     if (postData != null)
                     {
