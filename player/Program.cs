@@ -1,0 +1,154 @@
+// The host's part of the game, as Unity would do it: sets the data paths, makes the object the
+// start scene holds ("main", with Main and the scene's music source), runs frames, delivers
+// touches and text, and prints what the screen shows (the stand-in renderer).
+// Commands on standard input: click PATH, type PATH TEXT, wait N, show [PATH], quit.
+// With --server it also starts the game server stand-in in this process (game port 18090,
+// sign-in port 18080, replies from stubs/GameServer/replies); --log prints the game's log.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        GameServer.Server server = null;
+        if (args.Contains("--server"))
+        {
+            server = new GameServer.Server(18090, 18080);
+            server.Start();
+        }
+        Engine.LogToConsole = args.Contains("--log");
+        Host.Start(AppContext.BaseDirectory);
+        string line;
+        while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) continue;
+            Console.WriteLine("> " + line);
+            if (line == "quit") break;
+            Console.Write(Host.Command(line));
+        }
+        server?.Stop();
+        // The game's resource thread never ends by itself, as in Unity where the process ends.
+        Environment.Exit(0);
+        return 0;
+    }
+}
+
+/// <summary>The host's calls, shared by the player and the tests.</summary>
+public static class Host
+{
+    /// <summary>Sets the paths under root (config.txt at root, data in root/bin/res/mac) and makes the start scene.</summary>
+    public static void Start(string root)
+    {
+        root = Path.GetFullPath(root);
+        string data = Path.Combine(root, "bin", "res", "mac") + "/";
+        Application.SetPaths(Path.Combine(root, "Game", "Data"), data, data);
+        GameObject main = new GameObject("main");
+        main.AddComponent<AudioSource>();
+        main.AddComponent<global::Main>();
+    }
+
+    public static void Frames(int n)
+    {
+        for (int i = 0; i < n && !Engine.QuitRequested; i++) Engine.RunFrame();
+    }
+
+    public static string Command(string line)
+    {
+        string[] parts = line.Split(' ', 2);
+        string rest = parts.Length > 1 ? parts[1].Trim() : string.Empty;
+        switch (parts[0])
+        {
+            case "wait":
+                Frames(int.Parse(rest));
+                return string.Empty;
+            case "click":
+                return Click(rest) ? string.Empty : "no object " + rest + "\n";
+            case "type":
+                int split = rest.LastIndexOf(' ');
+                string path = split < 0 ? rest : rest.Substring(0, split);
+                return Type(path, split < 0 ? string.Empty : rest.Substring(split + 1)) ? string.Empty : "no object " + path + "\n";
+            case "show":
+                return Show(rest);
+            default:
+                return "commands: click PATH, type PATH TEXT, wait N, show [PATH], quit\n";
+        }
+    }
+
+    /// <summary>An active object by path from a scene root ("UI Root/Login/Start").</summary>
+    public static GameObject Find(string path)
+    {
+        string[] names = path.Split('/', 2);
+        foreach (GameObject root in Engine.Roots())
+        {
+            if (root.name != names[0]) continue;
+            if (names.Length == 1) return root;
+            Transform t = root.transform.Find(names[1]);
+            if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// A touch on the object: press, release, click. A button of a missing prefab carries no
+    /// button component; its name stands for its event name, as the prefab's button would send.
+    /// </summary>
+    public static bool Click(string path)
+    {
+        GameObject go = Find(path);
+        if (go == null) return false;
+        if (go.isPlaceholder)
+        {
+            NGUIButtonEvent button = go.GetComponent<NGUIButtonEvent>();
+            if (string.IsNullOrEmpty(button.EventName)) button.EventName = go.name;
+        }
+        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        return true;
+    }
+
+    public static bool Type(string path, string text)
+    {
+        GameObject go = Find(path);
+        if (go == null) return false;
+        go.GetComponent<UIInput>().value = text;
+        return true;
+    }
+
+    /// <summary>The active objects under path (or the whole scene) with the texts they show.</summary>
+    public static string Show(string path)
+    {
+        StringBuilder sb = new StringBuilder();
+        if (path.Length > 0)
+        {
+            GameObject go = Find(path);
+            if (go == null) return "no object " + path + "\n";
+            Print(go.transform, 0, sb);
+        }
+        else
+        {
+            foreach (GameObject root in Engine.Roots()) Print(root.transform, 0, sb);
+        }
+        return sb.ToString();
+    }
+
+    static bool Print(Transform t, int depth, StringBuilder sb)
+    {
+        if (!t.gameObject.activeSelf) return false;
+        StringBuilder mine = new StringBuilder();
+        foreach (Transform child in t) Print(child, depth + 1, mine);
+        List<string> texts = t.gameObject.GetComponents<Component>().Select(c => c.Shown()).Where(s => s != null).ToList();
+        // Blank parts of missing prefabs with nothing to show are left out.
+        if (texts.Count == 0 && mine.Length == 0 && t.gameObject.isPlaceholder && depth > 0) return false;
+        sb.Append(new string(' ', depth * 2)).Append(t.gameObject.name);
+        foreach (string s in texts) sb.Append(" \"").Append(s).Append('"');
+        sb.Append('\n').Append(mine);
+        return true;
+    }
+}
