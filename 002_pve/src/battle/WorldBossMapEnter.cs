@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: battle
+
+namespace battle
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"WorldBossMapEnter")]
+    public class WorldBossMapEnter : global::ProtoBuf.IExtensible
+    {
+        public WorldBossMapEnter() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

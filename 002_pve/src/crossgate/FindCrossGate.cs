@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: crossgate
+
+namespace crossgate
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FindCrossGate")]
+    public class FindCrossGate : global::ProtoBuf.IExtensible
+    {
+        public FindCrossGate() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

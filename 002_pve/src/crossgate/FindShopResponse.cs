@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: crossgate
+
+namespace crossgate
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FindShopResponse")]
+    public class FindShopResponse : global::ProtoBuf.IExtensible
+    {
+        public FindShopResponse() {}
+
+        private readonly global::System.Collections.Generic.List<int> _shop_ids = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(1, Name=@"shop_ids", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public global::System.Collections.Generic.List<int> shop_ids
+        {
+            get { return _shop_ids; }
+        }
+        private int _number;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"number", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int number
+        {
+            get { return _number; }
+            set { _number = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,25 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: crossgate
+
+namespace crossgate
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ResetGateResponse")]
+    public class ResetGateResponse : global::ProtoBuf.IExtensible
+    {
+        public ResetGateResponse() {}
+
+        private CrossInfo _cross_info;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"cross_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public CrossInfo cross_info
+        {
+            get { return _cross_info; }
+            set { _cross_info = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

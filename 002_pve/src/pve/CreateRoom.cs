@@ -1,0 +1,42 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pve
+
+namespace pve
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CreateRoom")]
+    public class CreateRoom : global::ProtoBuf.IExtensible
+    {
+        public CreateRoom() {}
+
+        private int _map_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"map_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int map_id
+        {
+            get { return _map_id; }
+            set { _map_id = value; }
+        }
+        private bool _is_view;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"is_view", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool is_view
+        {
+            get { return _is_view; }
+            set { _is_view = value; }
+        }
+        private bool _is_single;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"is_single", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool is_single
+        {
+            get { return _is_single; }
+            set { _is_single = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,41 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pve
+
+namespace pve
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CreateRoomResponse")]
+    public class CreateRoomResponse : global::ProtoBuf.IExtensible
+    {
+        public CreateRoomResponse() {}
+
+        private int _label;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"label", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int label
+        {
+            get { return _label; }
+            set { _label = value; }
+        }
+        private int _map_id;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"map_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int map_id
+        {
+            get { return _map_id; }
+            set { _map_id = value; }
+        }
+        private RoleInfo _role_info;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"role_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public RoleInfo role_info
+        {
+            get { return _role_info; }
+            set { _role_info = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

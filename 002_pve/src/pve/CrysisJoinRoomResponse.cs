@@ -1,0 +1,32 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pve
+
+namespace pve
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CrysisJoinRoomResponse")]
+    public class CrysisJoinRoomResponse : global::ProtoBuf.IExtensible
+    {
+        public CrysisJoinRoomResponse() {}
+
+        private long _room_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"room_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long room_id
+        {
+            get { return _room_id; }
+            set { _room_id = value; }
+        }
+        private readonly global::System.Collections.Generic.List<RoleInfo> _list = new global::System.Collections.Generic.List<RoleInfo>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<RoleInfo> list
+        {
+            get { return _list; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

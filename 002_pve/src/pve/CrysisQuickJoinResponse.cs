@@ -1,0 +1,29 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pve
+
+namespace pve
+{
+    /// <summary>
+    /// Empty label: no room was found.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CrysisQuickJoinResponse")]
+    public class CrysisQuickJoinResponse : global::ProtoBuf.IExtensible
+    {
+        public CrysisQuickJoinResponse() {}
+
+        private string _label = "";
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"label", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string label
+        {
+            get { return _label; }
+            set { _label = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

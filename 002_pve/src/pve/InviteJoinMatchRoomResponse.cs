@@ -1,0 +1,41 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pve
+
+namespace pve
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"InviteJoinMatchRoomResponse")]
+    public class InviteJoinMatchRoomResponse : global::ProtoBuf.IExtensible
+    {
+        public InviteJoinMatchRoomResponse() {}
+
+        private int _label;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"label", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int label
+        {
+            get { return _label; }
+            set { _label = value; }
+        }
+        private int _map_id;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"map_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int map_id
+        {
+            get { return _map_id; }
+            set { _map_id = value; }
+        }
+        private RoleInfo _role;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"role", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public RoleInfo role
+        {
+            get { return _role; }
+            set { _role = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

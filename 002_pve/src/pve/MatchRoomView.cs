@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pve
+
+namespace pve
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MatchRoomView")]
+    public class MatchRoomView : global::ProtoBuf.IExtensible
+    {
+        public MatchRoomView() {}
+
+        private int _label;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"label", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int label
+        {
+            get { return _label; }
+            set { _label = value; }
+        }
+        private bool _is_view;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"is_view", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool is_view
+        {
+            get { return _is_view; }
+            set { _is_view = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

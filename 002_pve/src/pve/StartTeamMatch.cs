@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pve
+
+namespace pve
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"StartTeamMatch")]
+    public class StartTeamMatch : global::ProtoBuf.IExtensible
+    {
+        public StartTeamMatch() {}
+
+        private bool _is_match;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"is_match", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool is_match
+        {
+            get { return _is_match; }
+            set { _is_match = value; }
+        }
+        private bool _is_single;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"is_single", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool is_single
+        {
+            get { return _is_single; }
+            set { _is_single = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: task
+
+namespace task
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FreshTaskDaily")]
+    public class FreshTaskDaily : global::ProtoBuf.IExtensible
+    {
+        public FreshTaskDaily() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}
