@@ -3,7 +3,6 @@ namespace Seed
 	using UnityEngine;
 	using chat;
 	using common;
-	using team;
 
 	/// <summary>
 	/// Team lobby for boss runs; room state lives in statics so other code can read them while the
