@@ -1,0 +1,36 @@
+using Mono.Data.Sqlite;
+
+namespace Seed
+{
+    /// <summary>
+    /// Store products: name and description text, price and store bundle id.
+    /// </summary>
+    class s_recharge_info : s_static_table<s_recharge_info, s_recharge_info.s_recharge_info_data>
+    {
+        public class s_recharge_info_data : s_static_info_data
+        {
+            public float cost1;
+            public float cost;
+            public string bundleid;
+            public string name;
+            public int productdesc;
+        }
+
+        public s_recharge_info()
+        {
+            tableName = "s_recharge_info";
+        }
+
+        public override s_static_info_data gen_item(SqliteDataReader reader)
+        {
+            s_recharge_info_data data = new s_recharge_info_data();
+            data.id = Int(reader, "id");
+            data.cost1 = Float(reader, "cost1");
+            data.cost = Float(reader, "cost");
+            data.bundleid = Str(reader, "bundleid");
+            data.name = Str(reader, "name");
+            data.productdesc = Int(reader, "productdesc");
+            return data;
+        }
+    }
+}
