@@ -115,7 +115,10 @@ public class UISpriteData
     public int paddingLeft, paddingRight, paddingTop, paddingBottom;
 }
 
-public class UITexture : UIWidget { }
+public class UITexture : UIWidget
+{
+    public Texture mainTexture;
+}
 
 public class UIPanel : UIRect
 {
