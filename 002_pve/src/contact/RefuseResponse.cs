@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: contact
+
+namespace contact
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RefuseResponse")]
+    public class RefuseResponse : global::ProtoBuf.IExtensible
+    {
+        public RefuseResponse() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: equip
+
+namespace equip
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RefineResponse")]
+    public class RefineResponse : global::ProtoBuf.IExtensible
+    {
+        public RefineResponse() {}
+
+        private int _new_exp;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"new_exp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int new_exp
+        {
+            get { return _new_exp; }
+            set { _new_exp = value; }
+        }
+        private int _new_level;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"new_level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int new_level
+        {
+            get { return _new_level; }
+            set { _new_level = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

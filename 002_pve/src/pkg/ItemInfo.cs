@@ -1,0 +1,37 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pkg
+
+namespace pkg
+{
+    /// <summary>
+    /// One bag entry.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ItemInfo")]
+    public class ItemInfo : global::ProtoBuf.IExtensible
+    {
+        public ItemInfo() {}
+
+        private int _item_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"item_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int item_id
+        {
+            get { return _item_id; }
+            set { _item_id = value; }
+        }
+        private int _item_num;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"item_num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int item_num
+        {
+            get { return _item_num; }
+            set { _item_num = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

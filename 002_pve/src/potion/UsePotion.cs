@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: potion
+
+namespace potion
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"UsePotion")]
+    public class UsePotion : global::ProtoBuf.IExtensible
+    {
+        public UsePotion() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

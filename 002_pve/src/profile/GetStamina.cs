@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: profile
+
+namespace profile
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"GetStamina")]
+    public class GetStamina : global::ProtoBuf.IExtensible
+    {
+        public GetStamina() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

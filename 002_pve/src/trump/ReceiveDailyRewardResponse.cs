@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: trump
+
+namespace trump
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ReceiveDailyRewardResponse")]
+    public class ReceiveDailyRewardResponse : global::ProtoBuf.IExtensible
+    {
+        public ReceiveDailyRewardResponse() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,33 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: words
+
+namespace words
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ActiveWordsResponse")]
+    public class ActiveWordsResponse : global::ProtoBuf.IExtensible
+    {
+        public ActiveWordsResponse() {}
+
+        private WordsType _type;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public WordsType type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+        private int _value;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

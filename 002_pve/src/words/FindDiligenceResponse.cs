@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: words
+
+namespace words
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FindDiligenceResponse")]
+    public class FindDiligenceResponse : global::ProtoBuf.IExtensible
+    {
+        public FindDiligenceResponse() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}
