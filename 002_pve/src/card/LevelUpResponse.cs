@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: card
+
+namespace card
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"LevelUpResponse")]
+    public class LevelUpResponse : global::ProtoBuf.IExtensible
+    {
+        public LevelUpResponse() {}
+
+        private int _level;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int level
+        {
+            get { return _level; }
+            set { _level = value; }
+        }
+        private int _exp;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"exp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int exp
+        {
+            get { return _exp; }
+            set { _exp = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

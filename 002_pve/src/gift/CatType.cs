@@ -1,0 +1,13 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: gift
+
+namespace gift
+{
+    [global::ProtoBuf.ProtoContract(Name=@"CatType")]
+    public enum CatType
+    {
+    }
+
+}

@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: gift
+
+namespace gift
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FindInfo")]
+    public class FindInfo : global::ProtoBuf.IExtensible
+    {
+        public FindInfo() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

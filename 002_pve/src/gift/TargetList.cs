@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: gift
+
+namespace gift
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TargetList")]
+    public class TargetList : global::ProtoBuf.IExtensible
+    {
+        public TargetList() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: group
+
+namespace group
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FindBuildsResponse")]
+    public class FindBuildsResponse : global::ProtoBuf.IExtensible
+    {
+        public FindBuildsResponse() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: group
+
+namespace group
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ShopBuy")]
+    public class ShopBuy : global::ProtoBuf.IExtensible
+    {
+        public ShopBuy() {}
+
+        private int _item_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"item_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int item_id
+        {
+            get { return _item_id; }
+            set { _item_id = value; }
+        }
+        private int _number;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"number", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int number
+        {
+            get { return _number; }
+            set { _number = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

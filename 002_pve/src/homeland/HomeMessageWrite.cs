@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: homeland
+
+namespace homeland
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"HomeMessageWrite")]
+    public class HomeMessageWrite : global::ProtoBuf.IExtensible
+    {
+        public HomeMessageWrite() {}
+
+        private long _role_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"role_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long role_id
+        {
+            get { return _role_id; }
+            set { _role_id = value; }
+        }
+        private string _message = "";
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"message", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string message
+        {
+            get { return _message; }
+            set { _message = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

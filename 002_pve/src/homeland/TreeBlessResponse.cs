@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: homeland
+
+namespace homeland
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"TreeBlessResponse")]
+    public class TreeBlessResponse : global::ProtoBuf.IExtensible
+    {
+        public TreeBlessResponse() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

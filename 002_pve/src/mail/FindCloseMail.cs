@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: mail
+
+namespace mail
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FindCloseMail")]
+    public class FindCloseMail : global::ProtoBuf.IExtensible
+    {
+        public FindCloseMail() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

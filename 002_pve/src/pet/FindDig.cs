@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pet
+
+namespace pet
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FindDig")]
+    public class FindDig : global::ProtoBuf.IExtensible
+    {
+        public FindDig() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

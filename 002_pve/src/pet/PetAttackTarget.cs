@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pet
+
+namespace pet
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"PetAttackTarget")]
+    public class PetAttackTarget : global::ProtoBuf.IExtensible
+    {
+        public PetAttackTarget() {}
+
+        private long _pet_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"pet_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long pet_id
+        {
+            get { return _pet_id; }
+            set { _pet_id = value; }
+        }
+        private long _target_id;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"target_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long target_id
+        {
+            get { return _target_id; }
+            set { _target_id = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

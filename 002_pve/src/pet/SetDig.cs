@@ -1,0 +1,24 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pet
+
+namespace pet
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SetDig")]
+    public class SetDig : global::ProtoBuf.IExtensible
+    {
+        public SetDig() {}
+
+        private readonly global::System.Collections.Generic.List<int> _pets = new global::System.Collections.Generic.List<int>();
+        [global::ProtoBuf.ProtoMember(1, Name=@"pets", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public global::System.Collections.Generic.List<int> pets
+        {
+            get { return _pets; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pet
+
+namespace pet
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"SpriteFollowResponse")]
+    public class SpriteFollowResponse : global::ProtoBuf.IExtensible
+    {
+        public SpriteFollowResponse() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

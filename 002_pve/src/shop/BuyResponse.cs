@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: shop
+
+namespace shop
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BuyResponse")]
+    public class BuyResponse : global::ProtoBuf.IExtensible
+    {
+        public BuyResponse() {}
+
+        private bool _state;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool state
+        {
+            get { return _state; }
+            set { _state = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}
