@@ -2,7 +2,6 @@ namespace Seed
 {
 	using UnityEngine;
 	using chat;
-	using common;
 
 	/// <summary>
 	/// Team lobby for boss runs; room state lives in statics so other code can read them while the

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using seed;
-using common;
 using Config;
-using system;
-using exploit;
 using UnityEngine;
 
 namespace Seed

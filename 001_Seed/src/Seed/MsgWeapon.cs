@@ -78,7 +78,7 @@ namespace Seed
             ReceiveDailyReward reward = new ReceiveDailyReward();
 
             // The int is cast straight to the enum; the caller must pass a valid RewardType value.
-            reward.type = (RewardType)type;
+            reward.type = (trump.RewardType)type;
 
             byte[] buffer = SysUtil.GetByteFromProtoBuf(reward);
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using lib;
-using net;
 using pvp;
 
 namespace Seed {

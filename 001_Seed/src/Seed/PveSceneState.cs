@@ -1,4 +1,3 @@
-using script;
 using UnityEngine;
 using System.Collections.Generic;
 
