@@ -12,6 +12,9 @@ namespace Seed
         public bool isHidePlayer = false;
 
         // signin
+        public long UserID = 0;
+        public string Nickname = string.Empty;
+        public int Career = 0;
 
         // world
 

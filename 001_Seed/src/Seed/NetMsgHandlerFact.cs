@@ -16,6 +16,15 @@ namespace Seed
         static NetMsgHandlerFact()
         {
             // signin
+            Register(Packages.Account, 0, MsgAccount.ResponseLogin);
+            Register(Packages.Account, 4, MsgAccount.ResponseModifyPassWord);
+            Register(Packages.Account, 6, MsgAccount.ResponsePassWordInfo);
+            Register(Packages.Account, 8, MsgAccount.ResponseAccountBirthdaySet);
+            Register(Packages.Role, 0, MsgAccount.ResponseCreateRole);
+            Register(Packages.Role, 2, MsgAccount.ResponseRoleList);
+            Register(Packages.Role, 4, MsgAccount.ResponseEnterGame);
+            Register(Packages.Role, 6, MsgAccount.ResponseDeleteRole);
+            Register(Packages.Announcement, 0, MsgAnnouncement.ResponseGetAnnouncement);
 
             // world
 
