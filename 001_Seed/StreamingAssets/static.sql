@@ -18,3 +18,6 @@ INSERT INTO s_multi_language (id, key, text) VALUES (900106, NULL, 'Password sav
 INSERT INTO s_multi_language (id, key, text) VALUES (900201, NULL, 'Wrong account name or password.');
 INSERT INTO s_multi_language (id, key, text) VALUES (900202, NULL, 'This account name is already taken.');
 INSERT INTO s_multi_language (id, key, text) VALUES (900203, NULL, 'No account has this id and password.');
+-- server states (CommonTools.GetServerStatusName)
+INSERT INTO s_multi_language (id, key, text) VALUES (900301, 'server_status_1', 'Open');
+INSERT INTO s_multi_language (id, key, text) VALUES (900303, 'server_status_3', 'New');
