@@ -14,10 +14,8 @@ INSERT INTO s_multi_language (id, key, text) VALUES (900103, NULL, 'Servers');
 INSERT INTO s_multi_language (id, key, text) VALUES (900104, NULL, 'The account has been carried over to this device.');
 INSERT INTO s_multi_language (id, key, text) VALUES (900105, NULL, 'Delete {0}? This cannot be undone.');
 INSERT INTO s_multi_language (id, key, text) VALUES (900106, NULL, 'Password saved.');
--- errors the sign-in server answers with (error_id)
 INSERT INTO s_multi_language (id, key, text) VALUES (900201, NULL, 'Wrong account name or password.');
 INSERT INTO s_multi_language (id, key, text) VALUES (900202, NULL, 'This account name is already taken.');
 INSERT INTO s_multi_language (id, key, text) VALUES (900203, NULL, 'No account has this id and password.');
--- server states (CommonTools.GetServerStatusName)
 INSERT INTO s_multi_language (id, key, text) VALUES (900301, 'server_status_1', 'Open');
 INSERT INTO s_multi_language (id, key, text) VALUES (900303, 'server_status_3', 'New');
