@@ -37,7 +37,7 @@ public class DynamicAnnouncement : MonoBehaviour
         NGUIButtonEvent evt = item.GetComponent<NGUIButtonEvent>();
         evt.EventName = "DynamicAnnouncement_select";
         evt.Tag = index;
-        titleGrid.Reposition();
+        titleGrid.repositionNow = true;
     }
 
     public void Show(string title, string content)

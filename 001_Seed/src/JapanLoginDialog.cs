@@ -19,6 +19,9 @@ public class JapanLoginDialog : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        // As the prefab holds them: the account fields inside the carry-over window.
+        Login_Name.transform.parent = inheritWindow.transform;
+        Login_Password.transform.parent = inheritWindow.transform;
         startEffect.SetActive(false);
         inheritWindow.SetActive(false);
     }

@@ -22,6 +22,10 @@ public class ServerUI : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        // As the prefab holds them: the lists inside their panels.
+        commonlyGrid.transform.parent = commonlyPanel.transform;
+        recommendGrid.transform.parent = commonlyPanel.transform;
+        ordinaryGrid.transform.parent = ordinaryPanel.transform;
         tagItem.SetActive(false);
         serverItem.SetActive(false);
         SetButton(commonlyTab, "ServerUI_tab", "0");
@@ -97,7 +101,7 @@ public class ServerUI : MonoBehaviour
         {
             grid.transform.GetChild(index).Find("select").gameObject.SetActive(true);
         }
-        grid.Reposition();
+        grid.repositionNow = true;
     }
 
     void AddServer(UIGrid grid, string serverName, string maintainTexture, string statusName, string id, bool selected)
@@ -117,7 +121,7 @@ public class ServerUI : MonoBehaviour
         item.transform.localScale = Vector3.one;
         item.SetActive(true);
         SetButton(item, eventName, tag);
-        grid.Reposition();
+        grid.repositionNow = true;
         return item;
     }
 

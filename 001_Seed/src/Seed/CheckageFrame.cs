@@ -61,7 +61,7 @@ namespace Seed
             item.transform.parent = grid.transform;
             item.transform.localScale = Vector3.one;
             item.transform.Find("Label").GetComponent<UILabel>().text = value.ToString();
-            grid.Reposition();
+            grid.repositionNow = true;
             return item;
         }
 

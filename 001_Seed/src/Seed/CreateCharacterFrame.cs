@@ -33,6 +33,10 @@ namespace Seed
         public override void Start()
         {
             CreateCharacter.Instance.SetBack(GetRoleFlow.roleInfoList.Count > 0);
+            for (int i = 0; i < Careers; i++)
+            {
+                CreateCharacter.Instance.Desc[i].text = App.game.multiLangMgr.GetText(LangTypes.STR_CAREER_NAME + i);
+            }
             SelectCareer(1);
         }
 

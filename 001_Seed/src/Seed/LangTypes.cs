@@ -11,5 +11,7 @@ namespace Seed
         public const int STR_Inherit_Success = 900104;
         public const int STR_DELETE_ROLE = 900105;
         public const int STR_PASSWORD_SAVED = 900106;
+        // The 4 careers' names, one after the other.
+        public const int STR_CAREER_NAME = 900111;
     }
 }

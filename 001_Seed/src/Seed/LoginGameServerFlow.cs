@@ -12,6 +12,8 @@ namespace Seed
         {
             Debuger.Log("------------->EnterFlow : LoginGameServerFlow");
             isLogin = false;
+            // The sign-in server's announcements go with the login screen.
+            App.game.guiMgr.UnRegisterFrame("DynamicAnnouncement", false);
             MsgAccount.SendLogin();
             App.game.dataBaseMgr.LoadData(LoadNextPart);
             LoadNextPart();

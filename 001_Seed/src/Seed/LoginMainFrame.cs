@@ -44,6 +44,8 @@ namespace Seed
 
         void LoginMainUI_account(string msg)
         {
+            // The account dialog takes the start dialog's place; it has its own quick join.
+            App.game.guiMgr.UnRegisterFrame("JapanLoginDialog", false);
             App.game.guiMgr.RegisterFrame<LoginAndRegisterDialogFrame>("LoginAndRegisterDialog");
             App.game.guiMgr.ShowFrame("LoginAndRegisterDialog", false);
             App.game.gameStartFlow.loginAccountServerFlow.EnterRegisterCallBack();
