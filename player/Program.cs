@@ -48,14 +48,25 @@ public static class Host
         root = Path.GetFullPath(root);
         string data = Path.Combine(root, "bin", "res", "mac") + "/";
         Application.SetPaths(Path.Combine(root, "Game", "Data"), data, data);
+        LoadStartScene();
+    }
+
+    /// <summary>The start scene holds one object, "main", with Main and the music source.</summary>
+    static void LoadStartScene()
+    {
         GameObject main = new GameObject("main");
         main.AddComponent<AudioSource>();
         main.AddComponent<global::Main>();
     }
 
+    /// <summary>Runs n frames; when the game reloads the start scene (a restart), it gets its main object again.</summary>
     public static void Frames(int n)
     {
-        for (int i = 0; i < n && !Engine.QuitRequested; i++) Engine.RunFrame();
+        for (int i = 0; i < n && !Engine.QuitRequested; i++)
+        {
+            Engine.RunFrame();
+            if (global::Main.Instance == null && Application.loadedLevelName == "0") LoadStartScene();
+        }
     }
 
     public static string Command(string line)

@@ -488,21 +488,36 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in SerializedFields(c.GetType()))
                 {
-                    if (!f.IsPublic || f.GetValue(c) != null) continue;
-                    Type t = f.FieldType;
-                    bool isGo = t == typeof(GameObject);
-                    if (!isGo && !(typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !filling.Contains(t))) continue;
-                    Transform child = c.transform.FindExisting(f.Name);
-                    if (child == null)
+                    if (!f.IsPublic) continue;
+                    if (f.GetValue(c) is Array links && IsLink(links.GetType().GetElementType()))
                     {
-                        GameObject g = NewPlaceholder(f.Name, c.go.isAsset);
-                        g.transform.SetParent(c.transform, false);
-                        child = g.transform;
+                        for (int i = 0; i < links.Length; i++)
+                            if (links.GetValue(i) == null) links.SetValue(Link(c, f.Name + i, links.GetType().GetElementType()), i);
+                        continue;
                     }
-                    f.SetValue(c, isGo ? (object)child.gameObject : t == typeof(Transform) ? child : child.gameObject.GetComponent(t));
+                    if (f.GetValue(c) != null || !IsLink(f.FieldType)) continue;
+                    f.SetValue(c, Link(c, f.Name, f.FieldType));
                 }
             }
             finally { filling.Remove(c.GetType()); }
+        }
+
+        static bool IsLink(Type t)
+        {
+            return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !filling.Contains(t);
+        }
+
+        /// <summary>The blank child named name below c, holding a t when t is a component.</summary>
+        static object Link(Component c, string name, Type t)
+        {
+            Transform child = c.transform.FindExisting(name);
+            if (child == null)
+            {
+                GameObject g = NewPlaceholder(name, c.go.isAsset);
+                g.transform.SetParent(c.transform, false);
+                child = g.transform;
+            }
+            return t == typeof(GameObject) ? (object)child.gameObject : t == typeof(Transform) ? child : child.gameObject.GetComponent(t);
         }
 
         internal static GameObject NewPlaceholder(string name, bool asset)

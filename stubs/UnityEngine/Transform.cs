@@ -114,20 +114,21 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// A child by name or path ("a/b"). On a placeholder a missing child is made blank once and
-        /// kept, as the missing prefab would have held it.
+        /// A child by name or path ("a/b"). Below a placeholder a missing child is made blank once
+        /// and kept, as the missing prefab would have held it.
         /// </summary>
         public Transform Find(string path)
         {
             Transform t = FindExisting(path);
-            if (t != null || !go.isPlaceholder || string.IsNullOrEmpty(path)) return t;
+            if (t != null || string.IsNullOrEmpty(path)) return t;
             Transform cur = this;
             foreach (string part in path.Split('/'))
             {
                 Transform next = part == ".." ? cur.parentT : cur.FindExisting(part);
                 if (next == null)
                 {
-                    GameObject child = Engine.NewPlaceholder(part, go.isAsset);
+                    if (cur == null || !cur.go.isPlaceholder) return null;
+                    GameObject child = Engine.NewPlaceholder(part, cur.go.isAsset);
                     child.transform.SetParent(cur, false);
                     next = child.transform;
                 }
