@@ -22,6 +22,68 @@ namespace Seed
         // items
 
         // looks
+        public delegate void SyncLab(profile.Sync.SyncType type, int resourceId);
+
+        public int Level = 0;
+        public int Exp = 0;
+        public int ExpMax = 0;
+        public long Coin = 0;
+        public long Diaminds_Blue = 0;
+        public long Diaminds_Red = 0;
+        public int Honor = 0;
+        public int Essence = 0;
+        public int Vip = 0;
+        public int Stamina = 0;
+        public int WorldBossStamina = 0;
+        public int CombatPower = 0;
+        public int PetCombatPower = 0;
+        public int Denounce = 0;
+        public int PetSoul = 0;
+        public int WordsSoul = 0;
+        public int CrossExperience = 0;
+        public int Crystal = 0;
+        public int omniSpirit = 0;
+        public int omniFragment = 0;
+        public int MedicineNum = 0;
+        public int MedicineRecover = 0;
+        public long MedicineRecoverStamp = 0;
+        public bool MedicineAutoPurchase = false;
+        public int MyGuildId = 0;
+        public int wingLv = 0;
+        public System.Collections.Generic.List<int> owePetId = new System.Collections.Generic.List<int>();
+        // gild level by equipment position (1 to 6)
+        public System.Collections.Generic.Dictionary<int, int> gildData = new System.Collections.Generic.Dictionary<int, int>();
+        // what the last resource sync added, for the obtain tips
+        public int changeExp = 0;
+        public long changeCoin = 0;
+        public long changeDiaminds_Blue = 0;
+        public int changeEssence = 0;
+        public int changeDenounce = 0;
+        public int changePetSoul = 0;
+        public int changeWordsSoul = 0;
+        public int changeCrossExperience = 0;
+        public int changeStamina = 0;
+        public int changeCrystal = 0;
+        public bool levelupFlag = false;
+        public MenuMgr menuMgr = new MenuMgr();
+        public int petFreeTime = 0;
+        public int SecretShopTime = 0;
+        public int isDisplayRecharge = 0;
+        // run after every resource sync
+        public System.Collections.Generic.List<SyncLab> syncLabList = new System.Collections.Generic.List<SyncLab>();
+
+        public void RegisterSyncLab(SyncLab syncLab)
+        {
+            if (!syncLabList.Contains(syncLab))
+            {
+                syncLabList.Add(syncLab);
+            }
+        }
+
+        public void UnRegisterSyncLab(SyncLab syncLab)
+        {
+            syncLabList.Remove(syncLab);
+        }
 
         // pets
 

@@ -26,7 +26,7 @@ namespace Seed
             }
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
 
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.ProfileInfo), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile, 0), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendProfileInfo " + netId);
         }
@@ -47,7 +47,7 @@ namespace Seed
 			// how to show the result.
 			findProfileReportCondition = condition;
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
-            NetMsg msg = new NetMsg( (int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.FindProfileReport), buff);
+            NetMsg msg = new NetMsg( (int)SysUtil.MsgIdSplice(Packages.Profile, 15), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindProfileReport");
         }
@@ -105,7 +105,7 @@ namespace Seed
             var data = new profile.GetStamina();
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
 
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.GetStamina), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile, 2), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendGetStamina");
         }
@@ -139,7 +139,7 @@ namespace Seed
             profile.FindStaminaBuy data = new profile.FindStaminaBuy();
             
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
-            NetMsg msg = new NetMsg( (int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile,(int)MsgDef.E_CID.FindStaminaBuy), buff);
+            NetMsg msg = new NetMsg( (int)SysUtil.MsgIdSplice(Packages.Profile,17), buff);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -164,7 +164,7 @@ namespace Seed
             profile.StaminaBuy data = new profile.StaminaBuy();
 
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile,(int)MsgDef.E_CID.StaminaBuy), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile,19), buff);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -194,7 +194,7 @@ namespace Seed
             var data = new profile.GetUserInfo();
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
 
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.GetUserInfo), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile, 4), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendGetUserInfo");
         }
@@ -242,6 +242,7 @@ namespace Seed
             // The owned pet list is rebuilt from the response, so only pets the server lists
             // remain.
             App.game.localUserData.owePetId.Clear();
+            App.game.localUserData.gildData.Clear();
             // A full list of six entries is copied as given. A shorter list first fills positions
             // 1 to 6 with level 0, then overwrites the positions the server sent.
             if (data.gild_list.Count == 6)
@@ -692,7 +693,7 @@ namespace Seed
             data.content = content;
 
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.GM, (int)MsgDef.E_CID.Feedback), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.GM, 0), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFeedback");
         }
@@ -735,7 +736,7 @@ namespace Seed
 
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
 
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.MenuInfo), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile, 6), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendMenuInfo");
         }
@@ -1059,7 +1060,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             var msgdata = new profile.FindVip();
             Byte[] buff = SysUtil.GetByteFromProtoBuf(msgdata);
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.FindVip), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile, 9), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("FindVip");
         }
@@ -1119,13 +1120,13 @@ namespace Seed
                 }
                 // The earned amount is the current exp plus the values for levels 0 through
                 // level-1. The frame receives the shortfall, which is negative when the
-                // requirement is already met.
+                // requirement is already met, and whether it is met.
                 int NowGetExp = data.exp;
                 for (int i = 0; i < data.level; i++)
                 {
                     NowGetExp += s_vip_info.GetDataById(i).value;
                 }
-                ActivityFrame.Instance.ShowGrowthFundPopVIPChecked(NowNeedExp - NowGetExp);
+                ActivityFrame.Instance.ShowGrowthFundPopVIPChecked(NowNeedExp - NowGetExp, NowNeedExp <= NowGetExp);
             }
         }
 
@@ -1157,7 +1158,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             profile.Attribute data = new profile.Attribute();
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.Attribute), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile, 11), buff);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendAttribute ");
         }
@@ -1191,7 +1192,7 @@ namespace Seed
             profile.BattleScore data = new profile.BattleScore();
             Byte[] buff = SysUtil.GetByteFromProtoBuf(data);
 
-            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice((int)MsgDef.E_SID.Profile, (int)MsgDef.E_CID.BattleScore), buff);
+            NetMsg msg = new NetMsg((int)SysUtil.MsgIdSplice(Packages.Profile, 13), buff);
             App.game.netMgr.SendMsg(msg);
 
             Debuger.Log("SendBattleScore ");

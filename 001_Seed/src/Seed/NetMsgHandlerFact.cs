@@ -26,6 +26,20 @@ namespace Seed
             // items
 
             // looks
+            Register(Packages.Profile, 0, MsgProfile.ResponseProfileInfo);
+            Register(Packages.Profile, 2, MsgProfile.ResponseGetStamina);
+            Register(Packages.Profile, 4, MsgProfile.ResponseGetUserInfo);
+            Register(Packages.Profile, 6, MsgProfile.ResponseMenuInfo);
+            Register(Packages.Profile, 8, MsgProfile.ResponseSync);
+            Register(Packages.Profile, 9, MsgProfile.FindVipResponse);
+            Register(Packages.Profile, 11, MsgProfile.ResponseAttribute);
+            Register(Packages.Profile, 13, MsgProfile.ResponseBattleScore);
+            Register(Packages.Profile, 15, MsgProfile.ResponseFindProfileReport);
+            Register(Packages.Profile, 17, MsgProfile.ResponseFindStaminaBuy);
+            Register(Packages.Profile, 19, MsgProfile.ResponseStaminaBuy);
+            Register(Packages.Profile, 21, MsgProfile.RoleVipLevelUpResponse);
+            Register(Packages.Profile, 22, MsgProfile.ResponsePetCombat);
+            Register(Packages.GM, 0, MsgProfile.ResponseFeedback);
 
             // pets
 

@@ -47,5 +47,8 @@ namespace Seed
         public Packages()
         {
         }
+
+        // looks
+        public const int GM          = 40;
     }
 }

@@ -9,6 +9,7 @@ namespace Seed
     {
         public class s_resources_info_data : s_static_info_data
         {
+            public int name;
         }
 
         public s_resources_info()
@@ -20,6 +21,7 @@ namespace Seed
         {
             s_resources_info_data data = new s_resources_info_data();
             data.id = Int(reader, "id");
+            data.name = Int(reader, "name");
             return data;
         }
     }
