@@ -110,6 +110,68 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (2, 'loginSound', 'str
 -- items
 
 -- looks
+INSERT INTO s_exp_info (id, exp) VALUES (1, 100);
+INSERT INTO s_exp_info (id, exp) VALUES (2, 250);
+INSERT INTO s_exp_info (id, exp) VALUES (3, 450);
+INSERT INTO s_exp_info (id, exp) VALUES (4, 700);
+INSERT INTO s_exp_info (id, exp) VALUES (5, 1000);
+INSERT INTO s_exp_info (id, exp) VALUES (6, 1400);
+INSERT INTO s_exp_info (id, exp) VALUES (7, 1900);
+INSERT INTO s_exp_info (id, exp) VALUES (8, 2500);
+INSERT INTO s_exp_info (id, exp) VALUES (9, 3200);
+INSERT INTO s_exp_info (id, exp) VALUES (10, 4000);
+INSERT INTO s_exp_info (id, exp) VALUES (11, 4900);
+INSERT INTO s_exp_info (id, exp) VALUES (12, 5900);
+INSERT INTO s_exp_info (id, exp) VALUES (13, 7000);
+INSERT INTO s_exp_info (id, exp) VALUES (14, 8200);
+INSERT INTO s_exp_info (id, exp) VALUES (15, 9500);
+INSERT INTO s_exp_info (id, exp) VALUES (16, 10900);
+INSERT INTO s_exp_info (id, exp) VALUES (17, 12400);
+INSERT INTO s_exp_info (id, exp) VALUES (18, 14000);
+INSERT INTO s_exp_info (id, exp) VALUES (19, 15700);
+INSERT INTO s_exp_info (id, exp) VALUES (20, 17500);
+INSERT INTO s_jingling_info (id, name) VALUES (1, 909530);
+INSERT INTO s_resources_info (id, name) VALUES (20, 909520);
+INSERT INTO s_resources_info (id, name) VALUES (21, 909521);
+INSERT INTO s_resources_info (id, name) VALUES (23, 909523);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (101, 'Activity', 0, 909541, 'menu_activity', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (102, 'mail', 0, 909542, 'menu_mail', '', 1, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (201, 'equip', 1, 909543, 'menu_equip', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (202, 'skill', 1, 909544, 'menu_skill', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (203, 'pet', 1, 909545, 'menu_pet', '', 0, 0, 1, 1);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (301, 'friend', 2, 909546, 'menu_friend', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (302, 'guild', 2, 909547, 'menu_guild', '', 0, 0, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (401, 'dailytask', 3, 909548, 'menu_dailytask', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (501, 'secretShop', 5, 909549, 'menu_secretshop', '', 0, 1, 1, 0);
+INSERT INTO s_multi_language (id, key, text) VALUES (8000315, NULL, '{0} has appeared!');
+INSERT INTO s_multi_language (id, key, text) VALUES (909501, 'obtain_tip', '{0} +{1} (now {2})');
+INSERT INTO s_multi_language (id, key, text) VALUES (909502, 'obtain_exp', 'Experience +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909503, 'obtain_coin', 'Gold +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909504, 'obtain_diamond', 'Diamonds +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909505, 'obtain_essence', 'Essence +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909506, 'obtain_denounce', 'Infamy +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909507, 'obtain_pet_soul', 'Pet soul +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909508, 'obtain_words_soul', 'Word soul +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909509, 'obtain_cross_experience', 'Cross-server experience +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909510, 'obtain_stamina', 'Stamina +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909511, 'obtain_crystal', 'Crystal +{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909512, 'appreciate_feedback', 'Thank you for your feedback.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909513, 'hint_privileged_card_award0', 'Weekly card: {0} diamonds received.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909514, 'hint_privileged_card_award1', 'Monthly card: {0} diamonds received.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909515, 'hint_privileged_card_award2', 'Lifetime card: {0} diamonds received.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909520, NULL, 'Spirit');
+INSERT INTO s_multi_language (id, key, text) VALUES (909521, NULL, 'Spirit fragments');
+INSERT INTO s_multi_language (id, key, text) VALUES (909523, NULL, 'Boss stamina');
+INSERT INTO s_multi_language (id, key, text) VALUES (909530, NULL, 'A golden spirit');
+INSERT INTO s_multi_language (id, key, text) VALUES (909541, NULL, 'Online award');
+INSERT INTO s_multi_language (id, key, text) VALUES (909542, NULL, 'Mail');
+INSERT INTO s_multi_language (id, key, text) VALUES (909543, NULL, 'Equipment');
+INSERT INTO s_multi_language (id, key, text) VALUES (909544, NULL, 'Skills');
+INSERT INTO s_multi_language (id, key, text) VALUES (909545, NULL, 'Pets');
+INSERT INTO s_multi_language (id, key, text) VALUES (909546, NULL, 'Friends');
+INSERT INTO s_multi_language (id, key, text) VALUES (909547, NULL, 'Guild');
+INSERT INTO s_multi_language (id, key, text) VALUES (909548, NULL, 'Daily tasks');
+INSERT INTO s_multi_language (id, key, text) VALUES (909549, NULL, 'Secret shop');
 
 -- pets
 
