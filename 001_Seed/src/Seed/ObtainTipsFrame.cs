@@ -28,8 +28,8 @@ namespace Seed
         }
 
         /// <summary>
-        /// Tips wait here until RegisterTips shows them: a resource (type 17) or an item with the
-        /// amount gained and the new total, or a ready text in desc.
+        /// Tips wait here until RegisterTips shows them: a resource (type 17, itemid its id) with
+        /// the amount gained and the new total, or a ready text in desc.
         /// </summary>
         public static void AddTipData(TipData tip)
         {
@@ -40,8 +40,8 @@ namespace Seed
         {
             foreach (TipData tip in tipDatas)
             {
-                int name = tip.type == 17 ? s_resources_info.GetDataById(tip.itemid).name : s_item_info.GetDataById(tip.itemid).name;
-                AddStringTip(string.IsNullOrEmpty(tip.desc) ? App.game.multiLangMgr.GetText("obtain_tip", App.game.multiLangMgr.GetText(name), tip.value, tip.count) : tip.desc);
+                string name = App.game.multiLangMgr.GetText(s_resources_info.GetDataById(tip.itemid).name);
+                AddStringTip(string.IsNullOrEmpty(tip.desc) ? App.game.multiLangMgr.GetText("obtain_tip", name, tip.value, tip.count) : tip.desc);
             }
             tipDatas.Clear();
         }
