@@ -17,7 +17,7 @@ CREATE TABLE s_role_skill_data_info (id INTEGER PRIMARY KEY, icon TEXT, costType
 CREATE TABLE s_role_skill_effect_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_up_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT);
-CREATE TABLE s_title_info (id INTEGER PRIMARY KEY, type INTEGER, describe2 TEXT, describe3 INTEGER, properties TEXT, propertiesValue TEXT);
+CREATE TABLE s_title_info (id INTEGER PRIMARY KEY, type INTEGER, describe2 TEXT, describe3 INTEGER, properties TEXT, propertiesValue TEXT, condition INTEGER);
 CREATE TABLE s_vip_info (id INTEGER PRIMARY KEY, samsara TEXT, value INTEGER);
 
 -- tables of signin
@@ -120,6 +120,72 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (2, 'loginSound', 'str
 -- guild
 
 -- pvp
+INSERT INTO s_config_info (id, name, type, number) VALUES (880001, 'camera_rotation_pvp', 'string', '40,180,0');
+INSERT INTO s_config_info (id, name, type, number) VALUES (880002, 'camera_fieldOfView_pvp', 'float', '40');
+INSERT INTO s_config_info (id, name, type, number) VALUES (880003, 'camera_rotation_pve', 'string', '45,180,0');
+INSERT INTO s_config_info (id, name, type, number) VALUES (880004, 'camera_fieldOfView_pve', 'float', '45');
+INSERT INTO s_config_info (id, name, type, number) VALUES (880005, 'war_time', 'int', '5');
+INSERT INTO s_scene_list (id, scene) VALUES (801, 'obsidian_pvp01');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh) VALUES (880001, 4, 'icon_contest_box', 880101, 1, 2, 'contest_box');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh) VALUES (880002, 3, 'icon_contest_medal', 880102, 1, 2, 'contest_medal');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh, requireCareer) VALUES (880011, 5, 'icon_hou_head', 880171, 1, 1, 'hou_head_01', 1);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh, requireCareer) VALUES (880012, 3, 'icon_hou_chest', 880172, 2, 1, 'hou_chest_01', 1);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh, requireCareer) VALUES (880013, 3, 'icon_hou_ring', 880173, 3, 1, 'hou_ring_01', 1);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh, requireCareer) VALUES (880014, 3, 'icon_hou_shoes', 880174, 4, 1, 'hou_shoes_01', 1);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh, requireCareer) VALUES (880015, 3, 'icon_hou_necklace', 880175, 5, 1, 'hou_necklace_01', 1);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, mesh, requireCareer) VALUES (880016, 5, 'icon_hou_weapon', 880176, 6, 1, 'hou_weapon_01', 1);
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (880001, '', '', '', '', '5,880001,3');
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (880002, '', '', '', '', '5,880002,20');
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (880003, '', '', '', '', '5,880001,1');
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (880004, '', '', '', '', '5,880002,10');
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (880005, '', '', '', '', '5,880002,5');
+INSERT INTO s_pvp_biwu_info (id, allwin_number, multi_language, title) VALUES (1, 5, 880111, '880001,880002');
+INSERT INTO s_pvp_biwu_info (id, allwin_number, multi_language, title) VALUES (2, 8, 880112, '880001,880002');
+INSERT INTO s_pvp_biwu_award_info (id, level_min, level_max, package) VALUES (1, 1, 1, '880001,880002');
+INSERT INTO s_pvp_biwu_award_info (id, level_min, level_max, package) VALUES (2, 2, 3, '880003,880004');
+INSERT INTO s_pvp_biwu_award_info (id, level_min, level_max, package) VALUES (3, 4, 10, '880005');
+INSERT INTO s_pvp_biwu_liansheng_info (id, multi_language, jifen) VALUES (3, 880121, 5);
+INSERT INTO s_pvp_biwu_liansheng_info (id, multi_language, jifen) VALUES (5, 880121, 10);
+INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880001, 5, 'title_contest_champion', 880131, '', '', 1);
+INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880002, 5, 'title_contest_master', 880132, '', '', 2);
+INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880003, 1, 'title_level_50', 880133, '', '', 50);
+INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880004, 2, 'title_pet_first', 880134, '', '', 1);
+INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880005, 3, 'title_equip_first', 880135, '', '', 1);
+INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880006, 4, 'title_pve_first', 880136, '', '', 1);
+INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (1, 880141, 'league_bronze', 0);
+INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (2, 880142, 'league_silver', 100);
+INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (3, 880143, 'league_gold', 300);
+INSERT INTO s_wing_info (id, model_id) VALUES (1, 101);
+INSERT INTO s_multi_language (id, key, text) VALUES (700690, NULL, 'You beat {0}: +{1} points (fight {2})');
+INSERT INTO s_multi_language (id, key, text) VALUES (700691, NULL, 'You lost to {0} (fight {1})');
+INSERT INTO s_multi_language (id, key, text) VALUES (700692, NULL, 'Fight once today');
+INSERT INTO s_multi_language (id, key, text) VALUES (700693, NULL, 'Win once today');
+INSERT INTO s_multi_language (id, key, text) VALUES (700694, NULL, 'Win {0} fights today');
+INSERT INTO s_multi_language (id, key, text) VALUES (700696, NULL, 'Tournament rules: win fights to earn points; the best of each group get rank rewards.');
+INSERT INTO s_multi_language (id, key, text) VALUES (880101, NULL, 'Contest chest');
+INSERT INTO s_multi_language (id, key, text) VALUES (880102, NULL, 'Contest medal');
+INSERT INTO s_multi_language (id, key, text) VALUES (880111, NULL, 'Group 1 (level 20-29)');
+INSERT INTO s_multi_language (id, key, text) VALUES (880112, NULL, 'Group 2 (level 30-39)');
+INSERT INTO s_multi_language (id, key, text) VALUES (880121, NULL, '{0} wins in a row: +{1} points');
+INSERT INTO s_multi_language (id, key, text) VALUES (880141, NULL, 'Bronze league');
+INSERT INTO s_multi_language (id, key, text) VALUES (880142, NULL, 'Silver league');
+INSERT INTO s_multi_language (id, key, text) VALUES (880143, NULL, 'Gold league');
+INSERT INTO s_multi_language (id, key, text) VALUES (880151, 'score', 'Points');
+INSERT INTO s_multi_language (id, key, text) VALUES (880152, 'rankLevel', 'Level');
+INSERT INTO s_multi_language (id, key, text) VALUES (880153, 'career', 'Class');
+INSERT INTO s_multi_language (id, key, text) VALUES (880154, 'combat', 'Power');
+INSERT INTO s_multi_language (id, key, text) VALUES (880155, 'phase', 'Phase');
+INSERT INTO s_multi_language (id, key, text) VALUES (880156, 'matchName', 'League');
+INSERT INTO s_multi_language (id, key, text) VALUES (880157, 'pet', 'Pet');
+INSERT INTO s_multi_language (id, key, text) VALUES (880158, 'singleMatch', 'Single match');
+INSERT INTO s_multi_language (id, key, text) VALUES (880159, 'teamMatch', 'Team match');
+INSERT INTO s_multi_language (id, key, text) VALUES (880160, 'wanted', 'Wanted');
+INSERT INTO s_multi_language (id, key, text) VALUES (880161, 'career_1', 'Monkey');
+INSERT INTO s_multi_language (id, key, text) VALUES (880162, 'career_2', 'Tiger');
+INSERT INTO s_multi_language (id, key, text) VALUES (880163, 'career_3', 'Bull');
+INSERT INTO s_multi_language (id, key, text) VALUES (880164, 'career_4', 'Rabbit');
+INSERT INTO s_multi_language (id, key, text) VALUES (10000154, NULL, '{0} kills');
+INSERT INTO s_multi_language (id, key, text) VALUES (10000177, NULL, 'Leave the chaos battle now?');
 
 -- pve
 

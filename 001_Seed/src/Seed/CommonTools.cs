@@ -105,6 +105,62 @@ namespace Seed
 
         // pvp
 
+        /// <summary>
+        /// The gray head sprite of a career, shown for the side that lost.
+        /// </summary>
+        public static string GetHeadGrayIcon(int career)
+        {
+            return GetHeadIcon(career) + "_gray";
+        }
+
+        /// <summary>
+        /// A drop packet's "type,id,count" for the player: the common packet, else the career's own.
+        /// </summary>
+        public static string GetDropPacketData(int dropId)
+        {
+            s_drop_packet_info.s_drop_packet_info_data data = s_drop_packet_info.GetDataById(dropId);
+            if (!string.IsNullOrEmpty(data.packet))
+            {
+                return data.packet;
+            }
+            switch (App.game.localUserData.Career)
+            {
+                case 1: return data.hzdropout;
+                case 2: return data.hldropout;
+                case 3: return data.tzdropout;
+                default: return data.kndropout;
+            }
+        }
+
+        /// <summary>
+        /// The league a match score belongs to: the highest one whose entry score it reaches (null
+        /// below the first).
+        /// </summary>
+        public static s_league_info.s_league_info_data GetLeagueInfo(int score)
+        {
+            s_league_info.s_league_info_data league = null;
+            for (int i = 1; i <= s_league_info.GetDataCount(); i++)
+            {
+                s_league_info.s_league_info_data data = s_league_info.GetDataById(i);
+                if (data != null && score >= data.integralMin)
+                {
+                    league = data;
+                }
+            }
+            return league;
+        }
+
+        /// <summary>
+        /// The title shown over a ranked player: the title of that kind won at that rank or value,
+        /// null when there is none.
+        /// </summary>
+        public static string GetTitleUIPrefabByTypeAndCondition(int type, int condition)
+        {
+            System.Collections.Generic.List<s_title_info.s_title_info_data> titles = s_title_info.GetDataByQuery(
+                new string[] { "type", "condition" }, new string[] { "==", "==" }, new string[] { type.ToString(), condition.ToString() });
+            return titles.Count > 0 ? titles[0].describe2 : null;
+        }
+
         // pve
 
         // events

@@ -21,7 +21,7 @@ namespace Seed
             msg.type = type;
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_Rank, (byte)ranking.RankingMsg.FIND_RANKING_BY_TYPE), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Ranking, (byte)ranking.RankingMsg.FIND_RANKING_BY_TYPE), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendFindRankingByType");
         }
@@ -53,7 +53,7 @@ namespace Seed
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
             // The role lookup is sent with the FIND_RANKING_ORANGE sub-id; its reply must be
             // routed to ResponseFindRole.
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_Rank, (byte)ranking.RankingMsg.FIND_RANKING_ORANGE), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Ranking, (byte)ranking.RankingMsg.FIND_RANKING_ORANGE), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendFindRole");
         }
@@ -83,7 +83,7 @@ namespace Seed
             ranking.RankingModel msg = new ranking.RankingModel();
             msg.type = type;
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_Rank, (byte)ranking.RankingMsg.RANKING_MODEL), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Ranking, (byte)ranking.RankingMsg.RANKING_MODEL), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendRankModel : " + type);
         }

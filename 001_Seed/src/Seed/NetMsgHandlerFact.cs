@@ -36,6 +36,16 @@ namespace Seed
             // guild
 
             // pvp
+            Register(Packages.Pvp, 42, MsgTournament.ResponseContestShow);
+            Register(Packages.Pvp, 44, MsgTournament.ResponseContestRanking);
+            Register(Packages.Pvp, 46, MsgTournament.ResponseContestMatch);
+            Register(Packages.Pvp, 48, MsgTournament.ResponseContestStart);
+            Register(Packages.Pvp, 49, MsgTournament.ResponseContestFinish);
+            Register(Packages.Pvp, 50, MsgTournament.ResponseContestLeave);
+            Register(Packages.Pvp, 53, MsgTournament.ResponseContestReward);
+            Register(Packages.Ranking, (int)ranking.RankingMsg.FIND_RANKING_BY_TYPE, MsgRank.ResponseFindRankingByType);
+            Register(Packages.Ranking, (int)ranking.RankingMsg.FIND_RANKING_ORANGE, MsgRank.ResponseFindRole);
+            Register(Packages.Ranking, (int)ranking.RankingMsg.RANKING_MODEL, MsgRank.ResponseRankingModel);
 
             // pve
 

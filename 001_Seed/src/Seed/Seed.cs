@@ -220,7 +220,7 @@ namespace Seed
 				string param1 = TournamentMgr.Instance.MyGroupId.ToString();//Tapjoy马子:比武参加档次（1-9）
 				Dictionary<string, long> param2 = new Dictionary<string, long>();
 				param2.Add("value1", challengeCount);//value1：比武第几次匹配成功
-				param2.Add("value2", TournamentMgr.Instance.LastMatchTime);//value2：比武匹配时间（秒）
+				param2.Add("value2", (long)TournamentMgr.Instance.LastMatchTime);//value2：比武匹配时间（秒）
 				PlatformHelper.SendTapjoyEvent(placement, eventName, actionName, param1, param2);
 			}
 

@@ -4,7 +4,7 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Titles: texts, kind and attribute bonuses.
+    /// Titles: texts, kind, the rank or value that wins one, and attribute bonuses.
     /// </summary>
     class s_title_info : s_static_table<s_title_info, s_title_info.s_title_info_data>
     {
@@ -15,6 +15,7 @@ namespace Seed
             public int describe3;
             public string properties;
             public string propertiesValue;
+            public int condition;
         }
 
         public s_title_info()
@@ -31,6 +32,7 @@ namespace Seed
             data.describe3 = Int(reader, "describe3");
             data.properties = Str(reader, "properties");
             data.propertiesValue = Str(reader, "propertiesValue");
+            data.condition = Int(reader, "condition");
             return data;
         }
 
