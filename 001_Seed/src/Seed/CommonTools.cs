@@ -108,5 +108,40 @@ namespace Seed
         // pve
 
         // events
+
+        /// <summary>
+        /// How much of a resource the player has (type as the shop counts it, 3 the diamonds).
+        /// </summary>
+        public static int GetResNum(int type, int itemId)
+        {
+            return ShopMgr.Instance.GetResNum(type, itemId);
+        }
+
+        /// <summary>
+        /// A damage share the server gives in hundredths of a percent, as a percent with two
+        /// decimals: 1234 gives "12.34".
+        /// </summary>
+        public static string FormatDamagePersent(int percent)
+        {
+            return (percent / 100f).ToString("0.00");
+        }
+
+        /// <summary>
+        /// The daily reward of a bounty rank. Config "wanted_rank_reward" lists "last rank,reward"
+        /// tiers in rank order separated by ';': "1,500;10,300" gives 500 to rank 1, 300 to ranks 2
+        /// to 10 and 0 below.
+        /// </summary>
+        public static int GetWantedListRewardNum(int rank)
+        {
+            foreach (string tier in SysDef.GetConfig("wanted_rank_reward").Split(';'))
+            {
+                string[] parts = tier.Split(',');
+                if (parts.Length == 2 && rank > 0 && rank <= int.Parse(parts[0]))
+                {
+                    return int.Parse(parts[1]);
+                }
+            }
+            return 0;
+        }
     }
 }

@@ -36,6 +36,13 @@ namespace Seed
         // pve
 
         // events
+        public int WorldBossStamina = 0;
+        public int WantedRank = 0;
+        public int HistroyRank = 0;
+        /// <summary>
+        /// The diamonds of a history-ranking reward not shown yet; -1 when there is none.
+        /// </summary>
+        public int WantedDiamond = -1;
 
         public void Start()
         {

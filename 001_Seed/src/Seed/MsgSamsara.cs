@@ -22,7 +22,7 @@ namespace Seed
             pve.GetSamsara msg = new pve.GetSamsara();
             
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_PVE, (byte)pve.PveMsg.GET_SAMSARA), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, (byte)pve.PveMsg.GET_SAMSARA), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendGetSamsara");
         }
@@ -56,7 +56,7 @@ namespace Seed
             pve.SamsaraReset msg = new pve.SamsaraReset();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_PVE, (byte)pve.PveMsg.SAMSARA_RESET), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, (byte)pve.PveMsg.SAMSARA_RESET), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendSamsaraReset");
         }
@@ -93,7 +93,7 @@ namespace Seed
             pve.SamsaraAutoFight msg = new pve.SamsaraAutoFight();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_PVE, (byte)pve.PveMsg.AUTO_FIGHT), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, (byte)pve.PveMsg.AUTO_FIGHT), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendAutoFight");
         }
@@ -138,7 +138,7 @@ namespace Seed
             pve.SamsaraFight msg = new pve.SamsaraFight();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_PVE, (byte)pve.PveMsg.SAMSARA_FIGHT), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, (byte)pve.PveMsg.SAMSARA_FIGHT), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendFight");
         }
@@ -264,7 +264,8 @@ namespace Seed
         }
 
         //闯关结束
-        static public void ResponseFinish(NetMsg msg)
+        // Also called with no message when the player gives up in the revive prompt.
+        static public void ResponseFinish(NetMsg msg = null)
         {
             ActorAction.ControlAllMonstersImmediately(true);
             MsgPVE.g_MsgPveIsWin = false;
@@ -307,7 +308,7 @@ namespace Seed
             pve.SamsaraLeaveRoom msg = new pve.SamsaraLeaveRoom();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_PVE, (byte)pve.PveMsg.LEAVE_ROOM), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, (byte)pve.PveMsg.LEAVE_ROOM), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendLeaveRoom");
         }
@@ -331,7 +332,7 @@ namespace Seed
             pve.SamsaraNextWave msg = new pve.SamsaraNextWave();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_PVE, (byte)pve.PveMsg.NEXT_WAVE), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, (byte)pve.PveMsg.NEXT_WAVE), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendNextWave");
         }

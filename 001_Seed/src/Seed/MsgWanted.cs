@@ -360,9 +360,10 @@ namespace Seed
             App.game.guiMgr.CloseFrame("PurchaseDialog");
             App.game.guiMgr.UnRegisterFrame("PurchaseDialog", false);
 
-            // The label is hard-set to 1 rather than taken from the response, and
-            // WantedListFrame.Instance.challenge is not updated here.
+            // The label is hard-set to 1 rather than taken from the response, and so is the
+            // frame's count.
             WantedList.Instance.Challenge.text = App.game.multiLangMgr.GetText("fight_times") + ":1";
+            WantedListFrame.Instance.challenge = 1;
             WantedList.Instance.Trans_Purchase.localScale = UnityEngine.Vector3.zero;
 
             Debuger.Log("ResponsePurchaseChallenge");

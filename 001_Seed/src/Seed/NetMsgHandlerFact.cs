@@ -40,6 +40,46 @@ namespace Seed
             // pve
 
             // events
+            Register(Packages.Battle, 19, MsgBoss.ResponseWorldBossPage);
+            Register(Packages.Battle, 2, MsgBoss.ResponseWorldBossMapEnter);
+            Register(Packages.Battle, 14, MsgBoss.ResponseWorldBossExit);
+            Register(Packages.Battle, 5, MsgBoss.ResponseWorldBossRevive);
+            Register(Packages.Battle, 11, MsgBoss.ResponseWorldBossCourageUpResponse);
+            Register(Packages.Battle, (int)battle.ID.ID_WorldBossResourceBuy, MsgBoss.ResponseWorldBossStamina);
+            // world boss pushes
+            Register(Packages.Battle, 60, MsgBoss.ResponseWorldBossStart);
+            Register(Packages.Battle, 61, MsgBoss.ResponseWorldBossRefresh);
+            Register(Packages.Battle, 62, MsgBoss.ResponseWorldBossSync);
+            Register(Packages.Battle, 63, MsgBoss.ResponseWorldBossDamageSync);
+            Register(Packages.Battle, 64, MsgBoss.ResponseWorldBossMemberSync);
+            Register(Packages.Battle, 65, MsgBoss.ResponseWorldBossFinish);
+            Register(Packages.Battle, 66, MsgBoss.ResponseWorldBossClearing);
+            Register(Packages.Battle, 67, MsgBoss.ResponseWorldBossGift);
+            Register(Packages.Battle, 68, MsgBoss.ResponseWorldBossEndRanking);
+            Register(Packages.Battle, 69, MsgBoss.ResponseWorldBossReplace);
+            Register(Packages.Wanted, 0, MsgWanted.ResponseWantedListInfo);
+            Register(Packages.Wanted, 2, MsgWanted.ResponseRefresh);
+            Register(Packages.Wanted, 4, MsgWanted.ResponsePurchaseChallenge);
+            Register(Packages.Wanted, 6, MsgWanted.ResponseChallenge);
+            Register(Packages.Wanted, 9, MsgWanted.ResponseLeave);
+            Register(Packages.Wanted, 13, MsgWanted.ResponseResetCooldown);
+            Register(Packages.Wanted, 14, MsgWanted.ResponseFinish);
+            Register(Packages.Wanted, 15, MsgWanted.ResponseHistoryRankingReward);
+            Register(Packages.Pve, (int)pve.PveMsg.GET_SAMSARA, MsgSamsara.ResponseGetSamsara);
+            Register(Packages.Pve, (int)pve.PveMsg.SAMSARA_RESET, MsgSamsara.ResponseSamsaraReset);
+            Register(Packages.Pve, (int)pve.PveMsg.AUTO_FIGHT, MsgSamsara.ResponseAutoFight);
+            Register(Packages.Pve, (int)pve.PveMsg.SAMSARA_FIGHT, MsgSamsara.ResponseFight);
+            Register(Packages.Pve, (int)pve.PveMsg.LEAVE_ROOM, MsgSamsara.ResponseLeaveRoom);
+            Register(Packages.Pve, (int)pve.PveMsg.NEXT_WAVE, MsgSamsara.ResponseNextWave);
+            Register(Packages.Pve, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH, MsgSamsara.ResponseMonsterRefresh);
+            Register(Packages.Pve, (int)pve.PveMsg.SAMSARA_CLEAR_REWARD, MsgSamsara.ResponseClearReward);
+            Register(Packages.Pve, (int)pve.PveMsg.SAMSARA_FINISH, MsgSamsara.ResponseFinish);
+            Register(Packages.Pve, (int)pve.PveMsg.PLAYER_REVIVE, MsgPlayer.ResponsePlayerRevive);
+            Register(Packages.Challengelimit, 3, MsgExceedLimit.ResponseEnterLimit);
+            Register(Packages.Challengelimit, 5, MsgExceedLimit.ResponseExceedLimitMapEnter);
+            Register(Packages.Challengelimit, 9, MsgExceedLimit.ResponseExceedLimitExit);
+            Register(Packages.Challengelimit, 10, MsgExceedLimit.ResponseExceedLimitRefresh);
+            Register(Packages.Challengelimit, 11, MsgExceedLimit.ResponseExceedLimitFinish);
 
         }
 

@@ -3,7 +3,7 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Samsara tower floors: first-wave delay and time limit.
+    /// Samsara tower floors: first-wave delay and time limit (seconds) and the floor's icon.
     /// </summary>
     class s_samsara_tower_floor : s_static_table<s_samsara_tower_floor, s_samsara_tower_floor.s_samsara_tower_floor_data>
     {
@@ -11,6 +11,7 @@ namespace Seed
         {
             public int refreshDelay;
             public int timeLimit;
+            public string icon;
         }
 
         public s_samsara_tower_floor()
@@ -24,6 +25,7 @@ namespace Seed
             data.id = Int(reader, "id");
             data.refreshDelay = Int(reader, "refreshDelay");
             data.timeLimit = Int(reader, "timeLimit");
+            data.icon = Str(reader, "icon");
             return data;
         }
     }

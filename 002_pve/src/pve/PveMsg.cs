@@ -6,7 +6,8 @@ using ProtoBuf;
 namespace pve
 {
     /// <summary>
-    /// Sub-ids of the tower messages in package 4; they stay clear of the literal sub-ids sent there.
+    /// Sub-ids of the tower messages (requests and server pushes) and of the revive request in
+    /// package 4; they stay clear of the literal sub-ids sent there.
     /// </summary>
     [global::ProtoBuf.ProtoContract(Name=@"PveMsg")]
     public enum PveMsg
@@ -16,7 +17,11 @@ namespace pve
         AUTO_FIGHT = 94,
         SAMSARA_FIGHT = 96,
         LEAVE_ROOM = 98,
-        NEXT_WAVE = 100
+        NEXT_WAVE = 100,
+        PLAYER_REVIVE = 104,
+        SAMSARA_MONSTER_REFRESH = 106,
+        SAMSARA_CLEAR_REWARD = 107,
+        SAMSARA_FINISH = 108
     }
 
 }
