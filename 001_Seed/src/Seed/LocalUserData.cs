@@ -36,7 +36,6 @@ namespace Seed
         // pve
 
         // events
-        public int WorldBossStamina = 0;
         public int WantedRank = 0;
         public int HistroyRank = 0;
         /// <summary>
