@@ -40,7 +40,7 @@ CREATE TABLE s_equip_refine_info (id INTEGER PRIMARY KEY, requireCareer INTEGER,
 CREATE TABLE s_equip_strengthen_info (id INTEGER PRIMARY KEY, level INTEGER, bigType INTEGER, smallType INTEGER, gold INTEGER, item INTEGER, itemquantity INTEGER);
 CREATE TABLE s_equip_synthesis_info (id INTEGER PRIMARY KEY, equipId1 INTEGER);
 CREATE TABLE s_menu_playersound_info (id INTEGER PRIMARY KEY, houzi TEXT, yaohu TEXT, yutu TEXT, kuangniu TEXT, jilv INTEGER);
-CREATE TABLE s_resources_info (id INTEGER PRIMARY KEY, name INTEGER);
+CREATE TABLE s_resources_info (id INTEGER PRIMARY KEY, name INTEGER, icon TEXT);
 CREATE TABLE s_stronger_info (id INTEGER PRIMARY KEY, requireLevel INTEGER, tab INTEGER, tabName INTEGER, title INTEGER, description INTEGER, icon TEXT, function TEXT);
 
 -- tables of looks

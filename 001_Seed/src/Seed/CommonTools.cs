@@ -83,6 +83,117 @@ namespace Seed
             return TimeMgr.FormatStamp(stamp);
         }
 
+        /// <summary>
+        /// Seconds as a countdown: "mm:ss", or "hh:mm:ss" from an hour up.
+        /// </summary>
+        public static string FormatTime(int seconds)
+        {
+            if (seconds < 0)
+            {
+                seconds = 0;
+            }
+            string mmss = (seconds % 3600 / 60).ToString("00") + ":" + (seconds % 60).ToString("00");
+            return seconds >= 3600 ? (seconds / 3600).ToString("00") + ":" + mmss : mmss;
+        }
+
+        /// <summary>
+        /// A number with its thousands grouped, e.g. 1234567 gives "1,234,567".
+        /// </summary>
+        public static string NumberFormat(long value)
+        {
+            return value.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The head icon of a career.
+        /// </summary>
+        public static string GetHeadIcon(int career)
+        {
+            return "head_" + career;
+        }
+
+        /// <summary>
+        /// Whether the reward type of a drop packet is an item of the item table: goods and
+        /// equipment are; any other type is a resource (coin, diamonds, souls...) of the resource
+        /// table.
+        /// </summary>
+        private static bool IsItemReward(int type)
+        {
+            return type == enum_award.enum_award_goods || type == enum_award.enum_award_equip;
+        }
+
+        public static string GetPackageResIconName(int type, int itemId)
+        {
+            if (IsItemReward(type))
+            {
+                s_item_info.s_item_info_data item = s_item_info.GetDataById(itemId);
+                return item == null ? string.Empty : item.icon;
+            }
+            s_resources_info.s_resources_info_data res = s_resources_info.GetDataById(type);
+            return res == null ? string.Empty : res.icon;
+        }
+
+        public static string GetPackageResName(int type, int itemId)
+        {
+            if (IsItemReward(type))
+            {
+                s_item_info.s_item_info_data item = s_item_info.GetDataById(itemId);
+                return item == null ? string.Empty : App.game.multiLangMgr.GetText(item.name);
+            }
+            s_resources_info.s_resources_info_data res = s_resources_info.GetDataById(type);
+            return res == null ? string.Empty : App.game.multiLangMgr.GetText(res.name);
+        }
+
+        /// <summary>
+        /// The frame behind a reward's icon: by the item's quality for items, the plain frame
+        /// otherwise.
+        /// </summary>
+        public static string GetPackageQualityBg(int itemId, int type)
+        {
+            s_item_info.s_item_info_data item = IsItemReward(type) ? s_item_info.GetDataById(itemId) : null;
+            return "quality_bg_" + (item == null ? 1 : item.quality);
+        }
+
+        /// <summary>
+        /// Whether an item is a fragment: big type 3 or 16, as the dungeon drops count it.
+        /// </summary>
+        public static bool ItemIsFragment(int itemId)
+        {
+            s_item_info.s_item_info_data item = s_item_info.GetDataById(itemId);
+            return item != null && (item.bigtype == 3 || item.bigtype == 16);
+        }
+
+        /// <summary>
+        /// Takes the NGUI color codes ([ff0000]...[-]) out of a text.
+        /// </summary>
+        public static string RemoveStringColor(string text)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(text ?? string.Empty, @"\[([0-9a-fA-F]{6}|-)\]", string.Empty);
+        }
+
+        /// <summary>
+        /// Masks with '*' the words listed in the config "filter_words" (comma separated).
+        /// </summary>
+        public static string TextFilter(string text)
+        {
+            foreach (string word in SysDef.GetConfig("filter_words").Split(','))
+            {
+                if (word.Length > 0)
+                {
+                    text = text.Replace(word, new string('*', word.Length));
+                }
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// Whether the screen is a high-resolution tablet's (2048 pixels wide and more).
+        /// </summary>
+        public static bool IsRetinaPad()
+        {
+            return Mathf.Max(Screen.width, Screen.height) >= 2048;
+        }
+
         // signin
 
         // world

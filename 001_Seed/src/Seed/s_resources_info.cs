@@ -10,6 +10,7 @@ namespace Seed
         public class s_resources_info_data : s_static_info_data
         {
             public int name;
+            public string icon;
         }
 
         public s_resources_info()
@@ -22,6 +23,7 @@ namespace Seed
             s_resources_info_data data = new s_resources_info_data();
             data.id = Int(reader, "id");
             data.name = Int(reader, "name");
+            data.icon = Str(reader, "icon");
             return data;
         }
     }
