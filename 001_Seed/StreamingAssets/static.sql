@@ -70,7 +70,7 @@ CREATE TABLE s_illustration_info (id INTEGER PRIMARY KEY, text INTEGER, image TE
 -- tables of shop
 CREATE TABLE s_drop_packet_info (id INTEGER PRIMARY KEY, hzdropout TEXT, hldropout TEXT, kndropout TEXT, tzdropout TEXT, packet TEXT);
 CREATE TABLE s_privileged_info (id INTEGER PRIMARY KEY, buyid INTEGER, time INTEGER, text_top INTEGER, text TEXT);
-CREATE TABLE s_recharge_info (id INTEGER PRIMARY KEY, cost1 REAL, cost REAL, bundleid TEXT, name TEXT, productdesc INTEGER);
+CREATE TABLE s_recharge_info (id INTEGER PRIMARY KEY, cost1 REAL, cost REAL, bundleid TEXT, name TEXT, productdesc INTEGER, type INTEGER, diamond INTEGER, extra INTEGER, icon TEXT);
 CREATE TABLE s_resource_fuben_info (id INTEGER PRIMARY KEY, pvemap TEXT);
 CREATE TABLE s_treasure_huodong_info (id INTEGER PRIMARY KEY, type INTEGER);
 
@@ -116,6 +116,96 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (2, 'loginSound', 'str
 -- cards
 
 -- shop
+INSERT INTO s_multi_language (id, key, text) VALUES (5549, NULL, '% off');
+INSERT INTO s_multi_language (id, key, text) VALUES (5691, NULL, 'Bonus {0} diamonds');
+INSERT INTO s_multi_language (id, key, text) VALUES (700371, NULL, 'VIP {0} is needed to buy this item');
+INSERT INTO s_multi_language (id, key, text) VALUES (700593, NULL, '{0} USD');
+INSERT INTO s_multi_language (id, key, text) VALUES (700595, NULL, '{0} USD');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000000, NULL, '{0}/{1} - {2}/{3}');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000069, NULL, 'Rank {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000070, NULL, 'Rank {0} to {1}');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000120, NULL, 'No activity is open now');
+INSERT INTO s_multi_language (id, key, text) VALUES (8000385, NULL, ' blessed your tree at {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (8000398, NULL, 'Your tree gave {0} produce');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000001, 'shopRestrictDay', '{0} left today');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000002, 'shopRestrictWeek', '{0} left this week');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000003, 'shopRestrictRole', '{0} left');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000004, 'shop_res_not_enough', 'You do not have enough to pay for it');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000005, '21000086', '{0} d {1} h {2} min left');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000006, 'Activity_Countdown', '{0} d {1} h {2} min left');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000007, 'Activity_Time_Quantum', '{0}-{1}-{2} {3}:00 to {4}-{5}-{6} {7}:00');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000008, 'Activity_GF_VIP', 'VIP {0} or higher');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000009, 'Activity_GF_VIP_Check', '{0} VIP experience missing');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000010, 'Activity_GF_Diamond', '{0} diamonds');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000011, 'Activity_GF_Diamond_Check', '{0} diamonds missing');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000012, 'active_code_empty', 'Enter a gift code');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000013, 'clg_free_title', 'Day {0} gift');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000014, 'clg_vip_title', 'Day {0} recharge gift');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000015, 'clg_vip_warning', 'Recharge once to take the recharge gifts');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000016, 'god_tree_level', 'Tree level {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000017, 'hint_privileged_get', 'You got {0} for {1} days');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000018, 'lucky_cat_level', 'Lucky cat level {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000019, 'lucky_cat_multiple', 'The cat gave x{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000020, 'lucky_runner_count', '{0} draws left today');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000021, 'lucky_runner_no_count', 'No draws left today');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000022, 'open_treasure_not_enough', 'You do not have enough to draw');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000023, 'pet_combat', 'Combat power {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000024, 'privileged_buy_for_day', 'Buy {0} for {1} days?');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000025, 'privileged_card_remain_day', '{0} days left');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000026, 'privileged_name_1', 'Silver card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000027, 'privileged_name_2', 'Gold card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000028, 'privileged_name_3', 'Diamond card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000029, 'raffle_cost', '{0} diamonds a card, free in {1}');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000030, 'raffle_free', 'Free');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000031, 'raffle_news', '{0} won {1}');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000032, 'raffle_not_enough', 'You do not have enough diamonds');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000033, 'receive_stamina_success', 'You got {0} stamina');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000034, 'sign_already', 'You have signed in today');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000035, 'sign_month', 'Sign-in of month {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000036, 'vip_page', 'VIP {0} gift');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000101, NULL, '60 diamonds');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000102, NULL, '300 diamonds');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000103, NULL, 'Month card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000104, NULL, 'Silver card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000105, NULL, 'Gold card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000106, NULL, 'Diamond card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000110, NULL, 'Grants 10% more experience');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000111, NULL, 'Grants 20% more experience');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000112, NULL, 'Grants 30% more experience');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000113, NULL, 'One more free draw a day');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000120, NULL, 'Silver privilege card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000121, NULL, 'Gold privilege card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000122, NULL, 'Diamond privilege card');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000201, NULL, 'Items');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000202, NULL, 'Gems');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000211, NULL, 'Potion');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000212, NULL, 'Scroll');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000213, NULL, 'Ruby');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000214, NULL, 'Reach level {0}');
+INSERT INTO s_config_info (id, name, type, number) VALUES (2701, 'shop_filter_arena', 'int', '2');
+INSERT INTO s_config_info (id, name, type, number) VALUES (2702, 'daily_stamina_value', 'int', '60');
+INSERT INTO s_config_info (id, name, type, number) VALUES (2703, 'daily_stamina_time', 'string', '12-14;18-20');
+INSERT INTO s_config_info (id, name, type, number) VALUES (2704, 'activity_fund_require_vip', 'int', '3');
+INSERT INTO s_config_info (id, name, type, number) VALUES (2705, 'activity_fund_require_diamond', 'int', '1000');
+INSERT INTO s_recharge_info (id, cost1, cost, bundleid, name, productdesc, type, diamond, extra, icon) VALUES (1, 0.99, 6, 'recharge.60', '27000101', 0, 1, 60, 6, 'recharge_1');
+INSERT INTO s_recharge_info (id, cost1, cost, bundleid, name, productdesc, type, diamond, extra, icon) VALUES (2, 4.99, 30, 'recharge.300', '27000102', 0, 1, 300, 30, 'recharge_2');
+INSERT INTO s_recharge_info (id, cost1, cost, bundleid, name, productdesc, type, diamond, extra, icon) VALUES (3, 3.99, 25, 'recharge.month', '27000103', 0, 2, 100, 0, 'recharge_month');
+INSERT INTO s_recharge_info (id, cost1, cost, bundleid, name, productdesc, type, diamond, extra, icon) VALUES (4, 0.99, 6, 'privileged.1', '27000104', 0, 3, 0, 0, '');
+INSERT INTO s_recharge_info (id, cost1, cost, bundleid, name, productdesc, type, diamond, extra, icon) VALUES (5, 2.99, 18, 'privileged.2', '27000105', 0, 3, 0, 0, '');
+INSERT INTO s_recharge_info (id, cost1, cost, bundleid, name, productdesc, type, diamond, extra, icon) VALUES (6, 4.99, 30, 'privileged.3', '27000106', 0, 3, 0, 0, '');
+INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (1, 4, 30, 27000120, '27000110');
+INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (2, 5, 30, 27000121, '27000111,27000113');
+INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (3, 6, 30, 27000122, '27000112,27000113');
+INSERT INTO s_vip_info (id, samsara, value) VALUES (0, '', 10);
+INSERT INTO s_vip_info (id, samsara, value) VALUES (1, '', 100);
+INSERT INTO s_vip_info (id, samsara, value) VALUES (2, '', 300);
+INSERT INTO s_vip_info (id, samsara, value) VALUES (3, '', 1000);
+INSERT INTO s_vip_info (id, samsara, value) VALUES (4, '', 3000);
+INSERT INTO s_vip_info (id, samsara, value) VALUES (5, '', 0);
+INSERT INTO s_item_info (id, quality, icon, name) VALUES (27001, 1, 'item_potion', 27000211);
+INSERT INTO s_item_info (id, quality, icon, name) VALUES (27002, 2, 'item_scroll', 27000212);
+INSERT INTO s_item_info (id, quality, icon, name) VALUES (27003, 4, 'item_ruby', 27000213);
+INSERT INTO s_treasure_huodong_info (id, type) VALUES (1, 3);
 
 -- guild
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Game.GiftsSys;
 
 public class CumulativeLandGift : MonoBehaviour {
     public static CumulativeLandGift Instance = null;

@@ -159,7 +159,7 @@ namespace Seed
             #endregion
         }
 
-        public void ShowGrowthFundPopVIPChecked(int needExp, bool vipFlag)
+        public void ShowGrowthFundPopVIPChecked(int needExp, bool vipFlag = false)
         {
             #region 1.检查vip
             int vipLevel = int.Parse(SysDef.GetConfig("activity_fund_require_vip"));
@@ -185,6 +185,7 @@ namespace Seed
                 diamondFlag = false;
             }
             #endregion
+            Root.transform.FindChild("growthFund").GetComponent<RechargeActivityGrowthFund>().SetInfo(vipText, vipCheckText, vipFlagResult, diamondText, diamondCheckText, diamondFlag);
         }
 
         private void Activity_Purchase(string msg)

@@ -101,6 +101,33 @@ namespace Seed
 
         // shop
 
+        public const string color_blue = "[00b4ff]";
+        public const string multiLanguageColor_end = "[-]";
+
+        /// <summary>
+        /// A server time stamp as month, day and time of day: "03-27 18:05".
+        /// </summary>
+        public static string getTimeString(long stamp)
+        {
+            return TimeMgr.FormatStamp(stamp).ToString("MM-dd HH:mm");
+        }
+
+        /// <summary>
+        /// A time window of the day: "12:00-14:30".
+        /// </summary>
+        public static string UIFormatTime(int fromHour, int fromMinute, int toHour, int toMinute)
+        {
+            return fromHour.ToString("00") + ":" + fromMinute.ToString("00") + "-" + toHour.ToString("00") + ":" + toMinute.ToString("00");
+        }
+
+        /// <summary>
+        /// The name of privilege card 1 to 3.
+        /// </summary>
+        public static string GetPrivilegedText(int card)
+        {
+            return App.game.multiLangMgr.GetText("privileged_name_" + card);
+        }
+
         // guild
 
         // pvp

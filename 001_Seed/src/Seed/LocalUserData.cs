@@ -28,6 +28,7 @@ namespace Seed
         // cards
 
         // shop
+        public bool isPowerUp = false;
 
         // guild
 

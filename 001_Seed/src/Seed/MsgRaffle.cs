@@ -25,7 +25,7 @@ namespace Seed
 			msg.length = length;
 
 			byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-			NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_LuckyCard, (byte)lucky.LuckyCardMsg.LUCKY_CARD_ENTER), sendBuf);
+			NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Lucky, (byte)lucky.LuckyCardMsg.LUCKY_CARD_ENTER), sendBuf);
 			App.game.netMgr.SendMsg(nm);
 			Debuger.Log("RaffleEnter");
 		}
@@ -91,7 +91,7 @@ namespace Seed
 			msg.position = position;
 			
 			byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-			NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_LuckyCard, (byte)lucky.LuckyCardMsg.LUCKY_CARD_CLICK), sendBuf);
+			NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Lucky, (byte)lucky.LuckyCardMsg.LUCKY_CARD_CLICK), sendBuf);
 			App.game.netMgr.SendMsg(nm);
 			Debuger.Log("RaffleCardOpen");
 		}
@@ -117,7 +117,7 @@ namespace Seed
 			lucky.LuckyCardReset msg = new lucky.LuckyCardReset();
 			
 			byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-			NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_LuckyCard, (byte)lucky.LuckyCardMsg.LUCKY_CARD_RESET), sendBuf);
+			NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Lucky, (byte)lucky.LuckyCardMsg.LUCKY_CARD_RESET), sendBuf);
 			App.game.netMgr.SendMsg(nm);
 			Debuger.Log("RaffleCardOpen");
 		}

@@ -28,7 +28,7 @@ namespace Seed
             }
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_RechargeActivity, (byte)gift.ActivityMsg.SHOW), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Gift, (byte)gift.ActivityMsg.SHOW), sendBuf);
             App.game.netMgr.SendMsg(nm);
 
             Debuger.Log("SendActivityShow");
@@ -181,7 +181,7 @@ namespace Seed
             msg.subject = data;
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_RechargeActivity, (byte)gift.ActivityMsg.BANNER_CLICK), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Gift, (byte)gift.ActivityMsg.BANNER_CLICK), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendActivityBannerClick");
         }
@@ -202,7 +202,7 @@ namespace Seed
             msg.reward_id = rewardId;
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_RechargeActivity, (byte)gift.ActivityMsg.BUTTON_CLICK), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Gift, (byte)gift.ActivityMsg.BUTTON_CLICK), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendActivityButtonClick");
         }
@@ -221,7 +221,7 @@ namespace Seed
             gift.FindRankingRoleLevel msg = new gift.FindRankingRoleLevel();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_RechargeActivity, (byte)gift.ActivityMsg.RANKING_ROLE_LEVEL), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Gift, (byte)gift.ActivityMsg.RANKING_ROLE_LEVEL), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("RequestRankingRoleLevel");
         }

@@ -8,6 +8,8 @@ namespace gift
     [global::ProtoBuf.ProtoContract(Name=@"CatType")]
     public enum CatType
     {
+        GOLD = 1,
+        PET = 2
     }
 
 }

@@ -24,6 +24,62 @@ namespace homeland
         {
             get { return _logs; }
         }
+        private string _nickname = "";
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"nickname", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue("")]
+        public string nickname
+        {
+            get { return _nickname; }
+            set { _nickname = value; }
+        }
+        private int _level;
+        [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"level", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int level
+        {
+            get { return _level; }
+            set { _level = value; }
+        }
+        private int _bless;
+        [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"bless", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int bless
+        {
+            get { return _bless; }
+            set { _bless = value; }
+        }
+        private int _bless_need;
+        [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"bless_need", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int bless_need
+        {
+            get { return _bless_need; }
+            set { _bless_need = value; }
+        }
+        private int _product;
+        [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"product", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int product
+        {
+            get { return _product; }
+            set { _product = value; }
+        }
+        private int _product_need;
+        [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"product_need", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int product_need
+        {
+            get { return _product_need; }
+            set { _product_need = value; }
+        }
+        private bool _blessed;
+        [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"blessed", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(default(bool))]
+        public bool blessed
+        {
+            get { return _blessed; }
+            set { _blessed = value; }
+        }
 
         /// <summary>
         /// type 1: system entry with param; type 2: another role's blessing.
