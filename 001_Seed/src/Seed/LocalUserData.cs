@@ -93,6 +93,7 @@ namespace Seed
         // cards
 
         // shop
+        public bool isPowerUp = false;
 
         // guild
 
