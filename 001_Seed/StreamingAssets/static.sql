@@ -282,7 +282,7 @@ INSERT INTO s_recharge_info (id, cost1, cost, bundleid, name, productdesc, type,
 INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (1, 4, 30, 27000120, '27000110');
 INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (2, 5, 30, 27000121, '27000111,27000113');
 INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (3, 6, 30, 27000122, '27000112,27000113');
-INSERT INTO s_vip_info (id, samsara, value) VALUES (0, '', 10);
+INSERT INTO s_vip_info (id, samsara, value) VALUES (0, '0,20', 10);
 INSERT INTO s_vip_info (id, samsara, value) VALUES (1, '', 100);
 INSERT INTO s_vip_info (id, samsara, value) VALUES (2, '', 300);
 INSERT INTO s_vip_info (id, samsara, value) VALUES (3, '', 1000);
@@ -453,5 +453,4 @@ INSERT INTO s_npc_info (id, name, level, bornEffectTime) VALUES (9163, 916103, 5
 INSERT INTO s_samsara_tower_floor (id, refreshDelay, timeLimit, icon) VALUES (1, 5, 120, 'samsara_floor_1');
 INSERT INTO s_samsara_tower_floor (id, refreshDelay, timeLimit, icon) VALUES (2, 5, 120, 'samsara_floor_2');
 INSERT INTO s_samsara_tower_floor (id, refreshDelay, timeLimit, icon) VALUES (3, 5, 120, 'samsara_floor_3');
-INSERT INTO s_vip_info (id, samsara, value) VALUES (0, '0,20', 0);
 INSERT INTO s_scene_list (id, scene) VALUES (9161, 'obsidian_pvp01');
