@@ -48,6 +48,8 @@ public static class Host
         root = Path.GetFullPath(root);
         string data = Path.Combine(root, "bin", "res", "mac") + "/";
         Application.SetPaths(Path.Combine(root, "Game", "Data"), data, data);
+        // The one prefab whose view is not named after it.
+        Engine.PrefabViews["Activity"] = "RechargeActivity";
         LoadStartScene();
     }
 

@@ -29,6 +29,12 @@ namespace UnityEngine
         static object pendingLevel;
         static AsyncOperation pendingLoad;
 
+        /// <summary>
+        /// The host's knowledge of a missing prefab whose view is not named after it: prefab name
+        /// to the name of the component it carries.
+        /// </summary>
+        public static readonly Dictionary<string, string> PrefabViews = new Dictionary<string, string>();
+
         /// <summary>Set by Application.Quit; the host ends its loop.</summary>
         public static bool QuitRequested;
 
@@ -540,7 +546,7 @@ namespace UnityEngine
             if (type == typeof(GameObject))
             {
                 GameObject go = NewPlaceholder(name, true);
-                Type view = FindProjectComponent(name) ?? FindProjectComponent(name + "View");
+                Type view = PrefabViews.TryGetValue(name, out string viewName) ? FindProjectComponent(viewName) : FindProjectComponent(name) ?? FindProjectComponent(name + "View");
                 if (view != null) go.AddComponent(view);
                 asset = go;
             }
