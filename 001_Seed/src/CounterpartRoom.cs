@@ -404,7 +404,7 @@ public class CounterpartRoom : MonoBehaviour
 	/// The new message sits at its own height and every older one moves up by its height plus 10
 	/// spacing, so the newest stays at the bottom.
 	/// </summary>
-	public void AddMessage(MessageUI info)
+	public void AddMessage(Chat.MessageUI info)
 	{
 		GameObject go = UnityEngine.Object.Instantiate(copyMessage) as GameObject;
         go.transform.parent = messageTra;
@@ -441,7 +441,7 @@ public class CounterpartRoom : MonoBehaviour
 		}
 	}
 	
-	public void SetMessage(List<MessageUI> list,int selectType,bool canInput )
+	public void SetMessage(List<Chat.MessageUI> list,int selectType,bool canInput )
 	{
 		for(int i = 0;i<messageList.Count;i++)
 		{

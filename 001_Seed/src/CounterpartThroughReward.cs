@@ -1,9 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Game.Handle.Action;
-using Game.UI;
-using Game.UI.Counterpart;
-using Game.UI.LeveEffect;
 
 /// <summary>
 /// Screen script for picking one of three stage rewards; the last Awake wins the static Instance.

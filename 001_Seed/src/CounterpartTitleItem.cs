@@ -1,6 +1,4 @@
 using UnityEngine;
-using Game.UI.LeveEffect;
-using Game.UI;
 
 public class CounterpartTitleItem : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Game.UI;
 public class CreateRoom : MonoBehaviour {
     public static CreateRoom Instance = null;
     public int mapIndex = 0;  // 正在显示的Maps

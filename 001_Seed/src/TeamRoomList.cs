@@ -77,7 +77,7 @@ public class TeamRoomList : MonoBehaviour
 		item.buttonAdd.GetComponent<NGUIButtonEvent>().Tag = roomID.ToString();
 		controller.addItem(clone.transform, false);
 		rooms.Add(item);
-		resetRoomItem(roomCount, roomID, roleIcon, roleName, roleLevel, currentMemberCount, maxMemberCount, canAdd, active);
+		resetRoomItem(rooms.Count - 1, roomID, roleIcon, roleName, roleLevel, currentMemberCount, maxMemberCount, canAdd, true);
 	}
 	
 	/// <summary>

@@ -34,6 +34,12 @@ namespace Seed
         // pvp
 
         // pve
+        /// <summary>
+        /// The last dungeon fight was lost.
+        /// </summary>
+        public bool pveLost = false;
+        public SinglePVEUserData SinglePveData = new SinglePVEUserData();
+        public MultiPVEUserData MultiPveData = new MultiPVEUserData();
 
         // events
 

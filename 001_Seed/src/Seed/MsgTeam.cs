@@ -44,7 +44,7 @@ namespace Seed
                 roomSize = int.Parse(infos[0].number);
             }
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_RoomList), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_RoomList), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("RequestTeamRoomList");
         }
@@ -120,7 +120,7 @@ namespace Seed
             // The hideRoom argument is sent as the request's intimate field.
             send.intimate = hideRoom;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_CreateRoom), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_CreateRoom), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("RequestTeamRoomList");
         }
@@ -155,7 +155,7 @@ namespace Seed
             send.room_id = roomID;
             send.type = type;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_JoinRoom), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_JoinRoom), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("JoinRoom");
         }
@@ -213,7 +213,7 @@ namespace Seed
             // Saved before sending so the reply can mark this role as invited.
             inviteRoleId = roleID;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_InviteRole), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_InviteRole), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("InviteRole");
         }
@@ -263,7 +263,7 @@ namespace Seed
             send.role_id = roleID;
             send.type = type;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_KickRole), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_KickRole), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("KickRole");
         }
@@ -303,7 +303,7 @@ namespace Seed
             battle.ExistRoom send = new battle.ExistRoom();
             send.type = type;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_ExistRoom), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_ExistRoom), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("ExistRoom");
         }
@@ -407,7 +407,7 @@ namespace Seed
             send.type = type;
             send.room_id = roomID;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_BattleRoomPrepare), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_BattleRoomPrepare), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("BattleRoomPrepare");
         }
@@ -437,7 +437,7 @@ namespace Seed
             battle.MatchRoom send = new battle.MatchRoom();
             send.type = type;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_MatchRoom), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_MatchRoom), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("MatchRoom");
         }
@@ -482,7 +482,7 @@ namespace Seed
             send.type = type;
             send.room_id = roomID;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_BattleRoomStart), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_BattleRoomStart), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("BattleRoomStart");
         }
@@ -514,7 +514,7 @@ namespace Seed
             send.type = type;
             send.target_id = roleID;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_MoveRoomMaster), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_MoveRoomMaster), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("MoveRoomMaster");
         }
@@ -543,7 +543,7 @@ namespace Seed
             battle.WorldBossResourceBuy send = new battle.WorldBossResourceBuy();
             send.type = type;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(send);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_ROOM, (int)battle.ID.ID_WorldBossResourceBuy), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Battle, (int)battle.ID.ID_WorldBossResourceBuy), bytes);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("BuyStrength");
 

@@ -5,6 +5,13 @@ namespace Seed
     /// </summary>
     class SimulationMgr
     {
+        public SinglePveData singlePveData = new SinglePveData();
+
+        public SinglePveData SinglePveDataIns
+        {
+            get { return singlePveData; }
+        }
+
         public void Start()
         {
         }
