@@ -122,5 +122,58 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (2, 'loginSound', 'str
 -- pvp
 
 -- pve
+INSERT INTO s_config_info (id, name, type, number) VALUES (915001, 'camera_rotation_pve', 'string', '45,45,0');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915002, 'camera_fieldOfView_pve', 'string', '45');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915003, 'pve_room_list_num', 'int', '20');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915004, 'pve_crysis_room_member_limit', 'int', '4');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915005, 'pve_sweep_purchase_price', 'int', '10');
+INSERT INTO s_scene_list (id, scene) VALUES (9151, 'obsidian_fuben01');
+INSERT INTO s_pve_duorenfuben_info (id, zhangjie_name1, zhangjie_name2, zhangjie_level, zhangjie_fuben_id, zhangjie_fuben_tu, zhangjie_fuben_name, zhangjie_fuben_jianjie, zhangjie_fuben_jiangli, zhangjie_jiangli, zhangjie_fuben_duihua) VALUES (1, 915001, 915002, 10, '9152,9153', 'map_9152,map_9153', '915011,915012', '915021,915022', '915001,915002,915003;915001,915002,915003', '915001', '915031');
+INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9152, 4, 915011, 3, 10, '9151', '0', '0', '', 0, 0, '', '', 6, 'map_9152', '915001', '915002', 'icon_9152');
+INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9153, 4, 915012, 4, 12, '9151', '0', '0', '', 0, 0, '', '', 8, 'map_9153', '915001', '915003', 'icon_9153');
+INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9154, 4, 915051, 1, 1, '9151', '0', '0', '915052', 0, 0, '80,120,30', '1,2,4', 5, 'map_9154', '915001', '915002', 'icon_9154');
+INSERT INTO s_singlepve_info (id, ChapterName, maps) VALUES (1, 915041, '9154');
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915001, '', '', '', '', '5,915001,2');
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915002, '', '', '', '', '5,915002,1');
+INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915003, '', '', '', '', '5,915003,1');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (915001, 2, 'item_915001', 915061, 1, 1);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (915002, 3, 'item_915002', 915062, 1, 1);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (915003, 4, 'item_915003', 915063, 1, 3);
+INSERT INTO s_multi_language (id, key, text) VALUES (915001, NULL, 'Chapter I');
+INSERT INTO s_multi_language (id, key, text) VALUES (915002, NULL, 'The Burning Cave');
+INSERT INTO s_multi_language (id, key, text) VALUES (915011, NULL, 'Cave Mouth');
+INSERT INTO s_multi_language (id, key, text) VALUES (915012, NULL, 'Deep Cave');
+INSERT INTO s_multi_language (id, key, text) VALUES (915021, NULL, 'Drive the bats from the cave mouth.');
+INSERT INTO s_multi_language (id, key, text) VALUES (915022, NULL, 'Defeat the king of the cave.');
+INSERT INTO s_multi_language (id, key, text) VALUES (915031, NULL, 'Something stirs in the cave. Go together, or not at all.');
+INSERT INTO s_multi_language (id, key, text) VALUES (915041, NULL, 'Trial Road');
+INSERT INTO s_multi_language (id, key, text) VALUES (915051, NULL, 'Trial of Strength');
+INSERT INTO s_multi_language (id, key, text) VALUES (915052, NULL, 'Defeat every enemy.');
+INSERT INTO s_multi_language (id, key, text) VALUES (915061, NULL, 'Iron Ore');
+INSERT INTO s_multi_language (id, key, text) VALUES (915062, NULL, 'Silver Ore');
+INSERT INTO s_multi_language (id, key, text) VALUES (915063, NULL, 'Gold Ore Shard');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000015, NULL, 'Enter a room number.');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000132, NULL, 'Matching cancelled.');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000159, NULL, 'Invite players or wait for them to join, then start.');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000167, NULL, 'At least two players are needed to start.');
+INSERT INTO s_multi_language (id, key, text) VALUES (10000055, NULL, 'Claim the chapter reward');
+INSERT INTO s_multi_language (id, key, text) VALUES (10100022, NULL, 'Clear the chapter to claim its reward');
+INSERT INTO s_multi_language (id, key, text) VALUES (10100024, NULL, 'Cleared');
+INSERT INTO s_multi_language (id, key, text) VALUES (10100011, NULL, ' level');
+INSERT INTO s_multi_language (id, key, text) VALUES (915101, 'pve', 'Dungeon');
+INSERT INTO s_multi_language (id, key, text) VALUES (915102, 'PVE', 'Dungeon');
+INSERT INTO s_multi_language (id, key, text) VALUES (915103, 'pvp', 'Arena');
+INSERT INTO s_multi_language (id, key, text) VALUES (915104, 'end_battle', 'Crisis');
+INSERT INTO s_multi_language (id, key, text) VALUES (915105, 'start', 'Start');
+INSERT INTO s_multi_language (id, key, text) VALUES (915106, 'ready', 'Ready');
+INSERT INTO s_multi_language (id, key, text) VALUES (915107, 'cancel', 'Cancel');
+INSERT INTO s_multi_language (id, key, text) VALUES (915108, 'room_normal', 'Normal');
+INSERT INTO s_multi_language (id, key, text) VALUES (915109, 'room_king', 'King');
+INSERT INTO s_multi_language (id, key, text) VALUES (915110, 'room_message1', 'Room number');
+INSERT INTO s_multi_language (id, key, text) VALUES (915111, 'room_message2', 'No room has that number.');
+INSERT INTO s_multi_language (id, key, text) VALUES (915112, 'room_message3', 'A room number is digits only.');
+INSERT INTO s_multi_language (id, key, text) VALUES (915113, 'crysis_tallest', 'Highest floor {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (915114, 'buy_sweep_details', 'Buy {0} more sweeps?');
+INSERT INTO s_multi_language (id, key, text) VALUES (915115, 'buy_sweep_title', 'Sweep');
 
 -- events
