@@ -747,6 +747,7 @@ namespace Seed
             SceneState sceneState = new PveSceneState(s_scene_list.GetDataById(int.Parse(scenes[0])).scene, App.game.sceneMgr);
             (sceneState as PveSceneState).MapID = int.Parse(scenes[0]);
             (sceneState as PveSceneState).DuplicateId = dumplicate.id;
+            (sceneState as PveSceneState).isSingle = isSingle;
             App.game.sceneMgr.enterScene(sceneState);
             //副本统计
             PlatformStatistics.EnterMultiPve();
