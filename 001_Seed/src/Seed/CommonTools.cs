@@ -105,14 +105,6 @@ namespace Seed
         }
 
         /// <summary>
-        /// The head icon of a career.
-        /// </summary>
-        public static string GetHeadIcon(int career)
-        {
-            return "head_" + career;
-        }
-
-        /// <summary>
         /// Whether the reward type of a drop packet is an item of the item table: goods and
         /// equipment are; any other type is a resource (coin, diamonds, souls...) of the resource
         /// table.
@@ -346,11 +338,6 @@ namespace Seed
             App.game.sceneMgr.enterScene(NpcSceneState.Create(App.game.sceneMgr.SceneLastNpcMapId));
         }
 
-        public static bool IsRetinaPad()
-        {
-            return SystemInfo.deviceModel.StartsWith("iPad") && Screen.width >= 2048;
-        }
-
         /// <summary>
         /// A character model for a screen, in the worn equipment, or in the fashion suit when one
         /// is worn (a fashion weapon replaces the weapon). Ids are s_item_info rows; 0 is none.
@@ -369,15 +356,6 @@ namespace Seed
         {
             s_item_info.s_item_info_data data = s_item_info.GetDataById(id);
             return data != null ? data.mesh : string.Empty;
-        }
-
-        /// <summary>
-        /// Text without its colour tags ("[ff0000]" and "[-]"), so typed text cannot colour a
-        /// chat line.
-        /// </summary>
-        public static string RemoveStringColor(string text)
-        {
-            return System.Text.RegularExpressions.Regex.Replace(text, @"\[([0-9a-fA-F]{6}|-)\]", string.Empty);
         }
 
         // events
