@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Config;
 using UnityEngine;
 
 namespace Seed
@@ -1274,7 +1273,7 @@ namespace Seed
                                                                                                       new string[] { "type" },
                                                                                                       new string[] { "==" }, new string[] { (j + 1).ToString() });
 
-                                    if (tempList.Count > 0 && tempList[j].open_level > 0 && tempList[j].open_level <= App.game.localUserData.Level)
+                                    if (tempList.Count > 0 && tempList[0].open_level > 0 && tempList[0].open_level <= App.game.localUserData.Level)
                                     {
 
                                         if (s_item_info.GetDataById(diamondsInfoList[i].diamondList[k].itemId).fighting > s_item_info.GetDataById(jewelId).fighting)
@@ -1309,7 +1308,7 @@ namespace Seed
                                                                                                          new string[] { "type" },
                                                                                                          new string[] { "==" }, new string[] { (j + 1).ToString() });
 
-                                    if (tempList.Count > 0 && tempList[j].open_level > 0 && tempList[j].open_level <= App.game.localUserData.Level)
+                                    if (tempList.Count > 0 && tempList[0].open_level > 0 && tempList[0].open_level <= App.game.localUserData.Level)
                                     {
                                         return true;
                                     }

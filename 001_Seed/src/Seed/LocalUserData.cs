@@ -20,6 +20,13 @@ namespace Seed
         // tasks
 
         // items
+        // The worn equipment by slot (item ids, 0 for none).
+        public int weapon = 0;
+        public int ring = 0;
+        public int head = 0;
+        public int chest = 0;
+        public int shoes = 0;
+        public int necklace = 0;
 
         // looks
 

@@ -12,6 +12,7 @@ namespace Seed
             public int type;
             public string frontid;
             public int queenid;
+            public int number;
         }
 
         public s_compound_info()
@@ -26,6 +27,7 @@ namespace Seed
             data.type = Int(reader, "type");
             data.frontid = Str(reader, "frontid");
             data.queenid = Int(reader, "queenid");
+            data.number = Int(reader, "number");
             return data;
         }
     }

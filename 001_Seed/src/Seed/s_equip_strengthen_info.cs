@@ -3,7 +3,7 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Equipment strengthening costs by level and slot.
+    /// Equipment strengthening costs by level and slot, and the percent of the base values a level adds.
     /// </summary>
     class s_equip_strengthen_info : s_static_table<s_equip_strengthen_info, s_equip_strengthen_info.s_equip_strengthen_info_data>
     {
@@ -15,6 +15,7 @@ namespace Seed
             public int gold;
             public int item;
             public int itemquantity;
+            public int addition;
         }
 
         public s_equip_strengthen_info()
@@ -32,6 +33,7 @@ namespace Seed
             data.gold = Int(reader, "gold");
             data.item = Int(reader, "item");
             data.itemquantity = Int(reader, "itemquantity");
+            data.addition = Int(reader, "addition");
             return data;
         }
     }

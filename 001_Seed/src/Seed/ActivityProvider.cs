@@ -1,0 +1,13 @@
+namespace Seed
+{
+    /// <summary>
+    /// Ids of the activities that other screens point the player to.
+    /// </summary>
+    class ActivityProvider
+    {
+        public const int ACTIVITYID_EQUIP = 1;
+        public const int ACTIVITYID_WING = 2;
+        public const int ACTIVITYID_FASHION = 3;
+        public const int ACTIVITYID_OPENTREASURE = 4;
+    }
+}
