@@ -216,7 +216,7 @@ namespace Seed
         {
             EquipInfo info = list[mCurClickIndex];
             s_item_info.s_item_info_data item = s_item_info.GetDataById(info.itemId);
-            EquipStrength view = Equipment.Instance.strength;
+            global::EquipStrength view = Equipment.Instance.strength;
             view.SetName(Text(item.name));
             view.SetIcon(item.icon);
             view.SetQuality(item.quality);
@@ -411,7 +411,7 @@ namespace Seed
                 return;
             }
             SetStrengthLevel(powerLv, false);
-            EquipStrength view = Equipment.Instance.strength;
+            global::EquipStrength view = Equipment.Instance.strength;
             view.SetLevel(effectLv, StarIcon(effectLv), StarIcon(effectLv) + "_box", false);
             view.strengthStarEffect = () =>
             {

@@ -24,6 +24,30 @@ namespace Seed
             // tasks
 
             // items
+            Register(Packages.Pkg, 0, MsgUserInfo.ResponseFindMainBagObj);
+            Register(Packages.Pkg, 3, MsgUserInfo.ResponseSellItem);
+            Register(Packages.Pkg, 5, MsgUserInfo.ResponseUseItem);
+            Register(Packages.Pkg, 9, MsgUserInfo.ResponseDecompose);
+            Register(Packages.Pkg, 11, MsgUserInfo.ResponseWear);
+            Register(Packages.Pkg, 13, MsgUserInfo.ResponseDecomposeGreen);
+            Register(Packages.Pkg, 15, MsgUserInfo.ResponseDecomposeBlue);
+            Register(Packages.Pkg, 28, MsgUserInfo.ResponseSyncPackage);
+            Register(Packages.Equip, 0, MsgEquipment.ResponseFindRoleEquip);
+            Register(Packages.Equip, 2, MsgEquipment.ResponsePowerEquip);
+            Register(Packages.Equip, 7, MsgEquipment.ResponsePromoteEquip);
+            Register(Packages.Equip, 14, MsgEquipment.ResponseOneKeyPowerEquip);
+            Register(Packages.Equip, 16, MsgEquipment.ResponseReceivePowerReward);
+            Register(Packages.Equip, 18, MsgEquipment.ResponseRefineSummary);
+            Register(Packages.Equip, 20, MsgEquipment.ResponseRefine);
+            Register(Packages.Equip, 23, MsgEquipment.ResponseGildSummary);
+            Register(Packages.Equip, 25, MsgEquipment.ResponseGild);
+            Register(Packages.Stone, 0, MsgEquipment.ResponseSynthesis);
+            Register(Packages.Stone, 2, MsgEquipment.ResponseSetStone);
+            Register(Packages.Stone, 4, MsgEquipment.ResponseRemoveStone);
+            Register(Packages.Stone, 6, MsgEquipment.ResponseSynthesisStone);
+            Register(Packages.Potion, 0, MsgMedicine.ResponseUseMedicine);
+            Register(Packages.Potion, 2, MsgMedicine.ResponseAutoDiamond);
+            Register(Packages.Potion, 4, MsgMedicine.ResponseResetCooldown);
 
             // looks
 
