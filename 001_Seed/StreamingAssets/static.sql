@@ -108,6 +108,126 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (2, 'loginSound', 'str
 -- tasks
 
 -- items
+-- Properties, items (worn set 910001-910006, bag gear, fragment, gems, materials, usables)
+INSERT INTO s_common_properties_info (id, name, illustration) VALUES (910001, 910201, 0);
+INSERT INTO s_common_properties_info (id, name, illustration) VALUES (910002, 910202, 0);
+INSERT INTO s_common_properties_info (id, name, illustration) VALUES (910003, 910203, 0);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910001, 2, 'icon_sword_1', 910101, 1, 1, 100, 0, '1,2', 1, 1, 910150, '910001', '50', '', '');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910002, 2, 'icon_ring_1', 910102, 2, 1, 60, 0, '1', 1, 1, 910150, '910001', '20', '', '');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910003, 2, 'icon_head_1', 910103, 3, 1, 60, 0, '2', 1, 1, 910150, '910002', '30', '', '');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910004, 3, 'icon_chest_1', 910104, 4, 1, 90, 0, '2', 1, 1, 910150, '910002,910003', '40,200', '', '');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910005, 2, 'icon_shoes_1', 910105, 5, 1, 50, 0, '2', 1, 1, 910150, '910002', '20', '', '');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910006, 5, 'icon_necklace_5', 910106, 6, 1, 150, 0, '1', 1, 10, 910150, '910003', '300', '910001', '15');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910007, 6, 'icon_necklace_6', 910107, 6, 1, 260, 0, '1', 1, 10, 910150, '910003', '500', '910001', '30');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910011, 3, 'icon_sword_3', 910111, 1, 1, 180, 0, '1,2', 1, 5, 910150, '910001', '90', '', '');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, GemstoneType, requireCareer, requireLevel, describe1, properties, propertiesValue, addProperties, addPropertiesValue) VALUES (910012, 2, 'icon_ring_0', 910112, 2, 1, 40, 0, '1', 1, 1, 910150, '910001', '10', '', '');
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, requireCareer, describe1) VALUES (910021, 3, 'icon_sword_piece', 910121, 1, 3, 0, 0, 1, 910151);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, describe1) VALUES (910031, 2, 'icon_ruby_1', 910131, 1, 4, 10, 0, 910152);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, describe1) VALUES (910032, 3, 'icon_ruby_2', 910132, 1, 4, 25, 0, 910152);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, describe1) VALUES (910033, 2, 'icon_sapphire_1', 910133, 2, 4, 10, 0, 910152);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, fighting, upgradeexp, describe1) VALUES (910034, 3, 'icon_sapphire_2', 910134, 2, 4, 25, 0, 910152);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, upgradeexp, describe1) VALUES (910041, 2, 'icon_strength_stone', 910141, 1, 5, 0, 910153);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, upgradeexp, describe1) VALUES (910042, 4, 'icon_promote_book', 910142, 2, 5, 0, 910153);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, upgradeexp, describe1) VALUES (910043, 3, 'icon_star_dust', 910143, 3, 5, 0, 910153);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, upgradeexp, describe1) VALUES (910044, 3, 'icon_gold_leaf', 910144, 4, 5, 0, 910153);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, upgradeexp, describe1) VALUES (910045, 2, 'icon_refine_essence', 910145, 1, 7, 50, 910153);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, upgradeexp, describe1) VALUES (910046, 2, 'icon_gift_bag', 910146, 1, 6, 0, 910154);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, upgradeexp, describe1) VALUES (910047, 2, 'icon_stamina_potion', 910147, 1, 8, 0, 910155);
+-- Compound rows are read by id from 1 to their count: gems (type 2) and the fragment (type 101).
+INSERT INTO s_compound_info (id, type, frontid, queenid, number) VALUES (1, 2, '910031', 910032, 3);
+INSERT INTO s_compound_info (id, type, frontid, queenid, number) VALUES (2, 2, '910033', 910034, 3);
+INSERT INTO s_compound_info (id, type, frontid, queenid, number) VALUES (3, 101, '910021', 910011, 10);
+INSERT INTO s_equip_synthesis_info (id, equipId1, equipId2, item, value) VALUES (910001, 910006, 910007, '910042,910043', '1,5');
+INSERT INTO s_equip_baoshi_info (id, type, open_level) VALUES (910001, 1, 1);
+INSERT INTO s_equip_baoshi_info (id, type, open_level) VALUES (910002, 2, 10);
+INSERT INTO s_equip_baoshi_info (id, type, open_level) VALUES (910003, 3, 20);
+INSERT INTO s_equip_baoshi_info (id, type, open_level) VALUES (910004, 4, 30);
+-- Strengthen levels 1 to 20 of the six role slots: level x 100 coins, a stone more every 5 levels, +5% a level.
+WITH RECURSIVE n(x) AS (SELECT 0 UNION ALL SELECT x + 1 FROM n WHERE x < 119)
+INSERT INTO s_equip_strengthen_info (id, level, bigType, smallType, gold, item, itemquantity, addition)
+SELECT 910001 + x, x / 6 + 1, 1, x % 6 + 1, (x / 6 + 1) * 100, 910041, x / 30 + 1, (x / 6 + 1) * 5 FROM n;
+-- Gild levels 1 to 5 of the six slots for career 1: gold leaf and coins; level 5 is the last (target 0).
+WITH RECURSIVE n(x) AS (SELECT 0 UNION ALL SELECT x + 1 FROM n WHERE x < 29)
+INSERT INTO s_equip_dujin_info (id, level, profession, part, target, item, value, type)
+SELECT 910001 + x, x / 6 + 1, 1, x % 6 + 1, CASE WHEN x / 6 = 4 THEN 0 ELSE 1 END, '910044,2', (x / 6 + 1) || ',' || ((x / 6 + 1) * 500), '5,1' FROM n;
+-- Refine levels 0 to 5 of the six slots for career 1, a mark a level; level 5 needs no exp (the last).
+WITH RECURSIVE n(x) AS (SELECT 0 UNION ALL SELECT x + 1 FROM n WHERE x < 35)
+INSERT INTO s_equip_refine_info (id, requireCareer, type, level, exp, icon, icon_number, properties, value)
+SELECT 910001 + x, 1, x % 6 + 1, x / 6, CASE WHEN x / 6 = 5 THEN 0 ELSE (x / 6 + 1) * 100 END, substr('refine_mark,refine_mark,refine_mark,refine_mark,refine_mark', 1, (x / 6) * 12 - 1), x / 6, 910001, (x / 6) * 10 FROM n;
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (15, 'hou_strength', 'hu_strength', 'tu_strength', 'niu_strength', 50);
+INSERT INTO s_config_info (id, name, type, number) VALUES (30005, 'equip_jewel_up_level', 'int', '10');
+INSERT INTO s_config_info (id, name, type, number) VALUES (910001, 'potion_cooldown', 'int', '60');
+INSERT INTO s_config_info (id, name, type, number) VALUES (910002, 'equip_item_upgrade_gold', 'float', '0.5');
+INSERT INTO s_stronger_info (id, requireLevel, tab, tabName, title, description, icon, function) VALUES (1, 1, 1, 910301, 910311, 910312, 'strong_equip', 'equip');
+INSERT INTO s_stronger_info (id, requireLevel, tab, tabName, title, description, icon, function) VALUES (2, 10, 1, 910301, 910313, 910314, 'strong_dujin', 'dujin');
+INSERT INTO s_stronger_info (id, requireLevel, tab, tabName, title, description, icon, function) VALUES (3, 30, 1, 910301, 910315, 910316, 'strong_wing', 'wing');
+INSERT INTO s_multi_language (id, key, text) VALUES (910101, NULL, 'Iron Sword');
+INSERT INTO s_multi_language (id, key, text) VALUES (910102, NULL, 'Copper Ring');
+INSERT INTO s_multi_language (id, key, text) VALUES (910103, NULL, 'Leather Cap');
+INSERT INTO s_multi_language (id, key, text) VALUES (910104, NULL, 'Quilted Coat');
+INSERT INTO s_multi_language (id, key, text) VALUES (910105, NULL, 'Cloth Boots');
+INSERT INTO s_multi_language (id, key, text) VALUES (910106, NULL, 'Amber Necklace');
+INSERT INTO s_multi_language (id, key, text) VALUES (910107, NULL, 'Sun Necklace');
+INSERT INTO s_multi_language (id, key, text) VALUES (910111, NULL, 'Steel Sword');
+INSERT INTO s_multi_language (id, key, text) VALUES (910112, NULL, 'Worn Ring');
+INSERT INTO s_multi_language (id, key, text) VALUES (910121, NULL, 'Steel Sword Fragment');
+INSERT INTO s_multi_language (id, key, text) VALUES (910131, NULL, 'Ruby');
+INSERT INTO s_multi_language (id, key, text) VALUES (910132, NULL, 'Fine Ruby');
+INSERT INTO s_multi_language (id, key, text) VALUES (910133, NULL, 'Sapphire');
+INSERT INTO s_multi_language (id, key, text) VALUES (910134, NULL, 'Fine Sapphire');
+INSERT INTO s_multi_language (id, key, text) VALUES (910141, NULL, 'Strengthen Stone');
+INSERT INTO s_multi_language (id, key, text) VALUES (910142, NULL, 'Promotion Book');
+INSERT INTO s_multi_language (id, key, text) VALUES (910143, NULL, 'Star Dust');
+INSERT INTO s_multi_language (id, key, text) VALUES (910144, NULL, 'Gold Leaf');
+INSERT INTO s_multi_language (id, key, text) VALUES (910145, NULL, 'Refine Essence');
+INSERT INTO s_multi_language (id, key, text) VALUES (910146, NULL, 'Small Gift Bag');
+INSERT INTO s_multi_language (id, key, text) VALUES (910147, NULL, 'Stamina Potion');
+INSERT INTO s_multi_language (id, key, text) VALUES (910150, NULL, 'Equipment. Wear it or strengthen it.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910151, NULL, 'Ten of them make a Steel Sword.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910152, NULL, 'A gem for an equipment socket.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910153, NULL, 'A material for equipment.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910154, NULL, 'Open it to see what is inside.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910155, NULL, 'Gives back some stamina.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910201, NULL, 'Attack');
+INSERT INTO s_multi_language (id, key, text) VALUES (910202, NULL, 'Defense');
+INSERT INTO s_multi_language (id, key, text) VALUES (910203, NULL, 'HP');
+INSERT INTO s_multi_language (id, key, text) VALUES (910301, NULL, 'Equipment');
+INSERT INTO s_multi_language (id, key, text) VALUES (910311, NULL, 'Strengthen');
+INSERT INTO s_multi_language (id, key, text) VALUES (910312, NULL, 'Strengthen your equipment with stones and coins.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910313, NULL, 'Gild');
+INSERT INTO s_multi_language (id, key, text) VALUES (910314, NULL, 'Gild your equipment with gold leaf.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910315, NULL, 'Wings');
+INSERT INTO s_multi_language (id, key, text) VALUES (910316, NULL, 'Raise your wings.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910401, 'irregularity', 'Common');
+INSERT INTO s_multi_language (id, key, text) VALUES (910402, 'regular', 'Fine');
+INSERT INTO s_multi_language (id, key, text) VALUES (910403, 'excellendt', 'Excellent');
+INSERT INTO s_multi_language (id, key, text) VALUES (910404, 'epic', 'Epic');
+INSERT INTO s_multi_language (id, key, text) VALUES (910405, 'legend', 'Legend');
+INSERT INTO s_multi_language (id, key, text) VALUES (910411, 'equip_position_1_1', 'Weapon');
+INSERT INTO s_multi_language (id, key, text) VALUES (910412, 'equip_position_1_2', 'Ring');
+INSERT INTO s_multi_language (id, key, text) VALUES (910413, 'equip_position_1_3', 'Head');
+INSERT INTO s_multi_language (id, key, text) VALUES (910414, 'equip_position_1_4', 'Chest');
+INSERT INTO s_multi_language (id, key, text) VALUES (910415, 'equip_position_1_5', 'Shoes');
+INSERT INTO s_multi_language (id, key, text) VALUES (910416, 'equip_position_1_6', 'Necklace');
+INSERT INTO s_multi_language (id, key, text) VALUES (910421, 'compound_type_2', 'Gems');
+INSERT INTO s_multi_language (id, key, text) VALUES (910431, 'equip_strength_max', 'This piece is fully strengthened.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910432, 'equip_strength_level', 'Strengthening needs a role level above the piece''s.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910433, 'equip_coin_not_enough', 'Not enough coins.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910434, 'equip_material_not_enough', 'Not enough materials.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910435, 'equip_award_not_reached', 'Every piece must reach level {0} first.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910436, 'equip_jewel_locked', 'This socket opens at level {0}.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910437, 'equip_jewel_none', 'No gem of this kind in the bag.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910438, 'equip_jewel_top', 'This gem is at its best already.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910439, 'equip_gild_max', 'This slot is fully gilded.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910441, 'bag_compose_not_enough', '{0} fragments are needed.');
+INSERT INTO s_multi_language (id, key, text) VALUES (910442, 'bag_get_item', 'Got {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (910443, 'medicine_reset_offer', 'Refill a potion now for diamonds?');
+INSERT INTO s_multi_language (id, key, text) VALUES (910444, 'medicine_recover_time', 'The next potion comes back in {0} s.');
+INSERT INTO s_multi_language (id, key, text) VALUES (700574, NULL, 'The chosen materials already fill this level.');
+INSERT INTO s_multi_language (id, key, text) VALUES (700575, NULL, 'This piece is fully refined.');
+INSERT INTO s_multi_language (id, key, text) VALUES (700602, NULL, 'Refined: {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (700603, NULL, 'Exp');
+INSERT INTO s_multi_language (id, key, text) VALUES (7400333, NULL, 'Opens at level {0}.');
 
 -- looks
 

@@ -68,6 +68,10 @@ namespace Seed
             ModulBagMgr.Instance.bagType = ModulBagMgr.BagTagE.All;
             ModulBagMgr.Instance.ClearAddBagItems();
             ModulBagMgr.Instance.AddRoleEquip();
+            for (int i = 0; i < BagMgr.Instance.GetItemsCount(); i++)
+            {
+                BagMgr.Instance.CompareRoleEquipById(BagMgr.Instance.GetItemByIndex(i).itemId);
+            }
             RefreshBag("1");
         }
 

@@ -118,8 +118,8 @@ namespace Seed
 				if (tabIndex+1 == data.tab)
 				{
 					StrengthenItemModel.ItemTabInfo tabinfo = new StrengthenItemModel.ItemTabInfo();
-					// The tab id is the zero-based index of the first row of that tab.
-					tabinfo.id = i;
+					// The tab id is the tab's zero-based number, under which AddItem below files its rows.
+					tabinfo.id = tabIndex;
 					tabinfo.tabName = App.game.multiLangMgr.GetText(data.tabName);
 					tabinfo.items = new List<StrengthenItemModel.ItemInfo>();
 					itemInfoList.Add(tabinfo);
