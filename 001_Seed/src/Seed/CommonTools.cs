@@ -94,24 +94,6 @@ namespace Seed
         // items
 
         /// <summary>
-        /// The quality frame of a reward: an item (type 5) by its quality, anything else plain.
-        /// </summary>
-        public static string GetPackageQualityBg(int id, int type)
-        {
-            s_item_info.s_item_info_data data = type == 5 ? s_item_info.GetDataById(id) : null;
-            return "box" + (data == null ? 1 : Math.Max(1, data.quality)) + "_bg";
-        }
-
-        /// <summary>
-        /// Equipment fragments (bigtype 3) and pet fragments (bigtype 16).
-        /// </summary>
-        public static bool ItemIsFragment(int itemId)
-        {
-            int bigtype = s_item_info.GetDataById(itemId).bigtype;
-            return bigtype == 3 || bigtype == 16;
-        }
-
-        /// <summary>
         /// The sprite of an equipment slot (bigtype 1 role, 2 pet; smalltype the slot).
         /// </summary>
         public static string GetEquipPositionIcon(int bigtype, int smalltype)
