@@ -35,6 +35,8 @@ namespace Seed
         public override void RegisterEvents()
         {
             Instance = this;
+            // The bag module hears of bag changes before this screen, so a refresh shows them.
+            ModulBagMgr.Instance.bagType = ModulBagMgr.BagTagE.All;
             App.game.guiMgr.RegisterEvent("Bag_ClickItem", Bag_ClickItem);
             App.game.guiMgr.RegisterEvent("Bag_Sell", Bag_Sell);
             App.game.guiMgr.RegisterEvent("Bag_Use", Bag_Use);
@@ -65,7 +67,6 @@ namespace Seed
         public override void Start()
         {
             base.Start();
-            ModulBagMgr.Instance.bagType = ModulBagMgr.BagTagE.All;
             ModulBagMgr.Instance.ClearAddBagItems();
             ModulBagMgr.Instance.AddRoleEquip();
             for (int i = 0; i < BagMgr.Instance.GetItemsCount(); i++)
