@@ -196,6 +196,22 @@ namespace Seed
 
         // items
 
+        /// <summary>
+        /// The sprite of an equipment slot (bigtype 1 role, 2 pet; smalltype the slot).
+        /// </summary>
+        public static string GetEquipPositionIcon(int bigtype, int smalltype)
+        {
+            return "equip_position_" + bigtype + "_" + smalltype;
+        }
+
+        /// <summary>
+        /// The name of an equipment slot, text "equip_position_(bigtype)_(smalltype)".
+        /// </summary>
+        public static string GetEquipPositionName(int bigtype, int smalltype)
+        {
+            return App.game.multiLangMgr.GetText("equip_position_" + bigtype + "_" + smalltype);
+        }
+
         // looks
 
         // pets
