@@ -128,6 +128,28 @@ INSERT INTO s_multi_language (id, key, text) VALUES (900303, 'server_status_3', 
 -- world
 
 -- social
+INSERT INTO s_config_info (id, name, type, number) VALUES (906001, 'chat_filter_words', 'string', 'idiot,stupid');
+INSERT INTO s_multi_facework_info (id, describe_id) VALUES (1, 909631);
+INSERT INTO s_multi_facework_info (id, describe_id) VALUES (2, 909632);
+INSERT INTO s_multi_language (id, key, text) VALUES (700325, NULL, 'You cannot chat until {0}/{1}/{2} {3}:{4}.');
+INSERT INTO s_multi_language (id, key, text) VALUES (700625, NULL, 'The friend has been deleted.');
+INSERT INTO s_multi_language (id, key, text) VALUES (7400353, '7400353', 'Room of {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (7400354, NULL, 'Invitation sent.');
+INSERT INTO s_multi_language (id, key, text) VALUES (7400355, NULL, 'The room master has left, so the room is closed.');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000135, NULL, 'Choose an invitation first.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909601, 'chat_tab_0', 'World');
+INSERT INTO s_multi_language (id, key, text) VALUES (909602, 'chat_tab_1', 'Private');
+INSERT INTO s_multi_language (id, key, text) VALUES (909603, 'chat_tab_2', 'Team');
+INSERT INTO s_multi_language (id, key, text) VALUES (909611, 'friend_apply_sent', 'Friend request sent to {0}.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909612, 'friend_search_none', 'No player found.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909613, 'friend_offline', 'Offline for {0} h');
+INSERT INTO s_multi_language (id, key, text) VALUES (909614, 'friend_offline_state', 'Offline');
+INSERT INTO s_multi_language (id, key, text) VALUES (909615, 'friend_online', 'Online');
+INSERT INTO s_multi_language (id, key, text) VALUES (909616, 'kakao_invite_reward', 'Invite {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (909617, 'kakao_gift_given', 'Stamina sent.');
+INSERT INTO s_multi_language (id, key, text) VALUES (909621, 'mail_remain_days', 'Deleted in {0} days');
+INSERT INTO s_multi_language (id, key, text) VALUES (909631, NULL, 'Hello!');
+INSERT INTO s_multi_language (id, key, text) VALUES (909632, NULL, 'Well done!');
 
 -- tasks
 

@@ -19,6 +19,8 @@ namespace Seed
         // world
 
         // social
+        // mails not opened yet
+        public int curMailNum = 0;
 
         // tasks
 

@@ -56,9 +56,9 @@ namespace Seed
             }
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(sendMessage);
-            // Chat is sent under CommandSet.kMessage, while the emote request below uses
-            // CommandSet.kChat, so the two go out with different message ids.
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kMessage, (int)MessageCmd.kSendMessageCMD), optionsBuffer);
+            // Chat and the emote request below share the chat package and differ by sub-id, so
+            // the two go out with different message ids.
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Chat, (int)MessageCmd.kSendMessageCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendMessage");
         }
@@ -140,7 +140,7 @@ namespace Seed
             send_data.emotion_id = emotionID;
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(send_data);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kChat, (int)ChatCmd.kPveMatchSendEmotionCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Chat, (int)ChatCmd.kPveMatchSendEmotionCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendPveMatchEmotion");
         }

@@ -19,7 +19,7 @@ namespace Seed
             request.map_id = map_id;
 
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.PVE, (int)Protocol_PVE.CREATE), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Pve, (int)Protocol_PVE.CREATE), data);
             App.game.netMgr.SendMsg(msg);
 
             Debuger.Log("SendInviteCreate : " + map_id);
@@ -52,7 +52,7 @@ namespace Seed
             request.friend_id = friend_id;
 
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.PVE, (int)Protocol_PVE.FRIEND), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Pve, (int)Protocol_PVE.FRIEND), data);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendInviteFriend");
         }
@@ -87,7 +87,7 @@ namespace Seed
             request.role_id = role_id;
 
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.PVE, (int)Protocol_PVE.ACCEPT), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Pve, (int)Protocol_PVE.ACCEPT), data);
             App.game.netMgr.SendMsg(msg);
 
             Debuger.Log("SendInviteAccept : " + role_id);
@@ -120,7 +120,7 @@ namespace Seed
             pve.InviteStart request = new pve.InviteStart();
 
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.PVE, (int)Protocol_PVE.START), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Pve, (int)Protocol_PVE.START), data);
             App.game.netMgr.SendMsg(msg);
 
             Debuger.Log("SendInviteStart");
@@ -160,7 +160,7 @@ namespace Seed
             pve.InviteLeave request = new pve.InviteLeave();
 
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.PVE, (int)Protocol_PVE.LEAVE), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Pve, (int)Protocol_PVE.LEAVE), data);
             App.game.netMgr.SendMsg(msg);
 
             Debuger.Log("SendInviteLeave");

@@ -28,7 +28,37 @@ namespace Seed
 
             // world
 
-            // social
+            // social (pushes on free sub-ids: 13-1 lock, 13-3 system notice, 26-12 new mail, 4-82 and 4-83
+            // dungeon invitation and member joined)
+            Register(Packages.Chat, (int)chat.MessageCmd.kSendMessageCMD, MsgChat.ResponseMessage);
+            Register(Packages.Chat, 1, MsgChat.ResponseLock);
+            Register(Packages.Chat, (int)chat.ChatCmd.kPveMatchSendEmotionCMD, MsgChat.ResponsePveMatchEmotion);
+            Register(Packages.Chat, 3, MsgChat.ResponseSystemNotice);
+            Register(Packages.Contact, 0, MsgFriends.ResponseFriendsList);
+            Register(Packages.Contact, 3, MsgFriends.ResponseAddFriend);
+            Register(Packages.Contact, 7, MsgFriends.ResponseDeleteFriend);
+            Register(Packages.Contact, 9, MsgFriends.ResponseRefuseFriend);
+            Register(Packages.Contact, 11, MsgFriends.ResponseSearchFriend);
+            Register(Packages.Contact, 15, MsgFriends.ResponseFindKaKao);
+            Register(Packages.Contact, 17, MsgFriends.ResponseKaKaoInvitation);
+            Register(Packages.Contact, 19, MsgFriends.ResponseKaKaoInvitationGiftGet);
+            Register(Packages.Contact, 21, MsgFriends.ResponseKaKaoInvitationToRole);
+            Register(Packages.Contact, 23, MsgFriends.ResponseKaKaoGiveGift);
+            Register(Packages.Contact, 25, MsgFriends.ResponseKaKaoGetGift);
+            Register(Packages.Mail, 1, MsgMail.FindMailResponse);
+            Register(Packages.Mail, 3, MsgMail.ReadMailResponse);
+            Register(Packages.Mail, 5, MsgMail.ReceiveAttachmentResponse);
+            Register(Packages.Mail, 7, MsgMail.DelMailResponse);
+            Register(Packages.Mail, 9, MsgMail.DelOpenMailResponse);
+            Register(Packages.Mail, 11, MsgMail.FindCloseMailResponse);
+            Register(Packages.Mail, 12, MsgMail.HasNewMailResponse);
+            Register(Packages.Pve, (int)Protocol_PVE.CREATE, MsgInviteFriend.ResponseInviteCreate);
+            Register(Packages.Pve, (int)Protocol_PVE.FRIEND, MsgInviteFriend.ResponseInviteFriend);
+            Register(Packages.Pve, 82, MsgInviteFriend.ResponseInviteNotice);
+            Register(Packages.Pve, (int)Protocol_PVE.ACCEPT, MsgInviteFriend.ResponseInviteAccept);
+            Register(Packages.Pve, 83, MsgInviteFriend.ResponseInviteJoinNotice);
+            Register(Packages.Pve, (int)Protocol_PVE.START, MsgInviteFriend.ResponseInviteStart);
+            Register(Packages.Pve, (int)Protocol_PVE.LEAVE, MsgInviteFriend.ResponseInviteLeave);
 
             // tasks
 
