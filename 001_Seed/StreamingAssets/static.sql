@@ -128,7 +128,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (900303, 'server_status_3', 
 -- world
 
 -- social
-INSERT INTO s_config_info (id, name, type, number) VALUES (906001, 'chat_filter_words', 'string', 'idiot,stupid');
+INSERT INTO s_config_info (id, name, type, number) VALUES (906001, 'filter_words', 'string', 'idiot,stupid');
 INSERT INTO s_multi_facework_info (id, describe_id) VALUES (1, 909631);
 INSERT INTO s_multi_facework_info (id, describe_id) VALUES (2, 909632);
 INSERT INTO s_multi_language (id, key, text) VALUES (700325, NULL, 'You cannot chat until {0}/{1}/{2} {3}:{4}.');

@@ -89,23 +89,6 @@ namespace Seed
 
         // social
 
-        /// <summary>
-        /// Masks the blocked words (the config "chat_filter_words", comma separated) with one '*'
-        /// a letter, whatever their case.
-        /// </summary>
-        public static string TextFilter(string text)
-        {
-            foreach (string word in SysDef.GetConfig("chat_filter_words").Split(','))
-            {
-                if (word.Length > 0)
-                {
-                    text = System.Text.RegularExpressions.Regex.Replace(text, System.Text.RegularExpressions.Regex.Escape(word),
-                        new string('*', word.Length), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                }
-            }
-            return text;
-        }
-
         // tasks
 
         // items
