@@ -31,7 +31,7 @@ CREATE TABLE s_multi_facework_info (id INTEGER PRIMARY KEY, describe_id INTEGER)
 
 -- tables of tasks
 CREATE TABLE s_task_dialogue_info (id INTEGER PRIMARY KEY, npcIcon TEXT, dialogueId INTEGER, sound TEXT);
-CREATE TABLE s_task_info (id INTEGER PRIMARY KEY, rewardExp INTEGER, rewardGold INTEGER, rewardEssence INTEGER, rewardBuleDiamond INTEGER, rewardItem TEXT);
+CREATE TABLE s_task_info (id INTEGER PRIMARY KEY, rewardExp INTEGER, rewardGold INTEGER, rewardEssence INTEGER, rewardBuleDiamond INTEGER, rewardItem TEXT, name INTEGER, describe INTEGER, icon TEXT, acceptNpc INTEGER, acceptTalk TEXT, submitNpc INTEGER, submitTalk TEXT, star INTEGER, costStamina INTEGER);
 
 -- tables of items
 CREATE TABLE s_equip_baoshi_info (id INTEGER PRIMARY KEY, type INTEGER, open_level INTEGER);
@@ -71,7 +71,7 @@ CREATE TABLE s_illustration_info (id INTEGER PRIMARY KEY, text INTEGER, image TE
 CREATE TABLE s_drop_packet_info (id INTEGER PRIMARY KEY, hzdropout TEXT, hldropout TEXT, kndropout TEXT, tzdropout TEXT, packet TEXT);
 CREATE TABLE s_privileged_info (id INTEGER PRIMARY KEY, buyid INTEGER, time INTEGER, text_top INTEGER, text TEXT);
 CREATE TABLE s_recharge_info (id INTEGER PRIMARY KEY, cost1 REAL, cost REAL, bundleid TEXT, name TEXT, productdesc INTEGER);
-CREATE TABLE s_resource_fuben_info (id INTEGER PRIMARY KEY, pvemap TEXT);
+CREATE TABLE s_resource_fuben_info (id INTEGER PRIMARY KEY, pvemap TEXT, name INTEGER, icon TEXT, description INTEGER, level INTEGER, dropItem INTEGER);
 CREATE TABLE s_treasure_huodong_info (id INTEGER PRIMARY KEY, type INTEGER);
 
 -- tables of guild
@@ -89,7 +89,7 @@ CREATE TABLE s_wing_info (id INTEGER PRIMARY KEY, model_id INTEGER);
 CREATE TABLE s_pve_duorenfuben_info (id INTEGER PRIMARY KEY, zhangjie_name1 INTEGER, zhangjie_name2 INTEGER, zhangjie_level INTEGER, zhangjie_fuben_id TEXT, zhangjie_fuben_tu TEXT, zhangjie_fuben_name TEXT, zhangjie_fuben_jianjie TEXT, zhangjie_fuben_jiangli TEXT, zhangjie_jiangli TEXT, zhangjie_fuben_duihua TEXT);
 CREATE TABLE s_pve_info (id INTEGER PRIMARY KEY, numlimit INTEGER, mapName INTEGER, type INTEGER, requiredLevel INTEGER, scene TEXT, goal TEXT, goalcondition TEXT, text01 TEXT, text02 INTEGER, text03 INTEGER, star_value TEXT, star_type TEXT, costStamina INTEGER, map_image TEXT, settlement_droppacketid TEXT, draw_droppacketid TEXT, mapIcon TEXT);
 CREATE TABLE s_singlepve_info (id INTEGER PRIMARY KEY, ChapterName INTEGER, maps TEXT);
-CREATE TABLE s_task_sub (id INTEGER PRIMARY KEY);
+CREATE TABLE s_task_sub (id INTEGER PRIMARY KEY, taskId INTEGER, npcId INTEGER, duplicateId INTEGER, mapId INTEGER, outTalkType INTEGER, talk TEXT);
 
 -- tables of events
 CREATE TABLE s_npc_info (id INTEGER PRIMARY KEY, name INTEGER, level INTEGER, bornEffectTime INTEGER);

@@ -25,7 +25,7 @@ namespace Seed
             // The request has no fields. The server answers with the role's full quest list.
             task.FindRoleTask req = new task.FindRoleTask();
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_TASK, (int)task.ID.ID_FindRoleTask), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Task, (int)task.ID.ID_FindRoleTask), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -121,7 +121,7 @@ namespace Seed
             task.AcceptTask req = new task.AcceptTask();
             req.task_id = taskId;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_TASK, (int)task.ID.ID_AcceptTask), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Task, (int)task.ID.ID_AcceptTask), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -189,7 +189,7 @@ namespace Seed
             task.CancelTask req = new task.CancelTask();
             req.task_id = taskId;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_TASK, (int)task.ID.ID_CancelTask), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Task, (int)task.ID.ID_CancelTask), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -234,7 +234,7 @@ namespace Seed
             task.SubmitTask req = new task.SubmitTask();
             req.task_id = taskId;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_TASK, (int)task.ID.ID_SubmitTask), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Task, (int)task.ID.ID_SubmitTask), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -369,7 +369,7 @@ namespace Seed
             dialogue.DialogueNPC req = new dialogue.DialogueNPC();
             req.npc_id = npcId;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_DIALOGUE, (int)dialogue.ID.ID_DialogueNPC), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Dialogue, (int)dialogue.ID.ID_DialogueNPC), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -393,7 +393,7 @@ namespace Seed
             // The request is sent with no fields set.
             task.FreshTaskDaily req = new task.FreshTaskDaily();
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_TASK, (int)task.ID.ID_FreshTaskDaily), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Task, (int)task.ID.ID_FreshTaskDaily), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -415,7 +415,7 @@ namespace Seed
             task.ExpCancel req = new task.ExpCancel();
             req.task_id = taskId;
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_TASK, (int)task.ID.ID_ExpCancel), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Task, (int)task.ID.ID_ExpCancel), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -449,7 +449,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             task.ExpList req = new task.ExpList();
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_TASK, (int)task.ID.ID_ExpList), bytes);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Task, (int)task.ID.ID_ExpList), bytes);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -498,7 +498,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             pve.EnterResource req = new pve.EnterResource();
             byte[] bytes = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg netmsg = new NetMsg(SysUtil.MsgIdSplice((int)SID.MSG_RESOURCE, (int)pve.ID.ID_EnterResource), bytes);
+            NetMsg netmsg = new NetMsg(SysUtil.MsgIdSplice((int)Packages.Pve, (int)pve.ID.ID_EnterResource), bytes);
             App.game.netMgr.SendMsg(netmsg);
             Debuger.Log("SendEnterResource");
         }

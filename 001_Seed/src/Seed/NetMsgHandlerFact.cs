@@ -31,6 +31,19 @@ namespace Seed
             // social
 
             // tasks
+            Register(Packages.Task, (int)task.ID.ID_FindRoleTask, MsgTask.ResponseFindRoleTask);
+            Register(Packages.Task, (int)task.ID.ID_AcceptTask, MsgTask.ResponseAcceptTask);
+            Register(Packages.Task, (int)task.ID.ID_CancelTask, MsgTask.ResponseCancelTask);
+            Register(Packages.Task, (int)task.ID.ID_SubmitTask, MsgTask.ResponseSubmitTask);
+            Register(Packages.Task, (int)task.ID.ID_FreshTaskDaily, MsgTask.ResponseFreshTaskDaily);
+            Register(Packages.Task, (int)task.ID.ID_ExpCancel, MsgTask.ResponseExpCancel);
+            Register(Packages.Task, (int)task.ID.ID_ExpList, MsgTask.ResponseExpList);
+            // the server's pushes of a task made active, accepted for the role, or with new conditions
+            Register(Packages.Task, 14, MsgTask.ResponseActiveTaskAtuo);
+            Register(Packages.Task, 15, MsgTask.ResponseAcceptTaskAtuo);
+            Register(Packages.Task, 16, MsgTask.ResponseUpdateTaskAtuo);
+            Register(Packages.Dialogue, (int)dialogue.ID.ID_DialogueNPC, MsgTask.ResponseDialogueNPC);
+            Register(Packages.Pve, (int)pve.ID.ID_EnterResource, MsgTask.ResponseEnterResource);
 
             // items
 

@@ -166,7 +166,7 @@ namespace Seed
                 }
                 else
                 {
-                    WinTap.Instance.SetLock(i, false);
+                    WinTap.Instance.SetLock(i, false, string.Empty);
                 }
 
                 WinTap.Instance.SetTapItemInfo(i, eventNameArray[i], sName, spriteNameArray[i], level);
@@ -217,7 +217,7 @@ namespace Seed
                 }
                 else
                 {
-                    WinTap.Instance.SetLock(i, false);
+                    WinTap.Instance.SetLock(i, false, string.Empty);
                 }
 
                 WinTap.Instance.SetTapItemInfo(i, eventNameArray[i], sName, spriteNameArray[i], level);

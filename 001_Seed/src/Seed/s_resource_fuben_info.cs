@@ -5,13 +5,18 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Resource dungeons: the map of each.
+    /// Resource dungeons: the maps of each (comma separated), its texts, open level and drop.
     /// </summary>
     class s_resource_fuben_info : s_static_table<s_resource_fuben_info, s_resource_fuben_info.s_resource_fuben_info_data>
     {
         public class s_resource_fuben_info_data : s_static_info_data
         {
             public string pvemap;
+            public int name;
+            public string icon;
+            public int description;
+            public int level;
+            public int dropItem;
         }
 
         public s_resource_fuben_info()
@@ -24,6 +29,11 @@ namespace Seed
             s_resource_fuben_info_data data = new s_resource_fuben_info_data();
             data.id = Int(reader, "id");
             data.pvemap = Str(reader, "pvemap");
+            data.name = Int(reader, "name");
+            data.icon = Str(reader, "icon");
+            data.description = Int(reader, "description");
+            data.level = Int(reader, "level");
+            data.dropItem = Int(reader, "dropItem");
             return data;
         }
 

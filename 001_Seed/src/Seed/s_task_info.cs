@@ -3,7 +3,7 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Tasks: rewards.
+    /// Tasks: texts, the NPCs and talks of accepting and submitting, rewards.
     /// </summary>
     class s_task_info : s_static_table<s_task_info, s_task_info.s_task_info_data>
     {
@@ -14,6 +14,15 @@ namespace Seed
             public int rewardEssence;
             public int rewardBuleDiamond;
             public string rewardItem;
+            public int name;
+            public int describe;
+            public string icon;
+            public int acceptNpc;
+            public string acceptTalk;
+            public int submitNpc;
+            public string submitTalk;
+            public int star;
+            public int costStamina;
         }
 
         public s_task_info()
@@ -30,6 +39,15 @@ namespace Seed
             data.rewardEssence = Int(reader, "rewardEssence");
             data.rewardBuleDiamond = Int(reader, "rewardBuleDiamond");
             data.rewardItem = Str(reader, "rewardItem");
+            data.name = Int(reader, "name");
+            data.describe = Int(reader, "describe");
+            data.icon = Str(reader, "icon");
+            data.acceptNpc = Int(reader, "acceptNpc");
+            data.acceptTalk = Str(reader, "acceptTalk");
+            data.submitNpc = Int(reader, "submitNpc");
+            data.submitTalk = Str(reader, "submitTalk");
+            data.star = Int(reader, "star");
+            data.costStamina = Int(reader, "costStamina");
             return data;
         }
     }
