@@ -130,6 +130,108 @@ INSERT INTO s_multi_language (id, key, text) VALUES (900303, 'server_status_3', 
 -- social
 
 -- tasks
+-- Configs: the daily tasks' open level, the experience tasks' daily limit and refresh price.
+INSERT INTO s_config_info (id, name, type, number) VALUES (150001, 'open_dailytask_lv', 'int', '10');
+INSERT INTO s_config_info (id, name, type, number) VALUES (150002, 'exp_task_daily_times', 'int', '11');
+INSERT INTO s_config_info (id, name, type, number) VALUES (150003, 'exp_task_refresh_coin', 'int', '20');
+-- Two town NPCs, task items (150202 a fragment), the task dungeon and the resource stages.
+INSERT INTO s_npc_info (id, name, level, bornEffectTime) VALUES (15001, 150101, 30, 0);
+INSERT INTO s_npc_info (id, name, level, bornEffectTime) VALUES (15002, 150102, 25, 0);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (150201, 2, 'icon_wolf_fang', 150111, 1, 5);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (150202, 3, 'icon_exp_scroll_piece', 150112, 1, 3);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (150203, 4, 'icon_coin_pouch', 150113, 1, 6);
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15041, 150141, 1, 1, 5, 'icon_15041');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15011, 150131, 1, 10, 6, 'icon_15011');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15012, 150132, 1, 12, 8, 'icon_15012');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15013, 150133, 1, 20, 10, 'icon_15013');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15021, 150134, 1, 8, 6, 'icon_15021');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15022, 150135, 1, 16, 8, 'icon_15022');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15031, 150136, 1, 5, 6, 'icon_15031');
+-- Resource dungeon kinds 1 (stones), 2 (coins), 3 (experience), as the activity list names them.
+INSERT INTO s_resource_fuben_info (id, pvemap, name, icon, description, level, dropItem) VALUES (1, '15031', 150151, 'res_stone', 150161, 5, 150201);
+INSERT INTO s_resource_fuben_info (id, pvemap, name, icon, description, level, dropItem) VALUES (2, '15021,15022', 150152, 'res_coin', 150162, 8, 150203);
+INSERT INTO s_resource_fuben_info (id, pvemap, name, icon, description, level, dropItem) VALUES (3, '15011,15012,15013', 150153, 'res_exp', 150163, 15, 150202);
+-- Tasks: main 1501 (a talk with 15002) and 1502 (the dungeon), branch 1511 (fangs) and 1512,
+-- daily 1521-1523, experience 1531-1533.
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1501, 200, 500, 0, 10, '150201|2', 150401, 150451, '', 15001, '1501,1502', 15001, '1505', 0, 0);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1502, 300, 600, 20, 0, '', 150402, 150452, '', 15001, '', 15001, '', 0, 0);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1511, 120, 300, 0, 0, '150203|1', 150411, 150461, '', 15002, '', 15002, '', 0, 0);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1512, 150, 200, 0, 0, '', 150412, 150462, '', 15002, '', 15002, '', 0, 0);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1521, 100, 200, 0, 0, '150202|1', 150421, 150471, 'daily_dungeon', 0, '', 0, '', 0, 0);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1522, 100, 200, 0, 0, '150203|1,150201|3', 150422, 150472, 'daily_level', 0, '', 0, '', 0, 0);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1523, 80, 100, 0, 0, '150201|1', 150423, 150473, 'daily_talk', 0, '', 0, '', 0, 0);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1531, 400, 100, 0, 0, '', 150431, 150481, '', 0, '', 0, '', 2, 4);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1532, 600, 150, 0, 0, '', 150432, 150482, '', 0, '', 0, '', 3, 6);
+INSERT INTO s_task_info (id, rewardExp, rewardGold, rewardEssence, rewardBuleDiamond, rewardItem, name, describe, icon, acceptNpc, acceptTalk, submitNpc, submitTalk, star, costStamina) VALUES (1533, 900, 200, 0, 0, '', 150433, 150483, '', 0, '', 0, '', 5, 8);
+-- Steps: 1501's talk with 15002; 1512's talk on finishing a round of its dungeon.
+INSERT INTO s_task_sub (id, taskId, npcId, duplicateId, mapId, outTalkType, talk) VALUES (1501, 1501, 15002, 0, 0, 0, '1503,1504');
+INSERT INTO s_task_sub (id, taskId, npcId, duplicateId, mapId, outTalkType, talk) VALUES (1502, 1512, 0, 1504, 15041, 1, '1506');
+-- Talk lines: npcIcon "0" and "-1" are the player's own portrait.
+INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1501, 'npc_elder', 150301, 'talk_elder');
+INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1502, '0', 150302, '');
+INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1503, 'npc_smith', 150303, 'talk_smith');
+INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1504, '-1', 150304, '');
+INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1505, 'npc_elder', 150305, 'talk_elder');
+INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1506, 'npc_smith', 150306, '');
+INSERT INTO s_multi_language (id, key, text) VALUES (150101, NULL, 'Elder Ma');
+INSERT INTO s_multi_language (id, key, text) VALUES (150102, NULL, 'Smith Lu');
+INSERT INTO s_multi_language (id, key, text) VALUES (150111, NULL, 'Wolf fang');
+INSERT INTO s_multi_language (id, key, text) VALUES (150112, NULL, 'Experience scroll piece');
+INSERT INTO s_multi_language (id, key, text) VALUES (150113, NULL, 'Coin pouch');
+INSERT INTO s_multi_language (id, key, text) VALUES (150131, NULL, 'Training Grounds I');
+INSERT INTO s_multi_language (id, key, text) VALUES (150132, NULL, 'Training Grounds II');
+INSERT INTO s_multi_language (id, key, text) VALUES (150133, NULL, 'Training Grounds III');
+INSERT INTO s_multi_language (id, key, text) VALUES (150134, NULL, 'Gold Mine I');
+INSERT INTO s_multi_language (id, key, text) VALUES (150135, NULL, 'Gold Mine II');
+INSERT INTO s_multi_language (id, key, text) VALUES (150136, NULL, 'Stone Quarry');
+INSERT INTO s_multi_language (id, key, text) VALUES (150141, NULL, 'Wolf Den');
+INSERT INTO s_multi_language (id, key, text) VALUES (150151, NULL, 'Stones');
+INSERT INTO s_multi_language (id, key, text) VALUES (150152, NULL, 'Coins');
+INSERT INTO s_multi_language (id, key, text) VALUES (150153, NULL, 'Experience');
+INSERT INTO s_multi_language (id, key, text) VALUES (150161, NULL, 'Strengthening stones for your gear.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150162, NULL, 'Coins for every need.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150163, NULL, 'Experience to grow stronger.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150301, NULL, 'The pass is closed. Take this letter to Smith Lu.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150302, NULL, 'I will go at once.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150303, NULL, 'A letter from the elder? Then the wolves are back.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150304, NULL, 'I will tell the elder.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150305, NULL, 'Well done. Here is your reward.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150306, NULL, 'The den is quiet now. Let us go back.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150401, NULL, 'The Elder''s Letter');
+INSERT INTO s_multi_language (id, key, text) VALUES (150402, NULL, 'Wolves at the Gate');
+INSERT INTO s_multi_language (id, key, text) VALUES (150411, NULL, 'Fangs for the Smith');
+INSERT INTO s_multi_language (id, key, text) VALUES (150412, NULL, 'The Wolf Den');
+INSERT INTO s_multi_language (id, key, text) VALUES (150421, NULL, 'Daily training');
+INSERT INTO s_multi_language (id, key, text) VALUES (150422, NULL, 'Growing up');
+INSERT INTO s_multi_language (id, key, text) VALUES (150423, NULL, 'Say hello');
+INSERT INTO s_multi_language (id, key, text) VALUES (150431, NULL, 'Escort the caravan');
+INSERT INTO s_multi_language (id, key, text) VALUES (150432, NULL, 'Hunt the boar');
+INSERT INTO s_multi_language (id, key, text) VALUES (150433, NULL, 'Guard the bridge');
+INSERT INTO s_multi_language (id, key, text) VALUES (150451, NULL, 'Bring the elder''s letter to Smith Lu.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150452, NULL, 'Drive the wolves out of their den.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150461, NULL, 'Smith Lu needs wolf fangs.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150462, NULL, 'Clear the Wolf Den for Smith Lu.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150471, NULL, 'Clear a training ground.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150472, NULL, 'Reach level 10.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150473, NULL, 'Greet Elder Ma.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150481, NULL, 'Bring the caravan safely to town.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150482, NULL, 'Hunt the boar in the woods.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150483, NULL, 'Hold the bridge until dusk.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150501, 'task_condition_1', 'Talk to {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (150502, 'task_condition_2', 'Clear {0} ({1}/1)');
+INSERT INTO s_multi_language (id, key, text) VALUES (150503, 'task_condition_3', 'Reach level {0} (now {1})');
+INSERT INTO s_multi_language (id, key, text) VALUES (150504, 'task_condition_4', 'Collect {0} ({1}/{2})');
+INSERT INTO s_multi_language (id, key, text) VALUES (150505, 'task_step_accept', 'Accept it from {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (150506, 'task_step_submit', 'Report to {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (150507, 'task_btn_accept', 'Accept');
+INSERT INTO s_multi_language (id, key, text) VALUES (150508, 'task_btn_go', 'Go');
+INSERT INTO s_multi_language (id, key, text) VALUES (150509, 'task_btn_submit', 'Submit');
+INSERT INTO s_multi_language (id, key, text) VALUES (150510, 'task_btn_cancel', 'Give up');
+INSERT INTO s_multi_language (id, key, text) VALUES (150511, 'task_daily_task_title', 'Daily tasks');
+INSERT INTO s_multi_language (id, key, text) VALUES (150512, 'hint_open_dailytask', 'Daily tasks open at level {0}.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150513, 'level_open_lock', 'Opens at level {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (150514, 'resource_no_times', 'No entries left today.');
+INSERT INTO s_multi_language (id, key, text) VALUES (150515, 'resource_cool_time', 'The dungeon is cooling down.');
 
 -- items
 
