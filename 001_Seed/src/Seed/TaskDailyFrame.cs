@@ -58,6 +58,7 @@ namespace Seed
             {
                 s_task_info.s_task_info_data data = s_task_info.GetDataById(tasks[i].TaskId);
                 TaskDailyItem item = control.GetTaskDailyItem(i);
+                item.name = i.ToString();
                 item.TaskName.text = App.game.multiLangMgr.GetText(data.name);
                 item.TaskIcon.spriteName = data.icon;
                 item.Describe.text = TaskMgr.Instance.StepText(tasks[i]);

@@ -118,6 +118,7 @@ namespace Seed
             {
                 s_task_info.s_task_info_data data = s_task_info.GetDataById(tasks[i].TaskId);
                 TaskExpItem item = ExpTask.Instance.ExpTasks.GetTaskExpItem(i);
+                item.name = i.ToString();
                 item.TaskDesc = App.game.multiLangMgr.GetText(data.describe);
                 item.Exp = data.rewardExp.ToString();
                 item.Coin = data.rewardGold.ToString();

@@ -16,8 +16,6 @@ namespace Seed
         public static void Register()
         {
             App.game.guiMgr.RegisterFrame<TaskFrame>("Task");
-            App.game.guiMgr.ShowFrame("Task");
-            Instance.Refresh();
         }
 
         public static void UnRegister()
@@ -53,6 +51,7 @@ namespace Seed
             Task.Instance.AcceptMainTasks.ClickItemEvent = "Task_ClickMain";
             Task.Instance.AcceptBranchTasks.ClickItemEvent = "Task_ClickAcceptBranch";
             Task.Instance.BranchTasks.ClickItemEvent = "Task_ClickBranch";
+            Refresh();
         }
 
         /// <summary>
@@ -82,6 +81,7 @@ namespace Seed
             control.CreateTaskItems(tasks.Count);
             for (int i = 0; i < tasks.Count; i++)
             {
+                control.GetTaskItem(i).name = i.ToString();
                 control.GetTaskItem(i).Name.text = App.game.multiLangMgr.GetText(s_task_info.GetDataById(tasks[i].TaskId).name);
             }
         }

@@ -532,6 +532,7 @@ namespace Seed
             for (int i = 0; i < cityTasks.Count; i++)
             {
                 MainTaskItem item = control.GetTaskItem(i);
+                item.name = i.ToString();
                 item.Name.text = App.game.multiLangMgr.GetText(s_task_info.GetDataById(cityTasks[i].TaskId).name);
                 item.Desc.text = StepText(cityTasks[i]);
                 item.SetTagIcon(cityTasks[i].state == TaskInfo.TaskState.COMPLETE ? "task_tag_complete" : string.Empty);
