@@ -148,7 +148,7 @@ namespace Seed
 
         /// <summary>
         /// A daily task stays in its list as submitted; others leave. A main or branch task shows
-        /// its rewards, and the lists are drawn again once they are seen (GetAwardEnd).
+        /// its rewards in the talk screen.
         /// </summary>
         public void SubmitTask(int taskId)
         {
@@ -179,6 +179,9 @@ namespace Seed
             }
         }
 
+        /// <summary>
+        /// The rewards were seen: the lists are drawn again.
+        /// </summary>
         public void GetAwardEnd(int taskId)
         {
             RefreshFrames();
