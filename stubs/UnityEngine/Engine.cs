@@ -497,6 +497,12 @@ namespace UnityEngine
                     if (!f.IsPublic) continue;
                     if (f.GetValue(c) is Array links && IsLink(links.GetType().GetElementType()))
                     {
+                        if (links.Length == 0)
+                        {
+                            // The prefab's list is lost with it; a placeholder list holds ten blank parts.
+                            links = Array.CreateInstance(links.GetType().GetElementType(), PlaceholderListLength);
+                            f.SetValue(c, links);
+                        }
                         for (int i = 0; i < links.Length; i++)
                             if (links.GetValue(i) == null) links.SetValue(Link(c, f.Name + i, links.GetType().GetElementType()), i);
                         continue;
@@ -507,6 +513,8 @@ namespace UnityEngine
             }
             finally { filling.Remove(c.GetType()); }
         }
+
+        const int PlaceholderListLength = 10;
 
         static bool IsLink(Type t)
         {
