@@ -46,7 +46,7 @@ CREATE TABLE s_stronger_info (id INTEGER PRIMARY KEY, requireLevel INTEGER, tab 
 -- tables of looks
 CREATE TABLE s_equip_xinshou_info (id INTEGER PRIMARY KEY, profession INTEGER, skill1 INTEGER, skill2 INTEGER, skill3 INTEGER, skill4 INTEGER);
 CREATE TABLE s_exp_info (id INTEGER PRIMARY KEY, exp INTEGER);
-CREATE TABLE s_expression_info (id INTEGER PRIMARY KEY, requireCareer INTEGER, stepNum INTEGER);
+CREATE TABLE s_expression_info (id INTEGER PRIMARY KEY, requireCareer INTEGER, stepNum INTEGER, name INTEGER, icon TEXT, num INTEGER, costCoin INTEGER, costDiamond INTEGER, properties TEXT, propertiesValue TEXT, growValue TEXT);
 CREATE TABLE s_jingling_info (id INTEGER PRIMARY KEY, name INTEGER);
 CREATE TABLE s_menu_info (id INTEGER PRIMARY KEY, function TEXT, area INTEGER, name INTEGER, icon TEXT, special_name TEXT, hint_type INTEGER, battle_display INTEGER, isAlwayShow INTEGER, animation INTEGER);
 CREATE TABLE s_skill_rune_info (id INTEGER PRIMARY KEY, runeId INTEGER, skillId INTEGER);
@@ -83,7 +83,7 @@ CREATE TABLE s_league_info (id INTEGER PRIMARY KEY, name INTEGER, icon TEXT, int
 CREATE TABLE s_pvp_biwu_award_info (id INTEGER PRIMARY KEY, level_min INTEGER, level_max INTEGER, package TEXT);
 CREATE TABLE s_pvp_biwu_info (id INTEGER PRIMARY KEY, allwin_number INTEGER, multi_language INTEGER, title TEXT);
 CREATE TABLE s_pvp_biwu_liansheng_info (id INTEGER PRIMARY KEY, multi_language INTEGER, jifen INTEGER);
-CREATE TABLE s_wing_info (id INTEGER PRIMARY KEY, model_id INTEGER);
+CREATE TABLE s_wing_info (id INTEGER PRIMARY KEY, model_id INTEGER, name INTEGER, stage INTEGER, requireLevel INTEGER, costCoin INTEGER, properties TEXT, propertiesValue TEXT);
 
 -- tables of pve
 CREATE TABLE s_pve_duorenfuben_info (id INTEGER PRIMARY KEY, zhangjie_name1 INTEGER, zhangjie_name2 INTEGER, zhangjie_level INTEGER, zhangjie_fuben_id TEXT, zhangjie_fuben_tu TEXT, zhangjie_fuben_name TEXT, zhangjie_fuben_jianjie TEXT, zhangjie_fuben_jiangli TEXT, zhangjie_jiangli TEXT, zhangjie_fuben_duihua TEXT);

@@ -88,6 +88,16 @@ namespace Seed
             syncLabList.Remove(syncLab);
         }
 
+        // the battle skill slots (1 to S_MaxBattleSkill on the wire); an empty slot has Id -1
+        public const int S_MaxBattleSkill = 4;
+        public System.Collections.Generic.List<BattleSkill> battleSkills = new System.Collections.Generic.List<BattleSkill>();
+        public bool hasNewSkill = false;
+        // the worn title, 0 for none
+        public int titleId = 0;
+        // the worn costumes (item ids), -1 for none
+        public int fashionWeapon = -1;
+        public int fashionChest = -1;
+
         // pets
 
         // cards

@@ -29,7 +29,7 @@ namespace Seed
             var findWords = new FindWords();
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(findWords);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kWords, (int)WordsCmd.kFindWordsCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Words, (int)WordsCmd.kFindWordsCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindWords");
         }
@@ -70,7 +70,7 @@ namespace Seed
             growthSoul.is_gold = isGold;
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(growthSoul);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kWords, (int)WordsCmd.kGrowthSoulCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Words, (int)WordsCmd.kGrowthSoulCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendGrowthSoul");
         }
@@ -102,7 +102,7 @@ namespace Seed
             var addSoul = new AddSoulProperty();
             addSoul.word_id = starID;
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(addSoul);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kWords, (int)WordsCmd.kAddSoulPropertyCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Words, (int)WordsCmd.kAddSoulPropertyCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendAddSoulProperty ");
         }
@@ -130,7 +130,7 @@ namespace Seed
             FindDiligence findDiligence = new FindDiligence();
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(findDiligence);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kWords, (int)WordsCmd.kFindDiligenceCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Words, (int)WordsCmd.kFindDiligenceCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindDiligence");
         }
@@ -168,7 +168,7 @@ namespace Seed
             diligenceHost = hostType;
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(diligence);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kWords, (int)WordsCmd.kDiligenceCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Words, (int)WordsCmd.kDiligenceCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendDiligence");
         }
@@ -199,7 +199,7 @@ namespace Seed
             activeWords.type = type;
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(activeWords);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kWords, (int)WordsCmd.kActiveWordsCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Words, (int)WordsCmd.kActiveWordsCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendActiveWords");
         }
@@ -236,7 +236,7 @@ namespace Seed
             receiveStars.stars = stars;
 
             byte[] optionsBuffer = SysUtil.GetByteFromProtoBuf(receiveStars);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)CommandSet.kWords, (int)WordsCmd.kReceiveStarsCMD), optionsBuffer);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Words, (int)WordsCmd.kReceiveStarsCMD), optionsBuffer);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendReceiveStars");
         }

@@ -19,7 +19,7 @@ namespace Seed
             title.List msg = new title.List();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_Title, (byte)title.TitleMsg.LIST), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Title, (byte)title.TitleMsg.LIST), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendList");
         }
@@ -40,7 +40,7 @@ namespace Seed
             msg.title_id = id;
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_Title, (byte)title.TitleMsg.ENABLE), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Title, (byte)title.TitleMsg.ENABLE), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendEnable");
         }
@@ -69,7 +69,7 @@ namespace Seed
             title.Disable msg = new title.Disable();
 
             byte[] sendBuf = SysUtil.GetByteFromProtoBuf(msg);
-            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice((byte)MsgID.MSG_Title, (byte)title.TitleMsg.DISABLE), sendBuf);
+            NetMsg nm = new NetMsg(SysUtil.MsgIdSplice(Packages.Title, (byte)title.TitleMsg.DISABLE), sendBuf);
             App.game.netMgr.SendMsg(nm);
             Debuger.Log("SendDisable");
         }

@@ -49,6 +49,28 @@ namespace Seed
             Register(Packages.Profile, 21, MsgProfile.RoleVipLevelUpResponse);
             Register(Packages.Profile, 22, MsgProfile.ResponsePetCombat);
             Register(Packages.GM, 0, MsgProfile.ResponseFeedback);
+            Register(Packages.Trump, 0, MsgWeapon.ShowResponse);
+            Register(Packages.Trump, 2, MsgWeapon.ReceiveDailyRewardResponse);
+            Register(Packages.Trump, 4, MsgWeapon.ImmitSoulResponse);
+            Register(Packages.Wing, 2, MsgWing.ResponseWingUpgrade);
+            Register(Packages.Skill, 0, MsgSkill.ResponseSkillList);
+            Register(Packages.Skill, 2, MsgSkill.ResponseUpgradeLevel);
+            Register(Packages.Skill, 4, MsgSkill.ResponseActivateRune);
+            Register(Packages.Skill, 6, MsgSkill.ResponseSwitchSkill);
+            Register(Packages.Skill, 8, MsgSkill.ResponseSwitchRune);
+            Register(Packages.Skill, 10, MsgSkill.ResponseBattleSkillList);
+            Register(Packages.Skill, 12, MsgSkill.ResponseConfirmSkill);
+            Register(Packages.Title, (int)title.TitleMsg.LIST, MsgRoleTitle.ResponseList);
+            Register(Packages.Title, (int)title.TitleMsg.ENABLE, MsgRoleTitle.ResponseEnable);
+            Register(Packages.Title, (int)title.TitleMsg.DISABLE, MsgRoleTitle.ResponseDisable);
+            Register(Packages.Title, 6, MsgRoleTitle.ResponseSync);
+            Register(Packages.Words, (int)words.WordsCmd.kFindWordsCMD, MsgConstellation.ResponseFindWords);
+            Register(Packages.Words, (int)words.WordsCmd.kGrowthSoulCMD, MsgConstellation.ResponseGrowthSoul);
+            Register(Packages.Words, (int)words.WordsCmd.kAddSoulPropertyCMD, MsgConstellation.ResponseAddSoulProperty);
+            Register(Packages.Words, (int)words.WordsCmd.kFindDiligenceCMD, MsgConstellation.ResponseFindDiligence);
+            Register(Packages.Words, (int)words.WordsCmd.kDiligenceCMD, MsgConstellation.ResponseDiligence);
+            Register(Packages.Words, (int)words.WordsCmd.kActiveWordsCMD, MsgConstellation.ResponseActiveWords);
+            Register(Packages.Words, (int)words.WordsCmd.kReceiveStarsCMD, MsgConstellation.ResponseReceiveStars);
 
             // pets
 
