@@ -13,7 +13,7 @@ CREATE TABLE s_pass_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_print_point_info (id INTEGER PRIMARY KEY, type TEXT, condition TEXT);
 CREATE TABLE s_role_combo_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_properties_info (id INTEGER PRIMARY KEY);
-CREATE TABLE s_role_skill_data_info (id INTEGER PRIMARY KEY, icon TEXT, costType INTEGER, costValue INTEGER, energyMax INTEGER, energyInterval INTEGER, durationMP INTEGER);
+CREATE TABLE s_role_skill_data_info (id INTEGER PRIMARY KEY, icon TEXT, costType INTEGER, costValue INTEGER, energyMax INTEGER, energyInterval INTEGER, durationMP INTEGER, name INTEGER, describe INTEGER, career INTEGER, skillGroup INTEGER);
 CREATE TABLE s_role_skill_effect_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_up_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT);
@@ -49,7 +49,7 @@ CREATE TABLE s_exp_info (id INTEGER PRIMARY KEY, exp INTEGER);
 CREATE TABLE s_expression_info (id INTEGER PRIMARY KEY, requireCareer INTEGER, stepNum INTEGER, name INTEGER, icon TEXT, num INTEGER, costCoin INTEGER, costDiamond INTEGER, properties TEXT, propertiesValue TEXT, growValue TEXT);
 CREATE TABLE s_jingling_info (id INTEGER PRIMARY KEY, name INTEGER);
 CREATE TABLE s_menu_info (id INTEGER PRIMARY KEY, function TEXT, area INTEGER, name INTEGER, icon TEXT, special_name TEXT, hint_type INTEGER, battle_display INTEGER, isAlwayShow INTEGER, animation INTEGER);
-CREATE TABLE s_skill_rune_info (id INTEGER PRIMARY KEY, runeId INTEGER, skillId INTEGER);
+CREATE TABLE s_skill_rune_info (id INTEGER PRIMARY KEY, runeId INTEGER, skillId INTEGER, costItem INTEGER, costNum INTEGER, odds INTEGER, oddsAdd INTEGER);
 CREATE TABLE s_skill_upgrade_info (id INTEGER PRIMARY KEY, type INTEGER, level INTEGER, costGold INTEGER, costEssence INTEGER);
 
 -- tables of pets

@@ -3,7 +3,8 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Skills: icon and cost, energy and MP use.
+    /// Skills (and runes): icon and cost, energy and MP use, name and description; a career's
+    /// own skills name their group on the skill screen (skillGroup from 1, 0 for none).
     /// </summary>
     class s_role_skill_data_info : s_static_table<s_role_skill_data_info, s_role_skill_data_info.s_role_skill_data_info_data>
     {
@@ -15,6 +16,10 @@ namespace Seed
             public int energyMax;
             public int energyInterval;
             public int durationMP;
+            public int name;
+            public int describe;
+            public int career;
+            public int skillGroup;
         }
 
         public s_role_skill_data_info()
@@ -32,6 +37,10 @@ namespace Seed
             data.energyMax = Int(reader, "energyMax");
             data.energyInterval = Int(reader, "energyInterval");
             data.durationMP = Int(reader, "durationMP");
+            data.name = Int(reader, "name");
+            data.describe = Int(reader, "describe");
+            data.career = Int(reader, "career");
+            data.skillGroup = Int(reader, "skillGroup");
             return data;
         }
     }
