@@ -6,7 +6,7 @@ using ProtoBuf;
 namespace words
 {
     /// <summary>
-    /// belong is not sent by the server; the client sets it.
+    /// belong is not sent by the server; the client sets it. value: what this training gave; add: the area's value now.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"DiligenceResponse")]
     public class DiligenceResponse : global::ProtoBuf.IExtensible
@@ -19,6 +19,22 @@ namespace words
         {
             get { return _belong; }
             set { _belong = value; }
+        }
+        private int _value;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"value", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
+        private int _add;
+        [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"add", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int add
+        {
+            get { return _add; }
+            set { _add = value; }
         }
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
