@@ -3,7 +3,7 @@ using UnityEngine;
 public class ProfileModelControl : MonoBehaviour {
 
 
-	public delegate void delModelControl(Vector2 delta);
+	// the project's delModelControl (Delegates.cs), which the screens hand in
 
 	public delModelControl ModelControl;
 

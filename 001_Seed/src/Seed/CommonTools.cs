@@ -94,6 +94,15 @@ namespace Seed
         // items
 
         // looks
+        /// <summary>
+        /// Whether to offer the resources left to download: the role has reached
+        /// "package_download_level", chunks are left and the offer is not open already.
+        /// </summary>
+        public static bool DownloadPackageByLevel(int level)
+        {
+            return level >= int.Parse(SysDef.GetConfig("package_download_level"))
+                && App.game.assetManager.GetBackGroundChunkList().Count > 0 && App.game.guiMgr.getFrame("PackageDownLoad") == null;
+        }
 
         // pets
 
