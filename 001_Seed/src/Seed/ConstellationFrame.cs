@@ -77,15 +77,15 @@ namespace Seed
             ConstellationMgr.ChartInfo chart = mgr.CurChart;
             List<ConstellationMgr.StarInfo> stars = mgr.GetStars(chart.type);
             view.soulLab.text = App.game.localUserData.WordsSoul.ToString();
-            view.chartLab.text = lang.GetText(909651, chart.type, stars.Count, chart.total);
+            view.chartLab.text = lang.GetText(909851, chart.type, stars.Count, chart.total);
             ConstellationMgr.StarInfo star = mgr.CurStar;
             StringBuilder props = new StringBuilder();
             if (star != null)
             {
-                view.starLab.text = lang.GetText(909652, stars.IndexOf(star) + 1);
+                view.starLab.text = lang.GetText(909852, stars.IndexOf(star) + 1);
                 for (int i = 0; i < star.propertyList.Count; i++)
                 {
-                    props.Append(lang.GetText(mgr.lockList.Contains(i) ? 909654 : 909653, lang.GetText(s_common_properties_info.GetDataById(star.propertyList[i]).name), star.valueList[i])).Append('\n');
+                    props.Append(lang.GetText(mgr.lockList.Contains(i) ? 909854 : 909853, lang.GetText(s_common_properties_info.GetDataById(star.propertyList[i]).name), star.valueList[i])).Append('\n');
                 }
             }
             else
@@ -94,12 +94,12 @@ namespace Seed
             }
             view.propLab.text = props.ToString().TrimEnd('\n');
             int next = ConstellationMgr.NextOrangeStars(chart);
-            view.orangeLab.text = next <= chart.total ? lang.GetText(909655, next) : lang.GetText(909656);
+            view.orangeLab.text = next <= chart.total ? lang.GetText(909855, next) : lang.GetText(909856);
             view.diligenceTran.localScale = mgr.showDiligence ? Vector3.one : Vector3.zero;
             StringBuilder areas = new StringBuilder();
             foreach (KeyValuePair<int, int> area in mgr.diligenceMap)
             {
-                areas.Append(lang.GetText(909657, area.Key, area.Value)).Append('\n');
+                areas.Append(lang.GetText(909857, area.Key, area.Value)).Append('\n');
             }
             view.diligenceLab.text = areas.ToString().TrimEnd('\n');
         }
@@ -120,12 +120,12 @@ namespace Seed
             ConstellationMgr.ChartInfo chart = ConstellationMgr.Instance.CurChart;
             if (ConstellationMgr.Instance.GetStars(chart.type).Count >= chart.total)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909658));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909858));
                 return;
             }
             if (App.game.localUserData.WordsSoul < Config("words_active_soul"))
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909659));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909859));
                 return;
             }
             MsgConstellation.SendActiveWords((WordsType)chart.type);
@@ -140,18 +140,18 @@ namespace Seed
             ConstellationMgr.StarInfo star = ConstellationMgr.Instance.CurStar;
             if (star == null || star.propertyList.Count == 0)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(star == null ? 909660 : 909668));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(star == null ? 909860 : 909868));
                 return;
             }
             if (ConstellationMgr.Instance.lockList.Count >= star.propertyList.Count)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909665));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909865));
                 return;
             }
             bool isGold = msg == "1";
             if (isGold ? App.game.localUserData.Coin < Config("words_growth_gold") : App.game.localUserData.WordsSoul < Config("words_growth_soul"))
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(isGold ? 909601 : 909659));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(isGold ? 909801 : 909859));
                 return;
             }
             MsgConstellation.SendGrowthSoul(star.wordId, ConstellationMgr.Instance.lockList, isGold);
@@ -162,12 +162,12 @@ namespace Seed
             ConstellationMgr.StarInfo star = ConstellationMgr.Instance.CurStar;
             if (star == null)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909660));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909860));
                 return;
             }
             if (star.propertyList.Count >= Config("words_max_property"))
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909666));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909866));
                 return;
             }
             MsgConstellation.SendAddSoulProperty(star.wordId);
@@ -179,7 +179,7 @@ namespace Seed
             int next = ConstellationMgr.NextOrangeStars(chart);
             if (ConstellationMgr.Instance.GetStars(chart.type).Count < next)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909667, next));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909867, next));
                 return;
             }
             MsgConstellation.SendReceiveStars((WordsType)chart.type, next);
@@ -192,7 +192,7 @@ namespace Seed
         {
             if (App.game.localUserData.WordsSoul < Config("words_diligence_soul"))
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909659));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909859));
                 return;
             }
             MsgConstellation.SendDiligence(1, int.Parse(msg), 1, false);

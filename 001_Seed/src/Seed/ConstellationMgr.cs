@@ -114,7 +114,7 @@ namespace Seed
             star.valueList.AddRange(list);
             if (!isInit)
             {
-                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909661));
+                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909861));
             }
             Refresh();
         }
@@ -151,7 +151,7 @@ namespace Seed
         public void ConsolidateSuccess(DiligenceResponse response)
         {
             diligenceMap[(int)response.belong] = response.add;
-            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909662, response.value));
+            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909862, response.value));
             Refresh();
         }
 
@@ -166,7 +166,7 @@ namespace Seed
             starList.Add(star);
             curWordId = value;
             lockList.Clear();
-            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909663));
+            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909863));
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace Seed
         public void GetOrangeGiftSuccess()
         {
             CurChart.stars = NextOrangeStars(CurChart);
-            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909664));
+            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909864));
             Refresh();
         }
 

@@ -108,7 +108,7 @@ namespace Seed
                 items.SetItemIcon(j, si.iconName);
                 items.SetItemLv(j, si.state == SkillMgr.SkillStateE.LOCK ? 0 : gi.level);
                 items.SetName(j, lang.GetText(s_role_skill_data_info.GetDataById(si.skillId).name));
-                items.SetUseLab(j, si.state == SkillMgr.SkillStateE.ENABLE ? lang.GetText(909631) : si.state == SkillMgr.SkillStateE.LOCK ? lang.GetText(909632) : string.Empty);
+                items.SetUseLab(j, si.state == SkillMgr.SkillStateE.ENABLE ? lang.GetText(909831) : si.state == SkillMgr.SkillStateE.LOCK ? lang.GetText(909832) : string.Empty);
                 items.SetCheckBgItemByIndex(j, j == curSkill);
                 items.SetSkillConfirmByIndex(j, si.isNew);
             }
@@ -118,12 +118,12 @@ namespace Seed
             s_role_skill_data_info.s_role_skill_data_info_data data = s_role_skill_data_info.GetDataById(skill.skillId);
             Skill.Instance.skillInfo.Name.text = lang.GetText(data.name);
             Skill.Instance.skillInfo.Describe1.text = lang.GetText(data.describe);
-            Skill.Instance.skillInfo.essence.text = lang.GetText(909633, gi.upNeedMoney, gi.upNeedEssence);
+            Skill.Instance.skillInfo.essence.text = lang.GetText(909833, gi.upNeedMoney, gi.upNeedEssence);
             Skill.Instance.skillInfo.upLevelBtnTran.localScale = gi.isOpen ? Vector3.one : Vector3.zero;
 
             RuneItems runes = Skill.Instance.runeItems;
-            runes.SetOpenRune(skill.state != SkillMgr.SkillStateE.LOCK, lang.GetText(909634));
-            runes.costLab.text = lang.GetText(909635, SkillMgr.Instance.RuneTotalNum);
+            runes.SetOpenRune(skill.state != SkillMgr.SkillStateE.LOCK, lang.GetText(909834));
+            runes.costLab.text = lang.GetText(909835, SkillMgr.Instance.RuneTotalNum);
             for (int k = 0; k < skill.runeList.Count; k++)
             {
                 SkillMgr.RuneInfo ri = skill.runeList[k] as SkillMgr.RuneInfo;
@@ -138,7 +138,7 @@ namespace Seed
                 runes.SetClickItemEffectByIndex(curRune);
                 bool locked = rune.state == SkillMgr.SkillStateE.LOCK;
                 runes.instruction.text = lang.GetText(s_role_skill_data_info.GetDataById(rune.runeId).describe);
-                runes.btnLab.text = lang.GetText(rune.runeId == skill.enableSkillId ? 909646 : 909645);
+                runes.btnLab.text = lang.GetText(rune.runeId == skill.enableSkillId ? 909846 : 909845);
                 runes.activeBtn.localScale = locked ? Vector3.one : Vector3.zero;
                 runes.disActiveBtn.localScale = locked ? Vector3.zero : Vector3.one;
             }
@@ -153,7 +153,7 @@ namespace Seed
             SkillMgr.SkillGroupInfo gi = SkillMgr.Instance.GetSkillGroupInfoByIndex(index);
             if (!gi.isOpen)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909636));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909836));
                 return;
             }
             curGroup = index;
@@ -184,7 +184,7 @@ namespace Seed
         {
             if (CurSkill.state == SkillMgr.SkillStateE.LOCK)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909632));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909832));
                 return;
             }
             if (CurSkill.state == SkillMgr.SkillStateE.OPEN)
@@ -201,12 +201,12 @@ namespace Seed
             SkillMgr.SkillGroupInfo gi = CurGroup;
             if (UpgradeData(gi.type, gi.level + 1) == null)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909637));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909837));
                 return;
             }
             if (App.game.localUserData.Coin < gi.upNeedMoney || App.game.localUserData.Essence < gi.upNeedEssence)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909638));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909838));
                 return;
             }
             MsgSkill.SendUpgradeLevel(gi.type);
@@ -224,12 +224,12 @@ namespace Seed
             }
             if (CurSkill.state == SkillMgr.SkillStateE.LOCK)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909634));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909834));
                 return;
             }
             if (curRune > 0 && (CurSkill.runeList[curRune - 1] as SkillMgr.RuneInfo).state == SkillMgr.SkillStateE.LOCK)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909639));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909839));
                 return;
             }
             SkillRuneActivateFrame.Register(rune.runeId);

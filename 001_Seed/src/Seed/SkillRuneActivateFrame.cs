@@ -46,8 +46,8 @@ namespace Seed
             s_skill_rune_info.s_skill_rune_info_data data = SkillMgr.GetRuneData(runeId);
             SkillRuneActivate view = SkillRuneActivate.Instance;
             view.runeItemIcon.SetTexture(s_item_info.GetDataById(data.costItem).icon);
-            view.itemNum.text = App.game.multiLangMgr.GetText(909640, BagMgr.Instance.GetItemNumById(data.costItem), data.costNum);
-            view.odds.text = App.game.multiLangMgr.GetText(909641, SkillMgr.Instance.GetRuneOdds(runeId));
+            view.itemNum.text = App.game.multiLangMgr.GetText(909840, BagMgr.Instance.GetItemNumById(data.costItem), data.costNum);
+            view.odds.text = App.game.multiLangMgr.GetText(909841, SkillMgr.Instance.GetRuneOdds(runeId));
         }
 
         private void SkillRuneActivate_Ok(string msg)
@@ -55,7 +55,7 @@ namespace Seed
             s_skill_rune_info.s_skill_rune_info_data data = SkillMgr.GetRuneData(runeId);
             if (BagMgr.Instance.GetItemNumById(data.costItem) < data.costNum)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909642));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909842));
                 return;
             }
             MsgSkill.SendActivateRune(runeId);
@@ -65,13 +65,13 @@ namespace Seed
         {
             if (success)
             {
-                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909643));
+                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909843));
                 UnRegister();
             }
             else
             {
                 SkillMgr.Instance.AddRuneLose(runeId);
-                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909644));
+                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909844));
                 UpdateCostNum();
             }
         }

@@ -97,7 +97,7 @@ namespace Seed
             }
             if (user.Diaminds_Blue < GetCost(number))
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909602));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909802));
                 return;
             }
             MsgProfile.SendStaminaBuy();

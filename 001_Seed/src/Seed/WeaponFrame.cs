@@ -81,10 +81,10 @@ namespace Seed
         public void UpdateReward()
         {
             WeaponMgr mgr = WeaponMgr.Instance;
-            Weapon.Instance.item.level.text = App.game.multiLangMgr.GetText(909607, mgr.single_level);
-            Weapon.Instance.item.reward.text = App.game.multiLangMgr.GetText(909608, mgr.single_reward);
-            Weapon.Instance.groupitem.level.text = App.game.multiLangMgr.GetText(909607, mgr.team_level);
-            Weapon.Instance.groupitem.reward.text = App.game.multiLangMgr.GetText(909608, mgr.team_reward);
+            Weapon.Instance.item.level.text = App.game.multiLangMgr.GetText(909807, mgr.single_level);
+            Weapon.Instance.item.reward.text = App.game.multiLangMgr.GetText(909808, mgr.single_reward);
+            Weapon.Instance.groupitem.level.text = App.game.multiLangMgr.GetText(909807, mgr.team_level);
+            Weapon.Instance.groupitem.reward.text = App.game.multiLangMgr.GetText(909808, mgr.team_reward);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Seed
         {
             WeaponInfo info = WeaponMgr.Instance.CurWeapon;
             Weapon.Instance.title.text = info.name;
-            Weapon.Instance.grade.text = App.game.multiLangMgr.GetText(909604, info.grade);
+            Weapon.Instance.grade.text = App.game.multiLangMgr.GetText(909804, info.grade);
             List<WeaponPropInfo> props = WeaponMgr.Instance.CurPropList;
             for (int i = 0; i < props.Count; i++)
             {
@@ -135,8 +135,8 @@ namespace Seed
             Weapon.Instance.SetCoin(step != null ? step.costCoin : 0);
             Weapon.Instance.SetCoin2(step != null ? step.costDiamond : 0);
             Weapon.Instance.coinitem.coin.text = App.game.localUserData.Coin.ToString();
-            Weapon.Instance.coinitem.count.text = App.game.multiLangMgr.GetText(909605, info.num, info.total);
-            Weapon.Instance.count.text = App.game.multiLangMgr.GetText(909606, WeaponMgr.Instance.diamond_times);
+            Weapon.Instance.coinitem.count.text = App.game.multiLangMgr.GetText(909805, info.num, info.total);
+            Weapon.Instance.count.text = App.game.multiLangMgr.GetText(909806, WeaponMgr.Instance.diamond_times);
         }
 
         private void Weapon_Immit(string msg)
@@ -158,12 +158,12 @@ namespace Seed
             s_expression_info.s_expression_info_data step = WeaponMgr.Instance.GetStep(info, info.grade);
             if (step == null || info.num >= info.total && WeaponMgr.Instance.GetStep(info, info.grade + 1) == null)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909603));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909803));
                 return;
             }
             if (diamond ? App.game.localUserData.Diaminds_Blue < step.costDiamond : App.game.localUserData.Coin < step.costCoin)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(diamond ? 909602 : 909601));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(diamond ? 909802 : 909801));
                 return;
             }
             WeaponMgr.Instance.type = diamond ? 2 : 1;

@@ -49,7 +49,7 @@ namespace Seed
             App.game.localUserData.wingLv++;
             Refresh();
             s_wing_info.s_wing_info_data cur = s_wing_info.GetDataById(App.game.localUserData.wingLv);
-            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909623, App.game.multiLangMgr.GetText(cur.name)));
+            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(909823, App.game.multiLangMgr.GetText(cur.name)));
         }
 
         private void Wing_Upgrade(string msg)
@@ -57,12 +57,12 @@ namespace Seed
             s_wing_info.s_wing_info_data next = s_wing_info.GetDataById(App.game.localUserData.wingLv + 1);
             if (next == null)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909622));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909822));
                 return;
             }
             if (App.game.localUserData.Coin < next.costCoin)
             {
-                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909601));
+                NetMsgHandlerFact.ErrorMsgHandlers(App.game.multiLangMgr.GetText(909801));
                 return;
             }
             MsgWing.SendWingUpgrade();
@@ -83,7 +83,7 @@ namespace Seed
             if (cur == null && user.Level < next.requireLevel)
             {
                 view.SetOpen(false);
-                view.UnopenHint = App.game.multiLangMgr.GetText(909621, next.requireLevel);
+                view.UnopenHint = App.game.multiLangMgr.GetText(909821, next.requireLevel);
                 return;
             }
             view.SetOpen(true);
@@ -91,7 +91,7 @@ namespace Seed
             view.WingNameLab = App.game.multiLangMgr.GetText(shown.name);
             view.SetLock(cur == null);
             view.SetTopEvolution(next == null);
-            view.MaxLab = App.game.multiLangMgr.GetText(909622);
+            view.MaxLab = App.game.multiLangMgr.GetText(909822);
             if (next != null)
             {
                 view.SetIsUpgrade(cur == null || next.stage == cur.stage);
