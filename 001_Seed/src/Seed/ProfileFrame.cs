@@ -23,6 +23,7 @@ namespace Seed
         private long roleId = 0;
         // the title asked to be worn, until the reply
         private int enableTitleId = 0;
+        private List<FashionItem> fashionRows = new List<FashionItem>();
 
         public static void Register()
         {
@@ -217,11 +218,11 @@ namespace Seed
         {
             List<FashionInfo> weapons = FashionMgr.Instance.GetFashionsByType(1);
             List<FashionInfo> chests = FashionMgr.Instance.GetFashionsByType(2);
-            List<FashionItem> rows = Profile.Instance.CreateFashionItems(weapons.Count, chests.Count);
+            fashionRows = Profile.Instance.CreateFashionItems(weapons.Count, chests.Count);
             weapons.AddRange(chests);
-            for (int i = 0; i < rows.Count; i++)
+            for (int i = 0; i < fashionRows.Count; i++)
             {
-                FillFashion(rows[i], weapons[i]);
+                FillFashion(fashionRows[i], weapons[i]);
             }
             InitFashionTab();
         }
@@ -258,18 +259,6 @@ namespace Seed
             row.tryobj.SetActive(info.uistate == 1);
         }
 
-        private FashionItem GetFashionRow(int id)
-        {
-            foreach (FashionItem row in Profile.Instance.fashionTran.GetComponentsInChildren<FashionItem>(true))
-            {
-                if (row.id == id)
-                {
-                    return row;
-                }
-            }
-            return null;
-        }
-
         private void FashionRequest(string msg, System.Action<int> send)
         {
             FashionMgr.Instance.CurFashionID = int.Parse(msg);
@@ -277,30 +266,38 @@ namespace Seed
         }
 
         /// <summary>
-        /// The costume of a slot changed (isChest: the chest slot): its rows show their states
-        /// again and the properties are out of date.
+        /// The costume of a slot changed (isChest: the chest slot): the properties are out of date.
         /// </summary>
         public void changeFashion(bool isChest)
         {
             bUpdateProp = true;
-            foreach (FashionInfo info in FashionMgr.Instance.GetFashionsByType(isChest ? 2 : 1))
-            {
-                UpdateFashionState(info);
-            }
+            RefreshFashionRows(isChest ? 2 : 1);
         }
 
+        /// <summary>
+        /// A costume's state changed, and with it maybe another's of its slot: the slot's rows
+        /// show their states again.
+        /// </summary>
         public void UpdateFashionState(FashionInfo info)
         {
-            FashionItem row = GetFashionRow(info.fashionid);
-            if (row != null)
-            {
-                UpdateFashionRow(row, info);
-            }
+            RefreshFashionRows(info.type);
         }
 
         public void UpdateFashionUIState(FashionInfo info)
         {
-            UpdateFashionState(info);
+            RefreshFashionRows(info.type);
+        }
+
+        private void RefreshFashionRows(int type)
+        {
+            foreach (FashionItem row in fashionRows)
+            {
+                FashionInfo info = FashionMgr.Instance.GetFashionById(row.id);
+                if (info != null && info.type == type)
+                {
+                    UpdateFashionRow(row, info);
+                }
+            }
         }
 
         /// <summary>
