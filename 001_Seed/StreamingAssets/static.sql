@@ -723,7 +723,6 @@ INSERT INTO s_title_info (id, type, describe2, describe3, properties, properties
 INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (1, 880141, 'league_bronze', 0);
 INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (2, 880142, 'league_silver', 100);
 INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (3, 880143, 'league_gold', 300);
-INSERT INTO s_wing_info (id, model_id) VALUES (1, 101);
 INSERT INTO s_multi_language (id, key, text) VALUES (700690, NULL, 'You beat {0}: +{1} points (fight {2})');
 INSERT INTO s_multi_language (id, key, text) VALUES (700691, NULL, 'You lost to {0} (fight {1})');
 INSERT INTO s_multi_language (id, key, text) VALUES (700692, NULL, 'Fight once today');
