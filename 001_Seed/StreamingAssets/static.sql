@@ -54,9 +54,9 @@ CREATE TABLE s_skill_upgrade_info (id INTEGER PRIMARY KEY, type INTEGER, level I
 
 -- tables of pets
 CREATE TABLE s_pet_active_info (id INTEGER PRIMARY KEY, type TEXT, stepNum INTEGER, skillid INTEGER);
-CREATE TABLE s_pet_evolution_info (id INTEGER PRIMARY KEY, pet_id INTEGER, quality INTEGER, image_kuang TEXT, name INTEGER);
+CREATE TABLE s_pet_evolution_info (id INTEGER PRIMARY KEY, pet_id INTEGER, quality INTEGER, image_kuang TEXT, name INTEGER, properties TEXT, propertiesValue TEXT);
 CREATE TABLE s_pet_info_info (id INTEGER PRIMARY KEY, type INTEGER, skill TEXT, icon TEXT, model TEXT, rarity INTEGER);
-CREATE TABLE s_pet_levelexp_info (id INTEGER PRIMARY KEY, stepNum INTEGER, costNum TEXT);
+CREATE TABLE s_pet_levelexp_info (id INTEGER PRIMARY KEY, stepNum INTEGER, costNum TEXT, exp INTEGER);
 CREATE TABLE s_pet_step_info (id INTEGER PRIMARY KEY, stepNum INTEGER, costItemNum INTEGER);
 CREATE TABLE s_pet_wabao_set_info (id INTEGER PRIMARY KEY, level INTEGER, vip INTEGER, buttonhint INTEGER, hithint INTEGER);
 CREATE TABLE s_skill_passivity_info (id INTEGER PRIMARY KEY, propertiesId TEXT, propertiesUpId TEXT);
@@ -198,6 +198,100 @@ INSERT INTO s_multi_language (id, key, text) VALUES (909548, NULL, 'Daily tasks'
 INSERT INTO s_multi_language (id, key, text) VALUES (909549, NULL, 'Secret shop');
 
 -- pets
+-- Two pets (1601 three evolutions, 1602 two; evolution ids run 1 to 5), their step costs and
+-- level exp, the skill the fox unlocks, three dig slots, pet equipment and its synthesis row
+-- (compound type 102, id 4 after the items rows 1 to 3), one group skill and the texts.
+INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1601, 1601, 'pet_skill_fox', 'pet_icon_1601', 'pet_1601', 2);
+INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1602, 1602, 'pet_skill_wolf', 'pet_icon_1602', 'pet_1602', 3);
+INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (1, 1601, 1, 'pet_kuang_1', 160101, '4,6,7', '1000,100,50');
+INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (2, 1601, 2, 'pet_kuang_2', 160102, '4,6,7', '1500,150,80');
+INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (3, 1601, 3, 'pet_kuang_3', 160103, '4,6,7', '2200,220,120');
+INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (4, 1602, 1, 'pet_kuang_1', 160111, '4,6,7', '1200,90,70');
+INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (5, 1602, 2, 'pet_kuang_2', 160112, '4,6,7', '1700,130,100');
+INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160001, 0, '5', 100);
+INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160002, 1, '8', 200);
+INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160003, 2, '12', 400);
+INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160004, 3, '20', 800);
+INSERT INTO s_pet_step_info (id, stepNum, costItemNum) VALUES (160001, 1, 2);
+INSERT INTO s_pet_step_info (id, stepNum, costItemNum) VALUES (160002, 2, 3);
+INSERT INTO s_pet_step_info (id, stepNum, costItemNum) VALUES (160003, 3, 5);
+INSERT INTO s_pet_active_info (id, type, stepNum, skillid) VALUES (160001, 'pet_skill_fox', 2, 160501);
+INSERT INTO s_pet_active_info (id, type, stepNum, skillid) VALUES (160002, 'pet_skill_fox', 3, 160502);
+INSERT INTO s_role_skill_data_info (id, icon) VALUES (160501, 'skill_fox_fire');
+INSERT INTO s_role_skill_data_info (id, icon) VALUES (160502, 'skill_fox_blaze');
+INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (1, 1, 0, 160401, 160411);
+INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (2, 20, 2, 160402, 160412);
+INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (3, 40, 4, 160403, 160413);
+INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100001001, '4,6', '200,20');
+INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100001002, '4,6', '400,40');
+INSERT INTO s_word_progress_info (id, type, level, properties) VALUES (160001, 3, 1, 50);
+INSERT INTO s_word_progress_info (id, type, level, properties) VALUES (160002, 4, 1, 30);
+INSERT INTO s_common_properties_info (id, name, illustration) VALUES (4, 160301, 0);
+INSERT INTO s_common_properties_info (id, name, illustration) VALUES (6, 160302, 0);
+INSERT INTO s_common_properties_info (id, name, illustration) VALUES (7, 160303, 0);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (160201, 2, 'icon_pet_claw', 160201, 2, 2);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (160202, 3, 'icon_pet_claw2', 160202, 2, 2);
+INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (160203, 2, 'icon_pet_hide', 160203, 4, 2);
+INSERT INTO s_compound_info (id, type, frontid, queenid) VALUES (4, 102, '160201,160201,160201', 160202);
+INSERT INTO s_config_info (id, name, type, number) VALUES (6017, 'pet_degrade_free_rate', 'float', '0.5');
+INSERT INTO s_config_info (id, name, type, number) VALUES (160001, 'pet_treasure_time_min', 'int', '600');
+INSERT INTO s_config_info (id, name, type, number) VALUES (160002, 'pet_treasure_time_max', 'int', '28800');
+INSERT INTO s_config_info (id, name, type, number) VALUES (160003, 'dig_pet_position', 'string', '-200,0;-100,50;0,0;100,50;200,0');
+INSERT INTO s_multi_language (id, key, text) VALUES (5487, NULL, 'A free reset returns {0}%');
+INSERT INTO s_multi_language (id, key, text) VALUES (10295, NULL, 'Step {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (700028, NULL, 'Not enough diamonds.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160001, 'pet_none', 'No pet yet');
+INSERT INTO s_multi_language (id, key, text) VALUES (160002, 'pet_level', 'Lv.{0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (160003, 'pet_rank', 'Step {0} ({1}%)');
+INSERT INTO s_multi_language (id, key, text) VALUES (160004, 'pet_state_fight', 'Fighting');
+INSERT INTO s_multi_language (id, key, text) VALUES (160005, 'pet_state_defend', 'Defending');
+INSERT INTO s_multi_language (id, key, text) VALUES (160006, 'pet_state_rest', 'Resting');
+INSERT INTO s_multi_language (id, key, text) VALUES (160007, 'pet_state_follow', 'Following');
+INSERT INTO s_multi_language (id, key, text) VALUES (160008, 'pet_state_spirit', 'Spirit');
+INSERT INTO s_multi_language (id, key, text) VALUES (160009, 'pet_group_skill', 'Group skill {0} Lv.{1}');
+INSERT INTO s_multi_language (id, key, text) VALUES (160010, 'pet_fight_full', 'All fight slots are taken.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160011, 'pet_culture_success', 'Culture done.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160012, 'pet_promote_success', 'Promoted!');
+INSERT INTO s_multi_language (id, key, text) VALUES (160013, 'pet_promote_fail', 'The promote failed.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160014, 'pet_culture_rank', 'Rank {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (160015, 'pet_defend_page', '{0} Lv.{1}: {2}');
+INSERT INTO s_multi_language (id, key, text) VALUES (160016, 'pet_defend_page_1', 'Stone Wall');
+INSERT INTO s_multi_language (id, key, text) VALUES (160017, 'pet_defend_page_2', 'Iron Shield');
+INSERT INTO s_multi_language (id, key, text) VALUES (160018, 'pet_defend_page_3', 'Holy Guard');
+INSERT INTO s_multi_language (id, key, text) VALUES (160019, 'pet_skill_open_success', 'Skill learnt.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160020, 'pet_skill_up_success', 'Skill raised.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160021, 'jingling_reward_success', 'Spirit reward taken.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160022, 'jingling_devour_success', 'The spirit was fed.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160023, 'jingling_skill_success', 'Spirit skill chosen.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160024, 'pet_synth_lack', 'Not enough pieces to synthesize.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160025, 'pet_synth_success', 'Synthesis done.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160026, 'dig_worker', '{0} power {1}');
+INSERT INTO s_multi_language (id, key, text) VALUES (160027, 'dig_work_empty', 'Empty slot');
+INSERT INTO s_multi_language (id, key, text) VALUES (160028, 'dig_pet_work', 'Digging');
+INSERT INTO s_multi_language (id, key, text) VALUES (160029, 'dig_no_free_pet', 'No idle pet.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160030, 'pet_degrade_defense_tip', 'A defending pet cannot be reset.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160031, 'pet_degrade_combat_tip', 'A fighting pet cannot be reset.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160032, 'pet_cannot_degrade_tip', 'This pet has nothing to reset.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160033, 'pet_degrade_ask_tip', 'Reset this pet to step 0?');
+INSERT INTO s_multi_language (id, key, text) VALUES (160034, 'button_cancel', 'Cancel');
+INSERT INTO s_multi_language (id, key, text) VALUES (160035, 'button_ensure', 'OK');
+INSERT INTO s_multi_language (id, key, text) VALUES (160101, NULL, 'Fire Fox');
+INSERT INTO s_multi_language (id, key, text) VALUES (160102, NULL, 'Blazing Fox');
+INSERT INTO s_multi_language (id, key, text) VALUES (160103, NULL, 'Inferno Fox');
+INSERT INTO s_multi_language (id, key, text) VALUES (160111, NULL, 'Frost Wolf');
+INSERT INTO s_multi_language (id, key, text) VALUES (160112, NULL, 'Glacier Wolf');
+INSERT INTO s_multi_language (id, key, text) VALUES (160201, NULL, 'Fox Claw');
+INSERT INTO s_multi_language (id, key, text) VALUES (160202, NULL, 'Sharp Fox Claw');
+INSERT INTO s_multi_language (id, key, text) VALUES (160203, NULL, 'Wolf Hide');
+INSERT INTO s_multi_language (id, key, text) VALUES (160301, NULL, 'HP');
+INSERT INTO s_multi_language (id, key, text) VALUES (160302, NULL, 'Attack');
+INSERT INTO s_multi_language (id, key, text) VALUES (160303, NULL, 'Armor');
+INSERT INTO s_multi_language (id, key, text) VALUES (160401, NULL, 'Open');
+INSERT INTO s_multi_language (id, key, text) VALUES (160402, NULL, 'Level 20 or VIP 2');
+INSERT INTO s_multi_language (id, key, text) VALUES (160403, NULL, 'Level 40 or VIP 4');
+INSERT INTO s_multi_language (id, key, text) VALUES (160411, NULL, 'This slot is open.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160412, NULL, 'Reach level 20 or VIP 2 to open this slot.');
+INSERT INTO s_multi_language (id, key, text) VALUES (160413, NULL, 'Reach level 40 or VIP 4 to open this slot.');
 
 -- cards
 

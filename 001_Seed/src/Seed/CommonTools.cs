@@ -208,6 +208,24 @@ namespace Seed
 
         // pets
 
+        /// <summary>
+        /// The lights a screen's 3D model is shown with (prefab "ModelLights"), put under parent.
+        /// </summary>
+        public static void CreateLights(Transform parent)
+        {
+            GameObject lights = App.game.resMgr.Instantiate("ModelLights") as GameObject;
+            lights.transform.parent = parent;
+            lights.transform.localPosition = Vector3.zero;
+        }
+
+        /// <summary>
+        /// The frame behind an item icon of a quality, as GetPackageQualityBg gives for items.
+        /// </summary>
+        public static string GetItemQualityBg(int quality)
+        {
+            return "quality_bg_" + quality;
+        }
+
         // cards
 
         // shop

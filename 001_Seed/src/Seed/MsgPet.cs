@@ -27,7 +27,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             pet.FindPetInfo info = new pet.FindPetInfo();
             byte[] b = SysUtil.GetByteFromProtoBuf(info);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.FIND_PET), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.FIND_PET), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -261,7 +261,7 @@ namespace Seed
                 upReq.items.Add(item);
             }
             byte[] b = SysUtil.GetByteFromProtoBuf(upReq);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.PET_UP_GRADE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.PET_UP_GRADE), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -283,7 +283,7 @@ namespace Seed
             pet.SkillStudy req = new pet.SkillStudy();
             req.skill_id = skillId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SKILL_STUDY), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SKILL_STUDY), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -305,7 +305,7 @@ namespace Seed
             pet.SkillUpGrade req = new pet.SkillUpGrade();
             req.skill_id = skillId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SKILL_UP), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SKILL_UP), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -330,7 +330,7 @@ namespace Seed
             req.is_bluediamond = isUseCoin;
             req.pet_id = petId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.PET_PROMOTE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.PET_PROMOTE), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -356,7 +356,7 @@ namespace Seed
             req.type = (CultureType)useResType;
             req.rank = rank;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.CULTURE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.CULTURE), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -382,7 +382,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             pet.FindCulture req = new pet.FindCulture();
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.FIND_CULTURE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.FIND_CULTURE), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -430,7 +430,7 @@ namespace Seed
             req.position = pos;
             req.state = state;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SET_FIGHT), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SET_FIGHT), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -449,7 +449,7 @@ namespace Seed
             pet.Buy req = new pet.Buy();
             req.pet_id = petId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.BUY), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.BUY), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -472,7 +472,7 @@ namespace Seed
             req.pet_id = pet_id;
             req.target_id = target;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.ATTACK_TARGET), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.ATTACK_TARGET), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -497,7 +497,7 @@ namespace Seed
             pet.Transfer req = new pet.Transfer();
             req.pet_id = pet_id;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.TRANSFER), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.TRANSFER), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -520,7 +520,7 @@ namespace Seed
             pet.Evolution req = new pet.Evolution();
             req.pet_id = petId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.EVOLUTION), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.EVOLUTION), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -545,7 +545,7 @@ namespace Seed
             req.lab = pageId;
             req.state = state;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SET_DEFEND), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SET_DEFEND), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -564,7 +564,7 @@ namespace Seed
             pet.ActiveDefendPage req = new pet.ActiveDefendPage();
             req.page = pageId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.ACTIVE_DEFEND_PAGE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.ACTIVE_DEFEND_PAGE), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -583,7 +583,7 @@ namespace Seed
             pet.DefendUpgrade req = new pet.DefendUpgrade();
             req.page = pageId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.DEFEND_UPGRADE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.DEFEND_UPGRADE), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -603,7 +603,7 @@ namespace Seed
             req.pet_id = petId;
             req.state = state;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SET_FOLLOW), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SET_FOLLOW), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -623,7 +623,7 @@ namespace Seed
             req.pet_id = petId;
             req.item_id = itemId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.EQUIP_WEAR), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.EQUIP_WEAR), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -643,7 +643,7 @@ namespace Seed
             req.pet_id = petId;
             req.item_id = itemId;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.EQUIP_UNWEAR), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.EQUIP_UNWEAR), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -697,7 +697,7 @@ namespace Seed
             req.pet_id = PetEquipSynthesiseFrame.Instance.compoundIds[0].ownPetId;
 
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.EQUIP_SYNTHESIS), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.EQUIP_SYNTHESIS), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -736,7 +736,7 @@ namespace Seed
             req.pet_id = PetDegradeFrame.Instance.GetSelectedPetInfo().id;
             req.diamond = PetDegradeView.Instance.UseIngotToDegrade;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.PET_DECLINE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.PET_DECLINE), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -755,7 +755,7 @@ namespace Seed
             pet.ActiveSpirit req = new pet.ActiveSpirit();
             req.pet_id = petID;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.ACTIVE_SPIRIT), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.ACTIVE_SPIRIT), b);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -776,7 +776,7 @@ namespace Seed
             pet.ActiveSpirit req = new pet.ActiveSpirit();
             req.pet_id = petID;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.RECOVERY_SPIRIT), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.RECOVERY_SPIRIT), b);
             App.game.netMgr.SendMsg(msg);
         }
         public static void ResponseRecoverySpirit(NetMsg msg)
@@ -793,7 +793,7 @@ namespace Seed
             Debuger.Log("SendSpritePage");
             pet.SpritePage req = new pet.SpritePage();
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SPRITE_PAGE), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SPRITE_PAGE), b);
             App.game.netMgr.SendMsg(msg);
         }
         public static void ResponseSpritePage(NetMsg msg)
@@ -812,7 +812,7 @@ namespace Seed
             pet.SpriteReward req = new pet.SpriteReward();
             req.sprite_id = id;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SPRITE_REWARD), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SPRITE_REWARD), b);
             App.game.netMgr.SendMsg(msg);
         }
         public static void ResponseSpriteReward(NetMsg msg)
@@ -838,7 +838,7 @@ namespace Seed
             req.sprite_id = id;
             // isfollow is not put into the request; only the sprite id is sent.
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SPRITE_FOLLOW), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SPRITE_FOLLOW), b);
             App.game.netMgr.SendMsg(msg);
         }
         public static void ResponseSpriteFollow(NetMsg msg)
@@ -861,7 +861,7 @@ namespace Seed
             pet.SpriteDevour req = new pet.SpriteDevour();
             req.group_id = id;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SPRITE_DEVOUR), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SPRITE_DEVOUR), b);
             App.game.netMgr.SendMsg(msg);
         }
         public static void ResponseSpriteDevour(NetMsg msg)
@@ -884,7 +884,7 @@ namespace Seed
             pet.SpriteSelectSkill req = new pet.SpriteSelectSkill();
             req.skill_id = id;
             byte[] b = SysUtil.GetByteFromProtoBuf(req);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)B.PET, (int)P.SPRITE_SELECT_SKILL), b);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Pet, (int)P.SPRITE_SELECT_SKILL), b);
             App.game.netMgr.SendMsg(msg);
         }
         public static void ResponseSpriteSelectSkill(NetMsg msg)

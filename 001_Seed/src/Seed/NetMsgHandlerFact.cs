@@ -51,6 +51,37 @@ namespace Seed
             Register(Packages.GM, 0, MsgProfile.ResponseFeedback);
 
             // pets
+            Register(Packages.Pet, (int)P.FIND_PET, MsgPet.ResponseFindPetInfo);
+            Register(Packages.Pet, (int)P.PET_UP_GRADE, MsgPet.ResponsePetCulture);
+            Register(Packages.Pet, (int)P.SKILL_STUDY, MsgPet.ResponseSkillStudy);
+            Register(Packages.Pet, (int)P.SKILL_UP, MsgPet.ResponseSkillUp);
+            Register(Packages.Pet, (int)P.PET_PROMOTE, MsgPet.ResponsePromote);
+            Register(Packages.Pet, (int)P.CULTURE, MsgPet.ResponseCulture);
+            Register(Packages.Pet, (int)P.FIND_CULTURE, MsgPet.ResponseFindCulture);
+            Register(Packages.Pet, (int)P.SET_FIGHT, MsgPet.ResponseFight);
+            Register(Packages.Pet, (int)P.BUY, MsgPet.ResponseBuy);
+            Register(Packages.Pet, (int)P.ATTACK_TARGET, MsgPet.ResponseAttackTarget);
+            Register(Packages.Pet, (int)P.TRANSFER, MsgPet.ResponsePetTransfer);
+            Register(Packages.Pet, (int)P.EVOLUTION, MsgPet.ResponseEvolution);
+            Register(Packages.Pet, (int)P.SET_DEFEND, MsgPet.ResponseSetDefend);
+            Register(Packages.Pet, (int)P.ACTIVE_DEFEND_PAGE, MsgPet.ResponseActiveDefendPage);
+            Register(Packages.Pet, (int)P.DEFEND_UPGRADE, MsgPet.ResponseDefendUpgrade);
+            Register(Packages.Pet, (int)P.SET_FOLLOW, MsgPet.ResponseSetFollow);
+            Register(Packages.Pet, (int)P.EQUIP_WEAR, MsgPet.ResponseWearEquip);
+            Register(Packages.Pet, (int)P.EQUIP_UNWEAR, MsgPet.ResponseUnWearEquip);
+            Register(Packages.Pet, (int)P.EQUIP_SYNTHESIS, MsgPet.ResponseSynthetizeEquip);
+            Register(Packages.Pet, (int)P.PET_DECLINE, MsgPet.ResponsePetDegrade);
+            Register(Packages.Pet, (int)P.ACTIVE_SPIRIT, MsgPet.ResponseActiveSpirit);
+            Register(Packages.Pet, (int)P.RECOVERY_SPIRIT, MsgPet.ResponseRecoverySpirit);
+            Register(Packages.Pet, (int)P.SPRITE_PAGE, MsgPet.ResponseSpritePage);
+            Register(Packages.Pet, (int)P.SPRITE_REWARD, MsgPet.ResponseSpriteReward);
+            Register(Packages.Pet, (int)P.SPRITE_FOLLOW, MsgPet.ResponseSpriteFollow);
+            Register(Packages.Pet, (int)P.SPRITE_DEVOUR, MsgPet.ResponseSpriteDevour);
+            Register(Packages.Pet, (int)P.SPRITE_SELECT_SKILL, MsgPet.ResponseSpriteSelectSkill);
+            Register(Packages.Pet, (int)P.SYNC_NEW_PET, MsgPet.ResponseSyncNewPet);
+            Register(Packages.Pet, 38, MsgDig.ResponseFindDig);
+            Register(Packages.Pet, 40, MsgDig.ResponseSetDig);
+            Register(Packages.Pet, 42, MsgDig.ResponseReceiveDig);
 
             // cards
 

@@ -13,6 +13,8 @@ namespace Seed
             public int quality;
             public string image_kuang;
             public int name;
+            public string properties;
+            public string propertiesValue;
         }
 
         public s_pet_evolution_info()
@@ -28,6 +30,8 @@ namespace Seed
             data.quality = Int(reader, "quality");
             data.image_kuang = Str(reader, "image_kuang");
             data.name = Int(reader, "name");
+            data.properties = Str(reader, "properties");
+            data.propertiesValue = Str(reader, "propertiesValue");
             return data;
         }
     }

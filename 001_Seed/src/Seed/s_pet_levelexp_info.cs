@@ -11,6 +11,7 @@ namespace Seed
         {
             public int stepNum;
             public string costNum;
+            public int exp;
         }
 
         public s_pet_levelexp_info()
@@ -24,6 +25,7 @@ namespace Seed
             data.id = Int(reader, "id");
             data.stepNum = Int(reader, "stepNum");
             data.costNum = Str(reader, "costNum");
+            data.exp = Int(reader, "exp");
             return data;
         }
     }

@@ -1,0 +1,148 @@
+using System.Collections.Generic;
+
+namespace Seed
+{
+    /// <summary>
+    /// The pet equipment synthesis screen ("PetEquipSynthesise"): a piece (worn or in the bag) and
+    /// the pieces its compound row asks for besides it make the row's result.
+    /// </summary>
+    class PetEquipSynthesiseFrame : GUIFrame
+    {
+        public static PetEquipSynthesiseFrame Instance = null;
+
+        public class CompoundInfo
+        {
+            public int Id;
+            public bool isWear;
+            public int ownPetId;
+        }
+
+        /// <summary>
+        /// The chosen piece first, then the pieces it costs.
+        /// </summary>
+        public List<CompoundInfo> compoundIds = new List<CompoundInfo>();
+        /// <summary>
+        /// The compound rows of pet equipment.
+        /// </summary>
+        private const int CompoundType = 102;
+        private bool canPick = false;
+
+        public static void Register()
+        {
+            App.game.guiMgr.RegisterFrame<PetEquipSynthesiseFrame>("PetEquipSynthesise");
+            App.game.guiMgr.ShowFrame("PetEquipSynthesise");
+        }
+
+        public static void UnRegister()
+        {
+            App.game.guiMgr.UnRegisterFrame("PetEquipSynthesise");
+        }
+
+        public override void RegisterEvents()
+        {
+            Instance = this;
+            App.game.guiMgr.RegisterEvent("PetEquipSynthesise_Select", PetEquipSynthesise_Select);
+            App.game.guiMgr.RegisterEvent("PetEquipSynthesise_Pick", PetEquipSynthesise_Pick);
+            App.game.guiMgr.RegisterCloseEvent("PetEquipSynthesise", (msg) => UnRegister());
+        }
+
+        public override void UnRegisteEvents()
+        {
+            Instance = null;
+            App.game.guiMgr.UnRegisterEvent("PetEquipSynthesise_Select");
+            App.game.guiMgr.UnRegisterEvent("PetEquipSynthesise_Pick");
+            App.game.guiMgr.UnRegisterCloseEvent("PetEquipSynthesise");
+        }
+
+        public override void Start()
+        {
+            base.Start();
+            PetEquipSynthesise.Instance.Coinlabel = CommonTools.NumberFormat(App.game.localUserData.Coin);
+            PetEquipSynthesise.Instance.Diamondlabel = App.game.localUserData.Diaminds_Blue.ToString();
+            ShowCompound();
+        }
+
+        /// <summary>
+        /// msg is the piece's item id, with ",pet id" when a pet wears it. Its compound row is the
+        /// pet equipment row whose first front id is the piece; the row's other front ids are the
+        /// costs, which the bag must hold.
+        /// </summary>
+        private void PetEquipSynthesise_Select(string msg)
+        {
+            string[] args = msg.Split(',');
+            compoundIds.Clear();
+            CompoundInfo piece = new CompoundInfo();
+            piece.Id = int.Parse(args[0]);
+            piece.ownPetId = args.Length > 1 ? int.Parse(args[1]) : 0;
+            piece.isWear = piece.ownPetId != 0;
+            compoundIds.Add(piece);
+
+            PetEquipSynthesise.Instance.showLabel.text = string.Empty;
+            canPick = false;
+            foreach (s_compound_info.s_compound_info_data row in s_compound_info.GetDataByQuery(new string[] { "type" }, new string[] { "==" }, new string[] { CompoundType.ToString() }))
+            {
+                string[] front = row.frontid.Split(',');
+                if (int.Parse(front[0]) != piece.Id)
+                {
+                    continue;
+                }
+                Dictionary<int, int> need = new Dictionary<int, int>();
+                for (int j = 1; j < front.Length; j++)
+                {
+                    CompoundInfo cost = new CompoundInfo();
+                    cost.Id = int.Parse(front[j]);
+                    compoundIds.Add(cost);
+                    need[cost.Id] = (need.ContainsKey(cost.Id) ? need[cost.Id] : 0) + 1;
+                }
+                canPick = true;
+                foreach (KeyValuePair<int, int> n in need)
+                {
+                    canPick &= BagMgr.Instance.GetItemNumById(n.Key) >= n.Value;
+                }
+                PetEquipSynthesise.Instance.showLabel.text = App.game.multiLangMgr.GetText(s_item_info.GetDataById(row.queenid).name);
+                break;
+            }
+            ShowCompound();
+        }
+
+        private void ShowCompound()
+        {
+            for (int i = 0; i < PetEquipSynthesise.Instance.petSynthItems.Length; i++)
+            {
+                s_item_info.s_item_info_data item = i < compoundIds.Count ? s_item_info.GetDataById(compoundIds[i].Id) : null;
+                PetEquipSynthesise.Instance.SetSynthItem(i, item == null ? string.Empty : item.icon, item == null ? "box1_bg_blank" : CommonTools.GetItemQualityBg(item.quality));
+            }
+            PetEquipSynthesise.Instance.SetPick(canPick);
+        }
+
+        private void PetEquipSynthesise_Pick(string msg)
+        {
+            if (canPick)
+            {
+                MsgPet.SendSynthetizeEquip();
+            }
+            else
+            {
+                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText("pet_synth_lack"));
+            }
+        }
+
+        public void ResponseSynth()
+        {
+            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText("pet_synth_success"));
+            compoundIds.Clear();
+            canPick = false;
+            PetEquipSynthesise.Instance.showLabel.text = string.Empty;
+            ShowCompound();
+        }
+
+        public void UpdatePower(int petId, int change)
+        {
+            PetMgr.PetInfo pet = PetMgr.Instance.GetPetById(petId);
+            if (pet != null)
+            {
+                pet.combat += change;
+            }
+        }
+    }
+}
