@@ -8,6 +8,7 @@ namespace Seed
     class InputMgr
     {
         public Camera mainCamera = null;
+        public InputActionMgr actionMgr = new InputActionMgr();
 
         public void Start()
         {
@@ -15,6 +16,7 @@ namespace Seed
 
         public void Update()
         {
+            actionMgr.Update();
         }
 
         public void Shutdown()

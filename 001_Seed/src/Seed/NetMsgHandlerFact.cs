@@ -18,6 +18,8 @@ namespace Seed
             // signin
 
             // world
+            Register(Packages.Raid, 4, MsgScene.ResponseChangeMap);
+            Register(Packages.Pve, 2, MsgPVE.ResponseLeaveRoom);
 
             // social
 

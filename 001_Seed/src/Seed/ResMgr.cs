@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Seed
@@ -8,12 +9,24 @@ namespace Seed
     /// </summary>
     class ResMgr
     {
+        public ResPoolMgr resPoolMgr = new ResPoolMgr();
+        private List<System.Action> loads = new List<System.Action>();
+
         public void Start()
         {
         }
 
+        /// <summary>
+        /// Finishes the loads asked for with a callback in the frames before.
+        /// </summary>
         public void Update()
         {
+            List<System.Action> done = loads;
+            loads = new List<System.Action>();
+            foreach (System.Action load in done)
+            {
+                load();
+            }
         }
 
         public void ShutDown()
@@ -28,6 +41,23 @@ namespace Seed
                 return Object.Instantiate(asset);
             }
             return asset;
+        }
+
+        /// <summary>
+        /// Loads the asset on the next frame and hands it to callBack with the caller's tag, as the
+        /// asynchronous loads of asset bundles do.
+        /// </summary>
+        public void Instantiate(string name, InstantiateCallBack callBack, string tag)
+        {
+            loads.Add(() => callBack(name, Instantiate(name, true), tag));
+        }
+
+        /// <summary>
+        /// Loads a level by name; it is in place from the next frame on.
+        /// </summary>
+        public void LoadScene(string name)
+        {
+            Application.LoadLevel(name);
         }
 
         public void Destory(GameObject obj, bool toPool, bool immediately)

@@ -9,7 +9,7 @@ namespace Seed
     /// Base for each scene: enterScene loads an empty scene, Update then loads the real one, and
     /// LoadingFinish runs once that load completes.
     /// </summary>
-    class SceneState
+    partial class SceneState
     {
         SceneMgr sceneMgr;
         /// <summary>

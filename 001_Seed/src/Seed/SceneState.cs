@@ -9,7 +9,7 @@ namespace Seed
     /// sets up the battle interface and camera framing, and spawns enemies turned toward the local
     /// player.
     /// </summary>
-    class SamsaraSceneState : SceneState
+    partial class SamsaraSceneState : SceneState
     {
         public const String MapName = "obsidian_lunhuita01";
 

@@ -1,0 +1,39 @@
+namespace Seed
+{
+    /// <summary>
+    /// Dungeon messages: the ones the town and sign-in use (leaving a dungeon, the single-player
+    /// progress request).
+    /// </summary>
+    class MsgPVE
+    {
+        public static void SendLeaveRoom()
+        {
+            ConnectingFrame.StartConnect(string.Empty);
+            pve.LeaveRoom msg = new pve.LeaveRoom();
+            byte[] data = SysUtil.GetByteFromProtoBuf<pve.LeaveRoom>(msg);
+            App.game.netMgr.SendMsg(new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, 2), data));
+            Debuger.Log("SendLeaveRoom");
+        }
+
+        /// <summary>
+        /// Out of the dungeon, back in the town the player came from.
+        /// </summary>
+        public static void ResponseLeaveRoom(NetMsg msg)
+        {
+            ConnectingFrame.EndConnect();
+            App.game.sceneMgr.enterScene(NpcSceneState.Create(App.game.sceneMgr.SceneLastNpcMapId));
+            Debuger.Log("ResponseLeaveRoom");
+        }
+
+        /// <summary>
+        /// Asks how far the player got in the single-player dungeons.
+        /// </summary>
+        public static void SendSingleProcess()
+        {
+            pve.SingleProcess msg = new pve.SingleProcess();
+            byte[] data = SysUtil.GetByteFromProtoBuf<pve.SingleProcess>(msg);
+            App.game.netMgr.SendMsg(new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, 0), data));
+            Debuger.Log("SendSingleProcess");
+        }
+    }
+}
