@@ -4,26 +4,18 @@ using UnityEngine;
 namespace Seed
 {
     /// <summary>
-    /// What one finger (or the mouse) did this frame, at screenPos: 1 a click, 2 a drag, 4 the
-    /// release that ends any touch.
+    /// What one finger (or the mouse) did this frame: 1 a click (InputOnePointClickAction), 2 a
+    /// drag, 4 the release that ends any touch. Each kind holds its screen position.
     /// </summary>
     class InputAction
     {
         public int id;
-        public Vector3 screenPos;
-    }
-
-    class InputOnePointClickAction : InputAction
-    {
-        public InputOnePointClickAction(Vector3 pos)
-        {
-            id = 1;
-            screenPos = pos;
-        }
     }
 
     class InputOnePointDaggleAction : InputAction
     {
+        public Vector3 screenPos;
+
         public InputOnePointDaggleAction(Vector3 pos)
         {
             id = 2;
@@ -33,6 +25,8 @@ namespace Seed
 
     class InputOnePointCanceledAction : InputAction
     {
+        public Vector3 screenPos;
+
         public InputOnePointCanceledAction(Vector3 pos)
         {
             id = 4;

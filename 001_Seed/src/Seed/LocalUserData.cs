@@ -14,6 +14,18 @@ namespace Seed
         // signin
 
         // world
+        /// <summary>
+        /// The local player's actor data, from the time it is placed in a scene.
+        /// </summary>
+        public ActorData actorData = null;
+
+        /// <summary>
+        /// Whether the actor of this server id is the local player.
+        /// </summary>
+        public bool IsLocalUser(long id)
+        {
+            return id == UserID;
+        }
 
         // social
 

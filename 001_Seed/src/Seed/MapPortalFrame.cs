@@ -58,6 +58,7 @@ namespace Seed
             for (int i = 0; i < towns.Count; i++)
             {
                 MapPortalItem item = control.GetItem(i);
+                item.name = towns[i].scene;
                 item.SetName(App.game.multiLangMgr.GetText(towns[i].name));
                 item.SetLevel(App.game.multiLangMgr.GetText("map_portal_level", towns[i].level.ToString()));
                 item.SetSceneBg(towns[i].icon);

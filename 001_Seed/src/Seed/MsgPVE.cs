@@ -4,7 +4,7 @@ namespace Seed
     /// Dungeon messages: the ones the town and sign-in use (leaving a dungeon, the single-player
     /// progress request).
     /// </summary>
-    class MsgPVE
+    partial class MsgPVE
     {
         public static void SendLeaveRoom()
         {

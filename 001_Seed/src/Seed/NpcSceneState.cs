@@ -33,10 +33,16 @@ namespace Seed
             return state;
         }
 
+        /// <summary>
+        /// A town has no fight controls: those of the scene left behind go.
+        /// </summary>
         public override void RegisterRes()
         {
             base.RegisterRes();
             App.game.inputMgr.actionMgr.RegisterListener(inputActionListener);
+            App.game.guiMgr.UnRegisterFrame("BattlePlayerInfo", false);
+            App.game.guiMgr.UnRegisterFrame("joystick", false);
+            App.game.guiMgr.UnRegisterFrame("Combo", false);
         }
 
         /// <summary>
@@ -70,7 +76,6 @@ namespace Seed
         {
             LocalUserData user = App.game.localUserData;
             PlayerObject player = ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname);
-            user.actorData = player.actorData;
             player.FindGround();
             GameAction act = new GameStopMoveAction(player.Position, player.Rotation);
             act.tag = "breath";
@@ -125,7 +130,7 @@ namespace Seed
         {
             if (inputAction.id == 1)
             {
-                moveOnscene(inputAction.screenPos);
+                moveOnscene((inputAction as InputOnePointClickAction).screenPos);
             }
         }
 

@@ -16,12 +16,17 @@ namespace Seed
         private static long npcCount = 0;
 
         /// <summary>
-        /// A player in its career's character base, on the Player layer.
+        /// A player in its career's character base, on the Player layer; the local player's data
+        /// becomes the role's (localUserData.actorData).
         /// </summary>
         public static PlayerObject CreatePlayer(long serverId, int career, string name)
         {
-            PlayerObject player = Create(serverId, 0, ObjectType.player, ModelFact.CreateSingleModel(ModelFact.CareerBase(career)), "Player");
+            PlayerObject player = Create(serverId, 0, ObjectType.player, ModelFact.CreateSingleModel(CareerBase(career)), "Player");
             player.actorData.name = name;
+            if (App.game.localUserData.IsLocalUser(serverId))
+            {
+                App.game.localUserData.actorData = player.actorData;
+            }
             return player;
         }
 
@@ -49,6 +54,25 @@ namespace Seed
         {
             s_npc_info.s_npc_info_data info = s_npc_info.GetDataById(npcId);
             return Create(netId, npcId, ObjectType.monster, ModelFact.CreateSingleModel(info.model), "Monster");
+        }
+
+        /// <summary>
+        /// The character base of a career: 1 monkey, 2 fox, 3 rabbit, 4 bull; empty for others.
+        /// </summary>
+        public static string CareerBase(int career)
+        {
+            switch (career)
+            {
+                case 1:
+                    return "ch_pc_hou_base";
+                case 2:
+                    return "ch_pc_hu_base";
+                case 3:
+                    return "ch_pc_tu_base";
+                case 4:
+                    return "ch_pc_niu_base";
+            }
+            return string.Empty;
         }
 
         public static void DeleteMonsterObject(long netId)

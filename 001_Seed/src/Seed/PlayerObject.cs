@@ -118,7 +118,8 @@ namespace Seed
         }
 
         /// <summary>
-        /// Puts the name, and the blood bar when the actor has one, over its head.
+        /// Puts the name over the actor's head, and its blood bar when it has one and the scene is
+        /// not a town.
         /// </summary>
         public void AddInfomation()
         {
@@ -127,7 +128,7 @@ namespace Seed
                 return;
             }
             float hp = actorData.HPMAX > 0 ? actorData.HP * 1f / actorData.HPMAX : 1f;
-            if (NeedShowBlood())
+            if (NeedShowBlood() && !(App.game.sceneMgr.State is NpcSceneState))
             {
                 actorInformation = ActorBloodFrame.Instance.AddActorBlood(actorData.serverId, model.baseModel, 0, hp, 0, 0);
             }

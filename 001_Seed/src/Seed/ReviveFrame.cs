@@ -53,7 +53,7 @@ namespace Seed
                 else
                 {
                     App.game.guiMgr.CloseFrame("Revive");
-                    MsgSamsara.ResponseFinish();
+                    MsgSamsara.ResponseFinish(null);
                 }
             }
             else if (App.game.sceneMgr.State is CrysisSceneState)

@@ -102,7 +102,7 @@ namespace Seed
         {
             for (int career = 1; career <= 4; career++)
             {
-                App.game.resMgr.Instantiate(ModelFact.CareerBase(career), true);
+                App.game.resMgr.Instantiate(ObjectFact.CareerBase(career), true);
             }
             App.game.sceneMgr.enterScene(NpcSceneState.Create(App.game.sceneMgr.SceneLastNpcMapId));
         }
