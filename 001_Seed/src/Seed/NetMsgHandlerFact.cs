@@ -27,6 +27,8 @@ namespace Seed
             Register(Packages.Announcement, 0, MsgAnnouncement.ResponseGetAnnouncement);
 
             // world
+            Register(Packages.Raid, 4, MsgScene.ResponseChangeMap);
+            Register(Packages.Pve, 2, MsgPVE.ResponseLeaveRoom);
 
             // social (pushes on free sub-ids: 13-1 lock, 13-3 system notice, 26-12 new mail, 4-82 and 4-83
             // dungeon invitation and member joined)
