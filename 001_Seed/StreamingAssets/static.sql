@@ -16,7 +16,7 @@ CREATE TABLE s_role_properties_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_data_info (id INTEGER PRIMARY KEY, icon TEXT, costType INTEGER, costValue INTEGER, energyMax INTEGER, energyInterval INTEGER, durationMP INTEGER, name INTEGER, describe INTEGER, career INTEGER, skillGroup INTEGER);
 CREATE TABLE s_role_skill_effect_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_up_info (id INTEGER PRIMARY KEY);
-CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT);
+CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT, name INTEGER, level INTEGER, icon TEXT, type INTEGER);
 CREATE TABLE s_title_info (id INTEGER PRIMARY KEY, type INTEGER, describe2 TEXT, describe3 INTEGER, properties TEXT, propertiesValue TEXT, condition INTEGER);
 CREATE TABLE s_vip_info (id INTEGER PRIMARY KEY, samsara TEXT, value INTEGER);
 
