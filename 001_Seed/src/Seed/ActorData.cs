@@ -34,7 +34,7 @@ namespace Seed
         /// </summary>
         public long DamageCount;
         public Dictionary<long, PetInfo> petInfo = new Dictionary<long, PetInfo>();
-        public PetInfo followPet;
+        public FollowPet followPet;
         public List<BuffEffect> buffEffect = new List<BuffEffect>();
 
         /// <summary>
@@ -47,5 +47,13 @@ namespace Seed
                 obj.actorData.DamageCount = 0;
             }
         }
+    }
+
+    /// <summary>
+    /// The pet that walks beside an actor out of a fight.
+    /// </summary>
+    class FollowPet
+    {
+        public long PetServerId;
     }
 }
