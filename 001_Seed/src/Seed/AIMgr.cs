@@ -18,21 +18,6 @@ namespace Seed
             this.owner = owner;
         }
 
-        public int CurrentAI
-        {
-            get { return currentAI; }
-        }
-
-        public long TargetId
-        {
-            get { return targetId; }
-        }
-
-        public bool Paused
-        {
-            get { return paused; }
-        }
-
         /// <summary>
         /// Switching to idle stands the actor still, breathing.
         /// </summary>
