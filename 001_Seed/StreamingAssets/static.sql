@@ -64,7 +64,7 @@ CREATE TABLE s_word_progress_info (id INTEGER PRIMARY KEY, type INTEGER, level I
 
 -- tables of cards
 CREATE TABLE s_card_draw_info (id INTEGER PRIMARY KEY, txt INTEGER, costGold INTEGER);
-CREATE TABLE s_card_partner_info (id INTEGER PRIMARY KEY, quality INTEGER, partnerType INTEGER, strengthenLevelUp INTEGER, cardModel TEXT, cardBackground TEXT, starNum INTEGER, starIcon TEXT, gold INTEGER);
+CREATE TABLE s_card_partner_info (id INTEGER PRIMARY KEY, quality INTEGER, partnerType INTEGER, strengthenLevelUp INTEGER, cardModel TEXT, cardBackground TEXT, starNum INTEGER, starIcon TEXT, gold INTEGER, name INTEGER);
 CREATE TABLE s_illustration_info (id INTEGER PRIMARY KEY, text INTEGER, image TEXT, ogg TEXT, time INTEGER);
 
 -- tables of shop
@@ -200,6 +200,36 @@ INSERT INTO s_multi_language (id, key, text) VALUES (909549, NULL, 'Secret shop'
 -- pets
 
 -- cards
+INSERT INTO s_card_draw_info (id, txt, costGold) VALUES (1, 24000001, 1000);
+INSERT INTO s_card_draw_info (id, txt, costGold) VALUES (2, 24000002, 2000);
+INSERT INTO s_card_draw_info (id, txt, costGold) VALUES (3, 24000003, 5000);
+INSERT INTO s_card_draw_info (id, txt, costGold) VALUES (4, 24000004, 0);
+INSERT INTO s_card_draw_info (id, txt, costGold) VALUES (5, 24000005, 0);
+INSERT INTO s_card_partner_info (id, quality, partnerType, strengthenLevelUp, cardModel, cardBackground, starNum, starIcon, gold, name) VALUES (1001, 1, 1, 10, 'partner_1001', 'card_bg_1', 1, 'card_star', 0, 24000011);
+INSERT INTO s_card_partner_info (id, quality, partnerType, strengthenLevelUp, cardModel, cardBackground, starNum, starIcon, gold, name) VALUES (1002, 2, 2, 20, 'partner_1002', 'card_bg_2', 2, 'card_star', 0, 24000012);
+INSERT INTO s_card_partner_info (id, quality, partnerType, strengthenLevelUp, cardModel, cardBackground, starNum, starIcon, gold, name) VALUES (1003, 3, 1, 30, 'partner_1003', 'card_bg_3', 3, 'card_star', 0, 24000013);
+INSERT INTO s_card_partner_info (id, quality, partnerType, strengthenLevelUp, cardModel, cardBackground, starNum, starIcon, gold, name) VALUES (1011, 2, 1, 20, 'partner_1011', 'card_bg_2', 2, 'card_star', 0, 24000014);
+INSERT INTO s_card_partner_info (id, quality, partnerType, strengthenLevelUp, cardModel, cardBackground, starNum, starIcon, gold, name) VALUES (9001, 1, 0, 0, 'card_gold', 'card_bg_1', 1, 'card_star', 500, 24000015);
+INSERT INTO s_illustration_info (id, text, image, ogg, time) VALUES (1, 24000031, '', 'illustration_voice_1', 2);
+INSERT INTO s_illustration_info (id, text, image, ogg, time) VALUES (2, 0, 'illustration_2', 'illustration_voice_2', 2);
+INSERT INTO s_config_info (id, name, type, number) VALUES (21002, 'supertao_banquet_diamond', 'int', '100');
+INSERT INTO s_multi_language (id, key, text) VALUES (10156, NULL, 'Not enough gold.');
+INSERT INTO s_multi_language (id, key, text) VALUES (10159, NULL, 'Not enough diamonds.');
+INSERT INTO s_multi_language (id, key, text) VALUES (10267, NULL, 'The table is full: take the cards first.');
+INSERT INTO s_multi_language (id, key, text) VALUES (12033, NULL, 'No card could be taken: the partner list is full.');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000001, NULL, 'Coin banquet');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000002, NULL, 'Diamond banquet');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000003, NULL, 'Miracle banquet');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000004, NULL, 'Peach banquet');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000005, NULL, 'Grand peach banquet');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000011, NULL, 'Fox spirit');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000012, NULL, 'Stone guard');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000013, NULL, 'Wind dancer');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000014, NULL, 'Fox sage');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000015, NULL, 'Gold purse');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000021, 'card_no_material', 'Pick a partner to use up first.');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000022, 'card_level_max', 'This partner is at its level limit.');
+INSERT INTO s_multi_language (id, key, text) VALUES (24000031, NULL, 'Long ago, the partners came down from the mountain.');
 
 -- shop
 INSERT INTO s_multi_language (id, key, text) VALUES (5549, NULL, '% off');

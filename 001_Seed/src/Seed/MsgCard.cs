@@ -187,6 +187,7 @@ namespace Seed
                 CardMgr.Instance.AddCardTemp(cardTemp);
             }
 
+            CardFrame.Instance.ClearCard();
             CardFrame.Instance.UpdateCard();
         }
 

@@ -53,6 +53,13 @@ namespace Seed
             // pets
 
             // cards
+            Register(Packages.Card, 2, MsgCard.FindCardTempResponse);
+            Register(Packages.Card, 4, MsgCard.ExtractCardResponse);
+            Register(Packages.Card, 6, MsgCard.BanquetsResponse);
+            Register(Packages.Card, 8, MsgCard.FindCardInfoReponse);
+            Register(Packages.Card, 10, MsgCard.LevelUpResponse);
+            Register(Packages.Card, 12, MsgCard.PowerUpResponse);
+            Register(Packages.Card, 14, MsgCard.UseCardResponse);
 
             // shop
             Register(Packages.Shop, 0, MsgShop.ResponseFindByType);

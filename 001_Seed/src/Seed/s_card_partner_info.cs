@@ -3,7 +3,7 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Partner cards: art, quality, stars, kind and upgrade limit.
+    /// Partner cards: name, art, quality, stars, kind and upgrade limit.
     /// </summary>
     class s_card_partner_info : s_static_table<s_card_partner_info, s_card_partner_info.s_card_partner_info_data>
     {
@@ -17,6 +17,7 @@ namespace Seed
             public int starNum;
             public string starIcon;
             public int gold;
+            public int name;
         }
 
         public s_card_partner_info()
@@ -36,6 +37,7 @@ namespace Seed
             data.starNum = Int(reader, "starNum");
             data.starIcon = Str(reader, "starIcon");
             data.gold = Int(reader, "gold");
+            data.name = Int(reader, "name");
             return data;
         }
     }
