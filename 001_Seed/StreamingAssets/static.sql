@@ -4,7 +4,7 @@
 CREATE TABLE s_common_properties_info (id INTEGER PRIMARY KEY, name INTEGER, illustration INTEGER);
 CREATE TABLE s_compound_info (id INTEGER PRIMARY KEY, type INTEGER, frontid TEXT, queenid INTEGER, number INTEGER);
 CREATE TABLE s_config_info (id INTEGER PRIMARY KEY, name TEXT, type TEXT, number TEXT);
-CREATE TABLE s_effect_info (id INTEGER PRIMARY KEY);
+CREATE TABLE s_effect_info (id INTEGER PRIMARY KEY, res TEXT);
 CREATE TABLE s_guide_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_item_info (id INTEGER PRIMARY KEY, quality INTEGER, icon TEXT, name INTEGER, smalltype INTEGER, bigtype INTEGER, fighting INTEGER, upgradeexp INTEGER, GemstoneType TEXT, mesh TEXT, requireCareer INTEGER, describe2 INTEGER, requireLevel INTEGER, describe1 INTEGER, describe3 INTEGER, properties TEXT, propertiesValue TEXT, addProperties TEXT, addPropertiesValue TEXT);
 CREATE TABLE s_multi_language (id INTEGER PRIMARY KEY, key TEXT, text TEXT);
@@ -92,7 +92,7 @@ CREATE TABLE s_singlepve_info (id INTEGER PRIMARY KEY, ChapterName INTEGER, maps
 CREATE TABLE s_task_sub (id INTEGER PRIMARY KEY, taskId INTEGER, npcId INTEGER, duplicateId INTEGER, mapId INTEGER, outTalkType INTEGER, talk TEXT);
 
 -- tables of events
-CREATE TABLE s_npc_info (id INTEGER PRIMARY KEY, name INTEGER, level INTEGER, bornEffectTime INTEGER);
+CREATE TABLE s_npc_info (id INTEGER PRIMARY KEY, name INTEGER, level INTEGER, bornEffectTime INTEGER, model TEXT);
 CREATE TABLE s_samsara_tower_floor (id INTEGER PRIMARY KEY, refreshDelay INTEGER, timeLimit INTEGER, icon TEXT);
 
 -- start

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Game.UI;
 
 public class CreateCharacter : MonoBehaviour {
     public static CreateCharacter Instance = null;

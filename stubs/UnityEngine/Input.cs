@@ -10,12 +10,14 @@ namespace UnityEngine
         public static int touchCount { get { return current.Length; } }
         public static Touch[] touches { get { return (Touch[])current.Clone(); } }
         public static bool GetMouseButton(int button) { return buttons[button]; }
+        /// <summary>Where the pointer is on the screen; the host sets it.</summary>
+        public static Vector3 mousePosition { get; set; }
 
         /// <summary>The host's part: a mouse button pressed or let go.</summary>
         public static void SetMouseButton(int button, bool down) { buttons[button] = down; }
         /// <summary>The host's part: the touches now on the screen (none when called with nothing).</summary>
         public static void SetTouches(params Touch[] now) { current = now ?? new Touch[0]; }
-        internal static void Reset() { System.Array.Clear(buttons, 0, buttons.Length); current = new Touch[0]; }
+        internal static void Reset() { System.Array.Clear(buttons, 0, buttons.Length); current = new Touch[0]; mousePosition = Vector3.zero; }
     }
 
     public struct Touch

@@ -9,6 +9,7 @@ namespace Seed
     {
         public class s_effect_info_data : s_static_info_data
         {
+            public string res;
         }
 
         public s_effect_info()
@@ -20,6 +21,7 @@ namespace Seed
         {
             s_effect_info_data data = new s_effect_info_data();
             data.id = Int(reader, "id");
+            data.res = Str(reader, "res");
             return data;
         }
     }

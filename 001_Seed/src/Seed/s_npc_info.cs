@@ -9,6 +9,7 @@ namespace Seed
     {
         public class s_npc_info_data : s_static_info_data
         {
+            public string model;
             public int name;
             public int level;
             public int bornEffectTime;
@@ -23,6 +24,7 @@ namespace Seed
         {
             s_npc_info_data data = new s_npc_info_data();
             data.id = Int(reader, "id");
+            data.model = Str(reader, "model");
             data.name = Int(reader, "name");
             data.level = Int(reader, "level");
             data.bornEffectTime = Int(reader, "bornEffectTime");
