@@ -23,7 +23,7 @@ namespace UnityEngine
         public WWW(string url, byte[] postData, Dictionary<string, string> requestHeaders)
         {
             address = url;
-            Task.Run(async () =>
+            System.Threading.Tasks.Task.Run(async () =>
             {
                 try
                 {

@@ -6,9 +6,15 @@ namespace Seed
     /// </summary>
     partial class MsgPVE
     {
-        public static void SendLeaveRoom()
+        /// <summary>
+        /// Leaves the dungeon; false sends it without the connecting cover, as MsgSamsara does.
+        /// </summary>
+        public static void SendLeaveRoom(bool showConnect = true)
         {
-            ConnectingFrame.StartConnect(string.Empty);
+            if (showConnect)
+            {
+                ConnectingFrame.StartConnect(string.Empty);
+            }
             pve.LeaveRoom msg = new pve.LeaveRoom();
             byte[] data = SysUtil.GetByteFromProtoBuf<pve.LeaveRoom>(msg);
             App.game.netMgr.SendMsg(new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, 2), data));

@@ -68,7 +68,7 @@ namespace Seed
 			this.InitUI();
 			// Drag input from the shared profile model control is redirected to rotate this
 			// frame's model.
-			ProfileModelControl.Instance.ModelControl = new ProfileModelControl.delModelControl(this.ModelControl);
+			ProfileModelControl.Instance.ModelControl = new delModelControl(this.ModelControl);
 		}
 
 		private void SinglePVERoomList_createRoom(string msg)

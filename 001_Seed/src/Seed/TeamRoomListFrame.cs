@@ -88,7 +88,7 @@ namespace Seed
             requestRooms();
             // Routes drag input from ProfileModelControl to this frame's model rotation; it is not
             // cleared on close.
-            ProfileModelControl.Instance.ModelControl = new ProfileModelControl.delModelControl(ModelControl);
+            ProfileModelControl.Instance.ModelControl = new delModelControl(ModelControl);
         }
 
         //创建房间
