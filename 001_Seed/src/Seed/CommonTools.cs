@@ -233,6 +233,22 @@ namespace Seed
 
         // guild
 
+        public static string getPetIcon(int petId)
+        {
+            return s_pet_info_info.GetDataById(petId).icon;
+        }
+
+        /// <summary>
+        /// The frame of a pet at a quality (its evolution row); null when it has none, which keeps
+        /// a cell's own frame.
+        /// </summary>
+        public static string getPetQuality(int petId, int quality)
+        {
+            System.Collections.Generic.List<s_pet_evolution_info.s_pet_evolution_info_data> rows = s_pet_evolution_info.GetDataByQuery(
+                new string[] { "pet_id", "quality" }, new string[] { "==", "==" }, new string[] { petId.ToString(), quality.ToString() });
+            return rows.Count > 0 ? rows[0].image_kuang : null;
+        }
+
         // pvp
 
         /// <summary>

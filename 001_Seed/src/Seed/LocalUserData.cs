@@ -96,6 +96,11 @@ namespace Seed
         public bool isPowerUp = false;
 
         // guild
+        public string myGuildName = string.Empty;
+        /// <summary>
+        /// The player's guild position (1 chairman ... 4 member), 0 in no guild.
+        /// </summary>
+        public int myGuildStatusId = 0;
 
         // pvp
 

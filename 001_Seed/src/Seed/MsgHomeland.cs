@@ -23,7 +23,7 @@ namespace Seed
             homeland.HomePage request = new homeland.HomePage();
             request.role_id = roleid;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.PAGEREQUEST), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.PAGEREQUEST), data);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("RequestHomePage");
         }
@@ -94,7 +94,7 @@ namespace Seed
                 request.var = rolename;
             }
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.LISTREQUEST), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.LISTREQUEST), data);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("RequestHomeLandFriendList");
         }
@@ -129,7 +129,7 @@ namespace Seed
             request.operate_id = operate_id;
             request.operate_var = operate_var;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.OPERATEREQUEST), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.OPERATEREQUEST), data);
             App.game.netMgr.SendMsg(msg);
             Debuger.LogError("RequestOperate");
         }
@@ -174,7 +174,7 @@ namespace Seed
             request.index = index;
             request.size = size;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.MESSAGEREQUEST), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.MESSAGEREQUEST), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -224,7 +224,7 @@ namespace Seed
             homeland.HomeRecordLog request = new homeland.HomeRecordLog();
             request.role_id = roleId;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.RECORDLOGREQUEST), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.RECORDLOGREQUEST), data);
             App.game.netMgr.SendMsg(msg);
         }
         
@@ -269,7 +269,7 @@ namespace Seed
             request.role_id = roleId;
             request.message = message;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.MESSAGEWRITE), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.MESSAGEWRITE), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -292,7 +292,7 @@ namespace Seed
             homeland.HomeMessageDelete request = new homeland.HomeMessageDelete();
             request.id = id;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.MESSAGEDELETE), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.MESSAGEDELETE), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -313,7 +313,7 @@ namespace Seed
             homeland.HomeOccupyEnter request = new homeland.HomeOccupyEnter();
             request.target_id = enemyID;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.OCCUPYENTER), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.OCCUPYENTER), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -378,7 +378,7 @@ namespace Seed
             request.pets.Add(secondPetID);
             request.pets.Add(thirdPetID);
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.OCCUPYDEFEND), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.OCCUPYDEFEND), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -395,7 +395,7 @@ namespace Seed
             request.pets.Add(thirdPetID);
             request.occupy = occupy;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.OCCUPYATTACK), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.OCCUPYATTACK), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -446,7 +446,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             homeland.HomeChestReceive request = new homeland.HomeChestReceive();
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.CHESTRECEIVE), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.CHESTRECEIVE), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -469,7 +469,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             homeland.HomeInteractionEnter request = new homeland.HomeInteractionEnter();
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.INTERACTIONENTER), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.INTERACTIONENTER), data);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -522,7 +522,7 @@ namespace Seed
             request.target_id = roleID;
             request.type = type;
             byte[] data = SysUtil.GetByteFromProtoBuf(request);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((int)Module.HOMELAND, (int)Protocol_Homeland.INTERACTION), data);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Homeland, (int)Protocol_Homeland.INTERACTION), data);
             App.game.netMgr.SendMsg(msg);
         }
 

@@ -40,7 +40,7 @@ namespace Seed
 
             // The group tag and a sub-id select the server handler, and each Send* here uses its
             // own sub-id. Changing one of these numbers sends the request to a different handler.
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 2), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 2), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendEditGroup");
         }
@@ -64,7 +64,7 @@ namespace Seed
             // range cannot be sent through this int parameter.
             msgData.role_id = (long)roleId;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 6), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 6), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendAcceptApply");
         }
@@ -94,7 +94,7 @@ namespace Seed
             group.RefuseApply msgData = new group.RefuseApply();
             msgData.role_id = (long)roleId;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 8), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 8), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendRefuseApply");
         }
@@ -122,7 +122,7 @@ namespace Seed
             // a value the server accepts.
             msgData.position = (group.GroupPosition)pos;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 10), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 10), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendOpratePosition");
         }
@@ -142,7 +142,7 @@ namespace Seed
             group.KickMember msgData = new group.KickMember();
             msgData.role_id = (long)roleId;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 12), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 12), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendKickMember");
         }
@@ -162,7 +162,7 @@ namespace Seed
 
             group.EnterGroup msgData = new group.EnterGroup();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 19), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 19), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendEnterGroup");
         }
@@ -182,7 +182,7 @@ namespace Seed
 
             group.FindGroupSkill msgData = new group.FindGroupSkill();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 21), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 21), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindGroupSkill");
         }
@@ -202,7 +202,7 @@ namespace Seed
 
             group.FindMember msgData = new group.FindMember();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 23), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 23), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindMember");
         }
@@ -255,7 +255,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             group.ExitGroup msgData = new group.ExitGroup();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 25), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 25), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendExitGroup");
         }
@@ -295,7 +295,7 @@ namespace Seed
             isCheck = true;
             group.FindApply msgData = new group.FindApply();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 27), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 27), msgdata);
             App.game.netMgr.SendMsg(msg);
         }
 
@@ -308,7 +308,7 @@ namespace Seed
             ConnectingFrame.StartConnect(string.Empty);
             group.FindApply msgData = new group.FindApply();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 27), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 27), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindApply");
         }
@@ -398,7 +398,7 @@ namespace Seed
             msgData.type = type;
             msgData.number = number;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 34), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 34), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendContribute");
         }
@@ -422,7 +422,7 @@ namespace Seed
             msgData.opera_start = start;
             msgData.opera_lengh = lengh;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 40), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 40), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindGroupByMoney");
         }
@@ -472,7 +472,7 @@ namespace Seed
 
             group.FindBuilds msgData = new group.FindBuilds();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 32), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 32), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindBuilds");
         }
@@ -493,7 +493,7 @@ namespace Seed
             // id is cast straight to the build type enum. It must be one of its defined values.
             msgData.type = (group.BuildType)id;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 30), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 30), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendBuildUpgrade");
         }
@@ -515,7 +515,7 @@ namespace Seed
             group.GroupSkillUpgrade msgData = new group.GroupSkillUpgrade();
             msgData.skill_id = id;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 42), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 42), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendGroupSkillUpgrade");
         }
@@ -534,7 +534,7 @@ namespace Seed
 
             group.FindGroupShop msgData = new group.FindGroupShop();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 36), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 36), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendFindGroupShop");
         }
@@ -554,7 +554,7 @@ namespace Seed
             msgData.item_id = itemId;
             msgData.number = numb;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 38), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 38), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendShopBuy");
         }
@@ -573,7 +573,7 @@ namespace Seed
 
             group.CancelDissolute msgData = new group.CancelDissolute();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGroup, 44), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Group, 44), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendCancelDissolute");
         }
@@ -597,7 +597,7 @@ namespace Seed
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
             // The requests from here on use the guild tag, not the group tag, so their sub-ids
             // belong to a different message space from the ones above.
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGuild, 12), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Guild, 12), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendList");
         }
@@ -618,7 +618,7 @@ namespace Seed
             // The fee is sent as given. Whether the player can pay it is not checked here.
             msgData.fee = fee;
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGuild, 14), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Guild, 14), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendBattleApply");
         }
@@ -637,7 +637,7 @@ namespace Seed
 
             guild.BattleRanking msgData = new guild.BattleRanking();
             byte[] msgdata = SysUtil.GetByteFromProtoBuf(msgData);
-            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice((ushort)MsgPB_msg_tag.MTagGuild, 16), msgdata);
+            NetMsg msg = new NetMsg(SysUtil.MsgIdSplice(Packages.Guild, 16), msgdata);
             App.game.netMgr.SendMsg(msg);
             Debuger.Log("SendBattleRanking");
         }

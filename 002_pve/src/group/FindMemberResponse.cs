@@ -62,6 +62,22 @@ namespace group
                 get { return _combat; }
                 set { _combat = value; }
             }
+            private int _position;
+            [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"position", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+            [global::System.ComponentModel.DefaultValue(default(int))]
+            public int position
+            {
+                get { return _position; }
+                set { _position = value; }
+            }
+            private int _contributions;
+            [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"contributions", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+            [global::System.ComponentModel.DefaultValue(default(int))]
+            public int contributions
+            {
+                get { return _contributions; }
+                set { _contributions = value; }
+            }
             private global::ProtoBuf.IExtension extensionObject;
             global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
             { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

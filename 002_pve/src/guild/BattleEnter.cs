@@ -1,0 +1,29 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: guild
+
+namespace guild
+{
+    /// <summary>
+    /// target_id 0 lets the server choose the rival.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"BattleEnter")]
+    public class BattleEnter : global::ProtoBuf.IExtensible
+    {
+        public BattleEnter() {}
+
+        private long _target_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"target_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(long))]
+        public long target_id
+        {
+            get { return _target_id; }
+            set { _target_id = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}

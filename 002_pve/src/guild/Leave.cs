@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: guild
+
+namespace guild
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Leave")]
+    public class Leave : global::ProtoBuf.IExtensible
+    {
+        public Leave() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}
