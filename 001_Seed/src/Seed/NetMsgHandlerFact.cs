@@ -100,6 +100,51 @@ namespace Seed
             Register(Packages.Homeland, 11, MsgGodTree.ResponseAcquire);
 
             // guild
+            Register(Packages.Group, 0, MsgGuild.CreateGroupResponse);
+            Register(Packages.Group, 4, MsgGuild.ApplyGroupResponse);
+            Register(Packages.Group, 15, MsgGuild.FindGroupAllResponse);
+            Register(Packages.Group, 17, MsgGuild.FindGroupByNameResponse);
+            Register(Packages.Group, 2, MsgMyGuild.ResponseEditGroup);
+            Register(Packages.Group, 6, MsgMyGuild.ResponseAcceptApply);
+            Register(Packages.Group, 8, MsgMyGuild.ResponseRefuseApply);
+            Register(Packages.Group, 10, MsgMyGuild.ResponseOpratePosition);
+            Register(Packages.Group, 12, MsgMyGuild.ResponseKickMember);
+            Register(Packages.Group, 19, MsgMyGuild.ResponseEnterGroup);
+            Register(Packages.Group, 21, MsgMyGuild.ResponseFindGroupSkill);
+            Register(Packages.Group, 23, MsgMyGuild.ResponseFindMember);
+            Register(Packages.Group, 25, MsgMyGuild.ResponseExitGroup);
+            Register(Packages.Group, 27, MsgMyGuild.ResponseFindApply);
+            Register(Packages.Group, 30, MsgMyGuild.ResponseBuildUpgrade);
+            Register(Packages.Group, 32, MsgMyGuild.ResponseFindBuilds);
+            Register(Packages.Group, 34, MsgMyGuild.ResponseContribute);
+            Register(Packages.Group, 36, MsgMyGuild.ResponseFindGroupShop);
+            Register(Packages.Group, 38, MsgMyGuild.ResponseShopBuy);
+            Register(Packages.Group, 40, MsgMyGuild.ResponseFindGroupByMoney);
+            Register(Packages.Group, 42, MsgMyGuild.ResponseGroupSkillUpgrade);
+            Register(Packages.Group, 44, MsgMyGuild.ResponseCancelDissolute);
+            // push: the answer to the player's application
+            Register(Packages.Group, 45, MsgMyGuild.ResponseGroupApply);
+            Register(Packages.Guild, 12, MsgMyGuild.ResponseList);
+            Register(Packages.Guild, 14, MsgMyGuild.ResponseBattleApply);
+            Register(Packages.Guild, 16, MsgMyGuild.ResponseBattleRanking);
+            Register(Packages.Guild, 18, MsgGuildBattle.ResponseChallengeJoin);
+            Register(Packages.Guild, 20, MsgGuildBattle.ResponseBattleEnter);
+            Register(Packages.Guild, 22, MsgGuildBattle.ResponseLeave);
+            Register(Packages.Guild, 24, MsgGuildBattle.ResponseBattlePrepareSummary);
+            Register(Packages.Guild, 26, MsgGuildBattle.ResponseBattleFightSummary);
+            Register(Packages.Homeland, (int)Protocol_Homeland.PAGEREQUEST, MsgHomeland.ResponseHomePage);
+            Register(Packages.Homeland, (int)Protocol_Homeland.LISTREQUEST, MsgHomeland.ResponseFriendList);
+            Register(Packages.Homeland, (int)Protocol_Homeland.OPERATEREQUEST, MsgHomeland.ResponseOperate);
+            Register(Packages.Homeland, (int)Protocol_Homeland.LEVELUPDATE, MsgHomeland.ResponseHomeLevelUpdate);
+            Register(Packages.Homeland, (int)Protocol_Homeland.MESSAGEREQUEST, MsgHomeland.ResponseHomeMessage);
+            Register(Packages.Homeland, (int)Protocol_Homeland.MESSAGEWRITE, MsgHomeland.ResponseSendHomeMessage);
+            Register(Packages.Homeland, (int)Protocol_Homeland.MESSAGEDELETE, MsgHomeland.ResponseDeleteHomeMessage);
+            Register(Packages.Homeland, (int)Protocol_Homeland.RECORDLOGREQUEST, MsgHomeland.ResponseHomeRecordLog);
+            Register(Packages.Homeland, (int)Protocol_Homeland.OCCUPYENTER, MsgHomeland.ResponseHomelandOccupationEnter);
+            Register(Packages.Homeland, (int)Protocol_Homeland.OCCUPYATTACK, MsgHomeland.ResponseHomelandFightStart);
+            Register(Packages.Homeland, (int)Protocol_Homeland.CHESTRECEIVE, MsgHomeland.ResponseHomelandChestReceive);
+            Register(Packages.Homeland, (int)Protocol_Homeland.INTERACTIONENTER, MsgHomeland.ResponseHomelandMolestEnter);
+            Register(Packages.Homeland, (int)Protocol_Homeland.INTERACTION, MsgHomeland.ResponseHomelandMolest);
 
             // pvp
             Register(Packages.Pvp, 42, MsgTournament.ResponseContestShow);

@@ -1,0 +1,164 @@
+using System.Collections.Generic;
+using homeland;
+
+namespace Seed
+{
+    /// <summary>
+    /// The guard of the own home ("HomelandGuard"): three free pets chosen from the list stand
+    /// guard for the time the server gives. While a guard stands, its pets fill the slots and the
+    /// time left shows instead of the start button.
+    /// </summary>
+    class HomelandGuardFrame : GUIFrame
+    {
+        public static HomelandGuardFrame Instance = null;
+
+        public bool isGuarding = false;
+        private List<HomelandPetInfo> allPets = new List<HomelandPetInfo>();
+
+        public static void Register()
+        {
+            App.game.guiMgr.RegisterFrame<HomelandGuardFrame>("HomelandGuard");
+        }
+
+        public override void RegisterEvents()
+        {
+            Instance = this;
+            App.game.guiMgr.RegisterEvent("HomelandGuard_selectpet", selectPet);
+            App.game.guiMgr.RegisterEvent("HomelandGuard_cancleselectpet", cancleSelectPet);
+            App.game.guiMgr.RegisterEvent("HomelandGuard_start", guardStart);
+            App.game.guiMgr.RegisterCloseEvent("HomelandGuard", msg => closeFrame());
+        }
+
+        public override void UnRegisteEvents()
+        {
+            Instance = null;
+            App.game.guiMgr.UnRegisterEvent("HomelandGuard_selectpet");
+            App.game.guiMgr.UnRegisterEvent("HomelandGuard_cancleselectpet");
+            App.game.guiMgr.UnRegisterEvent("HomelandGuard_start");
+            App.game.guiMgr.UnRegisterCloseEvent("HomelandGuard");
+        }
+
+        public override void Start()
+        {
+            HomelandGuard.Instance.petItem.GetComponent<NGUIButtonEvent>().EventName = "HomelandGuard_selectpet";
+            HomelandGuard.Instance.petItem.gameObject.SetActive(false);
+        }
+
+        private void closeFrame()
+        {
+            App.game.guiMgr.CloseFrame("HomelandGuard");
+            App.game.guiMgr.UnRegisterFrame("HomelandGuard", false);
+        }
+
+        /// <summary>
+        /// The same states as the occupation screen's: 0 free, 2 occupying, 3 guarding at home.
+        /// </summary>
+        public int getHomePetState(HomePetStatus state)
+        {
+            switch (state)
+            {
+                case HomePetStatus.HPS_Free:
+                    return 0;
+                case HomePetStatus.HPS_Occupation:
+                    return 2;
+                case HomePetStatus.HPS_Home:
+                    return 3;
+                default:
+                    return -1;
+            }
+        }
+
+        public void petItemIsGuarding(int id, int quality, int combat)
+        {
+            HomelandGuard.Instance.petItemIsGuarding(id, CommonTools.getPetIcon(id), CommonTools.getPetQuality(id, quality), combat);
+        }
+
+        public void addPetInfo(int id, int quality, int combat, HomePetStatus state)
+        {
+            HomelandPetInfo info = new HomelandPetInfo();
+            info.id = id;
+            info.icon = CommonTools.getPetIcon(id);
+            info.quality = CommonTools.getPetQuality(id, quality);
+            info.combat = combat;
+            info.state = getHomePetState(state);
+            allPets.Add(info);
+        }
+
+        /// <summary>
+        /// Free pets first, then those at home, then those away occupying.
+        /// </summary>
+        public void setMyPetListItem()
+        {
+            foreach (int state in new int[] { 0, 3, 2 })
+            {
+                foreach (HomelandPetInfo info in allPets.FindAll(p => p.state == state))
+                {
+                    HomelandGuard.Instance.addItemToScrollView(info.id, info.icon, info.quality, info.combat, info.state);
+                }
+            }
+        }
+
+        public void guardTime(int seconds)
+        {
+            HomelandGuard.Instance.setGuardTime(isGuarding && seconds > 0 ? CommonTools.FormatTime(seconds) : string.Empty);
+        }
+
+        /// <summary>
+        /// Only free pets are chosen, three at most; a chosen one is let go again by a second touch.
+        /// </summary>
+        private void selectPet(string msg)
+        {
+            int id = int.Parse(msg);
+            if (HomelandGuard.Instance.ifContainTargetItem(id))
+            {
+                cancleSelectPet(msg);
+                return;
+            }
+            HomelandPetInfo info = allPets.Find(p => p.id == id);
+            if (isGuarding || info == null || info.state != 0)
+            {
+                return;
+            }
+            if (getSelectPetID().Count >= 3)
+            {
+                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(10000082));
+                return;
+            }
+            HomelandGuard.Instance.selectItem(id);
+        }
+
+        private void cancleSelectPet(string msg)
+        {
+            if (!isGuarding && !string.IsNullOrEmpty(msg))
+            {
+                HomelandGuard.Instance.cancleSelectItem(int.Parse(msg));
+            }
+        }
+
+        private List<int> getSelectPetID()
+        {
+            List<int> ids = new List<int>();
+            foreach (HomelandPetItem item in HomelandGuard.Instance.myPets)
+            {
+                if (item.ItemID > 0)
+                {
+                    ids.Add(item.ItemID);
+                }
+            }
+            return ids;
+        }
+
+        private void guardStart(string msg)
+        {
+            List<int> ids = getSelectPetID();
+            if (isGuarding || ids.Count < 3)
+            {
+                ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(10000057));
+                return;
+            }
+            MsgHomeland.HomelandGuardStart(ids[0], ids[1], ids[2]);
+            ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText("homeland_guard_start"));
+            closeFrame();
+        }
+    }
+}
