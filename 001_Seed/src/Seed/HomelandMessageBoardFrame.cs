@@ -48,8 +48,6 @@ namespace Seed
 
         public override void Start()
         {
-            HomelandMessageBoard.Instance.messageItem.gameObject.SetActive(false);
-            HomelandMessageBoard.Instance.newsItem.gameObject.SetActive(false);
             HomelandMessageBoard.Instance.messageItem.messageDelete.EventName = "HomelandMessageBoard_Delete";
             HomelandMessageBoard.Instance.newsItem.visitBack.EventName = "HomelandMessageBoard_Visit";
         }
