@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Seed
@@ -23,6 +24,14 @@ namespace Seed
         /// </summary>
         public float endSoundVolTime = 0;
         public float endChangeSoundVolTime = 0;
+        /// <summary>
+        /// The scene's monsters by the id of the group they came in.
+        /// </summary>
+        public Dictionary<int, NPCGroup> npcGroupDic = new Dictionary<int, NPCGroup>();
+        /// <summary>
+        /// The s_npc_info id of the monster whose death won the fight; the camera roams to it.
+        /// </summary>
+        public int clientDeadRoamNpcId = 0;
 
         /// <summary>
         /// How far under the ground it stood on the local player must be to have fallen off.
@@ -92,6 +101,34 @@ namespace Seed
         /// </summary>
         protected virtual void SendFallingOffCliff()
         {
+        }
+
+        /// <summary>
+        /// How many monsters of the scene are still alive.
+        /// </summary>
+        public int GetNPCCount()
+        {
+            int count = 0;
+            foreach (PlayerObject obj in ObjectContainer.playerObjects.Values)
+            {
+                if (obj.actorData.objectType == (int)ObjectType.monster && obj.actorData.HP > 0)
+                {
+                    count++;
+                }
+            }
+            return count;
+        }
+
+        /// <summary>
+        /// Monsters that come together; state 2 while they are in the scene.
+        /// </summary>
+        public class NPCGroup
+        {
+            public int state = 0;
+            /// <summary>
+            /// Server ids of the group's monsters.
+            /// </summary>
+            public List<long> playerObjects = new List<long>();
         }
     }
 }

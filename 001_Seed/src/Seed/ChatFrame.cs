@@ -129,7 +129,7 @@ namespace Seed
             Chat.Instance.ShowRoleTip(CommonTools.GetHeadIcon(data.career), data.nickname, VipSprite(data.vip), data.level);
         }
 
-        static string VipSprite(int vip)
+        public static string VipSprite(int vip)
         {
             return vip > 0 ? "vip_" + vip.ToString("00") : string.Empty;
         }

@@ -383,12 +383,13 @@ namespace Seed
 
         /// <summary>
         /// A character model for a screen, in the worn equipment, or in the fashion suit when one
-        /// is worn (a fashion weapon replaces the weapon). Ids are s_item_info rows; 0 is none.
+        /// is worn (a fashion weapon replaces the weapon). Ids are s_item_info rows; 0 is no
+        /// equipment, -1 (or 0) no costume.
         /// </summary>
         public static Model createRoleModel(int fashionChest, int fashionWeapon, int career, string strAnimation, int head, int chest, int ring, int shoes, int necklace, int weapon, int animationType, int wingLv)
         {
-            string weaponMesh = fashionWeapon != 0 ? ItemMesh(fashionWeapon) : ItemMesh(weapon);
-            if (fashionChest != 0)
+            string weaponMesh = fashionWeapon > 0 ? ItemMesh(fashionWeapon) : ItemMesh(weapon);
+            if (fashionChest > 0)
             {
                 return ModelFact.CreateFashionAvatarModel(strAnimation, ItemMesh(fashionChest), weaponMesh, animationType);
             }

@@ -105,6 +105,11 @@ namespace Seed
             }
         }
 
+        public void ShowRoleTip(profile.FindProfileReportResponse data)
+        {
+            CounterpartRoom.Instance.ShowRoleTip(CommonTools.GetHeadIcon(data.career), data.nickname, ChatFrame.VipSprite(data.vip), data.level);
+        }
+
         public void clearRoomRoles()
         {
             CounterpartMgr.Instance.roomRoles.Clear();

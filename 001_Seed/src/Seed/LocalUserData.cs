@@ -45,6 +45,51 @@ namespace Seed
         public int shoes = 0;
         public int necklace = 0;
 
+        /// <summary>
+        /// Dresses the local player's actor in the scene anew in the worn equipment and costumes,
+        /// with its glows and gold halo; nothing when it is in no scene.
+        /// </summary>
+        public void ChangeSceneModel()
+        {
+            PlayerObject player = ObjectContainer.GetPlayerObject(UserID);
+            if (player == null)
+            {
+                return;
+            }
+            // the hook of the weapon on each career's base (monkey, fox, rabbit, bull)
+            int weaponType = new int[] { 0, 2, 1, 1, 3 }[Career];
+            Model model = CommonTools.createRoleModel(fashionChest, fashionWeapon, Career, ObjectFact.CareerBase(Career), head, chest, ring, shoes, necklace, weapon, weaponType, wingLv);
+            ModelFact.CreateWeaponEffect(weapon, model, fashionWeapon <= 0);
+            ModelFact.CreateRoleEffect(necklace, head, weapon, chest, ring, shoes, Career, model, fashionChest <= 0, false);
+            GameObject old = player.GameObjectEntity;
+            model.baseModel.transform.position = old.transform.position;
+            model.baseModel.transform.rotation = old.transform.rotation;
+            foreach (Transform t in model.baseModel.GetComponentsInChildren<Transform>(true))
+            {
+                t.gameObject.layer = old.layer;
+            }
+            model.baseModel.AddComponent<CharacterController>();
+            if (App.game.sceneMgr.sceneCamera.Target == old)
+            {
+                App.game.sceneMgr.sceneCamera.Target = model.baseModel;
+            }
+            player.model.DestroyModel();
+            player.model = model;
+            player.aniController = model.baseModel.AddComponent<AnimationController>();
+            player.aniController.ownerId = UserID;
+            if (player.actorItem != null)
+            {
+                player.actorItem.Target = model.baseModel;
+            }
+            player.AddInfomation();
+            player.shadowObject = App.game.sceneMgr.effectManager.CreateEffect(PlayerObject.CurSelfHaloId(), new Vector3(0f, 0.2f, 0f), player, true);
+            if (player.shadowObject != null)
+            {
+                player.shadowObject.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
+                player.shadowObject.transform.localScale = new Vector3(0.8f, 0.8f, 0.8f);
+            }
+        }
+
         // looks
         public delegate void SyncLab(profile.Sync.SyncType type, int resourceId);
 

@@ -19,6 +19,14 @@ namespace Seed
         }
 
         /// <summary>
+        /// The fight is over: the damage each actor has dealt in it is counted no more.
+        /// </summary>
+        public static void ClearSendDamage()
+        {
+            ActorData.ClearDamageData();
+        }
+
+        /// <summary>
         /// Asks to come back to life in a tower or dungeon fight (the server takes the diamonds);
         /// the request has no body.
         /// </summary>

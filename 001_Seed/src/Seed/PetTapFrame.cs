@@ -24,6 +24,32 @@ namespace Seed
             App.game.guiMgr.RegisterCloseEvent("WinTap", (msg) => UnRegister());
         }
 
+        /// <summary>
+        /// Opens the pet panel that MsgPet.openPetType names, once the pet list has come.
+        /// </summary>
+        public void ShowSpecificType()
+        {
+            switch (MsgPet.openPetType)
+            {
+                case MsgPet.OpenPetTypeE.Normal:
+                    PetFrame.Register();
+                    break;
+                case MsgPet.OpenPetTypeE.Train:
+                    PetCultureFrame.Register();
+                    break;
+                case MsgPet.OpenPetTypeE.Synthesise:
+                    PetEquipSynthesiseFrame.Register();
+                    break;
+                case MsgPet.OpenPetTypeE.PetBag:
+                    PetBagFrame.Register(PetFrame.DefaultSelectPetId);
+                    break;
+                case MsgPet.OpenPetTypeE.OpenTreasure:
+                    // the treasure screen opens with its draw times and prices
+                    MsgGift.SendFindLucky(MsgGift.OpenTreasureTypeE.PetCostRes);
+                    break;
+            }
+        }
+
         public override void UnRegisteEvents()
         {
             Instance = null;
