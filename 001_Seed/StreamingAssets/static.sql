@@ -79,7 +79,7 @@ CREATE TABLE s_sociaty_contribution_info (id INTEGER PRIMARY KEY, gold REAL, mon
 CREATE TABLE s_sociaty_right_info (id INTEGER PRIMARY KEY, title1_id INTEGER);
 
 -- tables of pvp
-CREATE TABLE s_league_info (id INTEGER PRIMARY KEY, name INTEGER, icon TEXT, integralMin INTEGER);
+CREATE TABLE s_league_info (id INTEGER PRIMARY KEY, name INTEGER, icon TEXT, integralMin INTEGER, reward TEXT);
 CREATE TABLE s_pvp_biwu_award_info (id INTEGER PRIMARY KEY, level_min INTEGER, level_max INTEGER, package TEXT);
 CREATE TABLE s_pvp_biwu_info (id INTEGER PRIMARY KEY, allwin_number INTEGER, multi_language INTEGER, title TEXT);
 CREATE TABLE s_pvp_biwu_liansheng_info (id INTEGER PRIMARY KEY, multi_language INTEGER, jifen INTEGER);
@@ -854,9 +854,9 @@ INSERT INTO s_title_info (id, type, describe2, describe3, properties, properties
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880004, 2, 'title_pet_first', 880134, '', '', 1);
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880005, 3, 'title_equip_first', 880135, '', '', 1);
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue, condition) VALUES (880006, 4, 'title_pve_first', 880136, '', '', 1);
-INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (1, 880141, 'league_bronze', 0);
-INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (2, 880142, 'league_silver', 100);
-INSERT INTO s_league_info (id, name, icon, integralMin) VALUES (3, 880143, 'league_gold', 300);
+INSERT INTO s_league_info (id, name, icon, integralMin, reward) VALUES (1, 880141, 'league_bronze', 0, '880005');
+INSERT INTO s_league_info (id, name, icon, integralMin, reward) VALUES (2, 880142, 'league_silver', 100, '880003,880004');
+INSERT INTO s_league_info (id, name, icon, integralMin, reward) VALUES (3, 880143, 'league_gold', 300, '880001,880002');
 INSERT INTO s_multi_language (id, key, text) VALUES (700690, NULL, 'You beat {0}: +{1} points (fight {2})');
 INSERT INTO s_multi_language (id, key, text) VALUES (700691, NULL, 'You lost to {0} (fight {1})');
 INSERT INTO s_multi_language (id, key, text) VALUES (700692, NULL, 'Fight once today');
@@ -887,6 +887,9 @@ INSERT INTO s_multi_language (id, key, text) VALUES (880163, 'career_3', 'Bull')
 INSERT INTO s_multi_language (id, key, text) VALUES (880164, 'career_4', 'Rabbit');
 INSERT INTO s_multi_language (id, key, text) VALUES (10000154, NULL, '{0} kills');
 INSERT INTO s_multi_language (id, key, text) VALUES (10000177, NULL, 'Leave the chaos battle now?');
+INSERT INTO s_multi_language (id, key, text) VALUES (880181, NULL, '{0} defeated {1}');
+INSERT INTO s_multi_language (id, key, text) VALUES (880182, NULL, 'You won the arena fight: {0} league points');
+INSERT INTO s_multi_language (id, key, text) VALUES (880183, NULL, 'You lost the arena fight: {0} league points');
 
 -- pve
 INSERT INTO s_config_info (id, name, type, number) VALUES (915001, 'camera_rotation_pve', 'string', '45,45,0');

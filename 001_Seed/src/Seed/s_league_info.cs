@@ -3,7 +3,7 @@ using Mono.Data.Sqlite;
 namespace Seed
 {
     /// <summary>
-    /// Ranked match leagues: name, icon and the points to enter.
+    /// Ranked match leagues: name, icon, the points to enter and the rewards (drop packet ids).
     /// </summary>
     class s_league_info : s_static_table<s_league_info, s_league_info.s_league_info_data>
     {
@@ -12,6 +12,7 @@ namespace Seed
             public int name;
             public string icon;
             public int integralMin;
+            public string reward;
         }
 
         public s_league_info()
@@ -26,6 +27,7 @@ namespace Seed
             data.name = Int(reader, "name");
             data.icon = Str(reader, "icon");
             data.integralMin = Int(reader, "integralMin");
+            data.reward = Str(reader, "reward");
             return data;
         }
     }

@@ -1,0 +1,18 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+// parent package: pvp
+
+namespace pvp
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"ChaosLeave")]
+    public class ChaosLeave : global::ProtoBuf.IExtensible
+    {
+        public ChaosLeave() {}
+
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+
+}
