@@ -158,7 +158,7 @@ public static class Host
         foreach (Transform child in t) Print(child, depth + 1, mine);
         List<string> texts = t.gameObject.GetComponents<Component>().Select(c => c.Shown()).Where(s => s != null).ToList();
         // Blank parts of missing prefabs with nothing to show are left out.
-        if (texts.Count == 0 && mine.Length == 0 && t.gameObject.isPlaceholder && depth > 0) return false;
+        if (texts.Count == 0 && mine.Length == 0 && t.gameObject.isPlaceholder && depth > 1) return false;
         sb.Append(new string(' ', depth * 2)).Append(t.gameObject.name);
         foreach (string s in texts) sb.Append(" \"").Append(s).Append('"');
         sb.Append('\n').Append(mine);

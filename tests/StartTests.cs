@@ -9,7 +9,7 @@ namespace Tests
     {
         static bool LoginScreenShown()
         {
-            return JapanLoginDialog.Instance != null && App.game.guiMgr.getFrame("JapanLoginDialog").Active;
+            return App.game != null && JapanLoginDialog.Instance != null && App.game.guiMgr.getFrame("JapanLoginDialog").Active;
         }
 
         [Fact]

@@ -46,9 +46,11 @@ namespace UnityEngine
             public MonoBehaviour owner; public string method; public float due; public float repeat;
         }
 
-        /// <summary>Forgets every object, asset, setting and clock: a fresh engine for the next run.</summary>
+        /// <summary>Destroys every object and forgets every asset, setting and clock: a fresh engine for the next run.</summary>
         public static void Reset()
         {
+            foreach (GameObject go in objects.ToArray())
+                if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
             objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear();
             assets.Clear(); awoken.Clear(); started.Clear();
             pendingLevel = null; pendingLoad = null;
