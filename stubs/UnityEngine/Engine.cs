@@ -29,6 +29,12 @@ namespace UnityEngine
         static object pendingLevel;
         static AsyncOperation pendingLoad;
 
+        /// <summary>
+        /// The host's knowledge of a missing prefab whose view is not named after it: prefab name
+        /// to the name of the component it carries.
+        /// </summary>
+        public static readonly Dictionary<string, string> PrefabViews = new Dictionary<string, string>();
+
         /// <summary>Set by Application.Quit; the host ends its loop.</summary>
         public static bool QuitRequested;
 
@@ -40,9 +46,11 @@ namespace UnityEngine
             public MonoBehaviour owner; public string method; public float due; public float repeat;
         }
 
-        /// <summary>Forgets every object, asset, setting and clock: a fresh engine for the next run.</summary>
+        /// <summary>Destroys every object and forgets every asset, setting and clock: a fresh engine for the next run.</summary>
         public static void Reset()
         {
+            foreach (GameObject go in objects.ToArray())
+                if (!go.destroyed && go.transform.parent == null) DestroyNow(go);
             objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear();
             assets.Clear(); awoken.Clear(); started.Clear();
             pendingLevel = null; pendingLoad = null;
@@ -491,6 +499,12 @@ namespace UnityEngine
                     if (!f.IsPublic) continue;
                     if (f.GetValue(c) is Array links && IsLink(links.GetType().GetElementType()))
                     {
+                        if (links.Length == 0)
+                        {
+                            // The prefab's list is lost with it; a placeholder list holds ten blank parts.
+                            links = Array.CreateInstance(links.GetType().GetElementType(), PlaceholderListLength);
+                            f.SetValue(c, links);
+                        }
                         for (int i = 0; i < links.Length; i++)
                             if (links.GetValue(i) == null) links.SetValue(Link(c, f.Name + i, links.GetType().GetElementType()), i);
                         continue;
@@ -501,6 +515,8 @@ namespace UnityEngine
             }
             finally { filling.Remove(c.GetType()); }
         }
+
+        const int PlaceholderListLength = 10;
 
         static bool IsLink(Type t)
         {
@@ -540,7 +556,7 @@ namespace UnityEngine
             if (type == typeof(GameObject))
             {
                 GameObject go = NewPlaceholder(name, true);
-                Type view = FindProjectComponent(name) ?? FindProjectComponent(name + "View");
+                Type view = PrefabViews.TryGetValue(name, out string viewName) ? FindProjectComponent(viewName) : FindProjectComponent(name) ?? FindProjectComponent(name + "View");
                 if (view != null) go.AddComponent(view);
                 asset = go;
             }
