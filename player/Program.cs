@@ -78,7 +78,12 @@ public static class Host
         switch (parts[0])
         {
             case "wait":
-                Frames(int.Parse(rest));
+                // A person's wait takes time, so network answers arrive meanwhile.
+                for (int i = int.Parse(rest); i > 0; i--)
+                {
+                    Frames(1);
+                    System.Threading.Thread.Sleep(10);
+                }
                 return string.Empty;
             case "click":
                 return Click(rest) ? string.Empty : "no object " + rest + "\n";

@@ -39,7 +39,8 @@ namespace Seed
         }
 
         /// <summary>
-        /// msg is the function name of the button. The town's own: "map" opens the town list.
+        /// msg is the function name of the menu button (s_menu_info.function): each opens its
+        /// screen, or asks the server for what the screen shows.
         /// </summary>
         private void MainCityFunc_Func(string msg)
         {
@@ -47,6 +48,96 @@ namespace Seed
             {
                 case "map":
                     MapPortalFrame.Register(true);
+                    break;
+                case "mail":
+                    MsgMail.FindMail();
+                    break;
+                case "friend":
+                    FriendsKrMgr.Instance.Open();
+                    break;
+                case "chat":
+                    ChatFrame.Register(true);
+                    break;
+                case "task":
+                    TaskFrame.Register();
+                    App.game.guiMgr.ShowFrame("Task");
+                    break;
+                case "dailytask":
+                    TaskTapFrame.Register();
+                    App.game.guiMgr.ShowFrame("WinTap");
+                    break;
+                case "exptask":
+                    MsgTask.SendExpList();
+                    break;
+                case "bag":
+                    BagFrame.Register();
+                    break;
+                case "equip":
+                    MsgEquipment.SendFindRoleEquip(true);
+                    break;
+                case "stronger":
+                    IWantStrongerFrame.Register(true);
+                    break;
+                case "skill":
+                    MsgSkill.SendSkillList();
+                    break;
+                case "weapon":
+                    MsgWeapon.Show();
+                    break;
+                case "wing":
+                    WingFrame.Register();
+                    break;
+                case "words":
+                    MsgConstellation.SendFindWords();
+                    break;
+                case "profile":
+                    MsgProfile.SendProfileInfo();
+                    break;
+                case "stamina":
+                    MsgProfile.SendFindStaminaBuy();
+                    break;
+                case "pet":
+                    PetTapFrame.Register();
+                    break;
+                case "card":
+                    MsgCard.FindCardTemp();
+                    break;
+                case "guild":
+                    if (App.game.localUserData.MyGuildId == 0)
+                    {
+                        MsgGuild.FindGroupAll(0, GuildFrame.PageSize);
+                    }
+                    else
+                    {
+                        MyGuildFrame.Register();
+                        App.game.guiMgr.ShowFrame("MyGuild", false);
+                        MsgMyGuild.SendEnterGroup();
+                    }
+                    break;
+                case "homeland":
+                    MsgHomeland.RequestHomePage(App.game.localUserData.UserID);
+                    break;
+                case "shop":
+                    MsgShop.SendFindShopLab();
+                    break;
+                case "secretShop":
+                    SecretShopFrame.Register();
+                    break;
+                case "recharge":
+                    MsgPayment.RequestFirstRechargeList();
+                    break;
+                case "vip":
+                    VipFrame.Register();
+                    break;
+                case "sign":
+                    MsgActivities.SendFindSign();
+                    break;
+                case "Activity":
+                    ActivityListFrame.Register(true);
+                    break;
+                case "setting":
+                    App.game.guiMgr.RegisterFrame<SetingFrame>("Seting");
+                    App.game.guiMgr.ShowFrame("Seting");
                     break;
                 default:
                     Debuger.Log("MainCityFunc_Func : " + msg);
