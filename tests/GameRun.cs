@@ -20,17 +20,27 @@ namespace Tests
         public readonly List<string> Log = new List<string>();
         readonly string root;
 
+        /// <summary>
+        /// The server answers from the replies the jobs use (stubs/GameServer/replies) unless a
+        /// test gives its own in code.
+        /// </summary>
         public GameRun(Action<GameServer.Server> replies = null)
         {
             Engine.Reset();
+            // A fresh process has no table rows cached yet.
+            foreach (Type table in typeof(Seed.s_static_info).Assembly.GetTypes())
+                if (table.IsSubclassOf(typeof(Seed.s_static_info)) && !table.IsGenericType)
+                    ((Seed.s_static_info)table.GetMethod("getInstance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).Invoke(null, null))._UnLoadAllData();
             root = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
             string data = Path.Combine(root, "bin", "res", "mac");
-            Directory.CreateDirectory(Path.Combine(root, "replies"));
             Directory.CreateDirectory(data);
             File.Copy(Path.Combine(AppContext.BaseDirectory, "bin", "res", "mac", "static.db"), Path.Combine(data, "static.db"));
-            Server = new GameServer.Server(0, 0, Path.Combine(root, "replies"));
-            replies?.Invoke(Server);
+            Server = new GameServer.Server(0, 0);
             Server.Start();
+            // The server list names this run's game server.
+            Server.Http["obsidian/GetPartitionListByToken"] = File.ReadAllText(Path.Combine(Server.RepliesDir, "http", "obsidian", "GetPartitionListByToken.json"))
+                .Replace("127.0.0.1:18090", "127.0.0.1:" + Server.GamePort);
+            replies?.Invoke(Server);
             File.WriteAllText(Path.Combine(root, "config.txt"), "127.0.0.1\n" + Server.HttpPort + "\n");
             Application.logMessageReceived += OnLog;
             Host.Start(root);
@@ -52,6 +62,18 @@ namespace Tests
                 System.Threading.Thread.Sleep(1);
             }
             return false;
+        }
+
+        /// <summary>Signs in as a person does (start, server, role, enter) and waits for the main city.</summary>
+        public void EnterMainCity()
+        {
+            Assert.True(RunUntil(() => JapanLoginDialog.Instance != null && LoginMainUI.Instance != null));
+            Assert.True(Host.Click("UI Root/JapanLoginDialog/JapanLoginDialog_start"));
+            Assert.True(RunUntil(() => LoginMainUI.Instance.serverNameLab.text.Length > 0 && !Seed.ConnectingFrame.islock));
+            Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_start"));
+            Assert.True(RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !Seed.ConnectingFrame.islock));
+            Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
+            Assert.True(RunUntil(() => MainCityFunc.Instance != null && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
         }
 
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)
