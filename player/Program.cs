@@ -2,8 +2,8 @@
 // start scene holds ("main", with Main and the scene's music source), runs frames, delivers
 // touches and text, and prints what the screen shows (the stand-in renderer).
 // Commands on standard input: click PATH, type PATH TEXT, wait N, show [PATH], quit.
-// With --server it also starts the game server stand-in in this process (game port 18090,
-// sign-in port 18080, replies from stubs/GameServer/replies); --log prints the game's log.
+// With --server it also starts the game server stand-in in this process (on free ports, replies
+// from stubs/GameServer/replies); --log prints the game's log.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,13 +16,22 @@ static class Program
     static int Main(string[] args)
     {
         GameServer.Server server = null;
+        string root = AppContext.BaseDirectory;
         if (args.Contains("--server"))
         {
-            server = new GameServer.Server(18090, 18080);
+            // On free ports; the game runs from its own folder whose config.txt, like the server
+            // list, points at them.
+            server = new GameServer.Server(0, 0);
             server.Start();
+            server.Http["obsidian/GetPartitionListByToken"] = File.ReadAllText(Path.Combine(server.RepliesDir, "http", "obsidian", "GetPartitionListByToken.json"))
+                .Replace("127.0.0.1:18090", "127.0.0.1:" + server.GamePort);
+            root = Path.Combine(root, "run");
+            Directory.CreateDirectory(Path.Combine(root, "bin", "res", "mac"));
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "bin", "res", "mac", "static.db"), Path.Combine(root, "bin", "res", "mac", "static.db"), true);
+            File.WriteAllText(Path.Combine(root, "config.txt"), "127.0.0.1\n" + server.HttpPort + "\n");
         }
         Engine.LogToConsole = args.Contains("--log");
-        Host.Start(AppContext.BaseDirectory);
+        Host.Start(root);
         string line;
         while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         {
