@@ -123,7 +123,8 @@ public static class Host
 
     /// <summary>
     /// A touch on the object: press, release, click. A button of a missing prefab carries no
-    /// button component; its name stands for its event name, as the prefab's button would send.
+    /// button component; its name stands for its event name, as the prefab's button would send
+    /// ("Event:Tag" also gives the tag it would carry, e.g. a list item's place).
     /// </summary>
     public static bool Click(string path)
     {
@@ -132,7 +133,12 @@ public static class Host
         if (go.isPlaceholder)
         {
             NGUIButtonEvent button = go.GetComponent<NGUIButtonEvent>();
-            if (string.IsNullOrEmpty(button.EventName)) button.EventName = go.name;
+            if (string.IsNullOrEmpty(button.EventName))
+            {
+                string[] ev = go.name.Split(':', 2);
+                button.EventName = ev[0];
+                if (ev.Length > 1) button.Tag = ev[1];
+            }
         }
         go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);

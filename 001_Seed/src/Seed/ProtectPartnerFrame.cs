@@ -43,11 +43,16 @@ namespace Seed
         }
 
         /// <summary>
-        /// Shows every partner. The one picked stays picked while it is there, else the first
-        /// (the one in use, as the list is sorted) is picked.
+        /// Shows every partner (the places left over are hidden). The one picked stays picked
+        /// while it is there, else the first (the one in use, as the list is sorted) is picked.
         /// </summary>
         public void UpdatePartners()
         {
+            PartnerItem[] items = ProtectPartner.Instance.PartnerObjsController.items;
+            for (int i = 0; i < items.Length; i++)
+            {
+                items[i].gameObject.SetActive(i < CardMgr.Instance.GetPartnerCount());
+            }
             for (int i = 0; i < CardMgr.Instance.GetPartnerCount(); i++)
             {
                 PartnerInfo partner = CardMgr.Instance.GetPartnerInfoByIndex(i);

@@ -1,0 +1,189 @@
+using System.Linq;
+using Seed;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class CardsTests
+    {
+        static void OpenCards(GameRun run)
+        {
+            run.EnterMainCity();
+            App.game.guiMgr.sendEvnet("MainCityFunc_Func", "card");
+            Assert.True(run.RunUntil(() => CardFrame.Instance != null && !ConnectingFrame.islock));
+        }
+
+        static void OpenPartners(GameRun run)
+        {
+            OpenCards(run);
+            App.game.guiMgr.sendEvnet("Card_PartnerPower", string.Empty);
+            Assert.True(run.RunUntil(() => ProtectPartnerFrame.Instance != null && !ConnectingFrame.islock));
+        }
+
+        /// <summary>The dialog's text, closing it; no request went out.</summary>
+        static string Refused()
+        {
+            Assert.False(ConnectingFrame.islock);
+            string text = CommonDialog.Instance.lblText.text;
+            App.game.guiMgr.sendEvnet("CommonDialog_Sure", string.Empty);
+            return text;
+        }
+
+        static T Sent<T>(GameRun run, int sub)
+        {
+            return SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(24, sub)).Body);
+        }
+
+        [Fact]
+        public void Opens_the_banquet_table_draws_a_card_and_takes_them_all()
+        {
+            using (GameRun run = new GameRun())
+            {
+                OpenCards(run);
+                Assert.Equal(2, CardMgr.Instance.GetCardCount());
+                Assert.Equal("partner_1001", Card.Instance.GetItemByIndex(0).IconPlayer.spriteName);
+                Assert.Equal("Lv:10", Card.Instance.GetItemByIndex(0).lvl.text);
+                Assert.Equal("Diamond banquet", Card.Instance.GetTreatItemByIndex(1).Desc.text);
+                Assert.Equal("3", Card.Instance.GetTreatItemByIndex(1).Count.text);
+
+                App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "0");
+                Assert.True(run.RunUntil(() => CardMgr.Instance.GetCardCount() == 3 && !ConnectingFrame.islock));
+                Assert.Equal(card.BanquetsType.COIN, Sent<card.Banquets>(run, 6).type);
+                Assert.Equal("Lv:20", Card.Instance.GetItemByIndex(2).lvl.text);
+                // The coin banquet opened 4 draws of the next one.
+                Assert.Equal("4", Card.Instance.GetTreatItemByIndex(1).Count.text);
+
+                App.game.guiMgr.sendEvnet("Card_All", string.Empty);
+                Assert.True(run.RunUntil(() => CardMgr.Instance.GetCardCount() == 0 && !ConnectingFrame.islock));
+                // The gold card pays out its coins; the table is blank again.
+                Assert.Equal("500", Card.Instance.GetMoneyItemByIndex(1).money.text);
+                Assert.Equal(string.Empty, Card.Instance.GetItemByIndex(0).lvl.text);
+            }
+        }
+
+        [Fact]
+        public void A_banquet_is_refused_on_a_full_table_and_without_the_gold_or_diamonds()
+        {
+            card.FindCardTempResponse full = new card.FindCardTempResponse();
+            full.card_ids.AddRange(Enumerable.Repeat(1001, CardMgr.MaxCard));
+            using (GameRun run = new GameRun())
+            {
+                OpenCards(run);
+                App.game.localUserData.Coin = 9000;
+                App.game.localUserData.Diaminds_Blue = 50;
+                // Ten coin draws cost 10000.
+                App.game.guiMgr.sendEvnet("Card_ClickTenCard", "0");
+                Assert.Equal("Not enough gold.", Refused());
+                // The grand peach banquet has no free draw left, and a paid one costs 100 diamonds.
+                App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "4");
+                Assert.Equal("Not enough diamonds.", Refused());
+
+                run.Server.Replies[(24, 2)] = new System.Collections.Generic.List<(int, object)> { (GameServer.Server.Id(24, 2), full) };
+                App.game.guiMgr.sendEvnet("Card_Back", string.Empty);
+                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "card");
+                Assert.True(run.RunUntil(() => CardMgr.Instance.IsMaxCard() && !ConnectingFrame.islock));
+                App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "0");
+                Assert.Equal("The table is full: take the cards first.", Refused());
+            }
+        }
+
+        [Fact]
+        public void Taking_the_cards_is_refused_when_the_server_keeps_them_all()
+        {
+            card.ExtractCardResponse kept = new card.ExtractCardResponse();
+            kept.card_ids.AddRange(new[] { 1001, 9001 });
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 24, 4, kept)))
+            {
+                OpenCards(run);
+                App.game.guiMgr.sendEvnet("Card_All", string.Empty);
+                Assert.True(run.RunUntil(() => CommonDialog.Instance != null && !ConnectingFrame.islock));
+                Assert.Equal("No card could be taken: the partner list is full.", CommonDialog.Instance.lblText.text);
+                Assert.Equal(2, CardMgr.Instance.GetCardCount());
+                Assert.Equal("Lv:10", Card.Instance.GetItemByIndex(0).lvl.text);
+            }
+        }
+
+        [Fact]
+        public void Puts_a_partner_into_use_powers_one_up_and_levels_it_up()
+        {
+            using (GameRun run = new GameRun())
+            {
+                OpenPartners(run);
+                // In use first, then by quality: 101, 104, 102, 103; the one in use is picked.
+                Assert.Equal(101, CardMgr.Instance.CurPartnerID);
+                Assert.Equal("Fox spirit", ProtectPartner.Instance.CurPartnerItem.partnerName.text);
+
+                App.game.guiMgr.sendEvnet("ProtectPartner_Item", "2");
+                App.game.guiMgr.sendEvnet("ProtectPartner_Use", string.Empty);
+                Assert.True(run.RunUntil(() => CardMgr.Instance.GetUsePartner().severid == 102 && !ConnectingFrame.islock));
+                card.UseCard use = Sent<card.UseCard>(run, 14);
+                Assert.Equal(101, use.from_id);
+                Assert.Equal(102, use.to_id);
+                Assert.False(ProtectPartner.Instance.ChangeEvt.gameObject.activeSelf);
+
+                // Fox spirit 101 uses up 103 and turns into Fox sage.
+                App.game.guiMgr.sendEvnet("ProtectPartner_Item", "0");
+                App.game.guiMgr.sendEvnet("ProtectPartner_FlyUp", string.Empty);
+                App.game.guiMgr.sendEvnet("FlyUp_Item", "1");
+                App.game.guiMgr.sendEvnet("FlyUp_PowerUp", string.Empty);
+                Assert.True(run.RunUntil(() => CardMgr.Instance.GetPartnerCount() == 3 && !ConnectingFrame.islock));
+                Assert.Equal(new long[] { 103 }, Sent<card.PowerUp>(run, 12).list);
+                Assert.Equal("Fox sage", FlyUp.Instance.AfterPartnerItem.GetComponent<PartnerItem>().partnerName.text);
+                App.game.guiMgr.sendEvnet("FlyUp", string.Empty);
+
+                // It eats 104 (102 is in use) and reaches level 4.
+                App.game.guiMgr.sendEvnet("ProtectPartner_Swallow", string.Empty);
+                App.game.guiMgr.sendEvnet("Swallow_Item", "0");
+                App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
+                Assert.True(run.RunUntil(() => CardMgr.Instance.GetPartnerCount() == 2 && !ConnectingFrame.islock));
+                Assert.Equal(new long[] { 104 }, Sent<card.LevelUp>(run, 10).list);
+                Assert.Equal("15", Swallow.Instance.prop.explabel.text);
+                App.game.guiMgr.sendEvnet("Swallow", string.Empty);
+                Assert.Equal("4/20", ProtectPartner.Instance.prop.lvlabel.text);
+                Assert.False(ProtectPartner.Instance.PartnerObjsController.items[2].gameObject.activeSelf);
+            }
+        }
+
+        [Fact]
+        public void A_level_up_needs_a_partner_to_eat_and_room_below_the_level_limit()
+        {
+            card.FindCardInfoResponse partners = new card.FindCardInfoResponse();
+            partners.list.Add(new card.FindCardInfoResponse.CardInfo { id = 101, card_id = 1001, level = 10, is_use = true });
+            partners.list.Add(new card.FindCardInfoResponse.CardInfo { id = 102, card_id = 1002, level = 1 });
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 24, 8, partners)))
+            {
+                OpenPartners(run);
+                App.game.guiMgr.sendEvnet("ProtectPartner_Swallow", string.Empty);
+                App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
+                Assert.Equal("Pick a partner to use up first.", Refused());
+                App.game.guiMgr.sendEvnet("Swallow_Item", "0");
+                App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
+                Assert.Equal("This partner is at its level limit.", Refused());
+            }
+        }
+
+        [Fact]
+        public void The_story_slideshow_plays_its_scenes_in_turn_and_then_opens_the_loading_screen()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                AudioSource music = GameObject.Find("main").GetComponent<AudioSource>();
+                float volume = music.volume;
+                // Nothing in the game opens it yet; this is the call its callers would make.
+                IllustrationFrame.Register();
+                IllustrationFrame.Instance.Show("1,2", IllustrationFrame.Type.title);
+                Assert.Equal(0f, music.volume);
+                Assert.Equal("Long ago, the partners came down from the mountain.", Illustration.Instance.textLab.text);
+
+                // Each scene lasts 2 s: then the picture of the second, then the fade and the close.
+                Assert.True(run.RunUntil(() => Illustration.Instance.texture.TextureName == "illustration_2"));
+                Assert.Equal(string.Empty, Illustration.Instance.textLab.text);
+                Assert.True(run.RunUntil(() => IllustrationFrame.Instance == null));
+                Assert.Equal(volume, music.volume);
+                Assert.True(App.game.sceneMgr.GUILoaing);
+            }
+        }
+    }
+}
