@@ -177,6 +177,9 @@ public static class Host
         StringBuilder mine = new StringBuilder();
         foreach (Transform child in t) Print(child, depth + 1, mine);
         List<string> texts = t.gameObject.GetComponents<Component>().Select(c => c.Shown()).Where(s => s != null).ToList();
+        // A button the game named shows its event (and tag), as its look would tell a person.
+        foreach (NGUIButtonEvent b in t.gameObject.GetComponents<NGUIButtonEvent>())
+            if (!string.IsNullOrEmpty(b.EventName)) texts.Add("button " + b.EventName + (string.IsNullOrEmpty(b.Tag) ? "" : ":" + b.Tag));
         // Blank parts of missing prefabs with nothing to show are left out.
         if (texts.Count == 0 && mine.Length == 0 && t.gameObject.isPlaceholder && depth > 1) return false;
         sb.Append(new string(' ', depth * 2)).Append(t.gameObject.name);
