@@ -23,6 +23,9 @@ public class Checkage : MonoBehaviour
     {
       
         instance = this;
+        // As the prefab holds them: each list inside the object that shows and hides it.
+        yearuigrid.transform.parent = yearuiGridobj.transform;
+        monthuigrid.transform.parent = monthuiGridobj.transform;
     }
 
 }
