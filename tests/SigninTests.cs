@@ -262,6 +262,7 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_server"));
                 Assert.True(Host.Click("UI Root/ServerUI/tagGrid/1"));
+                Assert.Equal("Server 2", ServerUI.Instance.ordinaryGrid.transform.Find("2/name").GetComponent<UILabel>().text);
                 Assert.True(Host.Click("UI Root/ServerUI/ordinaryPanel/ordinaryGrid/2"));
                 Host.Frames(20);
                 Assert.NotNull(ServerUI.Instance);
