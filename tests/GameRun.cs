@@ -31,6 +31,8 @@ namespace Tests
             foreach (Type table in typeof(Seed.s_static_info).Assembly.GetTypes())
                 if (table.IsSubclassOf(typeof(Seed.s_static_info)) && !table.IsGenericType)
                     ((Seed.s_static_info)table.GetMethod("getInstance", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy).Invoke(null, null))._UnLoadAllData();
+            // Nor a list row's click throttled by the last run's clock.
+            NGUICommonTools.sNextClickTime = 0f;
             root = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
             string data = Path.Combine(root, "bin", "res", "mac");
             Directory.CreateDirectory(data);
@@ -74,6 +76,8 @@ namespace Tests
             Assert.True(RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !Seed.ConnectingFrame.islock));
             Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
             Assert.True(RunUntil(() => MainCityFunc.Instance != null && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
+            // and for the menu buttons the server opened.
+            Assert.True(RunUntil(() => Seed.App.game.localUserData.menuMgr.MenuList.Count > 0));
         }
 
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)

@@ -241,6 +241,8 @@ INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1503, 
 INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1504, '-1', 150304, '');
 INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1505, 'npc_elder', 150305, 'talk_elder');
 INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (1506, 'npc_smith', 150306, '');
+-- The first multi-player chapter's intro talk (s_pve_duorenfuben_info 1).
+INSERT INTO s_task_dialogue_info (id, npcIcon, dialogueId, sound) VALUES (915031, '0', 915031, '');
 INSERT INTO s_multi_language (id, key, text) VALUES (150101, NULL, 'Elder Ma');
 INSERT INTO s_multi_language (id, key, text) VALUES (150102, NULL, 'Smith Lu');
 INSERT INTO s_multi_language (id, key, text) VALUES (150111, NULL, 'Wolf fang');

@@ -61,7 +61,8 @@ namespace Seed
                 item.name = i.ToString();
                 item.TaskName.text = App.game.multiLangMgr.GetText(data.name);
                 item.TaskIcon.spriteName = data.icon;
-                item.Describe.text = TaskMgr.Instance.StepText(tasks[i]);
+                // A daily task has no NPC to report to: once done it shows what it asked.
+                item.Describe.text = tasks[i].state == TaskInfo.TaskState.ACCEPT ? TaskMgr.Instance.StepText(tasks[i]) : App.game.multiLangMgr.GetText(data.describe);
                 switch (tasks[i].state)
                 {
                     case TaskInfo.TaskState.COMPLETE: item.SetTaskState((int)TaskManager.TaskState_E.submitable); break;

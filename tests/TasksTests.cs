@@ -1,0 +1,243 @@
+using System.Collections.Generic;
+using System.Linq;
+using Seed;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class TasksTests
+    {
+        const string Row0 = "UI Root/MainCityFunc/mainTasksControl/0";
+
+        static string Text(string path)
+        {
+            GameObject go = Host.Find(path);
+            return go == null ? null : go.GetComponent<UILabel>().text;
+        }
+
+        static bool Sent(GameRun run, int package, int sub)
+        {
+            return run.Server.Received.Any(m => m.Id == GameServer.Server.Id(package, sub));
+        }
+
+        static task.RoleTaskInfo Info(int taskId, int type, int state, int condition, int num1, int num2)
+        {
+            return new task.RoleTaskInfo { taskId = taskId, type = type, state = state, conditions = { new lib.IdNumberVo { int1 = condition, int2 = num1, int3 = num2 } } };
+        }
+
+        /// <summary>A tap on a task row (list rows take one tap in 0.3 s), then the talk's lines.</summary>
+        static void Talk(string row, int lines)
+        {
+            Host.Frames(10);
+            Assert.True(Host.Click(row));
+            for (int i = 0; i < lines; i++)
+            {
+                Assert.True(Host.Click("UI Root/TaskTalk/TaskTalk_Talk"));
+            }
+        }
+
+        [Fact]
+        public void Accepts_a_main_task_talks_to_the_NPC_it_names_and_submits_it_from_the_town_list()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Assert.Equal("Accept it from Elder Ma", Text(Row0 + "/Desc"));
+                Talk(Row0, 2);
+                Assert.True(run.RunUntil(() => Text(Row0 + "/Desc") == "Talk to Smith Lu"));
+                Talk(Row0, 1);
+                Assert.Equal("I will tell the elder.", Text("UI Root/TaskTalk/TalkVal"));
+                Assert.True(Host.Click("UI Root/TaskTalk/TaskTalk_Talk"));
+                Assert.True(run.RunUntil(() => Text(Row0 + "/Desc") == "Report to Elder Ma"));
+                Talk(Row0, 1);
+
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/TaskTalk/AwardObj") != null));
+                Assert.Equal("200", Text("UI Root/TaskTalk/Explabel"));
+                Assert.Equal("x2", Text("UI Root/TaskTalk/ItemsObj/ItemObj(Clone)/Number"));
+                Assert.True(Host.Click("UI Root/TaskTalk/TaskTalk_Talk"));
+                // The server gave the next main task with the submit.
+                Assert.True(run.RunUntil(() => Text(Row0 + "/Name") == "Wolves at the Gate"));
+                Assert.Equal("Clear Wolf Den (0/1)", Text(Row0 + "/Desc"));
+            }
+        }
+
+        [Fact]
+        public void The_task_screen_gives_up_an_accepted_branch_task_which_may_then_be_accepted_again()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/task/Button"));
+                Assert.Equal("Accept", Text("UI Root/Task/OkBtnlabel"));
+                Assert.Null(Host.Find("UI Root/Task/CancelBtnObj"));
+
+                Host.Frames(10);
+                Assert.True(Host.Click("UI Root/Task/AcceptBranchTasks/0"));
+                Assert.Equal("Smith Lu needs wolf fangs.", Text("UI Root/Task/Desclabel"));
+                Assert.Equal("Go", Text("UI Root/Task/OkBtnlabel"));
+                Assert.NotNull(Host.Find("UI Root/Task/CancelBtnObj"));
+
+                Assert.True(Host.Click("UI Root/Task/Task_Cancel"));
+                Assert.True(run.RunUntil(() => TaskMgr.Instance.noAcceptBranchTasks.Count == 2));
+                Assert.Equal("Fangs for the Smith", Text("UI Root/Task/BranchTasks/1/Name"));
+                Assert.Empty(TaskMgr.Instance.acceptBranchTasks);
+                Assert.Equal("Accept", Text("UI Root/Task/OkBtnlabel"));
+                Assert.Null(Host.Find("UI Root/Task/CancelBtnObj"));
+            }
+        }
+
+        [Fact]
+        public void Daily_tasks_met_on_arrival_may_be_claimed_and_then_show_as_submitted()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 15, 7, new task.SubmitTaskResponse { task_id = 1522 })))
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                const string rows = "UI Root/DailyTask/DailyTasks/";
+                // 1521 asks for a dungeon not cleared yet; 1522 for level 10, which the role has.
+                Assert.Equal("Clear Training Grounds I (0/1)", Text(rows + "0/Describe"));
+                Assert.NotNull(Host.Find(rows + "0/GoTask"));
+                Assert.Null(Host.Find(rows + "1/GoTask"));
+                Assert.Equal(Vector3.zero, Host.Find(rows + "1/HasSubmit").transform.localScale);
+                Assert.Equal("Reach level 10.", Text(rows + "1/Describe"));
+
+                Assert.True(Host.Click(rows + "1/GetAward"));
+                Assert.True(run.RunUntil(() => Host.Find(rows + "1/GetAward") == null));
+                Assert.Equal(Vector3.one, Host.Find(rows + "1/HasSubmit").transform.localScale);
+                Assert.Equal(TaskInfo.TaskState.FINISH, TaskMgr.Instance.GetTask(1522).state);
+            }
+        }
+
+        [Fact]
+        public void A_task_whose_level_is_not_reached_stays_accepted_and_below_their_open_level_daily_tasks_show_the_hint()
+        {
+            using (GameRun run = new GameRun(server =>
+            {
+                GameRun.Reply(server, 10, 4, new profile.GetUserInfoResponse { level = 5 });
+                GameRun.Reply(server, 15, 1, new task.FindRoleTaskResponse { list = { Info(1522, 3, 2, 3, 10, 0) } });
+            }))
+            {
+                run.EnterMainCity();
+                Assert.Equal(TaskInfo.TaskState.ACCEPT, TaskMgr.Instance.GetTask(1522).state);
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                Assert.Contains("Daily tasks open at level 10.", Host.Show("UI Root/ObtainTips"));
+                Assert.Equal("Opens at level 10", Text("UI Root/WinTap/winTapItems/tapDailyTask/lockLabel"));
+                Assert.Null(Host.Find("UI Root/DailyTask"));
+            }
+        }
+
+        [Fact]
+        public void Accepts_an_offered_experience_task_and_gives_up_another_after_asking()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 15, 3, new task.AcceptTaskResponse { info = Info(1532, 4, 2, 2, 15041, 0) })))
+            {
+                run.EnterMainCity();
+                const string rows = "UI Root/ExpTask/ExpTasks/";
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/exptask/Button"));
+                Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "2/11"));
+                // 1531 accepted, 1532 and 1533 offered today.
+                Assert.Equal("Hunt the boar in the woods.", Text(rows + "1/taskDesc"));
+                Assert.Equal(Vector3.one, Host.Find(rows + "1/AcceptBtn").transform.localScale);
+
+                Assert.True(Host.Click(rows + "1/AcceptBtn"));
+                Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "3/11"));
+                Assert.Equal(Vector3.zero, Host.Find(rows + "1/AcceptBtn").transform.localScale);
+                Assert.Equal(Vector3.one, Host.Find(rows + "1/CancleBtn").transform.localScale);
+
+                Assert.True(Host.Click(rows + "0/CancleBtn"));
+                Assert.NotNull(Host.Find("UI Root/ExpTaskCancle"));
+                Assert.False(Sent(run, 15, 11));
+                Assert.True(Host.Click("UI Root/ExpTaskCancle/ExpTaskCancle_Ok"));
+                // The server's count replaces the one counted here; 1531 is offered again.
+                Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "2/11"));
+                Assert.Equal("Escort the caravan", App.game.multiLangMgr.GetText(s_task_info.GetDataById(TaskMgr.Instance.activeExpTasks.Last().TaskId).name));
+                Assert.Null(Host.Find("UI Root/ExpTaskCancle"));
+            }
+        }
+
+        [Fact]
+        public void A_free_refresh_goes_at_once_a_paid_one_shows_its_price_first_and_the_days_limit_disables_accepting()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/exptask/Button"));
+                Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/freeRefreshCount") == "1"));
+                Assert.True(Host.Click("UI Root/ExpTask/ExpTask_Refresh"));
+                Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/freeRefreshCount") == "0"));
+                Assert.Equal("Guard the bridge", App.game.multiLangMgr.GetText(s_task_info.GetDataById(TaskMgr.Instance.activeExpTasks[0].TaskId).name));
+
+                Assert.True(Host.Click("UI Root/ExpTask/ExpTask_Refresh"));
+                Assert.Equal("20", Text("UI Root/ExpTaskRefresh/coin"));
+                Assert.Single(run.Server.Received, m => m.Id == GameServer.Server.Id(15, 9));
+                Assert.True(Host.Click("UI Root/ExpTaskRefresh/ExpTaskRefresh_Ok"));
+                Assert.True(run.RunUntil(() => run.Server.Received.Count(m => m.Id == GameServer.Server.Id(15, 9)) == 2));
+
+                run.Server.Replies[(15, 13)] = new List<(int, object)> { (GameServer.Server.Id(15, 13), new task.ExpListResponse { tasks = { 1532 }, daily_times = 11 }) };
+                MsgTask.SendExpList();
+                Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "11/11"));
+                Assert.False(Host.Find("UI Root/ExpTask/ExpTasks/1/AcceptBtn").GetComponent<BoxCollider>().enabled);
+            }
+        }
+
+        [Fact]
+        public void Enters_a_resource_stage_from_the_activity_list_while_entries_are_left_and_no_cooldown_runs()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity/Button"));
+                // The coin dungeons' join button of the list.
+                App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
+                Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "3"));
+                Assert.Equal(string.Empty, Text("UI Root/ResourceTask/Label_CoolTime"));
+                // The kind's two stages: 15022 asks for level 16.
+                Assert.Contains("Stamina \"8\"", Host.Show("UI Root/ResourceTask/Trans_Move"));
+                Assert.Contains("Opens at level 16", Host.Show("UI Root/ResourceTask/Trans_Move"));
+                App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
+                Assert.True(run.RunUntil(() => Sent(run, 4, 88)));
+            }
+        }
+
+        [Fact]
+        public void A_resource_stage_is_refused_with_no_entries_left_or_while_cooling_down()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 102, new pve.EnterResourceResponse { number = 0 })))
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity/Button"));
+                App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
+                Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "0"));
+                App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
+                Assert.Contains("No entries left today.", Host.Show("UI Root/ObtainTips"));
+
+                GameRun.Reply(run.Server, 4, 102, new pve.EnterResourceResponse { number = 2, time = 59 });
+                MsgTask.SendEnterResource("15021,15022");
+                Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_CoolTime") == "01:00"));
+                App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
+                Assert.Contains("The dungeon is cooling down.", Host.Show("UI Root/ObtainTips"));
+                Assert.False(Sent(run, 4, 88));
+            }
+        }
+
+        [Fact]
+        public void A_chapter_opened_for_the_first_time_shows_its_title_and_then_its_talk()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity/Button"));
+                App.game.guiMgr.sendEvnet("ActivityList_attend", "pve,1");
+                Assert.True(run.RunUntil(() => CounterpartEnterFrame.Instance != null && !ConnectingFrame.islock));
+                App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
+                // No intro was seen yet (the server keeps no config).
+                Assert.True(run.RunUntil(() => CounterpartTalk.Instance != null));
+                Assert.Equal("Chapter I", Text("UI Root/CounterpartTalk/titleNo"));
+                Assert.Equal("The Burning Cave", Text("UI Root/CounterpartTalk/titleName"));
+                CounterpartTalk.Instance.sendEvent();
+                Assert.Equal("Something stirs in the cave. Go together, or not at all.", Text("UI Root/TaskTalk/TalkVal"));
+            }
+        }
+    }
+}
