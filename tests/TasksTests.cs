@@ -110,6 +110,29 @@ namespace Tests
         }
 
         [Fact]
+        public void Going_to_a_daily_tasks_dungeon_closes_the_task_screens_and_the_servers_update_makes_it_claimable()
+        {
+            // The server tells of the cleared dungeon after the match.
+            using (GameRun run = new GameRun(server => server.Replies[(4, 88)] = new List<(int, object)>
+            {
+                (GameServer.Server.Id(4, 88), new pve.StartMatchResponse { match = true }),
+                (GameServer.Server.Id(15, 16), new task.UpdateTaskAtuoSendResponse { info = new task.RoleTaskConditionInfo { task_id = 1521, list = { new lib.IdNumberVo { int1 = 2, int2 = 15011, int3 = 1 } } } }),
+            }))
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                Assert.True(Host.Click("UI Root/DailyTask/DailyTasks/0/GoTask"));
+                Assert.Null(Host.Find("UI Root/WinTap"));
+                Assert.True(run.RunUntil(() => TaskMgr.Instance.GetTask(1521).state == TaskInfo.TaskState.COMPLETE));
+                Assert.True(Sent(run, 4, 88));
+
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                Assert.NotNull(Host.Find("UI Root/DailyTask/DailyTasks/0/GetAward"));
+                Assert.Equal("Clear a training ground.", Text("UI Root/DailyTask/DailyTasks/0/Describe"));
+            }
+        }
+
+        [Fact]
         public void A_task_whose_level_is_not_reached_stays_accepted_and_below_their_open_level_daily_tasks_show_the_hint()
         {
             using (GameRun run = new GameRun(server =>
