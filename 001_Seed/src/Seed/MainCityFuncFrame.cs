@@ -97,7 +97,10 @@ namespace Seed
                     MsgProfile.SendFindStaminaBuy();
                     break;
                 case "pet":
+                    MsgPet.openPetType = MsgPet.OpenPetTypeE.Normal;
                     PetTapFrame.Register();
+                    App.game.guiMgr.ShowFrame("WinTap");
+                    MsgPet.SendFindPetInfo(OperatePet.FindPetType.All);
                     break;
                 case "card":
                     MsgCard.FindCardTemp();
