@@ -636,16 +636,19 @@ INSERT INTO s_multi_language (id, key, text) VALUES (909868, NULL, 'This star ha
 
 
 -- pets
--- Two pets (1601 three evolutions, 1602 two; evolution ids run 1 to 5), their step costs and
--- level exp, the skill the fox unlocks, three dig slots, pet equipment and its synthesis row
--- (compound type 102, id 4 after the items rows 1 to 3), one group skill and the texts.
+-- Three pets (1601 three evolutions, 1602 two, 1603 one, not owned; evolution ids run 1 to 6),
+-- their step costs and level exp, the skill the fox unlocks, the dig menu and three dig slots, pet
+-- equipment and its synthesis row (compound type 102, id 4 after the items rows 1 to 3), two group
+-- skills and the texts.
 INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1601, 1601, 'pet_skill_fox', 'pet_icon_1601', 'pet_1601', 2);
 INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1602, 1602, 'pet_skill_wolf', 'pet_icon_1602', 'pet_1602', 3);
+INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1603, 1603, 'pet_skill_hawk', 'pet_icon_1603', 'pet_1603', 3);
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (1, 1601, 1, 'pet_kuang_1', 160101, '4,6,7', '1000,100,50');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (2, 1601, 2, 'pet_kuang_2', 160102, '4,6,7', '1500,150,80');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (3, 1601, 3, 'pet_kuang_3', 160103, '4,6,7', '2200,220,120');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (4, 1602, 1, 'pet_kuang_1', 160111, '4,6,7', '1200,90,70');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (5, 1602, 2, 'pet_kuang_2', 160112, '4,6,7', '1700,130,100');
+INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (6, 1603, 1, 'pet_kuang_1', 160121, '4,6,7', '1100,120,60');
 INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160001, 0, '5', 100);
 INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160002, 1, '8', 200);
 INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160003, 2, '12', 400);
@@ -657,11 +660,13 @@ INSERT INTO s_pet_active_info (id, type, stepNum, skillid) VALUES (160001, 'pet_
 INSERT INTO s_pet_active_info (id, type, stepNum, skillid) VALUES (160002, 'pet_skill_fox', 3, 160502);
 INSERT INTO s_role_skill_data_info (id, icon) VALUES (160501, 'skill_fox_fire');
 INSERT INTO s_role_skill_data_info (id, icon) VALUES (160502, 'skill_fox_blaze');
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (210, 'dig', 1, 160036, 'menu_dig', '', 0, 1, 1, 0);
 INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (1, 1, 0, 160401, 160411);
 INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (2, 20, 2, 160402, 160412);
 INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (3, 40, 4, 160403, 160413);
 INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100001001, '4,6', '200,20');
 INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100001002, '4,6', '400,40');
+INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100002001, '7', '30');
 INSERT INTO s_word_progress_info (id, type, level, properties) VALUES (160001, 3, 1, 50);
 INSERT INTO s_word_progress_info (id, type, level, properties) VALUES (160002, 4, 1, 30);
 INSERT INTO s_common_properties_info (id, name, illustration) VALUES (4, 160301, 0);
@@ -713,11 +718,18 @@ INSERT INTO s_multi_language (id, key, text) VALUES (160032, 'pet_cannot_degrade
 INSERT INTO s_multi_language (id, key, text) VALUES (160033, 'pet_degrade_ask_tip', 'Reset this pet to step 0?');
 INSERT INTO s_multi_language (id, key, text) VALUES (160034, 'button_cancel', 'Cancel');
 INSERT INTO s_multi_language (id, key, text) VALUES (160035, 'button_ensure', 'OK');
+INSERT INTO s_multi_language (id, key, text) VALUES (160036, NULL, 'Treasure Dig');
+INSERT INTO s_multi_language (id, key, text) VALUES (160037, 'pet_tab_Pet', 'Pets');
+INSERT INTO s_multi_language (id, key, text) VALUES (160038, 'pet_tab_PetCulture', 'Training');
+INSERT INTO s_multi_language (id, key, text) VALUES (160039, 'pet_tab_PetEquipSynthesise', 'Synthesis');
+INSERT INTO s_multi_language (id, key, text) VALUES (160040, 'pet_tab_PetBag', 'Pet Bag');
+INSERT INTO s_multi_language (id, key, text) VALUES (160041, 'pet_bag_owned', '(owned)');
 INSERT INTO s_multi_language (id, key, text) VALUES (160101, NULL, 'Fire Fox');
 INSERT INTO s_multi_language (id, key, text) VALUES (160102, NULL, 'Blazing Fox');
 INSERT INTO s_multi_language (id, key, text) VALUES (160103, NULL, 'Inferno Fox');
 INSERT INTO s_multi_language (id, key, text) VALUES (160111, NULL, 'Frost Wolf');
 INSERT INTO s_multi_language (id, key, text) VALUES (160112, NULL, 'Glacier Wolf');
+INSERT INTO s_multi_language (id, key, text) VALUES (160121, NULL, 'Storm Hawk');
 INSERT INTO s_multi_language (id, key, text) VALUES (160201, NULL, 'Fox Claw');
 INSERT INTO s_multi_language (id, key, text) VALUES (160202, NULL, 'Sharp Fox Claw');
 INSERT INTO s_multi_language (id, key, text) VALUES (160203, NULL, 'Wolf Hide');

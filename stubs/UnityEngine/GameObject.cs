@@ -131,10 +131,11 @@ namespace UnityEngine
                 foreach (Component c in t.gameObject.components)
                     if (!c.destroyed && type.IsInstanceOfType(c)) return c;
             }
-            return null;
+            return isPlaceholder ? GetComponent(type) : null;
         }
-        public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>(false) is T[] a && a.Length > 0 ? a[0] : default(T); }
-        public T GetComponentInChildren<T>(bool includeInactive) { T[] a = GetComponentsInChildren<T>(includeInactive); return a.Length > 0 ? a[0] : default(T); }
+        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+        // A placeholder without one answers as GetComponent does.
+        public T GetComponentInChildren<T>(bool includeInactive) { T[] a = GetComponentsInChildren<T>(includeInactive); return a.Length > 0 ? a[0] : isPlaceholder ? GetComponent<T>() : default(T); }
         public Component[] GetComponentsInChildren(Type type) { return GetComponentsInChildren(type, false); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {

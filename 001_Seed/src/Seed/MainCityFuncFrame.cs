@@ -102,6 +102,9 @@ namespace Seed
                     App.game.guiMgr.ShowFrame("WinTap");
                     MsgPet.SendFindPetInfo(OperatePet.FindPetType.All);
                     break;
+                case "dig":
+                    MsgDig.SendFindDig();
+                    break;
                 case "card":
                     MsgCard.FindCardTemp();
                     break;

@@ -101,11 +101,15 @@ namespace Seed
         }
 
         /// <summary>
-        /// msg is the page to open.
+        /// Opens the next page: the lowest not open.
         /// </summary>
         private void PetDefend_Active(string msg)
         {
-            askPage = int.Parse(msg);
+            askPage = 1;
+            while (AskedBook() != null)
+            {
+                askPage++;
+            }
             MsgPet.SendActiveDefendPage(askPage);
         }
 

@@ -22,6 +22,10 @@ namespace Seed
         /// </summary>
         public List<CompoundInfo> compoundIds = new List<CompoundInfo>();
         /// <summary>
+        /// The pieces a synthesis can start from: those the pets wear, then those in the bag.
+        /// </summary>
+        private List<CompoundInfo> pieces = new List<CompoundInfo>();
+        /// <summary>
         /// The compound rows of pet equipment.
         /// </summary>
         private const int CompoundType = 102;
@@ -59,22 +63,45 @@ namespace Seed
             base.Start();
             PetEquipSynthesise.Instance.Coinlabel = CommonTools.NumberFormat(App.game.localUserData.Coin);
             PetEquipSynthesise.Instance.Diamondlabel = App.game.localUserData.Diaminds_Blue.ToString();
+            ShowPieces();
             ShowCompound();
         }
 
+        private void ShowPieces()
+        {
+            pieces.Clear();
+            List<string> names = new List<string>();
+            foreach (PetMgr.PetInfo pet in PetMgr.Instance.petInfoList)
+            {
+                foreach (int id in pet.equipIds)
+                {
+                    if (id != 0)
+                    {
+                        pieces.Add(new CompoundInfo { Id = id, isWear = true, ownPetId = pet.Id });
+                        names.Add(App.game.multiLangMgr.GetText(s_item_info.GetDataById(id).name) + " (" + PetFrame.PetName(pet) + ")");
+                    }
+                }
+            }
+            for (int i = 0; i < BagMgr.Instance.GetItemsCount(); i++)
+            {
+                s_item_info.s_item_info_data item = s_item_info.GetDataById(BagMgr.Instance.GetItemByIndex(i).itemId);
+                if (item != null && item.bigtype == 2)
+                {
+                    pieces.Add(new CompoundInfo { Id = item.id });
+                    names.Add(App.game.multiLangMgr.GetText(item.name) + " x" + BagMgr.Instance.GetItemByIndex(i).itemNum);
+                }
+            }
+            PetEquipSynthesise.Instance.petSynthResItemsControl.SetItems(names);
+        }
+
         /// <summary>
-        /// msg is the piece's item id, with ",pet id" when a pet wears it. Its compound row is the
-        /// pet equipment row whose first front id is the piece; the row's other front ids are the
-        /// costs, which the bag must hold.
+        /// msg is the row of the piece. Its compound row is the pet equipment row whose first front
+        /// id is the piece; the row's other front ids are the costs, which the bag must hold.
         /// </summary>
         private void PetEquipSynthesise_Select(string msg)
         {
-            string[] args = msg.Split(',');
             compoundIds.Clear();
-            CompoundInfo piece = new CompoundInfo();
-            piece.Id = int.Parse(args[0]);
-            piece.ownPetId = args.Length > 1 ? int.Parse(args[1]) : 0;
-            piece.isWear = piece.ownPetId != 0;
+            CompoundInfo piece = pieces[int.Parse(msg)];
             compoundIds.Add(piece);
 
             PetEquipSynthesise.Instance.showLabel.text = string.Empty;
@@ -86,7 +113,12 @@ namespace Seed
                 {
                     continue;
                 }
+                // A piece from the bag is taken from the bag as well.
                 Dictionary<int, int> need = new Dictionary<int, int>();
+                if (!piece.isWear)
+                {
+                    need[piece.Id] = 1;
+                }
                 for (int j = 1; j < front.Length; j++)
                 {
                     CompoundInfo cost = new CompoundInfo();
@@ -133,6 +165,7 @@ namespace Seed
             compoundIds.Clear();
             canPick = false;
             PetEquipSynthesise.Instance.showLabel.text = string.Empty;
+            ShowPieces();
             ShowCompound();
         }
 

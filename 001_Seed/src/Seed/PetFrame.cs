@@ -305,11 +305,20 @@ namespace Seed
         }
 
         /// <summary>
-        /// msg is the group skill to learn.
+        /// The group skill to learn is the lowest not learnt, when the skill table has its first
+        /// level (row 100000000 + skill * 1000 + level, as the pet list reads it).
         /// </summary>
         private void Pet_SkillOpen(string msg)
         {
-            PetSkillOpenFrame.Register(int.Parse(msg));
+            int skill = 1;
+            while (PetMgr.Instance.groupSkillList.Exists(s => s.skillID == skill))
+            {
+                skill++;
+            }
+            if (s_skill_passivity_info.GetDataById(100000000 + skill * 1000 + 1) != null)
+            {
+                PetSkillOpenFrame.Register(skill);
+            }
         }
 
         /// <summary>
