@@ -30,6 +30,8 @@ namespace Seed
         public override void RegisterEvents()
         {
             Instance = this;
+            // A new screen starts with a new manager, not with one a screen left without closing.
+            DigMgr.DestoryDigMgr();
             App.game.guiMgr.RegisterEvent("Dig_WorkButton", Dig_WorkButton);
             App.game.guiMgr.RegisterEvent("Dig_Pet", Dig_Pet);
             App.game.guiMgr.RegisterEvent("Dig_Ok", (msg) => MsgDig.SendSetDig(DigMgr.Instance.GetWorkPetIdList()));
