@@ -1,7 +1,7 @@
 // The host's part of the game, as Unity would do it: sets the data paths, makes the object the
 // start scene holds ("main", with Main and the scene's music source), runs frames, delivers
 // touches and text, and prints what the screen shows (the stand-in renderer).
-// Commands on standard input: click PATH, type PATH TEXT, wait N, show [PATH], quit.
+// Commands on standard input: click PATH [TAG], type PATH TEXT, wait N, show [PATH], quit.
 // With --server it also starts the game server stand-in in this process (on free ports, replies
 // from stubs/GameServer/replies); --log prints the game's log.
 using System;
@@ -95,6 +95,9 @@ public static class Host
                 }
                 return string.Empty;
             case "click":
+                // click PATH TAG: the button of a missing prefab sends the tag its row gives it
+                int last = rest.LastIndexOf(' ');
+                if (last > 0 && rest.IndexOf('/', last) < 0) return Click(rest.Substring(0, last), rest.Substring(last + 1)) ? string.Empty : "no object " + rest + "\n";
                 return Click(rest) ? string.Empty : "no object " + rest + "\n";
             case "type":
                 int split = rest.LastIndexOf(' ');
@@ -103,7 +106,7 @@ public static class Host
             case "show":
                 return Show(rest);
             default:
-                return "commands: click PATH, type PATH TEXT, wait N, show [PATH], quit\n";
+                return "commands: click PATH [TAG], type PATH TEXT, wait N, show [PATH], quit\n";
         }
     }
 
@@ -125,7 +128,7 @@ public static class Host
     /// A touch on the object: press, release, click. A button of a missing prefab carries no
     /// button component; its name stands for its event name, as the prefab's button would send.
     /// </summary>
-    public static bool Click(string path)
+    public static bool Click(string path, string tag = null)
     {
         GameObject go = Find(path);
         if (go == null) return false;
@@ -133,6 +136,7 @@ public static class Host
         {
             NGUIButtonEvent button = go.GetComponent<NGUIButtonEvent>();
             if (string.IsNullOrEmpty(button.EventName)) button.EventName = go.name;
+            if (tag != null) button.Tag = tag;
         }
         go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
@@ -167,7 +171,8 @@ public static class Host
 
     static bool Print(Transform t, int depth, StringBuilder sb)
     {
-        if (!t.gameObject.activeSelf) return false;
+        // NGUI draws nothing of an object scaled to zero, the way the views hide their parts.
+        if (!t.gameObject.activeSelf || t.localScale == Vector3.zero) return false;
         StringBuilder mine = new StringBuilder();
         foreach (Transform child in t) Print(child, depth + 1, mine);
         List<string> texts = t.gameObject.GetComponents<Component>().Select(c => c.Shown()).Where(s => s != null).ToList();

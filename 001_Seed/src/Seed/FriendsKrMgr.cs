@@ -32,7 +32,8 @@ namespace Seed
             public string name;
         }
 
-        private bool opened = false;
+        // the screen is there (a new game has none)
+        private bool opened { get { return App.game.guiMgr.getFrame("FriendsKr") != null; } }
         private int curTag = 0;
         private List<FriendsInfo> gameFriends = new List<FriendsInfo>();
         private List<KakaoFriend> kakaoFriends = new List<KakaoFriend>();
@@ -53,7 +54,6 @@ namespace Seed
         {
             if (!opened)
             {
-                opened = true;
                 App.game.guiMgr.RegisterFrame<GUIFrame>("FriendsKr");
                 RegisterEvents();
             }
@@ -319,7 +319,6 @@ namespace Seed
 
         void FriendsKr_Close(string msg)
         {
-            opened = false;
             foreach (string name in new string[] { "FriendsKr_Tag", "FriendsKr_Pass", "FriendsKr_Add", "FriendsKr_Refuse", "FriendsKr_Player", "FriendsKr_Search",
                 "FriendsKr_GiveGift", "FriendsKr_GetGift", "FriendsKr_Apply", "FriendsKr_GetReward", "FriendMenu_Chat", "FriendMenu_Delete" })
             {

@@ -199,6 +199,7 @@ namespace Seed
         void InviteFriend_Leave(string msg)
         {
             MsgInviteFriend.SendInviteLeave();
+            App.game.guiMgr.UnRegisterFrame("InviteFriend", false);
             // Stores the current NPC map before leaving so that the return trip can use it.
             if ((App.game.sceneMgr.State) is NpcSceneState)
             {

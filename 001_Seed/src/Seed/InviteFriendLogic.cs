@@ -31,6 +31,7 @@ namespace Seed
             public int map;
             public int vip;
             public int combat;
+            public bool friendRoom;
         }
 
         private List<Invitation> invitations = new List<Invitation>();
@@ -42,16 +43,16 @@ namespace Seed
         }
 
         /// <summary>
-        /// id is the inviter's role (pve), the room label (multi-player) or the room id (team). An
-        /// invitation already listed is not added again; the first one listed is selected.
+        /// id is the inviter's role (pve, friendRoom), the room label (multi-player) or the room id
+        /// (team). An invitation already listed is not added again; the first one listed is selected.
         /// </summary>
-        public void ReceiveInvitation(long id, int career, int level, string nickname, int map_id, int vip, int combat)
+        public void ReceiveInvitation(long id, int career, int level, string nickname, int map_id, int vip, int combat, bool friendRoom = false)
         {
             if (invitations.Exists(x => x.id == id))
             {
                 return;
             }
-            Invitation invitation = new Invitation { id = id, career = career, level = level, name = nickname, map = map_id, vip = vip, combat = combat };
+            Invitation invitation = new Invitation { id = id, career = career, level = level, name = nickname, map = map_id, vip = vip, combat = combat, friendRoom = friendRoom };
             invitations.Add(invitation);
             if (InviteRequestFrame.Instance == null)
             {
@@ -85,13 +86,13 @@ namespace Seed
             {
                 MsgTeam.JoinRoom(id, ActivityListFrame.activityType);
             }
-            else if (CounterpartMgr.Instance.getCustomInfoByMapID(accepting.map) != null)
+            else if (accepting.friendRoom)
             {
-                MsgCounterpart.JoinRoom((int)id);
+                MsgInviteFriend.SendInviteAccept(id);
             }
             else
             {
-                MsgInviteFriend.SendInviteAccept(id);
+                MsgCounterpart.JoinRoom((int)id);
             }
         }
 
@@ -117,6 +118,11 @@ namespace Seed
         {
             invitations.Clear();
             App.game.guiMgr.UnRegisterFrame("InviteRequest", false);
+        }
+
+        public override void Shutdown()
+        {
+            instance = null;
         }
     }
 }

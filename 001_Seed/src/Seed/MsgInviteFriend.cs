@@ -76,7 +76,7 @@ namespace Seed
         public static void ResponseInviteNotice(NetMsg msg)
         {
             pve.InviteNotice response = SysUtil.DeserializeProtobuf<pve.InviteNotice>(msg.Value);
-            InviteFriendLogic.Instance.ReceiveInvitation(response.role_id, response.career, response.level, response.nickname, response.map_id,response.vip,response.combat);
+            InviteFriendLogic.Instance.ReceiveInvitation(response.role_id, response.career, response.level, response.nickname, response.map_id,response.vip,response.combat, true);
             Debuger.Log("ResponseInviteNotice : " + response.role_id);
         }
 

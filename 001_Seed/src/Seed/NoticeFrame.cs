@@ -34,6 +34,7 @@ namespace Seed
         public override void UnRegisteEvents()
         {
             Instance = null;
+            notices.Clear();
         }
 
         public override void Update()
