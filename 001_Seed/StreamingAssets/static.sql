@@ -16,7 +16,7 @@ CREATE TABLE s_role_properties_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_data_info (id INTEGER PRIMARY KEY, icon TEXT, costType INTEGER, costValue INTEGER, energyMax INTEGER, energyInterval INTEGER, durationMP INTEGER, name INTEGER, describe INTEGER, career INTEGER, skillGroup INTEGER);
 CREATE TABLE s_role_skill_effect_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_up_info (id INTEGER PRIMARY KEY);
-CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT, name INTEGER, level INTEGER, icon TEXT);
+CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT, name INTEGER, level INTEGER, icon TEXT, type INTEGER);
 CREATE TABLE s_title_info (id INTEGER PRIMARY KEY, type INTEGER, describe2 TEXT, describe3 INTEGER, properties TEXT, propertiesValue TEXT, condition INTEGER);
 CREATE TABLE s_vip_info (id INTEGER PRIMARY KEY, samsara TEXT, value INTEGER);
 
@@ -166,12 +166,16 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (5001, 'maincity_map_p
 INSERT INTO s_config_info (id, name, type, number) VALUES (5002, 'camera_rotation_city', 'string', '50,135,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5003, 'camera_fieldOfView_city', 'string', '45');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5004, 'profile_stamina_max', 'string', '100');
-INSERT INTO s_scene_list (id, scene, name, level, icon) VALUES (1, 'obsidian_yingdi', 901001, 1, 'map_yingdi');
-INSERT INTO s_scene_list (id, scene, name, level, icon) VALUES (2, 'obsidian_xianjing01', 901002, 10, 'map_xianjing01');
+INSERT INTO s_scene_list (id, scene, name, level, icon, type) VALUES (1, 'obsidian_yingdi', 901001, 1, 'map_yingdi', 1);
+INSERT INTO s_scene_list (id, scene, name, level, icon, type) VALUES (2, 'obsidian_xianjing01', 901002, 10, 'map_xianjing01', 1);
 INSERT INTO s_multi_language (id, key, text) VALUES (901001, NULL, 'Camp');
 INSERT INTO s_multi_language (id, key, text) VALUES (901002, NULL, 'Trap Valley');
 INSERT INTO s_multi_language (id, key, text) VALUES (901003, 'map_portal_level', 'Level {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (901004, 'map_not_found', 'That town is not on the map.');
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10001, 901005, 1, 0, 'npc_chuansong');
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10002, 901006, 1, 0, 'npc_shouwei');
+INSERT INTO s_multi_language (id, key, text) VALUES (901005, NULL, 'Portal Keeper');
+INSERT INTO s_multi_language (id, key, text) VALUES (901006, NULL, 'Guard');
 
 -- social
 INSERT INTO s_config_info (id, name, type, number) VALUES (906001, 'filter_words', 'string', 'idiot,stupid');

@@ -117,6 +117,8 @@ public class MainCityFunc : MonoBehaviour
         fi.item.Icon.spriteName = icon;
         fi.item.Title.text = name;
         fi.item.Description.text = specialName;
+        // The button is the item itself.
+        fi.item.Button = obj.GetComponent<NGUIButtonEvent>();
         fi.item.Button.EventName = "MainCityFunc_Func";
         fi.item.Button.Tag = function;
         obj.transform.FindChild("hint").gameObject.SetActive(hint);

@@ -40,6 +40,7 @@ namespace Seed
         {
             base.Start();
             setStamina((int)App.game.localUserData.Stamina);
+            MsgProfile.SendGetStamina();
             Refresh();
         }
 
@@ -49,6 +50,10 @@ namespace Seed
             if (recoverTime > 0)
             {
                 recoverTime -= UnityEngine.Time.deltaTime;
+                if (recoverTime <= 0)
+                {
+                    MsgProfile.SendGetStamina();
+                }
             }
             Refresh();
         }

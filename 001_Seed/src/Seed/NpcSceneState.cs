@@ -60,8 +60,9 @@ namespace Seed
 
         public override void LoadingFinish()
         {
-            base.LoadingFinish();
+            // The names over the NPCs' heads that the base places need the screens first.
             initGUI();
+            base.LoadingFinish();
             InitRole();
             initCamera();
             App.game.sceneMgr.EndLoading();
