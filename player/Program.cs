@@ -1,7 +1,7 @@
 // The host's part of the game, as Unity would do it: sets the data paths, makes the object the
 // start scene holds ("main", with Main and the scene's music source), runs frames, delivers
 // touches and text, and prints what the screen shows (the stand-in renderer).
-// Commands on standard input: click PATH, type PATH TEXT, wait N, show [PATH], quit.
+// Commands on standard input: click PATH, type PATH TEXT, drag PATH DX DY, wait N, show [PATH], quit.
 // With --server it also starts the game server stand-in in this process (on free ports, replies
 // from stubs/GameServer/replies); --log prints the game's log.
 using System;
@@ -102,8 +102,12 @@ public static class Host
                 return Type(path, split < 0 ? string.Empty : rest.Substring(split + 1)) ? string.Empty : "no object " + path + "\n";
             case "show":
                 return Show(rest);
+            case "drag":
+                string[] d = rest.Split(' ');
+                string dragged = string.Join(" ", d.Take(d.Length - 2));
+                return Drag(dragged, new Vector2(float.Parse(d[d.Length - 2]), float.Parse(d[d.Length - 1]))) ? string.Empty : "no object " + dragged + "\n";
             default:
-                return "commands: click PATH, type PATH TEXT, wait N, show [PATH], quit\n";
+                return "commands: click PATH, type PATH TEXT, drag PATH DX DY, wait N, show [PATH], quit\n";
         }
     }
 
@@ -137,6 +141,16 @@ public static class Host
         go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        return true;
+    }
+
+    /// <summary>A finger pressed on the object and dragged by delta; it stays down until a click lets go.</summary>
+    public static bool Drag(string path, Vector2 delta)
+    {
+        GameObject go = Find(path);
+        if (go == null) return false;
+        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
         return true;
     }
 

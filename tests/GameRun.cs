@@ -73,7 +73,8 @@ namespace Tests
             Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_start"));
             Assert.True(RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !Seed.ConnectingFrame.islock));
             Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
-            Assert.True(RunUntil(() => MainCityFunc.Instance != null && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
+            // Entered once the menu the server opened for the role is built.
+            Assert.True(RunUntil(() => MainCityFunc.Instance != null && MainCityFunc.Instance.Arealist1.Count > 0 && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
         }
 
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Seed;
 using UnityEngine;
@@ -70,6 +71,147 @@ namespace Tests
                 Assert.Equal("obsidian_xianjing01", Application.loadedLevelName);
                 Assert.NotNull(Me);
                 Assert.Equal(2, App.game.sceneMgr.SceneLastNpcMapId);
+            }
+        }
+            static void Tap(Vector3 world)
+        {
+            Input.mousePosition = App.game.sceneMgr.sceneCamera.MainCamera.WorldToScreenPoint(world);
+            Input.SetMouseButton(0, true);
+            Host.Frames(1);
+            Input.SetMouseButton(0, false);
+            Host.Frames(1);
+        }
+
+        [Fact]
+        public void A_tap_on_the_ground_walks_the_player_there_and_one_on_the_portal_keeper_opens_the_town_list()
+        {
+            using (GameRun run = new GameRun())
+            {
+                TownArt.Add();
+                run.EnterMainCity();
+                Host.Frames(1);
+                Vector3 start = Me.Position;
+                Tap(new Vector3(0, 0, 6));
+                Assert.IsType<GameMoveAction>(Me.CurrentAction);
+                Assert.True(run.RunUntil(() => Me.CurrentAction is GameStopMoveAction));
+                Assert.Equal(0f, Me.Position.x, 2);
+                Assert.Equal(6f, Me.Position.z, 0);
+
+                Assert.Null(Host.Find("UI Root/MapPortal"));
+                Tap(TownArt.PortalKeeper);
+                Assert.NotNull(Host.Find("UI Root/MapPortal"));
+            }
+        }
+            /// <summary>
+        /// From the town's activity list into a tower fight; the server sends one monster (id 501)
+        /// once the fight's scene has loaded.
+        /// </summary>
+        static void EnterTowerFight(GameRun run)
+        {
+            pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
+            wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });
+            Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+            App.game.guiMgr.sendEvnet("ActivityList_attend", "samsara,0");
+            Assert.True(run.RunUntil(() => SamsaraTowerFrame.Instance != null && !ConnectingFrame.islock));
+            run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
+            App.game.guiMgr.sendEvnet("SamsaraTower_Start", string.Empty);
+            Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null));
+            // The fight's own messages bring the player in.
+            LocalUserData user = App.game.localUserData;
+            ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname).AddInfomation();
+            Me.actorData.HP = Me.actorData.HPMAX = 1000;
+        }
+
+        [Fact]
+        public void In_a_tower_fight_the_joystick_runs_the_player_and_the_monster_wears_its_blood_bar()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                EnterTowerFight(run);
+                Assert.IsType<SamsaraSceneState>(App.game.sceneMgr.State);
+                PlayerObject imp = ObjectContainer.GetPlayerObject(501);
+                Assert.Equal("Tower Imp", imp.actorData.name);
+                Assert.Equal(900, imp.actorData.HPMAX);
+                Assert.Equal(1f, imp.actorInformation.GetComponent<ActorBloodItem>().BloodValue);
+                Assert.Contains("Name \"Tower Imp\"", Host.Show("UI Root/ActorBlood"));
+
+                Assert.True(Host.Drag("UI Root/joystick/leftJoystick", new Vector2(0, 60)));
+                Host.Frames(10);
+                Assert.IsType<GameMoveAction>(Me.CurrentAction);
+                Assert.Equal(0f, Me.Position.x, 3);
+                Assert.InRange(Me.Position.z, 2f, 3f);
+                Assert.True(Host.Click("UI Root/joystick/leftJoystick"));
+                Vector3 stopped = Me.Position;
+                Host.Frames(5);
+                Assert.IsType<GameStopMoveAction>(Me.CurrentAction);
+                Assert.Equal(stopped, Me.Position);
+            }
+        }
+            [Fact]
+        public void A_hit_lowers_the_blood_bar_pops_its_damage_and_counts_the_combo_and_a_dead_monster_takes_its_bar_along()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                EnterTowerFight(run);
+                PlayerObject imp = ObjectContainer.GetPlayerObject(501);
+                ActorBloodItem bar = imp.actorInformation.GetComponent<ActorBloodItem>();
+                // What the fight's hit message does: the monster's HP, its bar, the number, the count.
+                imp.actorData.HP -= 300;
+                ActorBlood.Instance.SetHp(imp.GameObjectEntity, imp.actorData.HP * 1f / imp.actorData.HPMAX);
+                Damage number = (App.game.resMgr.Instantiate("Damage") as GameObject).GetComponent<Damage>();
+                number.Init(1, "300");
+                App.game.guiMgr.ShowFrame("Combo", false);
+                AttackNum.Instance.Play(120);
+                Assert.Equal(600f / 900f, bar.BloodValue, 4);
+                Assert.Equal(12, number.GetComponent<MeshFilter>().mesh.vertices.Length);
+                Assert.Equal("120", AttackNum.Instance.Num.text);
+                Assert.Equal(new Color(1f, 0f, 0f, 1f), AttackNum.Instance.Num.gradientBottom);
+                Host.Frames(20);
+                Assert.True(number == null);
+                Assert.Equal(Vector3.zero, AttackNum.Instance.transform.localScale);
+
+                // A bar never shows more than full or less than empty.
+                ActorBlood.Instance.SetHp(imp.GameObjectEntity, 1.5f);
+                Assert.Equal(1f, bar.BloodValue);
+                ActorBlood.Instance.SetHp(imp.GameObjectEntity, -0.2f);
+                Assert.Equal(0f, bar.BloodValue);
+
+                ObjectFact.DeleteMonsterObject(501);
+                Host.Frames(2);
+                Assert.Null(ObjectContainer.GetPlayerObject(501));
+                Assert.True(bar == null);
+            }
+        }
+
+        /// <summary>What the fight's death message does to the local player: the revive prompt for its seconds.</summary>
+        static void Die(float seconds)
+        {
+            Me.actorData.HP = 0;
+            ReviveFrame.Register();
+            App.game.guiMgr.ShowFrame("Revive");
+            ReviveFrame.ReviveWaitingTime = seconds;
+        }
+
+        [Fact]
+        public void A_dead_player_revives_from_the_prompt_and_one_who_lets_its_time_run_out_leaves_the_tower()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                EnterTowerFight(run);
+                Die(5);
+                Host.Frames(30);
+                Assert.Equal("3", Revive.Instance.ReviveRemainTime.text);
+                Assert.True(Host.Click("UI Root/Revive/Revive_Revive"));
+                Assert.True(run.RunUntil(() => ReviveFrame.Instance == null));
+                Assert.Equal(1000, Me.actorData.HP);
+
+                Die(1);
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is NpcSceneState && !App.game.sceneMgr.GUILoaing));
+                Assert.True(App.game.localUserData.pveLost);
+                Assert.Null(ReviveFrame.Instance);
             }
         }
     }

@@ -163,7 +163,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (901117, NULL, 'Tasks');
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (403, 'exptask', 3, 901118, 'menu_exptask', '', 0, 1, 1, 0);
 INSERT INTO s_multi_language (id, key, text) VALUES (901118, NULL, 'Experience Tasks');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5001, 'maincity_map_portal', 'string', '10001');
-INSERT INTO s_config_info (id, name, type, number) VALUES (5002, 'camera_rotation_city', 'string', '50,135,0');
+INSERT INTO s_config_info (id, name, type, number) VALUES (5002, 'camera_rotation_city', 'string', '50,225,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5003, 'camera_fieldOfView_city', 'string', '45');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5004, 'profile_stamina_max', 'string', '100');
 INSERT INTO s_scene_list (id, scene, name, level, icon, type) VALUES (1, 'obsidian_yingdi', 901001, 1, 'map_yingdi', 1);
@@ -176,6 +176,8 @@ INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10001, 9
 INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10002, 901006, 1, 0, 'npc_shouwei');
 INSERT INTO s_multi_language (id, key, text) VALUES (901005, NULL, 'Portal Keeper');
 INSERT INTO s_multi_language (id, key, text) VALUES (901006, NULL, 'Guard');
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10101, 901007, 20, 0, 'mon_tower_imp');
+INSERT INTO s_multi_language (id, key, text) VALUES (901007, NULL, 'Tower Imp');
 
 -- social
 INSERT INTO s_config_info (id, name, type, number) VALUES (906001, 'filter_words', 'string', 'idiot,stupid');

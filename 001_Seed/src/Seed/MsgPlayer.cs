@@ -56,6 +56,10 @@ namespace Seed
             {
                 BossReviveFrame.UnRegister();
             }
+            if (ReviveFrame.Instance != null)
+            {
+                ReviveFrame.Instance.CloseReviveUI();
+            }
             Debuger.Log("ResponsePlayerRevive");
         }
     }

@@ -43,6 +43,7 @@ namespace Seed
             App.game.guiMgr.UnRegisterFrame("BattlePlayerInfo", false);
             App.game.guiMgr.UnRegisterFrame("joystick", false);
             App.game.guiMgr.UnRegisterFrame("Combo", false);
+            App.game.guiMgr.UnRegisterFrame("Revive", false);
         }
 
         /// <summary>

@@ -185,12 +185,12 @@ namespace Seed
         }
 
         /// <summary>
-        /// Stands the actor on whatever lies under it.
+        /// Stands the actor on the ground under it.
         /// </summary>
         public void FindGround()
         {
             RaycastHit hit;
-            if (Physics.Raycast(Position + Vector3.up, -Vector3.up, out hit))
+            if (Physics.Raycast(new Ray(Position + Vector3.up, -Vector3.up), out hit, Mathf.Infinity, 1 << LayerMask.NameToLayer("Runable")))
             {
                 Position = hit.point;
             }
