@@ -73,7 +73,29 @@ namespace Tests
                 Assert.Equal(2, App.game.sceneMgr.SceneLastNpcMapId);
             }
         }
-            static void Tap(Vector3 world)
+            [Fact]
+        public void A_town_above_the_players_level_stays_closed_and_a_town_the_list_lacks_is_refused()
+        {
+            using (GameRun run = new GameRun(server =>
+            {
+                GameRun.Reply(server, 10, 4, new profile.GetUserInfoResponse { level = 8 });
+                GameRun.Reply(server, 1, 4, new raid.ChangeMapResponse { map_id = 77 });
+            }))
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/map"));
+                Assert.Contains("level \"Level 10\"", Host.Show("UI Root/MapPortal/mapPortalItemsControl/ItemsPos/obsidian_xianjing01"));
+                App.game.guiMgr.sendEvnet("MapPortal_Enter", "1");
+                Assert.Equal("Level 10", CommonDialog.Instance.lblText.text);
+                Assert.DoesNotContain(run.Server.Received, m => m.Id == GameServer.Server.Id(1, 4));
+
+                App.game.guiMgr.sendEvnet("MapPortal_Enter", "0");
+                Assert.True(run.RunUntil(() => CommonDialog.Instance.lblText.text == "That town is not on the map."));
+                Assert.Equal(1, ((NpcSceneState)App.game.sceneMgr.State).MapId);
+            }
+        }
+
+        static void Tap(Vector3 world)
         {
             Input.mousePosition = App.game.sceneMgr.sceneCamera.MainCamera.WorldToScreenPoint(world);
             Input.SetMouseButton(0, true);

@@ -77,6 +77,7 @@ namespace Seed
             view.RedDiamond = (long)user.Diaminds_Red;
             view.Coin = (long)user.Coin;
             view.SetExp((int)user.Exp, (int)user.ExpMax);
+            view.fightLab.text = user.CombatPower.ToString();
             ActorData data = user.actorData;
             if (data != null && data.HPMAX > 0)
             {
