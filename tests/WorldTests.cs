@@ -62,6 +62,7 @@ namespace Tests
                 Assert.Contains("Name \"Aki\"", shown);
                 Assert.Contains("Name \"Guard\"", shown);
                 Assert.Contains("level \"12\"", shown);
+                Assert.Contains("fightLab \"1850\"", shown);
                 Assert.True(run.RunUntil(() => MainPlayerInfo.Instance.energy.text == "80/100"));
 
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/map"));
