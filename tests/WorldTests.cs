@@ -74,7 +74,8 @@ namespace Tests
                 Assert.Equal(2, App.game.sceneMgr.SceneLastNpcMapId);
             }
         }
-            [Fact]
+
+        [Fact]
         public void A_town_above_the_players_level_stays_closed_and_a_town_the_list_lacks_is_refused()
         {
             using (GameRun run = new GameRun(server =>
@@ -113,7 +114,6 @@ namespace Tests
                 TownArt.Add();
                 run.EnterMainCity();
                 Host.Frames(1);
-                Vector3 start = Me.Position;
                 Tap(new Vector3(0, 0, 6));
                 Assert.IsType<GameMoveAction>(Me.CurrentAction);
                 Assert.True(run.RunUntil(() => Me.CurrentAction is GameStopMoveAction));
@@ -125,7 +125,8 @@ namespace Tests
                 Assert.NotNull(Host.Find("UI Root/MapPortal"));
             }
         }
-            /// <summary>
+
+        /// <summary>
         /// From the town's activity list into a tower fight; the server sends one monster (id 501)
         /// once the fight's scene has loaded.
         /// </summary>
@@ -171,7 +172,8 @@ namespace Tests
                 Assert.Equal(stopped, Me.Position);
             }
         }
-            [Fact]
+
+        [Fact]
         public void A_hit_lowers_the_blood_bar_pops_its_damage_and_counts_the_combo_and_a_dead_monster_takes_its_bar_along()
         {
             using (GameRun run = new GameRun())
