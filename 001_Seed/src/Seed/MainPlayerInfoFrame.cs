@@ -40,6 +40,7 @@ namespace Seed
         {
             base.Start();
             setStamina((int)App.game.localUserData.Stamina);
+            MsgProfile.SendGetStamina();
             Refresh();
         }
 
@@ -49,6 +50,10 @@ namespace Seed
             if (recoverTime > 0)
             {
                 recoverTime -= UnityEngine.Time.deltaTime;
+                if (recoverTime <= 0)
+                {
+                    MsgProfile.SendGetStamina();
+                }
             }
             Refresh();
         }
@@ -72,6 +77,7 @@ namespace Seed
             view.RedDiamond = (long)user.Diaminds_Red;
             view.Coin = (long)user.Coin;
             view.SetExp((int)user.Exp, (int)user.ExpMax);
+            view.fightLab.text = user.CombatPower.ToString();
             ActorData data = user.actorData;
             if (data != null && data.HPMAX > 0)
             {

@@ -43,6 +43,7 @@ namespace Seed
             App.game.guiMgr.UnRegisterFrame("BattlePlayerInfo", false);
             App.game.guiMgr.UnRegisterFrame("joystick", false);
             App.game.guiMgr.UnRegisterFrame("Combo", false);
+            App.game.guiMgr.UnRegisterFrame("Revive", false);
         }
 
         /// <summary>
@@ -60,8 +61,9 @@ namespace Seed
 
         public override void LoadingFinish()
         {
-            base.LoadingFinish();
+            // The names over the NPCs' heads that the base places need the screens first.
             initGUI();
+            base.LoadingFinish();
             InitRole();
             initCamera();
             App.game.sceneMgr.EndLoading();
