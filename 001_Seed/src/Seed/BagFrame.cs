@@ -129,8 +129,8 @@ namespace Seed
                 tip.Hide();
                 return;
             }
-            selectIndex = Mathf.Clamp(selectIndex, 0, showItems.Count - 1);
-            BagInfo info = showItems[selectIndex];
+            // A sync push lists the bag without the worn pieces for a moment; the choice stays.
+            BagInfo info = showItems[Mathf.Clamp(selectIndex, 0, showItems.Count - 1)];
             s_item_info.s_item_info_data data = s_item_info.GetDataById(info.itemId);
             tip.SetItem(data.icon, CommonTools.GetPackageQualityBg(info.itemId, 5), App.game.multiLangMgr.GetText(data.name),
                 info.itemNum, App.game.multiLangMgr.GetText(data.describe1));
@@ -142,7 +142,7 @@ namespace Seed
 
         BagInfo SelectedItem()
         {
-            return selectIndex < showItems.Count ? showItems[selectIndex] : null;
+            return showItems.Count == 0 ? null : showItems[Mathf.Clamp(selectIndex, 0, showItems.Count - 1)];
         }
 
         void Bag_ClickItem(string msg)

@@ -185,7 +185,7 @@ namespace Seed
             return 0;
         }
 
-        private static void SetRoleEquipId(int pos, int itemId)
+        public static void SetRoleEquipId(int pos, int itemId)
         {
             LocalUserData user = App.game.localUserData;
             switch ((EquipmentCommon.EquipPositionTypeE)pos)

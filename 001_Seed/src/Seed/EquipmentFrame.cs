@@ -84,6 +84,18 @@ namespace Seed
             gui.RegisterCloseEvent("Equipment", (msg) => UnRegister());
         }
 
+        public override void Start()
+        {
+            base.Start();
+            // The tabs' lists are parts of the screen; each wakes as its Instance.
+            Transform root = Root.transform;
+            root.Find("strength/EquipmentItems").GetComponent<EquipmentItems>();
+            root.Find("promote/EquipmentOrangeItems").GetComponent<EquipmentOrangeItems>();
+            root.Find("synthesise/EquipmentSynItems").GetComponent<EquipmentSynItems>();
+            root.Find("synthesise/EquipmentDiamondItems").GetComponent<EquipmentDiamondItems>();
+            root.Find("jewelInlay/EquipJewelItems").GetComponent<EquipJewelItems>();
+        }
+
         public override void UnRegisteEvents()
         {
             Instance = null;

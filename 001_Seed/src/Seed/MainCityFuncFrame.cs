@@ -73,6 +73,7 @@ namespace Seed
                     BagFrame.Register();
                     break;
                 case "equip":
+                    EquipMgr.Instance.mEquipType = EquipTypeE.Strength;
                     MsgEquipment.SendFindRoleEquip(true);
                     break;
                 case "stronger":

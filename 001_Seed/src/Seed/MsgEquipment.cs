@@ -49,6 +49,11 @@ namespace Seed
 
             //装备强化功能解锁等级
             EquipMgr.InitRoleEquipStrength(ret);
+            // The worn pieces by slot, for the bag and the role's model.
+            foreach (equip.EquipInfo worn in ret.list)
+            {
+                BagMgr.SetRoleEquipId(s_item_info.GetDataById(worn.item_id).smalltype, worn.item_id);
+            }
 
             // Unlock levels are refreshed on every reply; everything after this point runs only
             // when the request asked to open the frame.
