@@ -26,6 +26,7 @@ public class StrengthenItem : MonoBehaviour {
 		icon.spriteName = info.iconName;
 		bg.SetTexture("strong_part_bg");
 
+		GetComponent<NGUIButtonEvent>().EventName = "Strengthen_Item_Clicked";
 		GetComponent<NGUIButtonEvent>().Tag = info.tag;
 		transform.parent.localScale = Vector3.one;
 	}

@@ -33,11 +33,13 @@ namespace Seed
         public override void RegisterEvents()
         {
             Instance = this;
+            App.game.guiMgr.RegisterEvent("JoyStick_Medicine", JoyStick_Medicine);
         }
 
         public override void UnRegisteEvents()
         {
             Instance = null;
+            App.game.guiMgr.UnRegisterEvent("JoyStick_Medicine");
         }
 
         public override void Start()
@@ -45,6 +47,27 @@ namespace Seed
             base.Start();
             view = Root.GetComponent<joystickWarpper>();
             view.leftJoystick.GetComponent<UIJoystick>();
+            view.item.Num = App.game.localUserData.MedicineNum;
+        }
+
+        /// <summary>
+        /// The potion button drinks one; with none left (and no buying by diamonds set) it offers
+        /// to refill one.
+        /// </summary>
+        void JoyStick_Medicine(string msg)
+        {
+            if (usingMedicine)
+            {
+                return;
+            }
+            if (App.game.localUserData.MedicineNum > 0 || App.game.localUserData.MedicineAutoPurchase)
+            {
+                MsgMedicine.SendUseMedicine();
+            }
+            else
+            {
+                ResetMedicineFrame.Register();
+            }
         }
 
         /// <summary>
