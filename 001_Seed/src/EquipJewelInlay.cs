@@ -13,6 +13,9 @@ public class EquipJewelInlay : MonoBehaviour
     public DynamicTexture[] jewelIcon = new DynamicTexture[4];
     public UILabel[] jewelName = new UILabel[4];
     public Transform[] lockTra = new Transform[4];
+    public NGUIButtonEvent[] setBtn = new NGUIButtonEvent[4];
+    public NGUIButtonEvent[] removeBtn = new NGUIButtonEvent[4];
+    public NGUIButtonEvent[] upBtn = new NGUIButtonEvent[4];
 
     public void SetEquip(string iconName, string bgName, string name, int socketCount)
     {
@@ -22,7 +25,17 @@ public class EquipJewelInlay : MonoBehaviour
         for (int i = 0; i < socketObj.Length; i++)
         {
             socketObj[i].SetActive(i < socketCount);
+            // Socket i's buttons send its index.
+            SetButton(setBtn[i], "Equipment_JewelSet", i);
+            SetButton(removeBtn[i], "Equipment_JewelRemove", i);
+            SetButton(upBtn[i], "Equipment_JewelUp", i);
         }
+    }
+
+    static void SetButton(NGUIButtonEvent button, string eventName, int index)
+    {
+        button.EventName = eventName;
+        button.Tag = index.ToString();
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ public class EquipmentGild : MonoBehaviour
     public UILabel[] tabNameLab = new UILabel[6];
     public UILabel[] tabLvLab = new UILabel[6];
     public Transform[] tabTipTra = new Transform[6];
+    public NGUIButtonEvent[] tabBtn = new NGUIButtonEvent[6];
     public DynamicTexture icon;
     public UILabel nameLab;
     public UILabel lvLab;
@@ -21,6 +22,8 @@ public class EquipmentGild : MonoBehaviour
     public void SetTab(int index, string name, int lv, bool canGild)
     {
         tabNameLab[index].text = name;
+        tabBtn[index].EventName = "Equipment_GildTab";
+        tabBtn[index].Tag = index.ToString();
         SetTabLevel(index, lv);
         tabTipTra[index].localScale = canGild ? Vector3.one : Vector3.zero;
     }
