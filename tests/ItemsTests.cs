@@ -51,7 +51,7 @@ namespace Tests
         }
 
         [Fact]
-        public void The_bag_lists_the_worn_pieces_first_and_wearing_a_better_sword_puts_the_old_one_in_the_bag()
+        public void The_bag_lists_the_worn_pieces_first_wearing_a_better_sword_puts_the_old_one_in_the_bag_to_decompose()
         {
             using (GameRun run = new GameRun())
             {
@@ -72,6 +72,13 @@ namespace Tests
                 Assert.Equal(0, BagMgr.Instance.GetItemNumById(SteelSword));
                 Assert.Equal("Steel Sword", Bag.Instance.bagTip.nameLab.text);
                 Assert.False(Bag.Instance.bagTip.wearBtn.activeSelf);
+
+                // The old sword decomposes into refine essence.
+                Assert.True(Host.Click("UI Root/Bag/bagObjsController/item_10"));
+                Assert.Equal("Iron Sword", Bag.Instance.bagTip.nameLab.text);
+                Assert.True(Host.Click("UI Root/Bag/Bag_Decompose"));
+                Assert.True(run.RunUntil(() => Tipped("Got Refine Essence")));
+                Assert.Equal(0, BagMgr.Instance.GetItemNumById(IronSword));
             }
         }
 
