@@ -457,6 +457,7 @@ INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (302, 'guild', 2, 909547, 'menu_guild', '', 0, 0, 1, 0);
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (401, 'dailytask', 3, 909548, 'menu_dailytask', '', 0, 1, 1, 0);
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (501, 'secretShop', 5, 909549, 'menu_secretshop', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (111, 'receiveStamina', 0, 909550, 'menu_stamina', '', 0, 1, 1, 0);
 INSERT INTO s_multi_language (id, key, text) VALUES (8000315, NULL, '{0} has appeared!');
 INSERT INTO s_multi_language (id, key, text) VALUES (909501, 'obtain_tip', '{0} +{1} (now {2})');
 INSERT INTO s_multi_language (id, key, text) VALUES (909502, 'obtain_exp', 'Experience +{0}');
@@ -486,6 +487,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (909546, NULL, 'Friends');
 INSERT INTO s_multi_language (id, key, text) VALUES (909547, NULL, 'Guild');
 INSERT INTO s_multi_language (id, key, text) VALUES (909548, NULL, 'Daily tasks');
 INSERT INTO s_multi_language (id, key, text) VALUES (909549, NULL, 'Secret shop');
+INSERT INTO s_multi_language (id, key, text) VALUES (909550, NULL, 'Meal stamina');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909901, 'words_active_soul', 'int', '10');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909902, 'words_growth_gold', 'int', '1000');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909903, 'words_growth_soul', 'int', '5');

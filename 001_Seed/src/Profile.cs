@@ -85,6 +85,7 @@ public class Profile : MonoBehaviour
             tag.SetInfo(info);
             foreach (ProfileTitleItem item in go.GetComponentsInChildren<ProfileTitleItem>(true))
             {
+                item.name = "title" + item.enableButtonEvent.Tag;
                 item.buttonEvent.EventName = "Profile_TitleTips";
                 item.enableButtonEvent.EventName = "Profile_TitleEnable";
                 item.disableButtonTra.GetComponent<NGUIButtonEvent>().EventName = "Profile_TitleDisable";

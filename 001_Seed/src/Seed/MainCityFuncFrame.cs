@@ -96,6 +96,9 @@ namespace Seed
                 case "stamina":
                     MsgProfile.SendFindStaminaBuy();
                     break;
+                case "receiveStamina":
+                    ReceiveStaminaFrame.Register(true);
+                    break;
                 case "pet":
                     PetTapFrame.Register();
                     break;

@@ -40,6 +40,7 @@ namespace Seed
         {
             base.Start();
             setStamina((int)App.game.localUserData.Stamina);
+            MsgProfile.SendGetStamina();
             Refresh();
         }
 
@@ -49,6 +50,11 @@ namespace Seed
             if (recoverTime > 0)
             {
                 recoverTime -= UnityEngine.Time.deltaTime;
+                // a point has come back: the server tells the stamina again
+                if (recoverTime <= 0)
+                {
+                    MsgProfile.SendGetStamina();
+                }
             }
             Refresh();
         }
@@ -71,6 +77,7 @@ namespace Seed
             view.Money = (long)user.Diaminds_Blue;
             view.RedDiamond = (long)user.Diaminds_Red;
             view.Coin = (long)user.Coin;
+            view.CurEnergy = user.Stamina;
             view.SetExp((int)user.Exp, (int)user.ExpMax);
             ActorData data = user.actorData;
             if (data != null && data.HPMAX > 0)

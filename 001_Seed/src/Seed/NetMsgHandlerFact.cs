@@ -140,6 +140,11 @@ namespace Seed
             Register(Packages.Words, (int)words.WordsCmd.kDiligenceCMD, MsgConstellation.ResponseDiligence);
             Register(Packages.Words, (int)words.WordsCmd.kActiveWordsCMD, MsgConstellation.ResponseActiveWords);
             Register(Packages.Words, (int)words.WordsCmd.kReceiveStarsCMD, MsgConstellation.ResponseReceiveStars);
+            Register(Packages.Pkg, 18, MsgUserInfo.FindPackageFashionResponse);
+            Register(Packages.Pkg, 21, MsgUserInfo.WearFashionResponse);
+            Register(Packages.Pkg, 23, MsgUserInfo.UnWearFashionResponse);
+            Register(Packages.Pkg, 25, MsgUserInfo.FashExtendTimeResponse);
+            Register(Packages.Pkg, 27, MsgUserInfo.BuyFashionResponse);
 
             // pets
             Register(Packages.Pet, (int)P.FIND_PET, MsgPet.ResponseFindPetInfo);

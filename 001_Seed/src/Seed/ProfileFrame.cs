@@ -7,7 +7,8 @@ namespace Seed
     /// <summary>
     /// The profile screen ("Profile"): a role's information (another role's with the friend
     /// buttons), and for the local role its properties, power sources, titles and costumes, each
-    /// on its tab and asked of the server when the tab is chosen.
+    /// on its tab and asked of the server when the tab is chosen; its feedback button opens the
+    /// feedback screen.
     /// </summary>
     class ProfileFrame : GUIFrame
     {
@@ -52,6 +53,7 @@ namespace Seed
             App.game.guiMgr.RegisterEvent("Profile_FashionExtend", msg => FashionRequest(msg, id => MsgUserInfo.FashionExtendTime(id, 1)));
             App.game.guiMgr.RegisterEvent("Profile_AddFriend", msg => MsgFriends.SendAddFriend(roleId));
             App.game.guiMgr.RegisterEvent("Profile_DelFriend", msg => MsgFriends.SendDeleteFriend(roleId));
+            App.game.guiMgr.RegisterEvent("Profile_Feedback", msg => FeedbackFrame.Register());
             App.game.guiMgr.RegisterCloseEvent("Profile", msg => UnRegister());
         }
 
@@ -59,7 +61,7 @@ namespace Seed
         {
             Instance = null;
             foreach (string name in new string[] { "Info", "Attribute", "BattleScore", "Title", "TitleTips", "TitleEnable", "TitleDisable",
-                "Fashion", "FashionOn", "FashionOff", "FashionBuy", "FashionExtend", "AddFriend", "DelFriend" })
+                "Fashion", "FashionOn", "FashionOff", "FashionBuy", "FashionExtend", "AddFriend", "DelFriend", "Feedback" })
             {
                 App.game.guiMgr.UnRegisterEvent("Profile_" + name);
             }
@@ -212,7 +214,8 @@ namespace Seed
         }
 
         /// <summary>
-        /// One row a costume of the career, weapon costumes first.
+        /// One row a costume of the career, weapon costumes first; the time panel shows the first
+        /// worn one.
         /// </summary>
         public void UpdateFashions()
         {
@@ -224,6 +227,11 @@ namespace Seed
             {
                 FillFashion(fashionRows[i], weapons[i]);
             }
+            FashionInfo worn = weapons.Find(f => f.state == 2);
+            if (worn != null)
+            {
+                UpdateTime(worn);
+            }
             InitFashionTab();
         }
 
@@ -232,6 +240,7 @@ namespace Seed
             s_item_info.s_item_info_data data = s_item_info.GetDataById(info.fashionid);
             MultiLangMgr lang = App.game.multiLangMgr;
             row.id = info.fashionid;
+            row.name = "fashion" + info.fashionid;
             row.icon.SetTexture(data.icon);
             row.fashionname.text = lang.GetText(data.name);
             UILabel[] props = { row.prop1, row.prop2, row.prop3 };
@@ -276,11 +285,15 @@ namespace Seed
 
         /// <summary>
         /// A costume's state changed, and with it maybe another's of its slot: the slot's rows
-        /// show their states again.
+        /// show their states again, the time panel the costume put on.
         /// </summary>
         public void UpdateFashionState(FashionInfo info)
         {
             RefreshFashionRows(info.type);
+            if (info.state == 2)
+            {
+                UpdateTime(info);
+            }
         }
 
         public void UpdateFashionUIState(FashionInfo info)

@@ -15,6 +15,8 @@ namespace Seed
         {
             App.game.guiMgr.RegisterFrame<WingFrame>("Wing");
             App.game.guiMgr.ShowFrame("Wing");
+            // The rows wake once the screen shows.
+            Instance.Refresh();
         }
 
         public static void UnRegister()
@@ -34,11 +36,6 @@ namespace Seed
             Instance = null;
             App.game.guiMgr.UnRegisterEvent("Wing_Upgrade");
             App.game.guiMgr.UnRegisterCloseEvent("Wing");
-        }
-
-        public override void Start()
-        {
-            Refresh();
         }
 
         /// <summary>
