@@ -551,8 +551,8 @@ INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES
 INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES (909983, 2, 3, 1500, 30);
 INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES (909984, 2, 4, 2000, 40);
 INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES (909985, 2, 5, 2500, 50);
-INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909945, 909945, 909941, 909975, 2, 50, 10);
-INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909946, 909946, 909941, 909975, 3, 40, 10);
+INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909945, 909945, 909941, 910043, 2, 50, 10);
+INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909946, 909946, 909941, 910043, 3, 40, 10);
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue) VALUES (909961, 1, 'Novice Hero', 909961, '909901', '10');
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue) VALUES (909962, 1, 'Dragon Slayer', 909962, '909901,909903', '20,100');
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue) VALUES (909963, 2, 'Beast Friend', 909963, '909902', '15');
@@ -563,12 +563,10 @@ INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCar
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909972, 4, 'fashion_weapon_2', 909972, 1, 9, 1, '909901,909903', '50,200');
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909973, 3, 'fashion_chest_1', 909973, 2, 9, 1, '909902', '25');
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909974, 4, 'fashion_chest_2', 909974, 2, 9, 1, '909902,909903', '40,300');
-INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909975, 3, 'item_rune_stone', 909975, 0, 5, 0, '', '');
 INSERT INTO s_multi_language (id, key, text) VALUES (909971, NULL, 'Lion Blade');
 INSERT INTO s_multi_language (id, key, text) VALUES (909972, NULL, 'Phoenix Blade');
 INSERT INTO s_multi_language (id, key, text) VALUES (909973, NULL, 'Scholar Robe');
 INSERT INTO s_multi_language (id, key, text) VALUES (909974, NULL, 'Dragon Robe');
-INSERT INTO s_multi_language (id, key, text) VALUES (909975, NULL, 'Rune Stone');
 INSERT INTO s_multi_language (id, key, text) VALUES (700426, NULL, 'This title has run out.');
 INSERT INTO s_multi_language (id, key, text) VALUES (909701, NULL, 'Lv {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (909702, NULL, 'VIP {0}');

@@ -23,7 +23,6 @@ namespace Seed
         public static void UnRegister()
         {
             App.game.guiMgr.UnRegisterFrame("Constellation");
-            ConstellationMgr.DestoryConstellationMgr();
         }
 
         public override void RegisterEvents()
@@ -44,6 +43,8 @@ namespace Seed
         public override void UnRegisteEvents()
         {
             Instance = null;
+            // the lists go with the screen, however it closes
+            ConstellationMgr.DestoryConstellationMgr();
             foreach (string name in new string[] { "Chart", "StarItem", "Lock", "Active", "Growth", "AddProperty", "Receive", "Strengthen", "Diligence" })
             {
                 App.game.guiMgr.UnRegisterEvent("Constellation_" + name);

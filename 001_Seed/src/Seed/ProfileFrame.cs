@@ -96,6 +96,11 @@ namespace Seed
 
             bool isOther = roleId != 0 && roleId != App.game.localUserData.UserID;
             bool isFriend = data.friend_relation_level == contact.RelationLevel.FRIEND;
+            if (!isOther)
+            {
+                // the title the server says the role wears
+                App.game.localUserData.titleId = data.title_id;
+            }
             view.IsOtherUser(isOther);
             view.Trans_AddFriendButton.localScale = isFriend ? Vector3.zero : Vector3.one;
             view.Trans_DelFriendButton.localScale = isFriend ? Vector3.one : Vector3.zero;

@@ -26,7 +26,6 @@ namespace Seed
         public static void UnRegister()
         {
             App.game.guiMgr.UnRegisterFrame("Skill");
-            SkillMgr.DestorySkillMgr();
         }
 
         public override void RegisterEvents()
@@ -45,6 +44,8 @@ namespace Seed
         public override void UnRegisteEvents()
         {
             Instance = null;
+            // the lists go with the screen, however it closes
+            SkillMgr.DestorySkillMgr();
             App.game.guiMgr.UnRegisterEvent("Skill_Group");
             App.game.guiMgr.UnRegisterEvent("Skill_Item");
             App.game.guiMgr.UnRegisterEvent("Skill_Use");
