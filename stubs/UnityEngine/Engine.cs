@@ -575,7 +575,7 @@ namespace UnityEngine
             return t != null && typeof(MonoBehaviour).IsAssignableFrom(t) && !IsStub(t) && !t.IsAbstract ? t : null;
         }
 
-        /// <summary>A type of the game or of the stand-ins, by its name or full name.</summary>
+        /// <summary>A type of the game or of the stand-ins by its full name, or a component by its name (a message class may share it).</summary>
         internal static Type FindType(string name)
         {
             if (typeCache.TryGetValue(name, out Type cached)) return cached;
@@ -586,7 +586,7 @@ namespace UnityEngine
                 if (an.StartsWith("System") || an.StartsWith("Microsoft") || an == "mscorlib" || an == "netstandard") continue;
                 Type[] types;
                 try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(x => x != null).ToArray(); }
-                found = types.FirstOrDefault(x => x.FullName == name) ?? types.FirstOrDefault(x => x.Name == name && x.IsPublic || x.Name == name && x.Namespace == null);
+                found = types.FirstOrDefault(x => x.FullName == name) ?? types.FirstOrDefault(x => (x.Name == name && x.IsPublic || x.Name == name && x.Namespace == null) && typeof(Component).IsAssignableFrom(x));
                 if (found != null) break;
             }
             typeCache[name] = found;
