@@ -81,7 +81,8 @@ namespace Tests
                 Assert.Equal("This artifact is at its highest step.", Dialog());
 
                 App.game.localUserData.Coin = 399;
-                WeaponMgr.Instance.weapon_Type = (int)WeaponType.Pet;
+                Event("Weapon_Left");
+                Assert.Equal("Beast Bell", Weapon.Instance.title.text);
                 Event("Weapon_Immit");
                 Assert.Equal("Not enough gold.", Dialog());
                 Assert.Equal(0, WeaponMgr.Instance.weapon_pet.num);
