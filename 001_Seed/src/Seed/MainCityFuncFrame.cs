@@ -97,6 +97,9 @@ namespace Seed
                 case "stamina":
                     MsgProfile.SendFindStaminaBuy();
                     break;
+                case "receiveStamina":
+                    ReceiveStaminaFrame.Register(true);
+                    break;
                 case "pet":
                     MsgPet.openPetType = MsgPet.OpenPetTypeE.Normal;
                     PetTapFrame.Register();

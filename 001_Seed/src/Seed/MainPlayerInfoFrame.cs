@@ -50,6 +50,7 @@ namespace Seed
             if (recoverTime > 0)
             {
                 recoverTime -= UnityEngine.Time.deltaTime;
+                // a point has come back: the server tells the stamina again
                 if (recoverTime <= 0)
                 {
                     MsgProfile.SendGetStamina();
@@ -76,6 +77,7 @@ namespace Seed
             view.Money = (long)user.Diaminds_Blue;
             view.RedDiamond = (long)user.Diaminds_Red;
             view.Coin = (long)user.Coin;
+            view.CurEnergy = user.Stamina;
             view.SetExp((int)user.Exp, (int)user.ExpMax);
             view.fightLab.text = user.CombatPower.ToString();
             ActorData data = user.actorData;
