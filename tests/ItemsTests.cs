@@ -40,7 +40,7 @@ namespace Tests
         static void ClickMenu(GameRun run, string function)
         {
             Assert.True(run.RunUntil(() => MainCityFunc.Instance.AllArealist2.Exists(f => f.function == function)));
-            Assert.True(Host.Click("UI Root/MainCityFunc/Area2/" + function + "/Button"));
+            Assert.True(Host.Click("UI Root/MainCityFunc/Area2/" + function));
         }
 
         static void OpenEquipment(GameRun run)

@@ -11,7 +11,7 @@ namespace Tests
         static void Menu(GameRun run, string path)
         {
             Assert.True(run.RunUntil(() => MainCityFunc.Instance.Arealist1.Count > 0));
-            Assert.True(Host.Click("UI Root/MainCityFunc/" + path + "/Button"));
+            Assert.True(Host.Click("UI Root/MainCityFunc/" + path));
         }
 
         static void Event(string name, string tag = "")

@@ -15,7 +15,7 @@ namespace Tests
         {
             run.EnterMainCity();
             Assert.True(run.RunUntil(() => Host.Show("UI Root/MainCityFunc/Area2").Contains("\"" + title + "\"")));
-            Assert.True(Host.Click("UI Root/MainCityFunc/Area2/" + function + "/Button"));
+            Assert.True(Host.Click("UI Root/MainCityFunc/Area2/" + function));
         }
 
         static void OpenPets(GameRun run)

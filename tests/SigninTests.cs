@@ -364,7 +364,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/setting/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/setting"));
                 Assert.True(Host.Click("UI Root/Seting/Seting_password"));
                 Assert.True(run.RunUntil(() => SetPassWord.Instance != null && !ConnectingFrame.islock));
                 Assert.Null(SetingFrame.Instance);
@@ -390,7 +390,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/setting/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/setting"));
                 Assert.True(Host.Click("UI Root/Seting/Seting_password"));
                 Assert.True(run.RunUntil(() => SetPassWord.Instance != null && !ConnectingFrame.islock));
 

@@ -45,7 +45,7 @@ namespace Tests
 
         static void Menu(GameRun run, string function)
         {
-            Click("UI Root/MainCityFunc/" + MenuItem(run, function).transform.parent.name + "/" + function + "/Button");
+            Click("UI Root/MainCityFunc/" + MenuItem(run, function).transform.parent.name + "/" + function);
         }
 
         static bool Hint(GameRun run, string function)
@@ -81,7 +81,7 @@ namespace Tests
                 Assert.Equal("", Chat.Instance.inputLab.value);
                 Assert.DoesNotContain("Be nice", Host.Show("UI Root/Chat/messageTra"));
                 // An unread private message lights the friends button; its tab holds it.
-                Assert.True(Hint(run, "friend"));
+                Assert.True(run.RunUntil(() => Hint(run, "friend")));
                 Click("UI Root/Chat/Chat_Tag", "1");
                 Assert.True(Shows("UI Root/Chat/messageTra", "Mei: Be nice."));
                 Assert.False(Shows("UI Root/Chat/messageTra", "Aki: you"));

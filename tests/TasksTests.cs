@@ -68,7 +68,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/task/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/task"));
                 Assert.Equal("Accept", Text("UI Root/Task/OkBtnlabel"));
                 Assert.Null(Host.Find("UI Root/Task/CancelBtnObj"));
 
@@ -93,7 +93,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 15, 7, new task.SubmitTaskResponse { task_id = 1522 })))
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask"));
                 const string rows = "UI Root/DailyTask/DailyTasks/";
                 // 1521 asks for a dungeon not cleared yet; 1522 for level 10, which the role has.
                 Assert.Equal("Clear Training Grounds I (0/1)", Text(rows + "0/Describe"));
@@ -120,13 +120,13 @@ namespace Tests
             }))
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask"));
                 Assert.True(Host.Click("UI Root/DailyTask/DailyTasks/0/GoTask"));
                 Assert.Null(Host.Find("UI Root/WinTap"));
                 Assert.True(run.RunUntil(() => TaskMgr.Instance.GetTask(1521).state == TaskInfo.TaskState.COMPLETE));
                 Assert.True(Sent(run, 4, 88));
 
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask"));
                 Assert.NotNull(Host.Find("UI Root/DailyTask/DailyTasks/0/GetAward"));
                 Assert.Equal("Clear a training ground.", Text("UI Root/DailyTask/DailyTasks/0/Describe"));
             }
@@ -143,7 +143,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.Equal(TaskInfo.TaskState.ACCEPT, TaskMgr.Instance.GetTask(1522).state);
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask"));
                 Assert.Contains("Daily tasks open at level 10.", Host.Show("UI Root/ObtainTips"));
                 Assert.Equal("Opens at level 10", Text("UI Root/WinTap/winTapItems/tapDailyTask/lockLabel"));
                 Assert.Null(Host.Find("UI Root/DailyTask"));
@@ -157,7 +157,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 const string rows = "UI Root/ExpTask/ExpTasks/";
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/exptask/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/exptask"));
                 Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "2/11"));
                 // 1531 accepted, 1532 and 1533 offered today.
                 Assert.Equal("Hunt the boar in the woods.", Text(rows + "1/taskDesc"));
@@ -185,7 +185,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/exptask/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/exptask"));
                 Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/freeRefreshCount") == "1"));
                 Assert.True(Host.Click("UI Root/ExpTask/ExpTask_Refresh"));
                 Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/freeRefreshCount") == "0"));
@@ -210,7 +210,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
                 // The coin dungeons' join button of the list.
                 App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "3"));
@@ -229,7 +229,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 102, new pve.EnterResourceResponse { number = 0 })))
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
                 App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "0"));
                 App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
@@ -250,7 +250,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity/Button"));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
                 App.game.guiMgr.sendEvnet("ActivityList_attend", "pve,1");
                 Assert.True(run.RunUntil(() => CounterpartEnterFrame.Instance != null && !ConnectingFrame.islock));
                 App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
