@@ -854,6 +854,27 @@ INSERT INTO s_item_info (id, quality, icon, name) VALUES (27001, 1, 'item_potion
 INSERT INTO s_item_info (id, quality, icon, name) VALUES (27002, 2, 'item_scroll', 27000212);
 INSERT INTO s_item_info (id, quality, icon, name) VALUES (27003, 4, 'item_ruby', 27000213);
 INSERT INTO s_treasure_huodong_info (id, type) VALUES (1, 3);
+INSERT INTO s_resources_info (id, name, icon) VALUES (1, 27000311, 'res_gold');
+INSERT INTO s_resources_info (id, name, icon) VALUES (3, 27000312, 'res_diamond');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000311, NULL, 'Gold');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000312, NULL, 'Diamonds');
+-- The side row's gift and draw screens (menu area 5).
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (502, 'targetGift', 5, 27000301, 'menu_targetgift', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (503, 'loginGift', 5, 27000302, 'menu_logingift', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (504, 'luckyCat', 5, 27000303, 'menu_luckycat', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (505, 'goldDraw', 5, 27000304, 'menu_golddraw', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (506, 'raffle', 5, 27000305, 'menu_raffle', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (507, 'godTree', 5, 27000306, 'menu_godtree', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (508, 'dailyStamina', 5, 27000307, 'menu_dailystamina', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (509, 'activeCode', 5, 27000308, 'menu_activecode', '', 0, 1, 1, 0);
+INSERT INTO s_multi_language (id, key, text) VALUES (27000301, NULL, 'Target gifts');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000302, NULL, 'Login gifts');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000303, NULL, 'Lucky cat');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000304, NULL, 'Gold god');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000305, NULL, 'Lucky cards');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000306, NULL, 'God tree');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000307, NULL, 'Daily stamina');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000308, NULL, 'Gift code');
 
 -- guild
 INSERT INTO s_config_info (id, name, type, number) VALUES (913001, 'guild_create_cost', 'string', '2,0,100000');

@@ -34,8 +34,8 @@ public class TreasureRewardList : MonoBehaviour
 			items[i].gameObject.SetActive(i < ids.Length);
 			if (i < ids.Length)
 			{
-				items[i].Icon.SetTexture(Seed.CommonTools.GetPackageResIconName((int)types[i], ids[i]));
-				items[i].Name.text = Seed.CommonTools.GetPackageResName((int)types[i], ids[i]);
+				items[i].Icon.SetTexture(Seed.CommonTools.GetPackageResIconName(Seed.CommonTools.GetRewardType(types[i]), ids[i]));
+				items[i].Name.text = Seed.CommonTools.GetPackageResName(Seed.CommonTools.GetRewardType(types[i]), ids[i]);
 				items[i].Num.text = nums[i].ToString();
 			}
 		}

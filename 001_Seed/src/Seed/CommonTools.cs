@@ -247,6 +247,15 @@ namespace Seed
 
         // shop
 
+        /// <summary>
+        /// The protocol's kind of a reward as a reward type: an item of the item table, coins or
+        /// diamonds.
+        /// </summary>
+        public static int GetRewardType(lib.ItemType type)
+        {
+            return type == lib.ItemType.item ? enum_award.enum_award_goods : type == lib.ItemType.coin ? (int)RewardMgr.TYPE.MONEY : (int)RewardMgr.TYPE.BLUEDIAMOND;
+        }
+
         public const string color_blue = "[00b4ff]";
         public const string multiLanguageColor_end = "[-]";
 

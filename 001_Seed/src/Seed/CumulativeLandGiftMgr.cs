@@ -112,7 +112,7 @@ namespace Seed
         {
             GiftsUIInfo.GiftInfo info = new GiftsUIInfo.GiftInfo();
             info.itemID = item.item_id;
-            info.itemType = (int)item.type;
+            info.itemType = CommonTools.GetRewardType(item.type);
             info.active = true;
             info.iconName = CommonTools.GetPackageResIconName(info.itemType, item.item_id);
             info.bgName = CommonTools.GetPackageQualityBg(item.item_id, info.itemType);

@@ -121,19 +121,43 @@ namespace Seed
                     MsgShop.SendFindShopLab();
                     break;
                 case "secretShop":
-                    SecretShopFrame.Register();
+                    MsgShop.SendKakaoStoreList();
                     break;
                 case "recharge":
                     MsgPayment.RequestFirstRechargeList();
                     break;
                 case "vip":
-                    VipFrame.Register();
+                    RechargeTapFrame.Show(1);
                     break;
                 case "sign":
                     MsgActivities.SendFindSign();
                     break;
                 case "Activity":
-                    ActivityListFrame.Register(true);
+                    MsgActivities.SendBattleActivities();
+                    break;
+                case "targetGift":
+                    MsgGift.SendTargetList();
+                    break;
+                case "loginGift":
+                    MsgGift.SendFindInfo();
+                    break;
+                case "luckyCat":
+                    MsgGift.SendCatShow();
+                    break;
+                case "goldDraw":
+                    MsgGift.SendGoldDrawShow();
+                    break;
+                case "raffle":
+                    MsgRaffle.RaffleEnter(RaffleFrame.NewsLength);
+                    break;
+                case "godTree":
+                    MsgGodTree.SendTreePage(App.game.localUserData.UserID);
+                    break;
+                case "dailyStamina":
+                    ReceiveStaminaFrame.Register(true);
+                    break;
+                case "activeCode":
+                    ActiveCodeFrame.Register(true);
                     break;
                 case "setting":
                     App.game.guiMgr.RegisterFrame<SetingFrame>("Seting");

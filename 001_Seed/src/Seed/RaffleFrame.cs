@@ -20,7 +20,7 @@ namespace Seed
         public static RaffleFrame Instance = null;
         public static bool isRefresh = false;
 
-        private const int NewsLength = 10;
+        public const int NewsLength = 10;
         private const float NewsPeriod = 10f;
 
         public List<Card> cards = new List<Card>();

@@ -8,11 +8,11 @@ namespace Seed
     {
         public static RechargeTapFrame Instance = null;
 
-        public static void Show()
+        public static void Show(int tab = 0)
         {
             App.game.guiMgr.RegisterFrame<RechargeTapFrame>("RechargeTap");
             App.game.guiMgr.ShowFrame("RechargeTap", false);
-            Instance.InterChargeToRecharge(0);
+            Instance.InterChargeToRecharge(tab);
         }
 
         public override void RegisterEvents()
