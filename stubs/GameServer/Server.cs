@@ -99,14 +99,7 @@ namespace GameServer
                     Received.Enqueue((id, frame[4..]));
                     int package = id >> 16, sub = id & 0xFFFF;
                     Console.WriteLine("request " + package + "-" + sub);
-                    foreach (var (replyId, body) in RepliesFor(package, sub))
-                    {
-                        var output = new byte[8 + body.Length];
-                        WriteInt(output, 0, 4 + body.Length);
-                        WriteInt(output, 4, replyId);
-                        body.CopyTo(output, 8);
-                        stream.Write(output);
-                    }
+                    foreach (var (replyId, body) in RepliesFor(package, sub)) Send(stream, replyId, body);
                 }
             }
             catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
@@ -116,6 +109,21 @@ namespace GameServer
                 lock (clients) clients.Remove(client);
                 client.Close();
             }
+        }
+
+        // A message the server sends of its own accord (a payment's result), to every client.
+        public void Push(int id, object message)
+        {
+            lock (clients) foreach (var c in clients) Send(c.GetStream(), id, Serialize(message));
+        }
+
+        static void Send(NetworkStream stream, int id, byte[] body)
+        {
+            var output = new byte[8 + body.Length];
+            WriteInt(output, 0, 4 + body.Length);
+            WriteInt(output, 4, id);
+            body.CopyTo(output, 8);
+            lock (stream) stream.Write(output);
         }
 
         List<(int, byte[])> RepliesFor(int package, int sub)
