@@ -74,6 +74,8 @@ namespace Tests
             Assert.True(RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !Seed.ConnectingFrame.islock));
             Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
             Assert.True(RunUntil(() => MainCityFunc.Instance != null && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
+            // The menu buttons come with the menu reply.
+            Assert.True(RunUntil(() => MainCityFunc.Instance.Arealist1.Count > 0));
         }
 
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)

@@ -11,8 +11,6 @@ namespace Tests
         static void Open(GameRun run, string button)
         {
             run.EnterMainCity();
-            // The menu's buttons come with the menu reply.
-            Assert.True(run.RunUntil(() => MainCityFunc.Instance.Arealist5.Count > 0));
             Assert.True(Host.Click("UI Root/MainCityFunc/" + button + "/Button"));
         }
 
