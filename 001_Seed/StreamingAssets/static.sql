@@ -770,7 +770,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (700371, NULL, 'VIP {0} is n
 INSERT INTO s_multi_language (id, key, text) VALUES (700593, NULL, '{0} USD');
 INSERT INTO s_multi_language (id, key, text) VALUES (700595, NULL, '{0} USD');
 INSERT INTO s_multi_language (id, key, text) VALUES (21000000, NULL, '{0}/{1} - {2}/{3}');
-INSERT INTO s_multi_language (id, key, text) VALUES (21000069, NULL, 'Rank {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000069, NULL, 'First place');
 INSERT INTO s_multi_language (id, key, text) VALUES (21000070, NULL, 'Rank {0} to {1}');
 INSERT INTO s_multi_language (id, key, text) VALUES (21000120, NULL, 'No activity is open now');
 INSERT INTO s_multi_language (id, key, text) VALUES (8000385, NULL, ' blessed your tree at {0}');
