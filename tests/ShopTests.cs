@@ -25,9 +25,11 @@ namespace Tests
             return Host.Find("UI Root/" + path).GetComponent<UILabel>().text;
         }
 
+        /// <summary>A button by path; "Event:Tag" gives the tag its row sets.</summary>
         static void Click(string path)
         {
-            Assert.True(Host.Click("UI Root/" + path));
+            string[] p = path.Split(':');
+            Assert.True(Host.Click("UI Root/" + p[0], p.Length > 1 ? p[1] : null));
         }
 
         static string Tips()

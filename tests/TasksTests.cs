@@ -211,6 +211,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
                 // The coin dungeons' join button of the list.
                 App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "3"));
@@ -230,6 +231,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
                 App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "0"));
                 App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
@@ -251,6 +253,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
                 App.game.guiMgr.sendEvnet("ActivityList_attend", "pve,1");
                 Assert.True(run.RunUntil(() => CounterpartEnterFrame.Instance != null && !ConnectingFrame.islock));
                 App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
