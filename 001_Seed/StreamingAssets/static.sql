@@ -974,6 +974,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (913272, 'homeland_molest_ne
 INSERT INTO s_multi_language (id, key, text) VALUES (913273, 'homeland_molest_news_2', 'You squeezed {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (913274, 'homeland_molest_news_3', 'You molested {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (913275, 'homeland_molest_used', 'No more of that today.');
+INSERT INTO s_multi_language (id, key, text) VALUES (7400334, NULL, 'Leave the guild battle?');
 
 -- pvp
 INSERT INTO s_config_info (id, name, type, number) VALUES (880001, 'camera_rotation_pvp', 'string', '40,180,0');

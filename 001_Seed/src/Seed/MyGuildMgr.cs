@@ -264,12 +264,18 @@ namespace Seed
             }
         }
 
+        /// <summary>
+        /// An accepted applicant joins the members as a plain member.
+        /// </summary>
         public void RemoveApply()
         {
+            group.FindApplyResponse.ApplyInfo apply = applys.Find(a => a.role_id == handledRoleId);
             applys.RemoveAll(a => a.role_id == handledRoleId);
-            if (accepted)
+            if (accepted && apply != null)
             {
+                members.Add(new group.FindMemberResponse.MemberInfo { role_id = apply.role_id, role_name = apply.role_name, career = apply.career, level = apply.level, combat = apply.combat, position = 4 });
                 MemberNumber++;
+                RefreshMember();
             }
             RefreshApply();
         }
