@@ -35,6 +35,8 @@ namespace Seed
         public override void Start()
         {
             HomelandFight.Instance.attackOver = true;
+            HomelandFight.Instance.myPets = HomelandFrame.Slots<HomelandFightItem>(Root, "myPets");
+            HomelandFight.Instance.enemyPets = HomelandFrame.Slots<HomelandFightItem>(Root, "enemyPets");
         }
 
         public void setMyName()

@@ -42,6 +42,8 @@ namespace Seed
         {
             HomelandGuard.Instance.petItem.GetComponent<NGUIButtonEvent>().EventName = "HomelandGuard_selectpet";
             HomelandGuard.Instance.petItem.gameObject.SetActive(false);
+            HomelandGuard.Instance.myPets = HomelandFrame.Slots<HomelandPetItem>(Root, "myPets");
+            HomelandGuard.Instance.petCombat.text = "0";
         }
 
         private void closeFrame()
