@@ -73,7 +73,9 @@ namespace Tests
             Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_start"));
             Assert.True(RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !Seed.ConnectingFrame.islock));
             Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
-            Assert.True(RunUntil(() => MainCityFunc.Instance != null && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
+            // The menu buttons are there once the role's menus have come.
+            Assert.True(RunUntil(() => MainCityFunc.Instance != null && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock
+                && Seed.App.game.localUserData.menuMgr.MenuList.Count > 0));
         }
 
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)

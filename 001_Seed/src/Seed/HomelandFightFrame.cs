@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace Seed
 {
@@ -30,11 +31,17 @@ namespace Seed
         }
 
         /// <summary>
-        /// The first round starts once the banner of who strikes first has shown.
+        /// The first round starts once the banner of who strikes first has shown; the banners and
+        /// the result show only when their time comes.
         /// </summary>
         public override void Start()
         {
-            HomelandFight.Instance.attackOver = true;
+            HomelandFight view = HomelandFight.Instance;
+            view.attackOver = true;
+            foreach (GameObject go in new GameObject[] { view.MyFirst, view.EnemyFirst, view.winObj, view.failObj, view.continueObj, view.maxRoundObj })
+            {
+                go.SetActive(false);
+            }
             HomelandFight.Instance.myPets = HomelandFrame.Slots<HomelandFightItem>(Root, "myPets");
             HomelandFight.Instance.enemyPets = HomelandFrame.Slots<HomelandFightItem>(Root, "enemyPets");
         }
