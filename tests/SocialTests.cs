@@ -397,7 +397,8 @@ namespace Tests
                 run.EnterMainCity();
                 // The file's chat answer brings Mei's invitation.
                 MsgChat.SendMessage(MessageType.kWorld, "Hello");
-                Assert.True(run.RunUntil(() => Shows("UI Root/InviteRequest", "Map \"Cave Mouth\"")));
+                // The label names the map (and its level once the team dungeons were loaded).
+                Assert.True(run.RunUntil(() => Shows("UI Root/InviteRequest", "Map \"Cave Mouth")));
                 Assert.True(Shows("UI Root/InviteRequest", "Name \"Mei\""));
 
                 Click("UI Root/InviteRequest/InviteRequest_Accept");
