@@ -978,6 +978,8 @@ INSERT INTO s_multi_language (id, key, text) VALUES (913274, 'homeland_molest_ne
 INSERT INTO s_multi_language (id, key, text) VALUES (913275, 'homeland_molest_used', 'No more of that today.');
 
 -- pvp
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (305, 'rank', 2, 880190, 'menu_rank', '', 0, 1, 1, 0);
+INSERT INTO s_multi_language (id, key, text) VALUES (880190, NULL, 'Rankings');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880001, 'camera_rotation_pvp', 'string', '40,180,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880002, 'camera_fieldOfView_pvp', 'float', '40');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880003, 'camera_rotation_pve', 'string', '45,180,0');

@@ -135,6 +135,9 @@ namespace Seed
                 case "Activity":
                     ActivityListFrame.Register(true);
                     break;
+                case "rank":
+                    MsgRank.SendFindRankingByType(ranking.RankingType.LEVEL);
+                    break;
                 case "setting":
                     App.game.guiMgr.RegisterFrame<SetingFrame>("Seting");
                     App.game.guiMgr.ShowFrame("Seting");

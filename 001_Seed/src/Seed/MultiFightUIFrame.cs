@@ -74,13 +74,15 @@ namespace Seed {
             SelectDialogFrame.SelectDisplay(content, string.Empty, App.game.multiLangMgr.GetText("cancel"), App.game.multiLangMgr.GetText("sure"), QuitScene);
         }
         /// <summary>
-        /// The SelectDialog button id 2 sends the leave request, and id 1 closes and unregisters
-        /// the dialog so that it can be registered again later.
+        /// Both SelectDialog buttons close and unregister the dialog so that it can be registered
+        /// again later; id 2 also sends the leave request.
         /// </summary>
         private void QuitScene(int id)
         {
             if (id == 2)
             {
+                App.game.guiMgr.CloseFrame("SelectDialog");
+                App.game.guiMgr.UnRegisterFrame("SelectDialog");
                 MsgPVP.SendChaosLeave();
             }
             else if (id == 1)

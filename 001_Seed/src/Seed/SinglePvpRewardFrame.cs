@@ -33,7 +33,7 @@ namespace Seed
                 s_league_info.s_league_info_data league = s_league_info.GetDataById(i + 1);
                 SinglePvpRewardItem item = items.GetSinglePvpRewardItem(i);
                 item.Name = App.game.multiLangMgr.GetText(league.name);
-                item.Score = league.integralMin + App.game.multiLangMgr.GetText("score");
+                item.Score = league.integralMin + " " + App.game.multiLangMgr.GetText("score");
                 item.icon.spriteName = league.icon;
                 item.SetIsCur(cur != null && league.id == cur.id);
                 SinglePvpFrame.ShowRewards(league, item.SetItemInfo);
