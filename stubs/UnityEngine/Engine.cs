@@ -579,16 +579,16 @@ namespace UnityEngine
         internal static Type FindType(string name)
         {
             if (typeCache.TryGetValue(name, out Type cached)) return cached;
-            Type found = null;
+            // All assemblies first: a full name (a global type's plain name) wins over a type of
+            // that name in some namespace, whichever assembly loaded first.
+            List<Type> all = new List<Type>();
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 string an = a.GetName().Name;
                 if (an.StartsWith("System") || an.StartsWith("Microsoft") || an == "mscorlib" || an == "netstandard") continue;
-                Type[] types;
-                try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(x => x != null).ToArray(); }
-                found = types.FirstOrDefault(x => x.FullName == name) ?? types.FirstOrDefault(x => x.Name == name && x.IsPublic || x.Name == name && x.Namespace == null);
-                if (found != null) break;
+                try { all.AddRange(a.GetTypes()); } catch (ReflectionTypeLoadException e) { all.AddRange(e.Types.Where(x => x != null)); }
             }
+            Type found = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name && x.IsPublic || x.Name == name && x.Namespace == null);
             typeCache[name] = found;
             return found;
         }
