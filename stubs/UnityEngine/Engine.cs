@@ -575,20 +575,20 @@ namespace UnityEngine
             return t != null && typeof(MonoBehaviour).IsAssignableFrom(t) && !IsStub(t) && !t.IsAbstract ? t : null;
         }
 
-        /// <summary>A type of the game or of the stand-ins, by its name or full name.</summary>
+        /// <summary>A type of the game or of the stand-ins by its full name, or a component by its name (a message class may share it).</summary>
         internal static Type FindType(string name)
         {
             if (typeCache.TryGetValue(name, out Type cached)) return cached;
-            // All assemblies first: a full name (a global type's plain name) wins over a type of
-            // that name in some namespace, whichever assembly loaded first.
-            List<Type> all = new List<Type>();
+            Type found = null;
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 string an = a.GetName().Name;
                 if (an.StartsWith("System") || an.StartsWith("Microsoft") || an == "mscorlib" || an == "netstandard") continue;
-                try { all.AddRange(a.GetTypes()); } catch (ReflectionTypeLoadException e) { all.AddRange(e.Types.Where(x => x != null)); }
+                Type[] types;
+                try { types = a.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(x => x != null).ToArray(); }
+                found = types.FirstOrDefault(x => x.FullName == name) ?? types.FirstOrDefault(x => (x.Name == name && x.IsPublic || x.Name == name && x.Namespace == null) && typeof(Component).IsAssignableFrom(x));
+                if (found != null) break;
             }
-            Type found = all.FirstOrDefault(x => x.FullName == name) ?? all.FirstOrDefault(x => x.Name == name && x.IsPublic || x.Name == name && x.Namespace == null);
             typeCache[name] = found;
             return found;
         }
