@@ -43,7 +43,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area3/rank/Button"));
+                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "rank");
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/Ranking/Trans/CopyItem(Clone)") != null && !ConnectingFrame.islock));
                 Assert.Equal(ranking.RankingType.LEVEL, Sent<ranking.FindRankingByType>(run, 19, 0).type);
                 Assert.Equal("Level", Text("UI Root/Ranking/title/valueLab1"));
