@@ -169,6 +169,9 @@ namespace Seed
                 case "activeCode":
                     ActiveCodeFrame.Register(true);
                     break;
+                case "rank":
+                    MsgRank.SendFindRankingByType(ranking.RankingType.LEVEL);
+                    break;
                 case "setting":
                     App.game.guiMgr.RegisterFrame<SetingFrame>("Seting");
                     App.game.guiMgr.ShowFrame("Seting");
