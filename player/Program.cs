@@ -1,7 +1,7 @@
 // The host's part of the game, as Unity would do it: sets the data paths, makes the object the
 // start scene holds ("main", with Main and the scene's music source), runs frames, delivers
 // touches and text, and prints what the screen shows (the stand-in renderer).
-// Commands on standard input: click PATH, type PATH TEXT, wait N, show [PATH], quit.
+// Commands on standard input: click PATH [TAG], type PATH TEXT, drag PATH DX DY, wait N, show [PATH], quit.
 // With --server it also starts the game server stand-in in this process (on free ports, replies
 // from stubs/GameServer/replies); --log prints the game's log.
 using System;
@@ -95,6 +95,9 @@ public static class Host
                 }
                 return string.Empty;
             case "click":
+                // click PATH TAG: the button of a missing prefab sends the tag its row gives it
+                int last = rest.LastIndexOf(' ');
+                if (last > 0 && rest.IndexOf('/', last) < 0) return Click(rest.Substring(0, last), rest.Substring(last + 1)) ? string.Empty : "no object " + rest + "\n";
                 return Click(rest) ? string.Empty : "no object " + rest + "\n";
             case "type":
                 int split = rest.LastIndexOf(' ');
@@ -102,8 +105,12 @@ public static class Host
                 return Type(path, split < 0 ? string.Empty : rest.Substring(split + 1)) ? string.Empty : "no object " + path + "\n";
             case "show":
                 return Show(rest);
+            case "drag":
+                string[] d = rest.Split(' ');
+                string dragged = string.Join(" ", d.Take(d.Length - 2));
+                return Drag(dragged, new Vector2(float.Parse(d[d.Length - 2]), float.Parse(d[d.Length - 1]))) ? string.Empty : "no object " + dragged + "\n";
             default:
-                return "commands: click PATH, type PATH TEXT, wait N, show [PATH], quit\n";
+                return "commands: click PATH [TAG], type PATH TEXT, drag PATH DX DY, wait N, show [PATH], quit\n";
         }
     }
 
@@ -123,26 +130,31 @@ public static class Host
 
     /// <summary>
     /// A touch on the object: press, release, click. A button of a missing prefab carries no
-    /// button component; its name stands for its event name, as the prefab's button would send
-    /// ("Event:Tag" also gives the tag it would carry, e.g. a list item's place).
+    /// button component; its name stands for its event name, as the prefab's button would send.
     /// </summary>
-    public static bool Click(string path)
+    public static bool Click(string path, string tag = null)
     {
         GameObject go = Find(path);
         if (go == null) return false;
         if (go.isPlaceholder)
         {
             NGUIButtonEvent button = go.GetComponent<NGUIButtonEvent>();
-            if (string.IsNullOrEmpty(button.EventName))
-            {
-                string[] ev = go.name.Split(':', 2);
-                button.EventName = ev[0];
-                if (ev.Length > 1) button.Tag = ev[1];
-            }
+            if (string.IsNullOrEmpty(button.EventName)) button.EventName = go.name;
+            if (tag != null) button.Tag = tag;
         }
         go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
         go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        return true;
+    }
+
+    /// <summary>A finger pressed on the object and dragged by delta; it stays down until a click lets go.</summary>
+    public static bool Drag(string path, Vector2 delta)
+    {
+        GameObject go = Find(path);
+        if (go == null) return false;
+        go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+        go.SendMessage("OnDrag", delta, SendMessageOptions.DontRequireReceiver);
         return true;
     }
 
@@ -173,13 +185,14 @@ public static class Host
 
     static bool Print(Transform t, int depth, StringBuilder sb)
     {
-        if (!t.gameObject.activeSelf) return false;
+        // NGUI draws nothing of an object scaled to zero, the way the views hide their parts.
+        if (!t.gameObject.activeSelf || t.localScale == Vector3.zero) return false;
         StringBuilder mine = new StringBuilder();
         foreach (Transform child in t) Print(child, depth + 1, mine);
         List<string> texts = t.gameObject.GetComponents<Component>().Select(c => c.Shown()).Where(s => s != null).ToList();
         // A button the game named shows its event (and tag), as its look would tell a person.
         foreach (NGUIButtonEvent b in t.gameObject.GetComponents<NGUIButtonEvent>())
-            if (!string.IsNullOrEmpty(b.EventName)) texts.Add("button " + b.EventName + (string.IsNullOrEmpty(b.Tag) ? "" : ":" + b.Tag));
+            if (!string.IsNullOrEmpty(b.EventName)) texts.Add("button " + b.EventName + (string.IsNullOrEmpty(b.Tag) ? "" : " " + b.Tag));
         // Blank parts of missing prefabs with nothing to show are left out.
         if (texts.Count == 0 && mine.Length == 0 && t.gameObject.isPlaceholder && depth > 1) return false;
         sb.Append(new string(' ', depth * 2)).Append(t.gameObject.name);

@@ -16,7 +16,7 @@ CREATE TABLE s_role_properties_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_data_info (id INTEGER PRIMARY KEY, icon TEXT, costType INTEGER, costValue INTEGER, energyMax INTEGER, energyInterval INTEGER, durationMP INTEGER, name INTEGER, describe INTEGER, career INTEGER, skillGroup INTEGER);
 CREATE TABLE s_role_skill_effect_info (id INTEGER PRIMARY KEY);
 CREATE TABLE s_role_skill_up_info (id INTEGER PRIMARY KEY);
-CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT, name INTEGER, level INTEGER, icon TEXT);
+CREATE TABLE s_scene_list (id INTEGER PRIMARY KEY, scene TEXT, name INTEGER, level INTEGER, icon TEXT, type INTEGER);
 CREATE TABLE s_title_info (id INTEGER PRIMARY KEY, type INTEGER, describe2 TEXT, describe3 INTEGER, properties TEXT, propertiesValue TEXT, condition INTEGER);
 CREATE TABLE s_vip_info (id INTEGER PRIMARY KEY, samsara TEXT, value INTEGER);
 
@@ -163,15 +163,21 @@ INSERT INTO s_multi_language (id, key, text) VALUES (901117, NULL, 'Tasks');
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (403, 'exptask', 3, 901118, 'menu_exptask', '', 0, 1, 1, 0);
 INSERT INTO s_multi_language (id, key, text) VALUES (901118, NULL, 'Experience Tasks');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5001, 'maincity_map_portal', 'string', '10001');
-INSERT INTO s_config_info (id, name, type, number) VALUES (5002, 'camera_rotation_city', 'string', '50,135,0');
+INSERT INTO s_config_info (id, name, type, number) VALUES (5002, 'camera_rotation_city', 'string', '50,225,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5003, 'camera_fieldOfView_city', 'string', '45');
 INSERT INTO s_config_info (id, name, type, number) VALUES (5004, 'profile_stamina_max', 'string', '100');
-INSERT INTO s_scene_list (id, scene, name, level, icon) VALUES (1, 'obsidian_yingdi', 901001, 1, 'map_yingdi');
-INSERT INTO s_scene_list (id, scene, name, level, icon) VALUES (2, 'obsidian_xianjing01', 901002, 10, 'map_xianjing01');
+INSERT INTO s_scene_list (id, scene, name, level, icon, type) VALUES (1, 'obsidian_yingdi', 901001, 1, 'map_yingdi', 1);
+INSERT INTO s_scene_list (id, scene, name, level, icon, type) VALUES (2, 'obsidian_xianjing01', 901002, 10, 'map_xianjing01', 1);
 INSERT INTO s_multi_language (id, key, text) VALUES (901001, NULL, 'Camp');
 INSERT INTO s_multi_language (id, key, text) VALUES (901002, NULL, 'Trap Valley');
 INSERT INTO s_multi_language (id, key, text) VALUES (901003, 'map_portal_level', 'Level {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (901004, 'map_not_found', 'That town is not on the map.');
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10001, 901005, 1, 0, 'npc_chuansong');
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10002, 901006, 1, 0, 'npc_shouwei');
+INSERT INTO s_multi_language (id, key, text) VALUES (901005, NULL, 'Portal Keeper');
+INSERT INTO s_multi_language (id, key, text) VALUES (901006, NULL, 'Guard');
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (10101, 901007, 20, 0, 'mon_tower_imp');
+INSERT INTO s_multi_language (id, key, text) VALUES (901007, NULL, 'Tower Imp');
 
 -- social
 INSERT INTO s_config_info (id, name, type, number) VALUES (906001, 'filter_words', 'string', 'idiot,stupid');
@@ -459,6 +465,7 @@ INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (302, 'guild', 2, 909547, 'menu_guild', '', 0, 0, 1, 0);
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (401, 'dailytask', 3, 909548, 'menu_dailytask', '', 0, 1, 1, 0);
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (501, 'secretShop', 5, 909549, 'menu_secretshop', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (111, 'receiveStamina', 0, 909550, 'menu_stamina', '', 0, 1, 1, 0);
 INSERT INTO s_multi_language (id, key, text) VALUES (8000315, NULL, '{0} has appeared!');
 INSERT INTO s_multi_language (id, key, text) VALUES (909501, 'obtain_tip', '{0} +{1} (now {2})');
 INSERT INTO s_multi_language (id, key, text) VALUES (909502, 'obtain_exp', 'Experience +{0}');
@@ -488,6 +495,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (909546, NULL, 'Friends');
 INSERT INTO s_multi_language (id, key, text) VALUES (909547, NULL, 'Guild');
 INSERT INTO s_multi_language (id, key, text) VALUES (909548, NULL, 'Daily tasks');
 INSERT INTO s_multi_language (id, key, text) VALUES (909549, NULL, 'Secret shop');
+INSERT INTO s_multi_language (id, key, text) VALUES (909550, NULL, 'Meal stamina');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909901, 'words_active_soul', 'int', '10');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909902, 'words_growth_gold', 'int', '1000');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909903, 'words_growth_soul', 'int', '5');
@@ -551,8 +559,8 @@ INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES
 INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES (909983, 2, 3, 1500, 30);
 INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES (909984, 2, 4, 2000, 40);
 INSERT INTO s_skill_upgrade_info (id, type, level, costGold, costEssence) VALUES (909985, 2, 5, 2500, 50);
-INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909945, 909945, 909941, 909975, 2, 50, 10);
-INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909946, 909946, 909941, 909975, 3, 40, 10);
+INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909945, 909945, 909941, 910043, 2, 50, 10);
+INSERT INTO s_skill_rune_info (id, runeId, skillId, costItem, costNum, odds, oddsAdd) VALUES (909946, 909946, 909941, 910043, 3, 40, 10);
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue) VALUES (909961, 1, 'Novice Hero', 909961, '909901', '10');
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue) VALUES (909962, 1, 'Dragon Slayer', 909962, '909901,909903', '20,100');
 INSERT INTO s_title_info (id, type, describe2, describe3, properties, propertiesValue) VALUES (909963, 2, 'Beast Friend', 909963, '909902', '15');
@@ -563,12 +571,10 @@ INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCar
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909972, 4, 'fashion_weapon_2', 909972, 1, 9, 1, '909901,909903', '50,200');
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909973, 3, 'fashion_chest_1', 909973, 2, 9, 1, '909902', '25');
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909974, 4, 'fashion_chest_2', 909974, 2, 9, 1, '909902,909903', '40,300');
-INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype, requireCareer, properties, propertiesValue) VALUES (909975, 3, 'item_rune_stone', 909975, 0, 5, 0, '', '');
 INSERT INTO s_multi_language (id, key, text) VALUES (909971, NULL, 'Lion Blade');
 INSERT INTO s_multi_language (id, key, text) VALUES (909972, NULL, 'Phoenix Blade');
 INSERT INTO s_multi_language (id, key, text) VALUES (909973, NULL, 'Scholar Robe');
 INSERT INTO s_multi_language (id, key, text) VALUES (909974, NULL, 'Dragon Robe');
-INSERT INTO s_multi_language (id, key, text) VALUES (909975, NULL, 'Rune Stone');
 INSERT INTO s_multi_language (id, key, text) VALUES (700426, NULL, 'This title has run out.');
 INSERT INTO s_multi_language (id, key, text) VALUES (909701, NULL, 'Lv {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (909702, NULL, 'VIP {0}');
@@ -638,16 +644,19 @@ INSERT INTO s_multi_language (id, key, text) VALUES (909868, NULL, 'This star ha
 
 
 -- pets
--- Two pets (1601 three evolutions, 1602 two; evolution ids run 1 to 5), their step costs and
--- level exp, the skill the fox unlocks, three dig slots, pet equipment and its synthesis row
--- (compound type 102, id 4 after the items rows 1 to 3), one group skill and the texts.
+-- Three pets (1601 three evolutions, 1602 two, 1603 one, not owned; evolution ids run 1 to 6),
+-- their step costs and level exp, the skill the fox unlocks, the dig menu and three dig slots, pet
+-- equipment and its synthesis row (compound type 102, id 4 after the items rows 1 to 3), two group
+-- skills and the texts.
 INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1601, 1601, 'pet_skill_fox', 'pet_icon_1601', 'pet_1601', 2);
 INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1602, 1602, 'pet_skill_wolf', 'pet_icon_1602', 'pet_1602', 3);
+INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (1603, 1603, 'pet_skill_hawk', 'pet_icon_1603', 'pet_1603', 3);
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (1, 1601, 1, 'pet_kuang_1', 160101, '4,6,7', '1000,100,50');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (2, 1601, 2, 'pet_kuang_2', 160102, '4,6,7', '1500,150,80');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (3, 1601, 3, 'pet_kuang_3', 160103, '4,6,7', '2200,220,120');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (4, 1602, 1, 'pet_kuang_1', 160111, '4,6,7', '1200,90,70');
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (5, 1602, 2, 'pet_kuang_2', 160112, '4,6,7', '1700,130,100');
+INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name, properties, propertiesValue) VALUES (6, 1603, 1, 'pet_kuang_1', 160121, '4,6,7', '1100,120,60');
 INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160001, 0, '5', 100);
 INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160002, 1, '8', 200);
 INSERT INTO s_pet_levelexp_info (id, stepNum, costNum, exp) VALUES (160003, 2, '12', 400);
@@ -659,11 +668,13 @@ INSERT INTO s_pet_active_info (id, type, stepNum, skillid) VALUES (160001, 'pet_
 INSERT INTO s_pet_active_info (id, type, stepNum, skillid) VALUES (160002, 'pet_skill_fox', 3, 160502);
 INSERT INTO s_role_skill_data_info (id, icon) VALUES (160501, 'skill_fox_fire');
 INSERT INTO s_role_skill_data_info (id, icon) VALUES (160502, 'skill_fox_blaze');
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (210, 'dig', 1, 160036, 'menu_dig', '', 0, 1, 1, 0);
 INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (1, 1, 0, 160401, 160411);
 INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (2, 20, 2, 160402, 160412);
 INSERT INTO s_pet_wabao_set_info (id, level, vip, buttonhint, hithint) VALUES (3, 40, 4, 160403, 160413);
 INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100001001, '4,6', '200,20');
 INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100001002, '4,6', '400,40');
+INSERT INTO s_skill_passivity_info (id, propertiesId, propertiesUpId) VALUES (100002001, '7', '30');
 INSERT INTO s_word_progress_info (id, type, level, properties) VALUES (160001, 3, 1, 50);
 INSERT INTO s_word_progress_info (id, type, level, properties) VALUES (160002, 4, 1, 30);
 INSERT INTO s_common_properties_info (id, name, illustration) VALUES (4, 160301, 0);
@@ -715,11 +726,18 @@ INSERT INTO s_multi_language (id, key, text) VALUES (160032, 'pet_cannot_degrade
 INSERT INTO s_multi_language (id, key, text) VALUES (160033, 'pet_degrade_ask_tip', 'Reset this pet to step 0?');
 INSERT INTO s_multi_language (id, key, text) VALUES (160034, 'button_cancel', 'Cancel');
 INSERT INTO s_multi_language (id, key, text) VALUES (160035, 'button_ensure', 'OK');
+INSERT INTO s_multi_language (id, key, text) VALUES (160036, NULL, 'Treasure Dig');
+INSERT INTO s_multi_language (id, key, text) VALUES (160037, 'pet_tab_Pet', 'Pets');
+INSERT INTO s_multi_language (id, key, text) VALUES (160038, 'pet_tab_PetCulture', 'Training');
+INSERT INTO s_multi_language (id, key, text) VALUES (160039, 'pet_tab_PetEquipSynthesise', 'Synthesis');
+INSERT INTO s_multi_language (id, key, text) VALUES (160040, 'pet_tab_PetBag', 'Pet Bag');
+INSERT INTO s_multi_language (id, key, text) VALUES (160041, 'pet_bag_owned', '(owned)');
 INSERT INTO s_multi_language (id, key, text) VALUES (160101, NULL, 'Fire Fox');
 INSERT INTO s_multi_language (id, key, text) VALUES (160102, NULL, 'Blazing Fox');
 INSERT INTO s_multi_language (id, key, text) VALUES (160103, NULL, 'Inferno Fox');
 INSERT INTO s_multi_language (id, key, text) VALUES (160111, NULL, 'Frost Wolf');
 INSERT INTO s_multi_language (id, key, text) VALUES (160112, NULL, 'Glacier Wolf');
+INSERT INTO s_multi_language (id, key, text) VALUES (160121, NULL, 'Storm Hawk');
 INSERT INTO s_multi_language (id, key, text) VALUES (160201, NULL, 'Fox Claw');
 INSERT INTO s_multi_language (id, key, text) VALUES (160202, NULL, 'Sharp Fox Claw');
 INSERT INTO s_multi_language (id, key, text) VALUES (160203, NULL, 'Wolf Hide');
@@ -772,7 +790,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (700371, NULL, 'VIP {0} is n
 INSERT INTO s_multi_language (id, key, text) VALUES (700593, NULL, '{0} USD');
 INSERT INTO s_multi_language (id, key, text) VALUES (700595, NULL, '{0} USD');
 INSERT INTO s_multi_language (id, key, text) VALUES (21000000, NULL, '{0}/{1} - {2}/{3}');
-INSERT INTO s_multi_language (id, key, text) VALUES (21000069, NULL, 'Rank {0}');
+INSERT INTO s_multi_language (id, key, text) VALUES (21000069, NULL, 'First place');
 INSERT INTO s_multi_language (id, key, text) VALUES (21000070, NULL, 'Rank {0} to {1}');
 INSERT INTO s_multi_language (id, key, text) VALUES (21000120, NULL, 'No activity is open now');
 INSERT INTO s_multi_language (id, key, text) VALUES (8000385, NULL, ' blessed your tree at {0}');
@@ -856,6 +874,27 @@ INSERT INTO s_item_info (id, quality, icon, name) VALUES (27001, 1, 'item_potion
 INSERT INTO s_item_info (id, quality, icon, name) VALUES (27002, 2, 'item_scroll', 27000212);
 INSERT INTO s_item_info (id, quality, icon, name) VALUES (27003, 4, 'item_ruby', 27000213);
 INSERT INTO s_treasure_huodong_info (id, type) VALUES (1, 3);
+INSERT INTO s_resources_info (id, name, icon) VALUES (1, 27000311, 'res_gold');
+INSERT INTO s_resources_info (id, name, icon) VALUES (3, 27000312, 'res_diamond');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000311, NULL, 'Gold');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000312, NULL, 'Diamonds');
+-- The side row's gift and draw screens (menu area 5).
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (502, 'targetGift', 5, 27000301, 'menu_targetgift', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (503, 'loginGift', 5, 27000302, 'menu_logingift', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (504, 'luckyCat', 5, 27000303, 'menu_luckycat', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (505, 'goldDraw', 5, 27000304, 'menu_golddraw', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (506, 'raffle', 5, 27000305, 'menu_raffle', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (507, 'godTree', 5, 27000306, 'menu_godtree', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (508, 'dailyStamina', 5, 27000307, 'menu_dailystamina', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (509, 'activeCode', 5, 27000308, 'menu_activecode', '', 0, 1, 1, 0);
+INSERT INTO s_multi_language (id, key, text) VALUES (27000301, NULL, 'Target gifts');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000302, NULL, 'Login gifts');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000303, NULL, 'Lucky cat');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000304, NULL, 'Gold god');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000305, NULL, 'Lucky cards');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000306, NULL, 'God tree');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000307, NULL, 'Daily stamina');
+INSERT INTO s_multi_language (id, key, text) VALUES (27000308, NULL, 'Gift code');
 
 -- guild
 INSERT INTO s_config_info (id, name, type, number) VALUES (913001, 'guild_create_cost', 'string', '2,0,100000');
@@ -976,8 +1015,11 @@ INSERT INTO s_multi_language (id, key, text) VALUES (913272, 'homeland_molest_ne
 INSERT INTO s_multi_language (id, key, text) VALUES (913273, 'homeland_molest_news_2', 'You squeezed {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (913274, 'homeland_molest_news_3', 'You molested {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (913275, 'homeland_molest_used', 'No more of that today.');
+INSERT INTO s_multi_language (id, key, text) VALUES (7400334, NULL, 'Leave the guild battle?');
 
 -- pvp
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (305, 'rank', 2, 880190, 'menu_rank', '', 0, 1, 1, 0);
+INSERT INTO s_multi_language (id, key, text) VALUES (880190, NULL, 'Rankings');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880001, 'camera_rotation_pvp', 'string', '40,180,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880002, 'camera_fieldOfView_pvp', 'float', '40');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880003, 'camera_rotation_pve', 'string', '45,180,0');

@@ -73,6 +73,7 @@ namespace Seed
                     BagFrame.Register();
                     break;
                 case "equip":
+                    EquipMgr.Instance.mEquipType = EquipTypeE.Strength;
                     MsgEquipment.SendFindRoleEquip(true);
                     break;
                 case "stronger":
@@ -96,8 +97,17 @@ namespace Seed
                 case "stamina":
                     MsgProfile.SendFindStaminaBuy();
                     break;
+                case "receiveStamina":
+                    ReceiveStaminaFrame.Register(true);
+                    break;
                 case "pet":
+                    MsgPet.openPetType = MsgPet.OpenPetTypeE.Normal;
                     PetTapFrame.Register();
+                    App.game.guiMgr.ShowFrame("WinTap");
+                    MsgPet.SendFindPetInfo(OperatePet.FindPetType.All);
+                    break;
+                case "dig":
+                    MsgDig.SendFindDig();
                     break;
                 case "card":
                     MsgCard.FindCardTemp();
@@ -121,19 +131,46 @@ namespace Seed
                     MsgShop.SendFindShopLab();
                     break;
                 case "secretShop":
-                    SecretShopFrame.Register();
+                    MsgShop.SendKakaoStoreList();
                     break;
                 case "recharge":
                     MsgPayment.RequestFirstRechargeList();
                     break;
                 case "vip":
-                    VipFrame.Register();
+                    RechargeTapFrame.Show(1);
                     break;
                 case "sign":
                     MsgActivities.SendFindSign();
                     break;
                 case "Activity":
-                    ActivityListFrame.Register(true);
+                    MsgActivities.SendBattleActivities();
+                    break;
+                case "targetGift":
+                    MsgGift.SendTargetList();
+                    break;
+                case "loginGift":
+                    MsgGift.SendFindInfo();
+                    break;
+                case "luckyCat":
+                    MsgGift.SendCatShow();
+                    break;
+                case "goldDraw":
+                    MsgGift.SendGoldDrawShow();
+                    break;
+                case "raffle":
+                    MsgRaffle.RaffleEnter(RaffleFrame.NewsLength);
+                    break;
+                case "godTree":
+                    MsgGodTree.SendTreePage(App.game.localUserData.UserID);
+                    break;
+                case "dailyStamina":
+                    ReceiveStaminaFrame.Register(true);
+                    break;
+                case "activeCode":
+                    ActiveCodeFrame.Register(true);
+                    break;
+                case "rank":
+                    MsgRank.SendFindRankingByType(ranking.RankingType.LEVEL);
                     break;
                 case "setting":
                     App.game.guiMgr.RegisterFrame<SetingFrame>("Seting");
