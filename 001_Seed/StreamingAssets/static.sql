@@ -865,7 +865,7 @@ INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (1, 4, 30
 INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (2, 5, 30, 27000121, '27000111,27000113');
 INSERT INTO s_privileged_info (id, buyid, time, text_top, text) VALUES (3, 6, 30, 27000122, '27000112,27000113');
 INSERT INTO s_vip_info (id, samsara, value) VALUES (0, '0,20', 10);
-INSERT INTO s_vip_info (id, samsara, value) VALUES (1, '', 100);
+INSERT INTO s_vip_info (id, samsara, value) VALUES (1, '0,20', 100);
 INSERT INTO s_vip_info (id, samsara, value) VALUES (2, '', 300);
 INSERT INTO s_vip_info (id, samsara, value) VALUES (3, '', 1000);
 INSERT INTO s_vip_info (id, samsara, value) VALUES (4, '', 3000);
@@ -1183,13 +1183,19 @@ INSERT INTO s_multi_language (id, key, text) VALUES (21000129, NULL, 'Not every 
 INSERT INTO s_multi_language (id, key, text) VALUES (21000156, NULL, 'Boss rooms');
 INSERT INTO s_multi_language (id, key, text) VALUES (21000169, NULL, 'Team up against the world boss: the room master starts once everyone is ready.');
 INSERT INTO s_multi_language (id, key, text) VALUES (700355, NULL, 'Won {0} / Lost {1}');
+INSERT INTO s_multi_language (id, key, text) VALUES (700432, NULL, 'Leave the world boss? Your damage so far still counts.');
 INSERT INTO s_multi_language (id, key, text) VALUES (700437, NULL, ' damage');
+INSERT INTO s_multi_language (id, key, text) VALUES (700436, NULL, 'Fighters');
 INSERT INTO s_multi_language (id, key, text) VALUES (700439, NULL, 'Raise the courage of everyone in the fight: all deal more damage for a while.');
 INSERT INTO s_multi_language (id, key, text) VALUES (700441, NULL, 'You dealt {0} damage ({1}% of the boss).');
 INSERT INTO s_multi_language (id, key, text) VALUES (700442, NULL, 'Rank {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (700443, NULL, 'Damage reward');
 INSERT INTO s_multi_language (id, key, text) VALUES (700444, NULL, 'Last hit reward');
 INSERT INTO s_multi_language (id, key, text) VALUES (700445, NULL, 'Ranking reward');
+INSERT INTO s_multi_language (id, key, text) VALUES (700448, NULL, 'Leave the bounty fight? It counts as a loss.');
+INSERT INTO s_multi_language (id, key, text) VALUES (700480, NULL, 'HP carried on: ');
+INSERT INTO s_multi_language (id, key, text) VALUES (700481, NULL, 'You stand on floor {0}.');
+INSERT INTO s_multi_language (id, key, text) VALUES (700482, NULL, 'Leave now and the tower keeps floor {0} for your next climb.');
 INSERT INTO s_multi_language (id, key, text) VALUES (700484, NULL, 'Full heal');
 INSERT INTO s_multi_language (id, key, text) VALUES (700512, NULL, 'Get ready');
 INSERT INTO s_multi_language (id, key, text) VALUES (700515, NULL, 'You carry {0}% of your HP to the next floor.');
@@ -1223,6 +1229,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (916032, 'samsara_best', 'Be
 INSERT INTO s_multi_language (id, key, text) VALUES (916033, 'samsara_reset_title', 'Reset');
 INSERT INTO s_multi_language (id, key, text) VALUES (916034, 'samsara_reset_details', 'Take the tower back to floor 1?');
 INSERT INTO s_multi_language (id, key, text) VALUES (916035, 'boss_oneplayer_no_attack', 'No attacks left today.');
+INSERT INTO s_multi_language (id, key, text) VALUES (916036, 'exceedLimit_level_hint', 'Leave the challenge? This attack is used up.');
 INSERT INTO s_multi_language (id, key, text) VALUES (916101, NULL, 'Flame Titan');
 INSERT INTO s_multi_language (id, key, text) VALUES (916102, NULL, 'Tower Imp');
 INSERT INTO s_multi_language (id, key, text) VALUES (916103, NULL, 'Limit Warden');

@@ -76,6 +76,7 @@ namespace Seed
                 App.game.sceneMgr.SceneLastNpcMapId = state.MapId;
             }
 
+            WorldBossFrame.UnRegister();
             BossSceneState BossScene = new BossSceneState(BossSceneState.SceneName, App.game.sceneMgr);
             App.game.sceneMgr.enterScene(BossScene);
         }

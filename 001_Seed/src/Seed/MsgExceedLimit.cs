@@ -112,6 +112,7 @@ namespace Seed
                 NpcSceneState state = App.game.sceneMgr.State as NpcSceneState;
                 App.game.sceneMgr.SceneLastNpcMapId = state.MapId;
             }
+            ActivityListFrame.UnRegister();
             ExceedLimitSceneState.SceneName = SysDef.GetConfig("boss_oneplayer_scene_id");
             ExceedLimitSceneState sceneState = new ExceedLimitSceneState(ExceedLimitSceneState.SceneName, App.game.sceneMgr);
             App.game.sceneMgr.enterScene(sceneState);
@@ -136,6 +137,7 @@ namespace Seed
             ConnectingFrame.EndConnect();
             App.game.guiMgr.CloseFrame("SelectDialog");
             App.game.guiMgr.UnRegisterFrame("SelectDialog", false);
+            CommonTools.ReturnToVillage();
          }
 
         /// <summary>

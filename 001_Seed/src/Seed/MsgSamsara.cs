@@ -157,6 +157,7 @@ namespace Seed
             //轮回塔
             pve.SamsaraFightResponse samsaraFightResponse = new pve.SamsaraFightResponse();
             samsaraFightResponse = SysUtil.DeserializeProtobuf<pve.SamsaraFightResponse>(msg.Value);
+            SamsaraTowerFrame.UnRegister();
             SamsaraSceneState sceneState = new SamsaraSceneState(SysDef.GetConfig("pve_samsara_scene_id"), App.game.sceneMgr);
             // The scene is entered before floorCurrent is set, so anything the constructor or
             // enter step reads will not yet see the new floor.

@@ -327,6 +327,7 @@ namespace Seed
             // scene_id must exist in s_scene_list, since its scene name builds the fight scene.
             SceneState sceneState = new Seed.WantedSceneState(s_scene_list.GetDataById(response.scene_id).scene, App.game.sceneMgr);
             ((Seed.WantedSceneState)sceneState).MapID = response.scene_id;
+            WantedListFrame.UnRegister();
             App.game.sceneMgr.enterScene(sceneState);
 
             Debuger.Log("ResponseChallenge " + response.scene_id);
