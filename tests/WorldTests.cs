@@ -130,7 +130,7 @@ namespace Tests
         /// From the town's activity list into a tower fight; the server sends one monster (id 501)
         /// once the fight's scene has loaded.
         /// </summary>
-        static void EnterTowerFight(GameRun run)
+        internal static void EnterTowerFight(GameRun run)
         {
             pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
             wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });

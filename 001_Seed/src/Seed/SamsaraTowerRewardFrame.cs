@@ -73,7 +73,7 @@ namespace Seed
             item.icon.SetTexture(icon);
             item.itemname.text = name;
             item.num.text = num;
-            s_item_info.s_item_info_data data = type == (int)lib.ItemType.item ? s_item_info.GetDataById(itemId) : null;
+            s_item_info.s_item_info_data data = type == enum_award.enum_award_goods ? s_item_info.GetDataById(itemId) : null;
             item.SetQuality(data != null ? data.quality : 0);
             item.SetEffect(-1);
         }

@@ -67,14 +67,14 @@ namespace Seed
             if (cooltime > 0f)
             {
                 cooltime -= UnityEngine.Time.deltaTime;
-                WantedList.Instance.cooltimetitle.text = App.game.multiLangMgr.GetText("wanted_cooldown", CommonTools.FormatTime((int)cooltime));
                 if (cooltime <= 0f)
                 {
                     cooltime = 0f;
-                    WantedList.Instance.cooltimetitle.text = string.Empty;
                     WantedList.Instance.Trans_Purchase.localScale = UnityEngine.Vector3.zero;
                 }
             }
+            // A cooldown paid off ends here too.
+            WantedList.Instance.cooltimetitle.text = cooltime > 0f ? App.game.multiLangMgr.GetText("wanted_cooldown", CommonTools.FormatTime((int)cooltime)) : string.Empty;
             if (rewardTime > 0f)
             {
                 rewardTime -= UnityEngine.Time.deltaTime;
