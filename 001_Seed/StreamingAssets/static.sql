@@ -1101,6 +1101,10 @@ INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal,
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9153, 4, 915012, 4, 12, '9151', '0', '0', '', 0, 0, '', '', 8, 'map_9153', '915001', '915003', 'icon_9153');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9154, 4, 915051, 1, 1, '9151', '0', '0', '915052', 0, 0, '80,120,30', '1,2,4', 5, 'map_9154', '915001', '915002', 'icon_9154');
 INSERT INTO s_singlepve_info (id, ChapterName, maps) VALUES (1, 915041, '9154');
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (10, 'hou_win_hurt', 'hu_win_hurt', 'tu_win_hurt', 'niu_win_hurt', 50);
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (11, 'hou_win', 'hu_win', 'tu_win', 'niu_win', 50);
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (12, 'hou_win_easy', 'hu_win_easy', 'tu_win_easy', 'niu_win_easy', 50);
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (13, 'hou_lose', 'hu_lose', 'tu_lose', 'niu_lose', 50);
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915001, '', '', '', '', '5,915001,2');
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915002, '', '', '', '', '5,915002,1');
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915003, '', '', '', '', '5,915003,1');

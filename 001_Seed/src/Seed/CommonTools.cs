@@ -361,6 +361,19 @@ namespace Seed
 
         // pve
         /// <summary>
+        /// The fixed slots of a screen's prefab that its view lists (children name0, name1...).
+        /// </summary>
+        public static System.Collections.Generic.List<T> Slots<T>(GameObject root, string name, int count) where T : Component
+        {
+            System.Collections.Generic.List<T> slots = new System.Collections.Generic.List<T>();
+            for (int i = 0; i < count; i++)
+            {
+                slots.Add(root.transform.Find(name + i).GetComponent<T>());
+            }
+            return slots;
+        }
+
+        /// <summary>
         /// The head sprite of a career (1 to 4); empty for any other, which shows the blank head.
         /// </summary>
         public static string GetHeadIcon(int career)

@@ -291,7 +291,7 @@ namespace Seed
             }
             // Compared with the stage count of the last chapter only. With 5 stages and all
             // passed, 6 becomes 5.
-            if (num2 >= num4)
+            if (num2 > num4)
             {
                 num2--;
             }

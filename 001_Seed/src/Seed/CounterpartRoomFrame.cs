@@ -63,6 +63,7 @@ namespace Seed
         public override void Start()
         {
             base.Start();
+            CounterpartRoom.Instance.members = CommonTools.Slots<CounterpartRoleItem>(Root, "members", 4);
             CounterpartRoom.Instance.counterpartTables.setTableActive(0);
             CounterpartRoom.Instance.setFriendObjActive(true);
             CounterpartRoom.Instance.setArroundObjActive(false);

@@ -26,6 +26,12 @@ namespace Seed
             App.game.guiMgr.RegisterEvent("CounterpartThroughReward_add", CounterpartThroughReward_add);
         }
 
+        public override void Start()
+        {
+            base.Start();
+            CounterpartThroughReward.Instance.roles = CommonTools.Slots<CounterpartRoleItem>(Root, "roles", 4);
+        }
+
         public override void UnRegisteEvents()
         {
             App.game.guiMgr.UnRegisterEvent("CounterpartThroughReward_get");

@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using System.Linq;
+using Seed;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class PveTests
+    {
+        static string Text(string path)
+        {
+            GameObject go = Host.Find(path);
+            return go == null ? null : go.GetComponent<UILabel>().text;
+        }
+
+        static int Count(GameRun run, int package, int sub)
+        {
+            return run.Server.Received.Count(m => m.Id == GameServer.Server.Id(package, sub));
+        }
+
+        static T Sent<T>(GameRun run, int package, int sub)
+        {
+            return SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(package, sub)).Body);
+        }
+
+        /// <summary>A server push that no request brings, handed to the game as its network does.</summary>
+        static void Push<T>(int package, int sub, T message)
+        {
+            NetMsgHandlerFact.Handle(new NetMsg(SysUtil.MsgIdSplice(package, sub), SysUtil.GetByteFromProtoBuf(message)));
+        }
+
+        static bool Idle()
+        {
+            return !ConnectingFrame.islock;
+        }
+
+        static bool InTown()
+        {
+            return App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null && Idle();
+        }
+
+        /// <summary>The activity list's attend button of a named kind, as the list's row sends it.</summary>
+        static void Attend(GameRun run, string kind)
+        {
+            Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+            Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && Idle()));
+            App.game.guiMgr.sendEvnet("ActivityList_attend", kind + ",1");
+        }
+
+        /// <summary>The fight's own messages bring the local player in.</summary>
+        static void PlayerInFight()
+        {
+            LocalUserData user = App.game.localUserData;
+            ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname).AddInfomation();
+        }
+
+        // Team dungeons
+
+        [Fact]
+        public void A_team_dungeon_room_is_made_for_the_chosen_stage_started_won_and_its_chosen_reward_taken_back_to_town()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Attend(run, "pve");
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                const string enter = "UI Root/CounterpartEnter/springList/";
+                Assert.Equal("The Burning Cave", Text(enter + "titleItem(Clone)/titleName"));
+                Assert.Equal("1/2", Text(enter + "titleItem(Clone)/titleProgress"));
+                // The stage after the last one cleared is chosen.
+                Assert.Equal(9153, CounterpartMgr.Instance.MapID);
+                App.game.guiMgr.sendEvnet("CounterpartEnter_custom", "1");
+                Assert.Equal(9152, CounterpartMgr.Instance.MapID);
+
+                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
+                Assert.Equal(9152, Sent<pve.CreateRoom>(run, 4, 7).map_id);
+                Assert.Null(Host.Find("UI Root/CounterpartEnter"));
+                Assert.Equal("3003", Text("UI Root/CounterpartRoom/roomNo"));
+                Assert.Equal("Cave Mouth", Text("UI Root/CounterpartRoom/customName"));
+                Assert.Equal("Aki", Text("UI Root/CounterpartRoom/members0/roleName"));
+
+                Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_start"));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Idle()));
+                Assert.False(Sent<pve.StartTeamMatch>(run, 4, 123).is_match);
+                PveSceneState fight = (PveSceneState)App.game.sceneMgr.State;
+                Assert.Equal(9151, fight.MapID);
+                Assert.Equal(9152, fight.DuplicateId);
+                Assert.False(fight.isSingle);
+                Assert.Null(Host.Find("UI Root/CounterpartRoom"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/joystick") != null));
+
+                PlayerInFight();
+                Push(4, 133, new pve.FinishResponse { win = true });
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartThroughReward") != null && Idle()));
+                Assert.True(MsgCounterpart.g_MsgPveIsWin);
+                const string reward = "UI Root/CounterpartThroughReward/";
+                Assert.Equal("Aki", Text(reward + "roles0/roleName"));
+                Assert.Equal("Ashe", Text(reward + "roles1/roleName"));
+                App.game.guiMgr.sendEvnet("CounterpartThroughReward_select", "right");
+                Assert.Equal("915003", CounterpartThroughReward.Instance.getReward.Tag);
+                App.game.guiMgr.sendEvnet("CounterpartThroughReward_get", CounterpartThroughReward.Instance.getReward.Tag);
+                Assert.True(run.RunUntil(InTown));
+                Assert.Equal(915003, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
+                Assert.Equal(1, Count(run, 4, 2));
+            }
+        }
+    }
+}
