@@ -106,5 +106,48 @@ namespace Tests
                 Assert.Equal(1, Count(run, 4, 2));
             }
         }
+
+        [Fact]
+        public void Matching_lists_the_stages_rooms_a_room_is_joined_by_its_number_friends_are_invited_and_leaving_closes_it()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Attend(run, "pve");
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_match"));
+                Assert.True(run.RunUntil(() => CounterpartRoomList.Instance != null && CounterpartRoomList.Instance.rooms.Count > 0 && Idle()));
+                pve.StartMatch match = Sent<pve.StartMatch>(run, 4, 88);
+                Assert.Equal(9153, match.map_id);
+                Assert.False(match.is_single);
+                Assert.Equal("00:30", Text("UI Root/CounterpartRoomList/averageTime"));
+                Host.Frames(21);
+                Assert.Equal("00:01", Text("UI Root/CounterpartRoomList/waitTime"));
+                // The single-player stage's room is not a team room.
+                const string row = "UI Root/CounterpartRoomList/controller/roomItem(Clone)/";
+                Assert.Single(CounterpartRoomList.Instance.rooms);
+                Assert.Equal("Cave Mouth", Text(row + "customName"));
+                Assert.Equal("Lv.14", Text(row + "roles0/roleLevel"));
+                Assert.Equal("Lv.12", Text(row + "roles1/roleLevel"));
+
+                Assert.True(Host.Click("UI Root/CounterpartRoomList/CounterpartRoomList_join", "3001"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
+                Assert.Equal(3001, Sent<pve.JoinMatchRoom>(run, 4, 121).label);
+                Assert.Null(Host.Find("UI Root/CounterpartRoomList"));
+                Assert.Equal(new[] { "Ashe", "Bram", "Aki" }, Enumerable.Range(0, 3).Select(i => Text("UI Root/CounterpartRoom/members" + i + "/roleName")));
+                Assert.False(CounterpartMgr.Instance.isTargetRoleMaster(App.game.localUserData.UserID));
+
+                Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_friend"));
+                Assert.True(run.RunUntil(() => CounterpartMgr.Instance.friendRoles.Count > 0 && Idle()));
+                Assert.Equal("Mei", Text("UI Root/CounterpartRoom/friendGrid/0/roleName"));
+                Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_invite", "10002"));
+                Assert.True(run.RunUntil(() => Count(run, 4, 110) == 1));
+                Assert.Equal(10002, Sent<pve.InviteJoinMatchRoom>(run, 4, 110).role_id);
+
+                Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_close"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") == null && Idle()));
+                Assert.Equal(App.game.localUserData.UserID, Sent<pve.LeaveMatchRoom>(run, 4, 119).role_id);
+            }
+        }
     }
 }

@@ -65,6 +65,8 @@ namespace Seed
         public override void Start()
         {
             base.Start();
+            CounterpartRoomItem row = CounterpartRoomList.Instance.roomItem;
+            row.roles = CommonTools.Slots<CounterpartRoleItem>(row.gameObject, "roles", 4);
             titleInfo title = CounterpartMgr.Instance.getTitleInfoById();
             customInfo custom = CounterpartMgr.Instance.getCustomInfoByMapID();
             if (title != null)
