@@ -149,5 +149,55 @@ namespace Tests
                 Assert.Equal(App.game.localUserData.UserID, Sent<pve.LeaveMatchRoom>(run, 4, 119).role_id);
             }
         }
+
+        [Fact]
+        public void A_cleared_chapters_reward_is_claimed_on_closing_its_window()
+        {
+            pve.PveMatchPageResponse page = new pve.PveMatchPageResponse();
+            page.chapters.Add(new pve.PveMatchPageResponse.ChapterInfo { chapter_id = 1, pass = true, maps = { new pve.PveMatchPageResponse.MapInfo { map_id = 9152, pass = true }, new pve.PveMatchPageResponse.MapInfo { map_id = 9153, pass = true } } });
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 112, page)))
+            {
+                run.EnterMainCity();
+                Attend(run, "pve");
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                Assert.Equal("2/2", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleProgress"));
+                Assert.Equal(CounterpartState.Reward, CounterpartEnter.Instance.GetComponentInChildren<CounterpartTitleItem>().titleState);
+                // All cleared: the last stage stays chosen.
+                Assert.Equal(9153, CounterpartMgr.Instance.MapID);
+
+                App.game.guiMgr.sendEvnet("CounterpartEnter_titleReward", "1");
+                Assert.Equal("Claim the chapter reward", Text("UI Root/CounterpartReward/tips"));
+                Assert.Equal("Iron Ore", Text("UI Root/CounterpartReward/leftReward/Name"));
+                Assert.Equal("x2", Text("UI Root/CounterpartReward/leftReward/Num"));
+                Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
+                Assert.True(run.RunUntil(() => Count(run, 4, 125) == 1 && Idle()));
+                Assert.Equal(1, Sent<pve.GetMatchReward>(run, 4, 125).id);
+                Assert.True(CounterpartMgr.Instance.getTitleInfoById(1).reward);
+                Assert.Equal(CounterpartState.Over, CounterpartEnter.Instance.GetComponentInChildren<CounterpartTitleItem>().titleState);
+            }
+        }
+
+        [Fact]
+        public void Below_its_level_a_chapter_is_locked_to_clicks_and_an_uncleared_chapters_reward_is_only_shown()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 10, 4, new profile.GetUserInfoResponse { level = 5 })))
+            {
+                run.EnterMainCity();
+                Attend(run, "pve");
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                Assert.True(CounterpartEnter.Instance.isTitleLock(1));
+                Assert.Equal("10", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleLevel"));
+                App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
+                Host.Frames(5);
+                Assert.Equal(0, Count(run, 10, 23));
+
+                App.game.guiMgr.sendEvnet("CounterpartEnter_titleReward", "1");
+                Assert.Equal("Clear the chapter to claim its reward", Text("UI Root/CounterpartReward/tips"));
+                Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
+                Host.Frames(5);
+                Assert.Equal(0, Count(run, 4, 125));
+                Assert.False(CounterpartMgr.Instance.getTitleInfoById(1).reward);
+            }
+        }
     }
 }
