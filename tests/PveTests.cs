@@ -55,6 +55,19 @@ namespace Tests
             ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname).AddInfomation();
         }
 
+
+        /// <summary>From the activity list into the fight of a team dungeon room the player made.</summary>
+        static void EnterTeamFight(GameRun run)
+        {
+            Attend(run, "pve");
+            Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+            Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
+            Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
+            Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_start"));
+            Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && Idle()));
+            PlayerInFight();
+        }
+
         // Team dungeons
 
         [Fact]
@@ -197,6 +210,51 @@ namespace Tests
                 Host.Frames(5);
                 Assert.Equal(0, Count(run, 4, 125));
                 Assert.False(CounterpartMgr.Instance.getTitleInfoById(1).reward);
+            }
+        }
+
+        [Fact]
+        public void A_first_clear_shows_its_rewards_after_the_chosen_one_and_closing_them_leaves()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 127, new pve.MatchRequestRewardResponse
+            {
+                current = { 915001, 915002, 915003 },
+                first = { 915003 },
+                roles = { new pve.MatchRequestRewardResponse.RewardRole { role_id = 10001, nickname = "Aki", career = 1, damage = 52000 } },
+            })))
+            {
+                run.EnterMainCity();
+                EnterTeamFight(run);
+                Push(4, 133, new pve.FinishResponse { win = true });
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartThroughReward") != null && Idle()));
+                Assert.True(CounterpartMgr.Instance.isFirstThrough);
+                Assert.Equal("52,000", Text("UI Root/CounterpartThroughReward/roles0/combatNum"));
+                App.game.guiMgr.sendEvnet("CounterpartThroughReward_get", CounterpartThroughReward.Instance.getReward.Tag);
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartReward") != null && Idle()));
+                Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
+                Assert.Null(Host.Find("UI Root/CounterpartThroughReward"));
+                Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
+                Assert.Equal(0, Count(run, 4, 2));
+                Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
+                Assert.True(run.RunUntil(InTown));
+            }
+        }
+
+        [Fact]
+        public void A_lost_team_fight_shows_the_loss_and_leaving_goes_back_to_town()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                EnterTeamFight(run);
+                Push(4, 133, new pve.FinishResponse { win = false });
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/BattleAccounts/loseObj") != null));
+                Assert.Null(Host.Find("UI Root/BattleAccounts/winObj"));
+                Assert.True(App.game.localUserData.pveLost);
+                Assert.Equal(0, Count(run, 4, 127));
+                Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
+                Assert.True(run.RunUntil(InTown));
+                Assert.Equal(1, Count(run, 4, 2));
             }
         }
     }
