@@ -257,5 +257,74 @@ namespace Tests
                 Assert.Equal(1, Count(run, 4, 2));
             }
         }
+
+        // The pass
+
+        static List<string> ShopRows()
+        {
+            return PassShop.Instance.controller.itemList.Select(t => t.GetComponent<NGUIButtonEvent>().Tag).ToList();
+        }
+
+        [Fact]
+        public void The_pass_shop_sells_and_resets_its_goods_and_a_won_pass_fight_leaves_for_town()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Attend(run, "pass");
+                Assert.True(run.RunUntil(() => PassFrame.Instance != null && Host.Find("UI Root/Pass") != null && Idle()));
+                Assert.Null(ActivityListFrame.Instance);
+
+                Assert.True(Host.Click("UI Root/Pass/Pass_shop"));
+                Assert.True(run.RunUntil(() => PassShop.Instance != null && Idle()));
+                Assert.Equal(new[] { "1", "2", "3" }, ShopRows());
+                Assert.Equal("5", Text("UI Root/PassShop/numberLabel"));
+                Assert.True(Host.Click("UI Root/PassShop/PassShop_buy", "2"));
+                Assert.True(run.RunUntil(() => ShopRows().Count == 2 && Idle()));
+                Assert.Equal(2, Sent<crossgate.BuyShop>(run, 33, 12).shop_id);
+                Assert.Equal(new[] { "1", "3" }, ShopRows());
+                Assert.True(Host.Click("UI Root/PassShop/PassShop_reset"));
+                Assert.True(run.RunUntil(() => ShopRows().Count == 3 && ShopRows()[0] == "4" && Idle()));
+                Assert.True(Host.Click("UI Root/PassShop/PassShop"));
+                Host.Frames(2);
+                Assert.Null(Host.Find("UI Root/PassShop"));
+
+                Assert.True(Host.Click("UI Root/Pass/Pass_attack"));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null));
+                Assert.Equal(9151, ((PassSceneState)App.game.sceneMgr.State).MapID);
+                Assert.Null(Host.Find("UI Root/Pass"));
+
+                Push(33, 16, new crossgate.FinishGateAttackResponse { win = true });
+                Assert.NotNull(Host.Find("UI Root/PassWin"));
+                Assert.True(Host.Click("UI Root/PassWin/PassWin_leave"));
+                Assert.True(run.RunUntil(InTown));
+                Assert.Equal(1, Count(run, 33, 18));
+                Assert.Null(Host.Find("UI Root/PassWin"));
+            }
+        }
+
+        [Fact]
+        public void The_pass_is_reset_and_its_reward_received_and_a_lost_pass_fight_shows_the_loss()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 33, 14, new crossgate.ReceiveGateResponse())))
+            {
+                run.EnterMainCity();
+                Attend(run, "pass");
+                Assert.True(run.RunUntil(() => PassFrame.Instance != null && Idle()));
+                Assert.True(Host.Click("UI Root/Pass/Pass_reset"));
+                Assert.True(run.RunUntil(() => Count(run, 33, 3) == 1 && Idle()));
+                Assert.True(Host.Click("UI Root/Pass/Pass_receive"));
+                Assert.True(run.RunUntil(() => Count(run, 33, 14) == 1 && Idle()));
+
+                Assert.True(Host.Click("UI Root/Pass/Pass_attack"));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null));
+                Push(33, 16, new crossgate.FinishGateAttackResponse { win = false });
+                Assert.NotNull(Host.Find("UI Root/BattleAccounts/loseObj"));
+                Assert.True(App.game.localUserData.pveLost);
+                Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
+                Assert.True(run.RunUntil(InTown));
+                Assert.Equal(1, Count(run, 33, 18));
+            }
+        }
     }
 }
