@@ -57,8 +57,11 @@ public static class Host
         root = Path.GetFullPath(root);
         string data = Path.Combine(root, "bin", "res", "mac") + "/";
         Application.SetPaths(Path.Combine(root, "Game", "Data"), data, data);
-        // The one prefab whose view is not named after it.
+        // A prefab whose view is not named after it.
         Engine.PrefabViews["Activity"] = "RechargeActivity";
+        // The room lists' prefabs also hold the drag area that turns the player's model.
+        Engine.PrefabViews["TeamRoomList"] = "TeamRoomList,ProfileModelControl";
+        Engine.PrefabViews["SinglePVERoomList"] = "SinglePVERoomList,ProfileModelControl";
         LoadStartScene();
     }
 

@@ -1090,11 +1090,14 @@ INSERT INTO s_multi_language (id, key, text) VALUES (880182, NULL, 'You won the 
 INSERT INTO s_multi_language (id, key, text) VALUES (880183, NULL, 'You lost the arena fight: {0} league points');
 
 -- pve
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (112, 'crysis', 0, 915104, 'menu_crysis', '', 0, 1, 1, 0);
 INSERT INTO s_config_info (id, name, type, number) VALUES (915001, 'camera_rotation_pve', 'string', '45,45,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915002, 'camera_fieldOfView_pve', 'string', '45');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915003, 'pve_room_list_num', 'int', '20');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915004, 'pve_crysis_room_member_limit', 'int', '4');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915005, 'pve_sweep_purchase_price', 'int', '10');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915006, 'camera_rotation_crysis', 'string', '45,45,0');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915007, 'camera_fieldOfView_crysis', 'string', '45');
 INSERT INTO s_scene_list (id, scene) VALUES (9151, 'obsidian_fuben01');
 INSERT INTO s_pve_duorenfuben_info (id, zhangjie_name1, zhangjie_name2, zhangjie_level, zhangjie_fuben_id, zhangjie_fuben_tu, zhangjie_fuben_name, zhangjie_fuben_jianjie, zhangjie_fuben_jiangli, zhangjie_jiangli, zhangjie_fuben_duihua) VALUES (1, 915001, 915002, 10, '9152,9153', 'map_9152,map_9153', '915011,915012', '915021,915022', '915001,915002,915003;915001,915002,915003', '915001', '915031');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9152, 4, 915011, 3, 10, '9151', '0', '0', '', 0, 0, '', '', 6, 'map_9152', '915001', '915002', 'icon_9152');

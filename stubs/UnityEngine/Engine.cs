@@ -31,7 +31,7 @@ namespace UnityEngine
 
         /// <summary>
         /// The host's knowledge of a missing prefab whose view is not named after it: prefab name
-        /// to the name of the component it carries.
+        /// to the names of the components it carries (comma separated).
         /// </summary>
         public static readonly Dictionary<string, string> PrefabViews = new Dictionary<string, string>();
 
@@ -556,8 +556,15 @@ namespace UnityEngine
             if (type == typeof(GameObject))
             {
                 GameObject go = NewPlaceholder(name, true);
-                Type view = PrefabViews.TryGetValue(name, out string viewName) ? FindProjectComponent(viewName) : FindProjectComponent(name) ?? FindProjectComponent(name + "View");
-                if (view != null) go.AddComponent(view);
+                if (PrefabViews.TryGetValue(name, out string viewNames))
+                {
+                    foreach (string v in viewNames.Split(',')) go.AddComponent(FindProjectComponent(v));
+                }
+                else
+                {
+                    Type view = FindProjectComponent(name) ?? FindProjectComponent(name + "View");
+                    if (view != null) go.AddComponent(view);
+                }
                 asset = go;
             }
             else

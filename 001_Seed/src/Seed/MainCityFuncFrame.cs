@@ -169,6 +169,9 @@ namespace Seed
                 case "activeCode":
                     ActiveCodeFrame.Register(true);
                     break;
+                case "crysis":
+                    RoomListFrame.EnterCrysisRoom();
+                    break;
                 case "rank":
                     MsgRank.SendFindRankingByType(ranking.RankingType.LEVEL);
                     break;

@@ -109,8 +109,8 @@ namespace Seed
             // registered, because both answer the same flow.
             App.game.guiMgr.CloseFrame("CreateRoom");
             CreateRoomFrame.UnRegister();
-            RoomInsideFrame.Register();
             RoomInsideFrame.roomInsideType = RoomInsideType.TheEndBattle;
+            RoomInsideFrame.Register();
             RoomInsideFrame.Instance.roomId = response.room_id;
             // The room id label may not be bound yet, so the text is set only when it exists.
             if (RoomInside.Instance.RoomID != null)
@@ -153,8 +153,8 @@ namespace Seed
             string roomId = response.room_id.ToString();
             App.game.guiMgr.CloseFrame("CreateRoom");
             CreateRoomFrame.UnRegister();
-            RoomInsideFrame.Register();
             RoomInsideFrame.roomInsideType = RoomInsideType.TheEndBattle;
+            RoomInsideFrame.Register();
             RoomInsideFrame.Instance.roomId = response.room_id;
             if (RoomInside.Instance.RoomID != null)
             {
@@ -173,6 +173,7 @@ namespace Seed
                 // Server status values 0 to 2 become 1 on the client and anything else becomes 0.
                 // For example, status 2 gives 1 and status 3 gives 0.
                 int status = (int)roleInfo.status < 3 ? 1 : 0;
+                RoomInsideFrame.Instance.AddUser_PVE(-1, ID, icon, name, level.ToString(), status, roleInfo.master, roleInfo.vip, roleInfo.combat_power, roleInfo.server_name);
             }
         }
 
@@ -193,6 +194,7 @@ namespace Seed
             int status = (int)joinResponse.role_info.status < 3 ? 1 : 0;
             if (RoomInsideFrame.Instance != null)
             {
+                RoomInsideFrame.Instance.AddUser_PVE(-1, ID, icon, name, level.ToString(), status, joinResponse.role_info.master, joinResponse.role_info.vip, joinResponse.role_info.combat_power, joinResponse.role_info.server_name);
             }
         }
 
