@@ -326,5 +326,72 @@ namespace Tests
                 Assert.Equal(1, Count(run, 33, 18));
             }
         }
+
+        // Crisis rooms
+
+        [Fact]
+        public void A_crisis_room_found_by_its_number_seats_its_members_and_when_ready_starts_the_crisis_fight()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/crysis"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/RoomList") != null && Idle()));
+                Assert.Equal("15800", Text("UI Root/RoomList/Coin"));
+                Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
+                Assert.Equal("Room number", Text("UI Root/CommonInput/title"));
+                Assert.True(Host.Type("UI Root/CommonInput/input", "4001"));
+                Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/RoomInside") != null && Idle()));
+                Assert.Equal(4001, Sent<pve.CrysisSearch>(run, 4, 69).room_id);
+                Assert.Equal("4001", Sent<pve.CrysisJoinRoom>(run, 4, 53).label);
+                Assert.Equal("Crisis", Text("UI Root/RoomInside/RoomTitle"));
+                List<RoomInsideItem> seats = RoomInside.Instance.SeatList;
+                Assert.Equal(4, seats.Count);
+                Assert.Equal(new long[] { 10001, 20001, -1, -1 }, seats.Select(s => s.ID));
+                Assert.True(seats[1].IsMaster);
+                Assert.Equal(0, seats[0].Mark);
+                Assert.Equal("Ready", Text("UI Root/RoomInside/ReadyTitle"));
+
+                // Once all are ready the master's start comes.
+                Assert.True(Host.Click("UI Root/RoomInside/RoomInside_Ready"));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is CrysisSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && Idle()));
+                Assert.Equal(1, Count(run, 4, 59));
+                Assert.Null(Host.Find("UI Root/RoomInside"));
+                Assert.Null(Host.Find("UI Root/RoomList"));
+
+                pve.CrysisMonsterRefresh wave = new pve.CrysisMonsterRefresh { now_floor = 2 };
+                wave.list.Add(new pve.CrysisMonsterRefresh.MonsterInfo { id = 601, monster_id = 10101, position = new lib.Position { x = 100, y = 0, z = 800 }, group = 1 });
+                Push(4, 67, wave);
+                Assert.NotNull(ObjectContainer.GetPlayerObject(601));
+                Assert.Equal("Floor 2", Text("UI Root/BattleName/Name"));
+
+                Push(4, 56, new pve.CrysisLeaveRoomResponse { role_id = App.game.localUserData.UserID });
+                Assert.True(run.RunUntil(InTown));
+            }
+        }
+
+        [Fact]
+        public void A_room_number_must_be_digits_and_one_no_room_has_is_told()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 69, new pve.CrysisSearchResponse())))
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/crysis"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/RoomList") != null && Idle()));
+                Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
+                Assert.True(Host.Type("UI Root/CommonInput/input", "40a1"));
+                Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
+                Assert.Contains("A room number is digits only.", Host.Show("UI Root/ObtainTips"));
+                Assert.Equal(0, Count(run, 4, 69));
+                Host.Frames(1);
+                Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
+                Assert.True(Host.Type("UI Root/CommonInput/input", "4009"));
+                Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
+                Assert.True(run.RunUntil(() => Count(run, 4, 69) == 1 && Idle()));
+                Assert.Contains("No room has that number.", Host.Show("UI Root/CommonDialog"));
+                Assert.Equal(0, Count(run, 4, 53));
+            }
+        }
     }
 }
