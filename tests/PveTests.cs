@@ -393,5 +393,46 @@ namespace Tests
                 Assert.Equal(0, Count(run, 4, 53));
             }
         }
+
+        // Team rooms
+
+        [Fact]
+        public void The_team_room_list_shows_the_open_rooms_and_joining_or_making_one_opens_its_team()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                // As the world boss lobby's room button opens it, for the world boss the activity list chose.
+                ActivityListFrame.activityType = gift.ActivityType.WORLD_BOSS;
+                TeamRoomListFrame.titleName = "Boss rooms";
+                TeamRoomListFrame.Register();
+                Assert.True(run.RunUntil(() => TeamRoomList.Instance.rooms.Count == 1 && Idle()));
+                Assert.Equal(gift.ActivityType.WORLD_BOSS, Sent<battle.RoomList>(run, 32, 21).type);
+                const string row = "UI Root/TeamRoomList/controller/roomItem(Clone)/";
+                Assert.Equal("Ashe", Text(row + "roleName"));
+                Assert.Equal("Lv.14", Text(row + "roleLevel"));
+                Assert.Equal("Aki", Text("UI Root/TeamRoomList/roleName"));
+                Assert.Equal("1/1", Text("UI Root/TeamRoomList/roomNum"));
+                Assert.Equal("5001", TeamRoomList.Instance.rooms[0].buttonAdd.GetComponent<NGUIButtonEvent>().Tag);
+
+                // No room chosen: nothing is asked.
+                Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_enterRoom", ""));
+                Assert.Contains("Enter a room number.", Host.Show("UI Root/ObtainTips"));
+                Assert.Equal(0, Count(run, 32, 25));
+                Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_enterRoom", "5001"));
+                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Idle()));
+                Assert.Equal(5001, Sent<battle.JoinRoom>(run, 32, 25).room_id);
+                Assert.Null(Host.Find("UI Root/TeamRoomList"));
+                BossTeamFrame.Instance.close();
+
+                TeamRoomListFrame.Register();
+                Assert.True(run.RunUntil(() => TeamRoomList.Instance.rooms.Count == 1 && Idle()));
+                Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_hideRoom"));
+                Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_createRoom"));
+                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Idle()));
+                Assert.True(Sent<battle.CreateRoom>(run, 32, 23).intimate);
+                Assert.Null(Host.Find("UI Root/TeamRoomList"));
+            }
+        }
     }
 }
