@@ -434,5 +434,175 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/TeamRoomList"));
             }
         }
+
+        // Single-player stages
+
+        /// <summary>
+        /// The stage's entry screen; no screen of the game opens it yet: its own entry call, after
+        /// the stages are read as the stage map that lists them would.
+        /// </summary>
+        static void OpenStage(int mapId)
+        {
+            CounterpartMgr.Instance.Init();
+            SinglePVEEnterFrame.mapID = mapId;
+            SinglePVEEnterFrame.Register();
+            App.game.guiMgr.ShowFrame("SinglePVEEnter");
+            Assert.NotNull(Host.Find("UI Root/SinglePVEEnter"));
+        }
+
+        static pve.RoleInfo Role(long id, string name, bool master)
+        {
+            return new pve.RoleInfo { role_id = id, nickname = name, level = 12, career = 3, master = master, combat_power = 1400 };
+        }
+
+        [Fact]
+        public void A_stage_matches_lists_its_rooms_joins_one_invites_a_friend_and_the_masters_start_opens_its_fight()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 121, new pve.JoinMatchRoomResponse { label = 3002, map_id = 9154, list = { Role(20003, "Cyra", true), Role(10001, "Aki", false) } })))
+            {
+                run.EnterMainCity();
+                OpenStage(9154);
+                Assert.Equal("Trial of Strength", Text("UI Root/SinglePVEEnter/customName"));
+                Assert.Equal("5/80", Text("UI Root/SinglePVEEnter/staminaNum"));
+                Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_match"));
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/SinglePVEEnter/matchObj") != null && Idle()));
+                pve.StartMatch match = Sent<pve.StartMatch>(run, 4, 88);
+                Assert.Equal(9154, match.map_id);
+                Assert.True(match.is_single);
+                Host.Frames(21);
+                Assert.Equal("00:01", Text("UI Root/SinglePVEEnter/matchTime"));
+
+                // Listing the rooms stops the match first.
+                GameRun.Reply(run.Server, 4, 88, new pve.StartMatchResponse { match = false });
+                Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_roomList"));
+                Assert.Contains("Matching cancelled.", Host.Show("UI Root/ObtainTips"));
+                Assert.True(run.RunUntil(() => SinglePVERoomList.Instance != null && Idle()));
+                Assert.Equal(2, Count(run, 4, 88));
+                Assert.True(Sent<pve.MatchRoomList>(run, 4, 114).is_single);
+                Assert.Null(Host.Find("UI Root/SinglePVEEnter"));
+                Assert.Equal("Trial of Strength", Text("UI Root/SinglePVERoomList/title"));
+                Assert.Equal("Cyra", Text("UI Root/SinglePVERoomList/controller/roomItem(Clone)/roleName"));
+                Assert.Equal("1/4", Text("UI Root/SinglePVERoomList/controller/roomItem(Clone)/memberProgress"));
+
+                Assert.True(Host.Click("UI Root/SinglePVERoomList/SinglePVERoomList_enterRoom", "3002"));
+                Assert.True(run.RunUntil(() => SinglePVERoom.Instance != null && Idle()));
+                Assert.Equal(3002, Sent<pve.JoinMatchRoom>(run, 4, 121).label);
+                Assert.Null(Host.Find("UI Root/SinglePVERoomList"));
+                Assert.Equal("3002", Text("UI Root/SinglePVERoom/roomNo"));
+                Assert.Equal("Cyra", Text("UI Root/SinglePVERoom/roles0/roleName"));
+                Assert.Equal("Aki", Text("UI Root/SinglePVERoom/roles1/roleName"));
+                Assert.NotNull(Host.Find("UI Root/SinglePVERoom/memberObj"));
+
+                Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_openInvite"));
+                Assert.True(run.RunUntil(() => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3 && Idle()));
+                Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_inviteRole", "10002"));
+                Assert.True(run.RunUntil(() => Count(run, 4, 110) == 1));
+                Assert.Equal(10002, Sent<pve.InviteJoinMatchRoom>(run, 4, 110).role_id);
+                Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_close"));
+
+                Push(4, 131, new pve.StartResponse { map_id = 9154 });
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null));
+                Assert.True(((PveSceneState)App.game.sceneMgr.State).isSingle);
+                Assert.Null(Host.Find("UI Root/SinglePVERoom"));
+
+                PlayerInFight();
+                Push(4, 133, new pve.FinishResponse { win = false });
+                Assert.NotNull(Host.Find("UI Root/BattleAccounts/loseObj"));
+                Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
+                Assert.True(run.RunUntil(InTown));
+            }
+        }
+
+        [Fact]
+        public void A_room_made_alone_cannot_start_a_room_number_must_be_given_and_closing_leaves_the_room()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 7, new pve.CreateRoomResponse { label = 3004, map_id = 9154, role_info = Role(10001, "Aki", true) })))
+            {
+                run.EnterMainCity();
+                OpenStage(9154);
+                Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_enterRoom"));
+                Assert.True(Host.Click("UI Root/TeamNumberInput/TeamNumberInput_enter", ""));
+                Assert.Contains("Enter a room number.", Host.Show("UI Root/ObtainTips"));
+                Assert.True(Host.Click("UI Root/TeamNumberInput/TeamNumberInput_close"));
+
+                Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_roomList"));
+                Assert.True(run.RunUntil(() => SinglePVERoomList.Instance != null && Idle()));
+                Assert.True(Host.Click("UI Root/SinglePVERoomList/SinglePVERoomList_createRoom"));
+                Assert.True(run.RunUntil(() => SinglePVERoom.Instance != null && Idle()));
+                pve.CreateRoom made = Sent<pve.CreateRoom>(run, 4, 7);
+                Assert.Equal(9154, made.map_id);
+                Assert.True(made.is_single);
+                Assert.Equal("Aki", Text("UI Root/SinglePVERoom/roles0/roleName"));
+                Assert.NotNull(Host.Find("UI Root/SinglePVERoom/masterObj"));
+
+                Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_start"));
+                Assert.Contains("At least two players are needed to start.", Host.Show("UI Root/ObtainTips"));
+                Host.Frames(5);
+                Assert.Equal(0, Count(run, 4, 123));
+
+                Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_close"));
+                Assert.True(run.RunUntil(() => SinglePVERoom.Instance == null && Idle()));
+                Assert.Equal(10001, Sent<pve.LeaveMatchRoom>(run, 4, 119).role_id);
+            }
+        }
+
+        [Fact]
+        public void A_won_stage_shows_nothing_by_itself_and_its_rewards_once_asked_are_chosen_from_before_leaving()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                OpenStage(9154);
+                Push(4, 131, new pve.StartResponse { map_id = 9154 });
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null));
+                PlayerInFight();
+                Push(4, 133, new pve.FinishResponse { win = true });
+                Host.Frames(200);
+                Assert.Null(Host.Find("UI Root/BattleAccounts"));
+                Assert.Equal(0, Count(run, 4, 127));
+
+                // Nothing in the game asks for a won stage's rewards yet: their own request.
+                MsgCounterpart.RequestThroughReward();
+                Assert.True(run.RunUntil(() => SinglePVEReward.Instance != null && Idle()));
+                Assert.Equal("Aki", Text("UI Root/SinglePVEReward/roles0/roleName"));
+                Assert.Equal("47,000", Text("UI Root/SinglePVEReward/roles1/combatNum"));
+                Assert.Equal(new[] { "Iron Ore", "Silver Ore", "Gold Ore Shard" }, SinglePVEReward.Instance.rewards.Select(r => r.GetComponentsInChildren<UILabel>().First(l => l.name == "Name").text));
+                // The first is chosen until another is.
+                Assert.Equal("915001", SinglePVEReward.Instance.getReward.Tag);
+                App.game.guiMgr.sendEvnet("SinglePVEReward_select", "915002");
+                App.game.guiMgr.sendEvnet("SinglePVEReward_get", SinglePVEReward.Instance.getReward.Tag);
+                Assert.True(run.RunUntil(InTown));
+                Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
+                Assert.Equal(1, Count(run, 4, 0));
+            }
+        }
+
+        [Fact]
+        public void Sweeps_within_the_free_ones_go_out_at_once_and_more_offer_the_missing_ones_for_sale()
+        {
+            using (GameRun run = new GameRun(server =>
+            {
+                GameRun.Reply(server, 4, 0, new pve.SingleProcessResponse { sweep_free_times = 3 });
+                GameRun.Reply(server, 4, 147, new pve.CreateSweepInfoResponse { stamina = 70, list = { new pve.CreateSweepInfoResponse.DropList(), new pve.CreateSweepInfoResponse.DropList() } });
+            }))
+            {
+                run.EnterMainCity();
+                // As the VIP reply asks for the progress; nothing offers a sweep yet: its own call.
+                MsgPVE.SendSingleProcess();
+                Assert.True(run.RunUntil(() => App.game.localUserData.SinglePveData.sweep_freetimes == 3));
+                PveOperation.SweepOperation(9154, 2);
+                Assert.True(run.RunUntil(() => App.game.localUserData.SinglePveData.sweep_freetimes == 1 && Idle()));
+                pve.CreateSweepInfo sweep = Sent<pve.CreateSweepInfo>(run, 4, 147);
+                Assert.Equal(9154, sweep.map_id);
+                Assert.Equal(2, sweep.sweep_num);
+                Assert.Equal(70, App.game.localUserData.Stamina);
+
+                PveOperation.SweepOperation(9154, 4);
+                Assert.Equal("Buy 3 more sweeps?", PurchaseDialog.Instance.Details.text);
+                Assert.Equal("30", PurchaseDialog.Instance.Cost.Num.text);
+                Host.Frames(5);
+                Assert.Equal(1, Count(run, 4, 147));
+            }
+        }
     }
 }

@@ -32,6 +32,12 @@ namespace Seed
 			SinglePVEReward.Instance = null;
 		}
 
+		public override void Start()
+		{
+			base.Start();
+			SinglePVEReward.Instance.roles = CommonTools.Slots<CounterpartRoleItem>(base.Root, "roles", 4);
+		}
+
 		public static void UnRegister()
 		{
 			App.game.guiMgr.UnRegisterFrame("SinglePVEReward", false);

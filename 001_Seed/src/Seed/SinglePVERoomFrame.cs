@@ -54,6 +54,7 @@ namespace Seed
 		public override void Start()
 		{
 			base.Start();
+			SinglePVERoom.Instance.roles = CommonTools.Slots<TeamRoleItem>(base.Root, "roles", 4);
 			this.messageCount = 0;
 			this.InitUI();
 		}
