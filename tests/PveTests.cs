@@ -437,13 +437,9 @@ namespace Tests
 
         // Single-player stages
 
-        /// <summary>
-        /// The stage's entry screen; no screen of the game opens it yet: its own entry call, after
-        /// the stages are read as the stage map that lists them would.
-        /// </summary>
+        /// <summary>The stage's entry screen; no screen of the game opens it yet: its own entry call.</summary>
         static void OpenStage(int mapId)
         {
-            CounterpartMgr.Instance.Init();
             SinglePVEEnterFrame.mapID = mapId;
             SinglePVEEnterFrame.Register();
             App.game.guiMgr.ShowFrame("SinglePVEEnter");
@@ -602,6 +598,34 @@ namespace Tests
                 Assert.Equal("30", PurchaseDialog.Instance.Cost.Num.text);
                 Host.Frames(5);
                 Assert.Equal(1, Count(run, 4, 147));
+            }
+        }
+
+        [Fact]
+        public void A_room_another_player_opens_stands_as_a_door_in_town_counting_its_members_until_it_closes()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                pve.MatchRoomInfoResponse room = new pve.MatchRoomInfoResponse { label = 3005, map_id = 9152, position = new lib.Position { x = 250, y = 0, z = 600 } };
+                room.roles.Add(Role(20001, "Ashe", true));
+                Push(4, 136, room);
+                Assert.Single(CounterpartDoorFrame.doorObjects);
+                Assert.Equal(new Vector3(2.5f, 0f, 6f), CounterpartDoorFrame.doorObjects[0].transform.position);
+                CounterpartDoorInfo label = CounterpartDoorFrame.doorUIs[0].GetComponent<CounterpartDoorInfo>();
+                Assert.Equal("Ashe", label.playerName.text);
+                Assert.Equal("1", label.roomMember.text);
+                Assert.Equal("10 level", label.customLevel.text);
+
+                room.roles.Add(Role(20002, "Bram", false));
+                Push(4, 136, room);
+                Assert.Single(CounterpartDoorFrame.doorObjects);
+                Assert.Equal("2", label.roomMember.text);
+
+                room.roles.Clear();
+                Push(4, 136, room);
+                Assert.Empty(CounterpartDoorFrame.doorObjects);
+                Assert.Empty(CounterpartDoorFrame.doors);
             }
         }
     }

@@ -303,14 +303,18 @@ namespace Seed
 		private static CounterpartMgr instance;
 		
 		/// <summary>
-		/// Created lazily on first access, without any locking.
+		/// Created lazily on first access, without any locking; the tables are read then, as a door
+		/// or an invitation may need them before any dungeon screen opened.
 		/// </summary>
 		public static CounterpartMgr Instance
 		{
 			get
 			{
 				if (instance == null)
+				{
 					instance = new CounterpartMgr();
+					instance.Init();
+				}
 					
 				return instance;
 			}
