@@ -628,5 +628,59 @@ namespace Tests
                 Assert.Empty(CounterpartDoorFrame.doors);
             }
         }
+
+        static battle.RoleInfo Member(long id, string name, bool master, bool ready)
+        {
+            return new battle.RoleInfo { role_id = id, nick_name = name, level = 14, career = 2, master = master, status = ready ? battle.PveMatchStatus.PEVMATCH_READY : 0 };
+        }
+
+        [Fact]
+        public void In_a_team_room_members_get_ready_the_master_matches_starts_once_all_are_ready_invites_kicks_and_hands_over()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                ActivityListFrame.activityType = gift.ActivityType.WORLD_BOSS;
+                TeamRoomListFrame.Register();
+                Assert.True(run.RunUntil(() => TeamRoomList.Instance.rooms.Count == 1 && Idle()));
+                Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_createRoom"));
+                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Idle()));
+                // The server sends the room as it stands.
+                Push(32, 22, new battle.BattleRoomReponse { room_id = 5002, roles = { Member(10001, "Aki", true, true), Member(20002, "Bram", false, false) } });
+                Assert.Equal("5002", Text("UI Root/BossTeam/roomNo"));
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_ready"));
+                Assert.True(run.RunUntil(() => Count(run, 32, 33) == 1 && Idle()));
+                Assert.Equal(5002, Sent<battle.BattleRoomPrepare>(run, 32, 33).room_id);
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_match"));
+                Assert.True(run.RunUntil(() => Count(run, 32, 35) == 1 && Idle()));
+                Assert.False(BossTeamFrame.Instance.memberAllReady);
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_start"));
+                Assert.Contains("Not every member is ready.", Host.Show("UI Root/ObtainTips"));
+                Assert.Equal(0, Count(run, 32, 39));
+                Push(32, 22, new battle.BattleRoomReponse { room_id = 5002, roles = { Member(10001, "Aki", true, true), Member(20002, "Bram", false, true) } });
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_start"));
+                Assert.True(run.RunUntil(() => Count(run, 32, 39) == 1 && Idle()));
+                Assert.Equal(5002, Sent<battle.BattleRoomStart>(run, 32, 39).room_id);
+
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_openInvite"));
+                Assert.True(run.RunUntil(() => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3 && Idle()));
+                Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_inviteRole", "10002"));
+                Assert.True(run.RunUntil(() => Count(run, 32, 27) == 1 && Idle()));
+                Assert.Equal(10002, Sent<battle.InviteRole>(run, 32, 27).role_id);
+                Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_close"));
+
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_kickRole", "20002"));
+                Assert.True(run.RunUntil(() => Count(run, 32, 29) == 1 && Idle()));
+                Assert.Equal(20002, Sent<battle.KickRole>(run, 32, 29).role_id);
+                Assert.NotNull(BossTeamFrame.Instance);
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_moveMaster", "20002"));
+                Assert.True(run.RunUntil(() => Count(run, 32, 41) == 1 && Idle()));
+                Assert.Equal(20002, Sent<battle.MoveRoomMaster>(run, 32, 41).target_id);
+
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_close"));
+                Assert.True(run.RunUntil(() => BossTeamFrame.Instance == null && Idle()));
+                Assert.Equal(gift.ActivityType.WORLD_BOSS, Sent<battle.ExistRoom>(run, 32, 31).type);
+            }
+        }
     }
 }
