@@ -644,10 +644,10 @@ namespace Tests
                 TeamRoomListFrame.Register();
                 Assert.True(run.RunUntil(() => TeamRoomList.Instance.rooms.Count == 1 && Idle()));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_createRoom"));
-                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Idle()));
-                // The server sends the room as it stands.
+                // The server sends the room as it stands, and again as members come.
+                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Text("UI Root/BossTeam/roomNo") == "5002" && Idle()));
+                Assert.Equal("60/100", Text("UI Root/BossTeam/progressLabel"));
                 Push(32, 22, new battle.BattleRoomReponse { room_id = 5002, roles = { Member(10001, "Aki", true, true), Member(20002, "Bram", false, false) } });
-                Assert.Equal("5002", Text("UI Root/BossTeam/roomNo"));
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_ready"));
                 Assert.True(run.RunUntil(() => Count(run, 32, 33) == 1 && Idle()));
                 Assert.Equal(5002, Sent<battle.BattleRoomPrepare>(run, 32, 33).room_id);
