@@ -1090,17 +1090,24 @@ INSERT INTO s_multi_language (id, key, text) VALUES (880182, NULL, 'You won the 
 INSERT INTO s_multi_language (id, key, text) VALUES (880183, NULL, 'You lost the arena fight: {0} league points');
 
 -- pve
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (112, 'crysis', 0, 915104, 'menu_crysis', '', 0, 1, 1, 0);
 INSERT INTO s_config_info (id, name, type, number) VALUES (915001, 'camera_rotation_pve', 'string', '45,45,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915002, 'camera_fieldOfView_pve', 'string', '45');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915003, 'pve_room_list_num', 'int', '20');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915004, 'pve_crysis_room_member_limit', 'int', '4');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915005, 'pve_sweep_purchase_price', 'int', '10');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915006, 'camera_rotation_crysis', 'string', '45,45,0');
+INSERT INTO s_config_info (id, name, type, number) VALUES (915007, 'camera_fieldOfView_crysis', 'string', '45');
 INSERT INTO s_scene_list (id, scene) VALUES (9151, 'obsidian_fuben01');
 INSERT INTO s_pve_duorenfuben_info (id, zhangjie_name1, zhangjie_name2, zhangjie_level, zhangjie_fuben_id, zhangjie_fuben_tu, zhangjie_fuben_name, zhangjie_fuben_jianjie, zhangjie_fuben_jiangli, zhangjie_jiangli, zhangjie_fuben_duihua) VALUES (1, 915001, 915002, 10, '9152,9153', 'map_9152,map_9153', '915011,915012', '915021,915022', '915001,915002,915003;915001,915002,915003', '915001', '915031');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9152, 4, 915011, 3, 10, '9151', '0', '0', '', 0, 0, '', '', 6, 'map_9152', '915001', '915002', 'icon_9152');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9153, 4, 915012, 4, 12, '9151', '0', '0', '', 0, 0, '', '', 8, 'map_9153', '915001', '915003', 'icon_9153');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9154, 4, 915051, 1, 1, '9151', '0', '0', '915052', 0, 0, '80,120,30', '1,2,4', 5, 'map_9154', '915001', '915002', 'icon_9154');
 INSERT INTO s_singlepve_info (id, ChapterName, maps) VALUES (1, 915041, '9154');
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (10, 'hou_win_hurt', 'hu_win_hurt', 'tu_win_hurt', 'niu_win_hurt', 50);
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (11, 'hou_win', 'hu_win', 'tu_win', 'niu_win', 50);
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (12, 'hou_win_easy', 'hu_win_easy', 'tu_win_easy', 'niu_win_easy', 50);
+INSERT INTO s_menu_playersound_info (id, houzi, yaohu, yutu, kuangniu, jilv) VALUES (13, 'hou_lose', 'hu_lose', 'tu_lose', 'niu_lose', 50);
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915001, '', '', '', '', '5,915001,2');
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915002, '', '', '', '', '5,915002,1');
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (915003, '', '', '', '', '5,915003,1');
