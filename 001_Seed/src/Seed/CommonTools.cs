@@ -361,7 +361,8 @@ namespace Seed
 
         // pve
         /// <summary>
-        /// The fixed slots of a screen's prefab that its view lists (children name0, name1...).
+        /// The fixed slots of a screen's prefab that its view lists (children name0, name1...), which
+        /// a placeholder prefab leaves to the screen to find.
         /// </summary>
         public static System.Collections.Generic.List<T> Slots<T>(GameObject root, string name, int count) where T : Component
         {

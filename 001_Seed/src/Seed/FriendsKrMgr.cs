@@ -155,7 +155,7 @@ namespace Seed
                 {
                     item.roleId = role.friend_id;
                     item.canAddGameFriend = role.relation_level == RelationLevel.NULL;
-                    item.vip = VipSprite(role.vip);
+                    item.vip = ChatFrame.VipSprite(role.vip);
                     item.headIcon = CommonTools.GetHeadIcon(role.career);
                     item.roleName = role.friend_nick_name;
                     item.lv = "lv." + role.level;
@@ -279,7 +279,7 @@ namespace Seed
             FriendsKrUIInfo.GameFriendItem item = new FriendsKrUIInfo.GameFriendItem();
             item.roleId = info.friend_id;
             item.showButton = showButton;
-            item.vip = VipSprite(info.vip);
+            item.vip = ChatFrame.VipSprite(info.vip);
             item.headIcon = CommonTools.GetHeadIcon(info.career);
             item.name = info.friend_nick_name;
             item.lv = "lv." + info.level;
@@ -292,11 +292,6 @@ namespace Seed
         string FriendNumb()
         {
             return gameFriends.FindAll(f => f.relation_level == RelationLevel.FRIEND || f.relation_level == RelationLevel.ONE).Count.ToString();
-        }
-
-        static string VipSprite(int vip)
-        {
-            return vip > 0 ? "vip_" + vip.ToString("00") : string.Empty;
         }
 
         void RegisterEvents()

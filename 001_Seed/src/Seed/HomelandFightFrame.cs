@@ -42,8 +42,8 @@ namespace Seed
             {
                 go.SetActive(false);
             }
-            HomelandFight.Instance.myPets = HomelandFrame.Slots<HomelandFightItem>(Root, "myPets");
-            HomelandFight.Instance.enemyPets = HomelandFrame.Slots<HomelandFightItem>(Root, "enemyPets");
+            HomelandFight.Instance.myPets = CommonTools.Slots<HomelandFightItem>(Root, "myPets", 3);
+            HomelandFight.Instance.enemyPets = CommonTools.Slots<HomelandFightItem>(Root, "enemyPets", 3);
         }
 
         public void setMyName()

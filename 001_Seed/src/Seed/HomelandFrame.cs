@@ -316,28 +316,14 @@ namespace Seed
             App.game.guiMgr.ShowFrame("HomelandOccupation", false);
             HomelandOccupation.Instance.occupationEvent.EventName = "HomelandOccupation_fightstart";
             HomelandOccupation.Instance.petItem.GetComponent<NGUIButtonEvent>().EventName = "HomelandOccupation_selectpet";
-            HomelandOccupation.Instance.myPets = Slots<HomelandPetItem>(HomelandOccupationFrame.Instance.Root, "myPets");
-            HomelandOccupation.Instance.enemyPets = Slots<HomelandPetItem>(HomelandOccupationFrame.Instance.Root, "enemyPets");
+            HomelandOccupation.Instance.myPets = CommonTools.Slots<HomelandPetItem>(HomelandOccupationFrame.Instance.Root, "myPets", 3);
+            HomelandOccupation.Instance.enemyPets = CommonTools.Slots<HomelandPetItem>(HomelandOccupationFrame.Instance.Root, "enemyPets", 3);
             HomelandOccupation.Instance.myPetCombat.text = "0";
             HomelandOccupation.Instance.enemyPetCombat.text = "0";
             HomelandOccupationFrame.Instance.setOccupationState(occupy);
             HomelandOccupationFrame.Instance.setOccupationID((int)target);
             MsgHomeland.HomelandOccupationEnter(target);
         }
-
-        /// <summary>
-        /// A side's three pet slots of a screen, its children name0 to name2.
-        /// </summary>
-        public static List<T> Slots<T>(GameObject root, string name) where T : Component
-        {
-            List<T> slots = new List<T>();
-            for (int i = 0; i < 3; i++)
-            {
-                slots.Add(root.transform.Find(name + i).GetComponent<T>());
-            }
-            return slots;
-        }
-
         private void Homeland_Guard(string msg)
         {
             if (!isMyHome())

@@ -42,7 +42,7 @@ namespace Seed
         {
             HomelandGuard.Instance.petItem.GetComponent<NGUIButtonEvent>().EventName = "HomelandGuard_selectpet";
             HomelandGuard.Instance.petItem.gameObject.SetActive(false);
-            HomelandGuard.Instance.myPets = HomelandFrame.Slots<HomelandPetItem>(Root, "myPets");
+            HomelandGuard.Instance.myPets = CommonTools.Slots<HomelandPetItem>(Root, "myPets", 3);
             HomelandGuard.Instance.petCombat.text = "0";
         }
 
