@@ -1,9 +1,10 @@
 // The host's part of the game, as Unity would do it: sets the data paths, makes the object the
 // start scene holds ("main", with Main and the scene's music source), runs frames, delivers
 // touches and text, and prints what the screen shows (the stand-in renderer).
-// Commands on standard input: click PATH [TAG], type PATH TEXT, drag PATH DX DY, wait N, show [PATH], quit.
-// With --server it also starts the game server stand-in in this process (on free ports, replies
-// from stubs/GameServer/replies); --log prints the game's log.
+// Commands on standard input: click PATH [TAG], type PATH [TEXT], drag PATH DX DY, wait N, show [PATH],
+// push FILE, quit. With --server it also starts the game server stand-in in this process (on free
+// ports, replies from stubs/GameServer/replies; push FILE makes it send replies/push/FILE); --log
+// prints the game's log.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,7 +40,15 @@ static class Program
             if (line.Length == 0 || line.StartsWith("#")) continue;
             Console.WriteLine("> " + line);
             if (line == "quit") break;
-            Console.Write(Host.Command(line));
+            if (line.StartsWith("push "))
+            {
+                // The server speaks of its own accord: the messages listed in replies/push/FILE.
+                string file = line.Substring(5).Trim();
+                if (!file.EndsWith(".json")) file += ".json";
+                Console.Write(server == null ? "push needs --server\n" : !File.Exists(Path.Combine(server.RepliesDir, "push", file)) ? "no file push/" + file + "\n"
+                    : "pushed " + server.Push(file) + " messages\n");
+            }
+            else Console.Write(Host.Command(line));
         }
         server?.Stop();
         // The game's resource thread never ends by itself, as in Unity where the process ends.
@@ -100,10 +109,12 @@ public static class Host
             case "click":
                 // click PATH TAG: the button of a missing prefab sends the tag its row gives it
                 int last = rest.LastIndexOf(' ');
-                if (last > 0 && rest.IndexOf('/', last) < 0) return Click(rest.Substring(0, last), rest.Substring(last + 1)) ? string.Empty : "no object " + rest + "\n";
-                return Click(rest) ? string.Empty : "no object " + rest + "\n";
+                string clicked = last > 0 && rest.IndexOf('/', last) < 0 ? rest.Substring(0, last) : rest;
+                if (Click(clicked, clicked == rest ? null : rest.Substring(last + 1))) return string.Empty;
+                return Find(clicked) == null ? "no object " + clicked + "\n" : "the collider of " + clicked + " is disabled: the touch reaches nothing\n";
             case "type":
-                int split = rest.LastIndexOf(' ');
+                // type PATH with no text empties the field
+                int split = Find(rest) != null ? -1 : rest.LastIndexOf(' ');
                 string path = split < 0 ? rest : rest.Substring(0, split);
                 return Type(path, split < 0 ? string.Empty : rest.Substring(split + 1)) ? string.Empty : "no object " + path + "\n";
             case "show":
@@ -113,7 +124,7 @@ public static class Host
                 string dragged = string.Join(" ", d.Take(d.Length - 2));
                 return Drag(dragged, new Vector2(float.Parse(d[d.Length - 2]), float.Parse(d[d.Length - 1]))) ? string.Empty : "no object " + dragged + "\n";
             default:
-                return "commands: click PATH [TAG], type PATH TEXT, drag PATH DX DY, wait N, show [PATH], quit\n";
+                return "commands: click PATH [TAG], type PATH [TEXT], drag PATH DX DY, wait N, show [PATH], push FILE, quit\n";
         }
     }
 
@@ -132,13 +143,14 @@ public static class Host
     }
 
     /// <summary>
-    /// A touch on the object: press, release, click. A button of a missing prefab carries no
+    /// A touch on the object: press, release, click; none when it is missing or its collider is
+    /// disabled, as a finger's touch reaches no such object. A button of a missing prefab carries no
     /// button component; its name stands for its event name, as the prefab's button would send.
     /// </summary>
     public static bool Click(string path, string tag = null)
     {
         GameObject go = Find(path);
-        if (go == null) return false;
+        if (go == null || go.GetComponents<Collider>().Any(c => !c.enabled)) return false;
         if (go.isPlaceholder)
         {
             NGUIButtonEvent button = go.GetComponent<NGUIButtonEvent>();

@@ -296,7 +296,7 @@ namespace Tests
                 WorldBoss lobby = WorldBoss.Instance;
                 Assert.Equal("The world boss is out", lobby.titleLabel.text);
                 Assert.StartsWith("29:", lobby.timeLabel.text);
-                Assert.Equal("1", lobby.costNum.text);
+                Assert.Equal("5", lobby.costNum.text);
                 Assert.Equal(new[] { "Aki", "96000", "4800" }, new[] { lobby.myName.text, lobby.myScore.text, lobby.myPoint.text });
                 Assert.Contains("roleName \"Ren\"\n    damageLabel \"182000\"", Host.Show("UI Root/WorldBoss/todayRankController"));
                 Assert.Equal("5", lobby.staminaNum.text);

@@ -254,12 +254,12 @@ namespace Tests
 
                 global::EquipJewelInlay view = Equipment.Instance.jewelInlay;
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabJewel"));
-                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn1"));
+                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn1/setBtn"));
                 Assert.True(run.RunUntil(() => view.jewelName[1].text == "Sapphire"));
-                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/removeBtn1"));
+                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/removeBtn1/removeBtn"));
                 Assert.True(run.RunUntil(() => view.jewelName[1].text == string.Empty && !ConnectingFrame.islock));
 
-                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/upBtn0"));
+                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/upBtn0/upBtn"));
                 Assert.True(Host.Click("UI Root/EquipJewelUp/EquipJewelUp_Ok"));
                 Assert.True(Tipped("Not enough materials."));
             }
@@ -276,11 +276,11 @@ namespace Tests
             {
                 OpenEquipment(run);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabJewel"));
-                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn1"));
+                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn1/setBtn"));
                 Assert.True(Tipped("This socket opens at level 10."));
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/EquipJewelItems/item_2"));
                 Assert.Equal("Leather Cap", Equipment.Instance.jewelInlay.nameLab.text);
-                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn0"));
+                Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn0/setBtn"));
                 Assert.True(Tipped("No gem of this kind in the bag."));
             }
         }
@@ -326,7 +326,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GildBtn"));
                 Assert.True(Tipped("Not enough materials."));
 
-                Assert.True(Host.Click("UI Root/Equipment/gild/tabBtn1"));
+                Assert.True(Host.Click("UI Root/Equipment/gild/tabBtn1/tabBtn"));
                 Assert.Equal("Copper Ring", view.nameLab.text);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GildBtn"));
                 Assert.True(Tipped("This slot is fully gilded."));
@@ -375,7 +375,7 @@ namespace Tests
 
                 App.game.guiMgr.sendEvnet("Strengthen_Item_Clicked", "3");
                 Assert.True(Tipped("Opens at level 30."));
-                Assert.True(Host.Click("UI Root/IWantStronger/itemsGroup/itemsPage/items1"));
+                Assert.True(Host.Click("UI Root/IWantStronger/itemsGroup/itemsPage/items1/items"));
                 Assert.True(run.RunUntil(() => EquipmentFrame.Instance != null && Equipment.Instance.gild.lvLab.text == "2" && !ConnectingFrame.islock));
                 Assert.Null(IWantStrongerFrame.Instance);
             }

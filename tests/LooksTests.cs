@@ -278,7 +278,7 @@ namespace Tests
                 Menu(run, "Area1/stamina");
                 Assert.True(run.RunUntil(() => StaminaTips.Instance != null && App.game.guiMgr.getFrame("StaminaTips").Active));
                 Assert.Equal("Stamina Potion", StaminaTips.Instance.GetItemByIndex(0).itemname.text);
-                Assert.True(Host.Click("UI Root/StaminaTips/StaminaTipItemGroup0/evt"));
+                Assert.True(Host.Click("UI Root/StaminaTips/StaminaTipItemGroup0/StaminaTipItemGroup/evt"));
                 Answered(run, () => MainPlayerInfo.Instance.energy.text == "100/100" && BagMgr.Instance.GetItemNumById(910047) == 0);
                 Assert.False(StaminaTips.Instance.GetItemByIndex(0).gameObject.activeSelf);
 

@@ -135,9 +135,9 @@ namespace Tests
                 // No row of the activity list names the arena yet: its own entry call.
                 MsgPVP.SendSinglePvp();
                 Assert.True(run.RunUntil(() => SinglePvp.Instance != null && Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
-                Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0"));
-                Assert.Equal("300", Text("UI Root/SinglePvp/rankScore1"));
-                Assert.Equal("10", Text("UI Root/SinglePvp/rewardNum1"));
+                Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
+                Assert.Equal("300", Text("UI Root/SinglePvp/rankScore1/rankScore"));
+                Assert.Equal("10", Text("UI Root/SinglePvp/rewardNum1/rewardNum"));
                 Assert.Equal("Aki", Text("UI Root/SinglePvp/curName"));
                 Assert.Equal("Lv.33", Text("UI Root/SinglePvp/singlePvpRankItems/SinglePvpRankItem4/level"));
 
@@ -161,7 +161,7 @@ namespace Tests
                 run.EnterMainCity();
                 MsgPVP.SendSinglePvp();
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
-                Assert.Equal("Bronze league", Text("UI Root/SinglePvp/rankTitle0"));
+                Assert.Equal("Bronze league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
                 Host.Frames(10);
@@ -205,7 +205,7 @@ namespace Tests
                 const string items = "UI Root/SinglePvpReward/singlePvpRewardItems/SinglePvpRewardItem";
                 Assert.Equal("Gold league", Text(items + "2/itemName"));
                 Assert.Equal("300 Points", Text(items + "2/score"));
-                Assert.Equal("20", Text(items + "2/itemNum1"));
+                Assert.Equal("20", Text(items + "2/itemNum1/itemNum"));
                 SinglePvpRewardItems rewards = SinglePvpReward.Instance.singlePvpRewardItems;
                 Assert.True(rewards.GetSinglePvpRewardItem(1).curItem.enabled);
                 Assert.False(rewards.GetSinglePvpRewardItem(2).curItem.enabled);

@@ -309,7 +309,7 @@ namespace Tests
                 App.game.localUserData.Vip = 0;
                 App.game.guiMgr.sendEvnet("MainCityFunc_Func", "loginGift");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 1)));
-                Assert.Equal("Gold", Text("CumulativeLandGift/vipGift1/nameLab"));
+                Assert.Equal("Gold", Text("CumulativeLandGift/vipGift1/vipGift/nameLab"));
                 Click("CumulativeLandGift/CumulativeLandGift_VipReceive");
                 Assert.Contains("Recharge once to take the recharge gifts", Tips());
                 Assert.Equal(0, SentCount(run, 25, 3));

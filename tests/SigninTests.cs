@@ -422,7 +422,8 @@ namespace Tests
                 App.game.guiMgr.ShowFrame(GUIFrameID.FrameID_checkage, false);
                 Assert.Equal(DateTime.Now.Year.ToString(), Checkage.instance.year_label.text);
 
-                Assert.True(Host.Click("UI Root/Checkage/comfirmbtn"));
+                // Its collider is off until a month is picked: the touch reaches nothing.
+                Assert.False(Host.Click("UI Root/Checkage/comfirmbtn"));
                 Host.Frames(20);
                 Assert.False(WasSent(run, 5, 8));
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Boomlagoon.JSON;
 using chat;
 using contact;
 using Seed;
@@ -238,11 +237,6 @@ namespace Tests
             }
         }
 
-        static void AnswerMessengerFriends()
-        {
-            PlatformHelper.Answer(PLATFORM_CALLBACK_FUN.FRIENDS, JSONObject.Parse("{\"friends\": [{\"id\": \"k-yui\", \"name\": \"Yui K\"}, {\"id\": \"k-sora\", \"name\": \"Sora K\"}]}"));
-        }
-
         [Fact]
         public void Messenger_friends_show_their_roles_here_and_stamina_gifts_go_both_ways()
         {
@@ -251,8 +245,7 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "friend");
                 Click("UI Root/FriendsKr/FriendsKr_Tag", "2");
-                Assert.Contains("Log: platform call friends", run.Log);
-                AnswerMessengerFriends();
+                // The platform's friends, from the sign-in server.
                 Assert.True(run.RunUntil(() => Shows("UI Root/FriendsKr/kfPanelCol", "Sora K")));
                 Assert.Equal(new[] { "k-yui", "k-sora" }, Sent<FindKaKao>(run, 14, 15)[0].kakao_ids);
                 FriendsKrKakaoItem[] rows = FriendsKr.Instance.kfPanelCol.trans.GetComponentsInChildren<FriendsKrKakaoItem>();
@@ -276,7 +269,6 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "friend");
                 Click("UI Root/FriendsKr/FriendsKr_Tag", "3");
-                AnswerMessengerFriends();
                 Assert.True(run.RunUntil(() => FriendsKr.Instance.akfSumLab.text == "5"));
                 Assert.Equal("1", FriendsKr.Instance.akfNumbLab.text);
                 FriendsKrKakaoIdItem[] rows = FriendsKr.Instance.akfPanelCol.trans.GetComponentsInChildren<FriendsKrKakaoIdItem>();

@@ -261,8 +261,9 @@ namespace Tests
                 Assert.True(run.RunUntil(() => CounterpartTalk.Instance != null));
                 Assert.Equal("Chapter I", Text("UI Root/CounterpartTalk/titleNo"));
                 Assert.Equal("The Burning Cave", Text("UI Root/CounterpartTalk/titleName"));
-                CounterpartTalk.Instance.sendEvent();
-                Assert.Equal("Something stirs in the cave. Go together, or not at all.", Text("UI Root/TaskTalk/TalkVal"));
+                // The title's tween ends after three seconds and hands on to the talk.
+                Assert.True(run.RunUntil(() => Text("UI Root/TaskTalk/TalkVal") == "Something stirs in the cave. Go together, or not at all."));
+                Assert.Null(Host.Find("UI Root/CounterpartTalk"));
             }
         }
     }

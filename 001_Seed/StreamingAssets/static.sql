@@ -897,7 +897,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (27000307, NULL, 'Daily stam
 INSERT INTO s_multi_language (id, key, text) VALUES (27000308, NULL, 'Gift code');
 
 -- guild
-INSERT INTO s_config_info (id, name, type, number) VALUES (913001, 'guild_create_cost', 'string', '2,0,100000');
+INSERT INTO s_config_info (id, name, type, number) VALUES (913001, 'guild_create_cost', 'string', '1,0,100000');
 INSERT INTO s_config_info (id, name, type, number) VALUES (913002, 'guild_contribute_token_itemid', 'int', '913001');
 INSERT INTO s_config_info (id, name, type, number) VALUES (913003, 'guild_contribute_gold_bracket', 'string', '10000,50000,100000');
 INSERT INTO s_config_info (id, name, type, number) VALUES (913004, 'guild_contribute_gold_exchange', 'string', '10000,10,1');
@@ -923,11 +923,11 @@ INSERT INTO s_item_info (id, quality, icon, name) VALUES (913002, 3, 'item_guild
 INSERT INTO s_item_info (id, quality, icon, name) VALUES (913003, 1, 'item_seed', 913113);
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (913001, '', '', '', '', '5,913001,10');
 INSERT INTO s_drop_packet_info (id, hzdropout, hldropout, kndropout, tzdropout, packet) VALUES (913002, '', '', '', '', '5,913002,1');
-INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (913001, 1, '', 'pet_fox', '', 1);
+INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (913001, 913001, '', 'pet_fox', '', 1);
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name) VALUES (913001, 913001, 2, 'pet_frame_2', 913121);
-INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (913002, 1, '', 'pet_wolf', '', 1);
+INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (913002, 913002, '', 'pet_wolf', '', 1);
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name) VALUES (913002, 913002, 2, 'pet_frame_2', 913122);
-INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (913003, 1, '', 'pet_owl', '', 1);
+INSERT INTO s_pet_info_info (id, type, skill, icon, model, rarity) VALUES (913003, 913003, '', 'pet_owl', '', 1);
 INSERT INTO s_pet_evolution_info (id, pet_id, quality, image_kuang, name) VALUES (913003, 913003, 2, 'pet_frame_2', 913123);
 INSERT INTO s_multi_language (id, key, text) VALUES (913101, NULL, 'Chairman');
 INSERT INTO s_multi_language (id, key, text) VALUES (913102, NULL, 'Vice chairman');

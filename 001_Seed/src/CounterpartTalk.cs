@@ -27,6 +27,7 @@ public class CounterpartTalk : MonoBehaviour
 		titleNoTween.duration = 3.0f;
 		titleNameTween.style = UITweener.Style.Once;
 		titleNameTween.duration = 3.0f;
+		EventDelegate.Add(titleNameTween.onFinished, sendEvent);
 		
 		titleNoTween.enabled = true;
 		titleNameTween.enabled = true;

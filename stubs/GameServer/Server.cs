@@ -1,8 +1,11 @@
 // Stand-in for the game server and the sign-in server. TCP: each frame is a 4-byte big-endian
 // length N, then a 4-byte big-endian id ((package << 16) | sub) and N - 4 bytes of protobuf body;
 // a request gets the replies given in Replies or in <repliesDir>/<package>-<sub>.json (read at each
-// request), else its own id with an empty body. HTTP: any method on /path answers
-// <repliesDir>/http/<path>.json (or Http[path]) with 200, else 404.
+// request), else its own id with an empty body. In a reply file a value "$N" stands for the
+// request's field number N, and an entry with "when": {"N": [values]} is sent only when the
+// request's field N holds one of them, so a reply answers what was asked. Push(file) sends the
+// entries of <repliesDir>/push/<file> to every client, as the server does of its own accord.
+// HTTP: any method on /path answers <repliesDir>/http/<path>.json (or Http[path]) with 200, else 404.
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -99,7 +102,7 @@ namespace GameServer
                     Received.Enqueue((id, frame[4..]));
                     int package = id >> 16, sub = id & 0xFFFF;
                     Console.WriteLine("request " + package + "-" + sub);
-                    foreach (var (replyId, body) in RepliesFor(package, sub)) Send(stream, replyId, body);
+                    foreach (var (replyId, body) in RepliesFor(package, sub, frame[4..])) Send(stream, replyId, body);
                 }
             }
             catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
@@ -126,7 +129,16 @@ namespace GameServer
             lock (stream) stream.Write(output);
         }
 
-        List<(int, byte[])> RepliesFor(int package, int sub)
+        // The messages of <repliesDir>/push/<file> (in the replies' format), sent to every client;
+        // how many were sent.
+        public int Push(string file)
+        {
+            var messages = FromFile(Path.Combine(RepliesDir, "push", file), new Dictionary<int, object>());
+            lock (clients) foreach (var c in clients) foreach (var (id, body) in messages) Send(c.GetStream(), id, body);
+            return messages.Count;
+        }
+
+        List<(int, byte[])> RepliesFor(int package, int sub, byte[] request)
         {
             var list = new List<(int, byte[])>();
             var file = Path.Combine(RepliesDir, package + "-" + sub + ".json");
@@ -134,19 +146,62 @@ namespace GameServer
             {
                 foreach (var (id, message) in given) list.Add((id, Serialize(message)));
             }
-            else if (File.Exists(file))
-            {
-                using var doc = JsonDocument.Parse(File.ReadAllText(file));
-                foreach (var entry in doc.RootElement.EnumerateArray())
-                {
-                    var ids = entry.GetProperty("id");
-                    var type = FindType(entry.GetProperty("type").GetString());
-                    var message = entry.TryGetProperty("body", out var body) ? Fill(type, body) : Activator.CreateInstance(type);
-                    list.Add((Id(ids[0].GetInt32(), ids[1].GetInt32()), Serialize(message)));
-                }
-            }
+            else if (File.Exists(file)) list.AddRange(FromFile(file, Fields(request)));
             else list.Add((Id(package, sub), new byte[0]));
             return list;
+        }
+
+        static List<(int, byte[])> FromFile(string file, Dictionary<int, object> request)
+        {
+            var list = new List<(int, byte[])>();
+            using var doc = JsonDocument.Parse(File.ReadAllText(file));
+            foreach (var entry in doc.RootElement.EnumerateArray())
+            {
+                if (entry.TryGetProperty("when", out var when) && !when.EnumerateObject().All(f =>
+                    f.Value.EnumerateArray().Any(v => (request.TryGetValue(int.Parse(f.Name), out var asked) ? asked : 0L) is long n && n == v.GetInt64())))
+                    continue;
+                var ids = entry.GetProperty("id");
+                var type = FindType(entry.GetProperty("type").GetString());
+                var message = entry.TryGetProperty("body", out var body) ? Fill(type, body, request) : Activator.CreateInstance(type);
+                list.Add((Id(ids[0].GetInt32(), ids[1].GetInt32()), Serialize(message)));
+            }
+            return list;
+        }
+
+        // The request's fields by number, as the wire holds them: varints as long, length-delimited
+        // fields as bytes (the first of a repeated field).
+        static Dictionary<int, object> Fields(byte[] body)
+        {
+            var fields = new Dictionary<int, object>();
+            for (int at = 0; at < body.Length;)
+            {
+                long key = Varint(body, ref at);
+                object value;
+                switch (key & 7)
+                {
+                    case 0: value = Varint(body, ref at); break;
+                    case 1: value = BitConverter.ToInt64(body, at); at += 8; break;
+                    case 5: value = (long)BitConverter.ToInt32(body, at); at += 4; break;
+                    default:
+                        int length = (int)Varint(body, ref at);
+                        value = body[at..(at + length)];
+                        at += length;
+                        break;
+                }
+                fields.TryAdd((int)(key >> 3), value);
+            }
+            return fields;
+        }
+
+        static long Varint(byte[] b, ref int at)
+        {
+            long value = 0;
+            for (int shift = 0; ; shift += 7)
+            {
+                byte next = b[at++];
+                value |= (long)(next & 0x7F) << shift;
+                if (next < 0x80) return value;
+            }
         }
 
         static byte[] Serialize(object message)
@@ -165,11 +220,19 @@ namespace GameServer
         }
 
         // Makes a value of the type from JSON: messages by property name, lists, enums by name or
-        // number, numbers, bool, string, byte[] from base64.
-        static object Fill(Type type, JsonElement json)
+        // number, numbers, bool, string, byte[] from base64; "$N" is the request's field N (its
+        // default when the request left it off).
+        static object Fill(Type type, JsonElement json, Dictionary<int, object> request)
         {
             type = Nullable.GetUnderlyingType(type) ?? type;
             if (json.ValueKind == JsonValueKind.Null) return null;
+            if (json.ValueKind == JsonValueKind.String && json.GetString() is string s && s.Length > 1 && s[0] == '$' && s[1..].All(char.IsDigit))
+            {
+                request.TryGetValue(int.Parse(s[1..]), out var asked);
+                if (asked is byte[] bytes) return type == typeof(string) ? Encoding.UTF8.GetString(bytes) : bytes;
+                long number = asked is long n ? n : 0;
+                return type == typeof(string) ? number.ToString() : type.IsEnum ? Enum.ToObject(type, number) : Convert.ChangeType(number, type);
+            }
             if (type == typeof(string)) return json.GetString();
             if (type == typeof(byte[])) return json.GetBytesFromBase64();
             if (type == typeof(bool)) return json.GetBoolean();
@@ -179,23 +242,23 @@ namespace GameServer
             if (typeof(IList).IsAssignableFrom(type))
             {
                 var list = (IList)Activator.CreateInstance(type);
-                FillList(list, json);
+                FillList(list, json, request);
                 return list;
             }
             var message = Activator.CreateInstance(type);
             foreach (var field in json.EnumerateObject())
             {
                 var property = type.GetProperty(field.Name) ?? throw new InvalidOperationException(type.FullName + " has no " + field.Name);
-                if (!property.CanWrite && property.GetValue(message) is IList list) FillList(list, field.Value);
-                else property.SetValue(message, Fill(property.PropertyType, field.Value));
+                if (!property.CanWrite && property.GetValue(message) is IList list) FillList(list, field.Value, request);
+                else property.SetValue(message, Fill(property.PropertyType, field.Value, request));
             }
             return message;
         }
 
-        static void FillList(IList list, JsonElement json)
+        static void FillList(IList list, JsonElement json, Dictionary<int, object> request)
         {
             var item = list.GetType().GetGenericArguments()[0];
-            foreach (var element in json.EnumerateArray()) list.Add(Fill(item, element));
+            foreach (var element in json.EnumerateArray()) list.Add(Fill(item, element, request));
         }
 
         void Answer(HttpListener listener)

@@ -1,5 +1,7 @@
 // Stand-in for the NGUI UI kit: the tweens (alpha, color) and the spring that moves an object to a
-// position. They run in Update on Time.deltaTime; a tween that plays once ends on its end value.
+// position. They run in Update on Time.deltaTime; a tween that plays once ends on its end value
+// after its duration and then runs its onFinished delegates.
+using System.Collections.Generic;
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
@@ -9,6 +11,7 @@ public abstract class UITweener : MonoBehaviour
     public Style style;
     public float duration = 1f;
     public float delay;
+    public List<EventDelegate> onFinished = new List<EventDelegate>();
     bool mStarted;
     float mElapsed;
 
@@ -32,6 +35,7 @@ public abstract class UITweener : MonoBehaviour
             OnUpdate(1f);
             mStarted = false;
             enabled = false;
+            EventDelegate.Execute(onFinished);
             return;
         }
         OnUpdate(f);

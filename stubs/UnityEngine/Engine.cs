@@ -505,12 +505,13 @@ namespace UnityEngine
                             links = Array.CreateInstance(links.GetType().GetElementType(), PlaceholderListLength);
                             f.SetValue(c, links);
                         }
+                        // Each part stands in a slot of its own (fieldN/field), as a prefab's list parts do.
                         for (int i = 0; i < links.Length; i++)
-                            if (links.GetValue(i) == null) links.SetValue(Link(c, f.Name + i, links.GetType().GetElementType()), i);
+                            if (links.GetValue(i) == null) links.SetValue(Link((Transform)Link(c.transform, f.Name + i, typeof(Transform)), f.Name, links.GetType().GetElementType()), i);
                         continue;
                     }
                     if (f.GetValue(c) != null || !IsLink(f.FieldType)) continue;
-                    f.SetValue(c, Link(c, f.Name, f.FieldType));
+                    f.SetValue(c, Link(c.transform, f.Name, f.FieldType));
                 }
             }
             finally { filling.Remove(c.GetType()); }
@@ -523,14 +524,14 @@ namespace UnityEngine
             return t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !filling.Contains(t);
         }
 
-        /// <summary>The blank child named name below c, holding a t when t is a component.</summary>
-        static object Link(Component c, string name, Type t)
+        /// <summary>The blank child named name below parent, holding a t when t is a component.</summary>
+        static object Link(Transform parent, string name, Type t)
         {
-            Transform child = c.transform.FindExisting(name);
+            Transform child = parent.FindExisting(name);
             if (child == null)
             {
-                GameObject g = NewPlaceholder(name, c.go.isAsset);
-                g.transform.SetParent(c.transform, false);
+                GameObject g = NewPlaceholder(name, parent.gameObject.isAsset);
+                g.transform.SetParent(parent, false);
                 child = g.transform;
             }
             return t == typeof(GameObject) ? (object)child.gameObject : t == typeof(Transform) ? child : child.gameObject.GetComponent(t);

@@ -1,7 +1,8 @@
 // Stand-in for the device's native SDK bridge (platform sign-in, payment, push token, ad and
 // analytics SDKs). This machine has no SDK, so every call answers as a device without one: the
-// sign-in goes over HTTP to the sign-in server, nothing is ever paid, the ad and analytics calls
+// sign-in and the platform's friends list go over HTTP to the sign-in server, nothing is ever paid, the ad and analytics calls
 // are accepted and do nothing.
+using System.Collections;
 using System.Collections.Generic;
 using Boomlagoon.JSON;
 using UnityEngine;
@@ -43,8 +44,8 @@ namespace Seed
         }
 
         /// <summary>
-        /// "login" fails at once, there being no SDK to sign in with; "exitgame" quits; any other
-        /// call is accepted and gets no answer.
+        /// "login" fails at once, there being no SDK to sign in with; "friends" is answered from
+        /// the sign-in server; "exitgame" quits; any other call is accepted and gets no answer.
         /// </summary>
         public static void call(string name, JSONObject param)
         {
@@ -53,10 +54,21 @@ namespace Seed
             {
                 Answer(PLATFORM_CALLBACK_FUN.LOGINFAILED, null);
             }
+            else if (name == "friends")
+            {
+                Main.Instance.StartCoroutine(Friends());
+            }
             else if (name == "exitgame")
             {
                 Application.Quit();
             }
+        }
+
+        static IEnumerator Friends()
+        {
+            WWW www = new WWW("http://" + SysDef.GAME_SERVER_IP + ":" + SysDef.GAME_SERVER_IP_PORT + "/platform/Friends");
+            yield return www;
+            Answer(PLATFORM_CALLBACK_FUN.FRIENDS, string.IsNullOrEmpty(www.error) ? SeedJsonTool.ReaderJsonData(www.text) : null);
         }
 
         public static string Getdeviceinfo()

@@ -429,7 +429,7 @@ namespace Seed
 
 
             WorldBoss.Instance.SetShowItems(imgNameList[0], imgNameList[1], imgNameList[2]);
-            WorldBoss.Instance.SetCostNum(jsonData.GetString("stamina"));
+            WorldBoss.Instance.SetCostNum(jsonData.GetArray("stamina")[0].Str);
             acitivtyText = jsonData.GetString("describe");
 
         }
