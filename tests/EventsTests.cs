@@ -32,12 +32,10 @@ namespace Tests
             App.game.guiMgr.sendEvnet("ActivityList_attend", tag);
         }
 
-        /// <summary>What the fight's own messages do once its scene stands: the player comes in.</summary>
+        /// <summary>The fight's scene has loaded: the player stands in it.</summary>
         static void ComeIn(GameRun run)
         {
-            Assert.True(run.RunUntil(() => !ConnectingFrame.islock && run.Server.Received.Any(m => m.Id == GameServer.Server.Id(1, 0))));
-            LocalUserData user = App.game.localUserData;
-            ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname).AddInfomation();
+            Assert.True(run.RunUntil(() => !ConnectingFrame.islock && GameRun.Loaded()));
         }
 
         static bool InTown(GameRun run)
@@ -218,7 +216,7 @@ namespace Tests
                 Assert.Equal(20002, SysUtil.DeserializeProtobuf<wanted.Challenge>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(23, 6)).Body).role_id);
                 Assert.Null(WantedListFrame.Instance);
                 // The fight's scene has loaded (with its report's art) when the fight ends.
-                Assert.True(run.RunUntil(() => WantedReport.Instance != null));
+                Assert.True(run.RunUntil(() => WantedReport.Instance != null && GameRun.Loaded()));
                 Push(run, 23, 14, new wanted.FinishResponse { win = true, old_ranking = 8, new_ranking = 6, reward_gold = 1200, reward_denounce = 30, target_career = 3, target_name = "Mio" });
                 Assert.True(run.RunUntil(() => WantedReportFrame.Instance != null));
                 WantedReport report = WantedReport.Instance;

@@ -79,6 +79,12 @@ namespace Tests
             Assert.True(RunUntil(() => MainCityFunc.Instance != null && MainCityFunc.Instance.Arealist1.Count > 0 && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
         }
 
+        /// <summary>A scene has loaded: the local player stands in it and the loading cover is gone.</summary>
+        public static bool Loaded()
+        {
+            return Seed.ObjectContainer.GetPlayerObject(Seed.App.game.localUserData.UserID) != null && Host.Find("LoadingWithProgressBar(Clone)") == null;
+        }
+
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)
         {
             server.Replies[(package, sub)] = new List<(int, object)> { (GameServer.Server.Id(package, sub), message) };

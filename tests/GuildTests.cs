@@ -375,7 +375,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("GuildBattle_Item", "20001");
                 Assert.Equal("Normal", GuildBattleChallenge.Instance.Label_Difficult.text);
                 Assert.True(Host.Click("UI Root/GuildBattle/Challenge/Button_Challenge"));
-                Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState && ActivityMainUIFrame.Instance != null));
+                Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState && ActivityMainUIFrame.Instance != null && GameRun.Loaded()));
                 Assert.Equal(20001, Sent<guild.BattleEnter>(run, 35, 20).target_id);
                 Assert.Null(GuildBattleFrame.Instance);
 

@@ -48,14 +48,6 @@ namespace Tests
             App.game.guiMgr.sendEvnet("ActivityList_attend", kind + ",1");
         }
 
-        /// <summary>The fight's own messages bring the local player in.</summary>
-        static void PlayerInFight()
-        {
-            LocalUserData user = App.game.localUserData;
-            ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname).AddInfomation();
-        }
-
-
         /// <summary>From the activity list into the fight of a team dungeon room the player made.</summary>
         static void EnterTeamFight(GameRun run)
         {
@@ -64,8 +56,7 @@ namespace Tests
             Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
             Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
             Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_start"));
-            Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && Idle()));
-            PlayerInFight();
+            Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && Idle() && GameRun.Loaded()));
         }
 
         // Team dungeons
@@ -102,9 +93,7 @@ namespace Tests
                 Assert.Equal(9152, fight.DuplicateId);
                 Assert.False(fight.isSingle);
                 Assert.Null(Host.Find("UI Root/CounterpartRoom"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/joystick") != null));
-
-                PlayerInFight();
+                Assert.True(run.RunUntil(() => Host.Find("UI Root/joystick") != null && GameRun.Loaded()));
                 Push(4, 133, new pve.FinishResponse { win = true });
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartThroughReward") != null && Idle()));
                 Assert.True(MsgCounterpart.g_MsgPveIsWin);
@@ -290,7 +279,7 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/PassShop"));
 
                 Assert.True(Host.Click("UI Root/Pass/Pass_attack"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && GameRun.Loaded()));
                 Assert.Equal(9151, ((PassSceneState)App.game.sceneMgr.State).MapID);
                 Assert.Null(Host.Find("UI Root/Pass"));
 
@@ -355,7 +344,7 @@ namespace Tests
 
                 // Once all are ready the master's start comes.
                 Assert.True(Host.Click("UI Root/RoomInside/RoomInside_Ready"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is CrysisSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && Idle()));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is CrysisSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && Idle() && GameRun.Loaded()));
                 Assert.Equal(1, Count(run, 4, 59));
                 Assert.Null(Host.Find("UI Root/RoomInside"));
                 Assert.Null(Host.Find("UI Root/RoomList"));
@@ -500,8 +489,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null));
                 Assert.True(((PveSceneState)App.game.sceneMgr.State).isSingle);
                 Assert.Null(Host.Find("UI Root/SinglePVERoom"));
-
-                PlayerInFight();
+                Assert.True(run.RunUntil(GameRun.Loaded));
                 Push(4, 133, new pve.FinishResponse { win = false });
                 Assert.NotNull(Host.Find("UI Root/BattleAccounts/loseObj"));
                 Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
@@ -550,8 +538,7 @@ namespace Tests
                 run.EnterMainCity();
                 OpenStage(9154);
                 Push(4, 131, new pve.StartResponse { map_id = 9154 });
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null));
-                PlayerInFight();
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && GameRun.Loaded()));
                 Push(4, 133, new pve.FinishResponse { win = true });
                 Host.Frames(200);
                 Assert.Null(Host.Find("UI Root/BattleAccounts"));
@@ -693,11 +680,11 @@ namespace Tests
                 run.EnterMainCity();
                 // Nothing in the game enters these scenes yet: entered as a caller would.
                 App.game.sceneMgr.enterScene(new GOPrepareSceneState("obsidian_fuben01", App.game.sceneMgr));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOPrepareSceneState && Count(run, 35, 24) == 1 && Host.Find("UI Root/ActorBlood") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOPrepareSceneState && Count(run, 35, 24) == 1 && Host.Find("UI Root/ActorBlood") != null && GameRun.Loaded()));
                 Assert.NotNull(MainCityFuncFrame.Instance);
 
                 App.game.sceneMgr.enterScene(new GOBattleSceneState("obsidian_fuben01", App.game.sceneMgr));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOBattleSceneState && Count(run, 35, 26) == 1 && Host.Find("UI Root/GuildOnlinePerpare") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOBattleSceneState && Count(run, 35, 26) == 1 && Host.Find("UI Root/GuildOnlinePerpare") != null && GameRun.Loaded()));
                 Assert.Equal(10, ((GOBattleSceneState)App.game.sceneMgr.State).BattleSceneID);
             }
         }

@@ -142,7 +142,7 @@ namespace Tests
                 Assert.Equal("Lv.33", Text("UI Root/SinglePvp/singlePvpRankItems/SinglePvpRankItem4/level"));
 
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PvpSceneState && Host.Find("UI Root/Battle_PVP_Score") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PvpSceneState && Host.Find("UI Root/Battle_PVP_Score") != null && GameRun.Loaded()));
                 Assert.True(Sent<pvp.SingleStartMatch>(run, 8, 81).match);
                 Assert.Null(Host.Find("UI Root/SinglePvp"));
                 Assert.Equal(801, ((PvpSceneState)App.game.sceneMgr.State).MapID);
@@ -243,7 +243,7 @@ namespace Tests
                 Assert.Equal(8, TournamentMgr.Instance.ChallengeCount);
 
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Matching"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is TournamentSceneState && Host.Find("UI Root/Battle_PVP_Score") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is TournamentSceneState && Host.Find("UI Root/Battle_PVP_Score") != null && GameRun.Loaded()));
                 Assert.True(Sent<pvp.ContestMatch>(run, 8, 46).match);
                 Assert.Equal("00:00:30", Text("UI Root/Tournament/matchingNeedTimeLab"));
 
@@ -305,7 +305,7 @@ namespace Tests
                 Assert.Equal("19:59", Text("UI Root/MultiFightEnter/activityRemainTime"));
 
                 Assert.True(Host.Click("UI Root/MultiFightEnter/MultiFightEnter_Match"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is ChaosSceneState && Host.Find("UI Root/MultiFightUI") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is ChaosSceneState && Host.Find("UI Root/MultiFightUI") != null && GameRun.Loaded()));
                 Assert.Null(Host.Find("UI Root/MultiFightEnter"));
                 Assert.StartsWith("04:59", Text("UI Root/MultiFightUI/PerpareTime"));
 

@@ -140,10 +140,7 @@ namespace Tests
             Assert.True(run.RunUntil(() => SamsaraTowerFrame.Instance != null && !ConnectingFrame.islock));
             run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
             App.game.guiMgr.sendEvnet("SamsaraTower_Start", string.Empty);
-            Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null));
-            // The fight's own messages bring the player in.
-            LocalUserData user = App.game.localUserData;
-            ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname).AddInfomation();
+            Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null && GameRun.Loaded()));
             Me.actorData.HP = Me.actorData.HPMAX = 1000;
         }
 

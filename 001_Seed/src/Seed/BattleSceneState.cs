@@ -46,14 +46,6 @@ namespace Seed
         {
         }
 
-        /// <summary>
-        /// The fight's resources are in: the loading cover goes.
-        /// </summary>
-        protected override void OnAllResourcesLoaded()
-        {
-            App.game.sceneMgr.EndLoading();
-        }
-
         public override void Update()
         {
             base.Update();

@@ -64,26 +64,8 @@ namespace Seed
             // The names over the NPCs' heads that the base places need the screens first.
             initGUI();
             base.LoadingFinish();
-            InitRole();
             initCamera();
-            App.game.sceneMgr.EndLoading();
             MsgScene.SendLoadingSceneSuccess();
-        }
-
-        /// <summary>
-        /// Puts the local player in the town, on the ground at the map's start, and lets the
-        /// camera follow it.
-        /// </summary>
-        public override void InitRole()
-        {
-            LocalUserData user = App.game.localUserData;
-            PlayerObject player = ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname);
-            player.FindGround();
-            GameAction act = new GameStopMoveAction(player.Position, player.Rotation);
-            act.tag = "breath";
-            player.SetGameAction(act);
-            player.AddInfomation();
-            App.game.sceneMgr.sceneCamera.Target = player.GameObjectEntity;
         }
 
         private void initGUI()

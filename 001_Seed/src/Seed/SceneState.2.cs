@@ -93,14 +93,31 @@ namespace Seed
                     {
                         //到这里是进入真正的场景
                         this.LoadingFinish();
+                        // Once all is set up the local player comes in, except where it does not
+                        // stand: the ranking, the tower's floor choice and the SC scene.
+                        if (!(this is RankSceneState || this is SamsaraSelectSceneState || this is SCSceneState))
+                        {
+                            this.InitRole();
+                        }
                     }
                 }
             }
         }
 
+        /// <summary>
+        /// Puts the local player in the scene, on the ground at the map's start, and lets the
+        /// camera follow it.
+        /// </summary>
         public virtual void InitRole()
         {
-
+            LocalUserData user = App.game.localUserData;
+            PlayerObject player = ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname);
+            player.FindGround();
+            GameAction act = new GameStopMoveAction(player.Position, player.Rotation);
+            act.tag = "breath";
+            player.SetGameAction(act);
+            player.AddInfomation();
+            App.game.sceneMgr.sceneCamera.Target = player.GameObjectEntity;
         }
 
         public virtual void RegisterRes()
@@ -195,7 +212,10 @@ namespace Seed
         /// <summary>
         /// 预加载资源组全部加载完成
         /// </summary>
-        protected virtual void OnAllResourcesLoaded() { }
+        protected virtual void OnAllResourcesLoaded()
+        {
+            App.game.sceneMgr.EndLoading();
+        }
 
         /// <summary>
         /// The first group is loaded at once; later groups load asynchronously, one group at a
