@@ -345,6 +345,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("MyGuild_ActivityEnter", string.Empty);
                 Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState));
                 Assert.Equal(0, Sent<guild.BattleEnter>(run, 35, 20).target_id);
+                Assert.Null(Host.Find("UI Root/MyGuild"));
             }
         }
 
@@ -384,6 +385,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
                 Assert.True(Answered(run, () => App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null));
                 Assert.True(WasSent(run, 35, 22));
+                Assert.Null(Host.Find("UI Root/ActivityMainUI"));
             }
         }
 

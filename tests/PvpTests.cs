@@ -132,8 +132,10 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // No row of the activity list names the arena yet: its own entry call.
-                MsgPVP.SendSinglePvp();
+                // The list's rows carry numeric kinds: the arena's named kind, as its row would send it.
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
+                App.game.guiMgr.sendEvnet("ActivityList_attend", "pvp,1");
                 Assert.True(run.RunUntil(() => SinglePvp.Instance != null && Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
                 Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0"));
                 Assert.Equal("300", Text("UI Root/SinglePvp/rankScore1"));
@@ -145,10 +147,13 @@ namespace Tests
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PvpSceneState && Host.Find("UI Root/Battle_PVP_Score") != null));
                 Assert.True(Sent<pvp.SingleStartMatch>(run, 8, 81).match);
                 Assert.Null(Host.Find("UI Root/SinglePvp"));
+                Assert.Null(Host.Find("UI Root/ActivityList"));
                 Assert.Equal(801, ((PvpSceneState)App.game.sceneMgr.State).MapID);
 
                 Push(83, new pvp.SingleFinish { win = true, score = 175 });
                 Assert.True(run.RunUntil(InTown));
+                Assert.Null(Host.Find("UI Root/TeamMembers"));
+                Assert.Null(Host.Find("UI Root/Battle_PVP_Score"));
                 Assert.True(run.RunUntil(() => Host.Show("UI Root/ObtainTips").Contains("You won the arena fight: 175 league points")));
             }
         }
@@ -245,7 +250,9 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Matching"));
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is TournamentSceneState && Host.Find("UI Root/Battle_PVP_Score") != null));
                 Assert.True(Sent<pvp.ContestMatch>(run, 8, 46).match);
-                Assert.Equal("00:00:30", Text("UI Root/Tournament/matchingNeedTimeLab"));
+                // The lobby hides while the fight runs.
+                Assert.Null(Host.Find("UI Root/Tournament"));
+                Assert.Equal("00:00:30", Tournament.Instance.matchingNeedTimeLab.text);
 
                 Push(49, new pvp.ContestFinish { win = true, target_name = "Brand", target_career = 4, target_level = 41, target_server_name = "S2", score = 10, all_score = 74, ranking = 2 });
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/TournamentAccounts") != null));
@@ -258,6 +265,8 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/TournamentAccounts/TournamentAccounts_Close"));
                 Assert.True(run.RunUntil(InTown));
                 Assert.Equal(1, Count(run, 8, 50));
+                Assert.Null(Host.Find("UI Root/TournamentAccounts"));
+                Assert.Null(Host.Find("UI Root/Tournament"));
             }
         }
 

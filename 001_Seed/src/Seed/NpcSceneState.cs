@@ -34,7 +34,7 @@ namespace Seed
         }
 
         /// <summary>
-        /// A town has no fight controls: those of the scene left behind go.
+        /// A town has no fight controls or fight screens: those of the scene left behind go.
         /// </summary>
         public override void RegisterRes()
         {
@@ -44,11 +44,14 @@ namespace Seed
             App.game.guiMgr.UnRegisterFrame("joystick", false);
             App.game.guiMgr.UnRegisterFrame("Combo", false);
             App.game.guiMgr.UnRegisterFrame("Revive", false);
+            App.game.guiMgr.UnRegisterFrame("TeamMembers", false);
+            App.game.guiMgr.UnRegisterFrame("Battle_PVP_Score", false);
+            App.game.guiMgr.UnRegisterFrame("ActivityMainUI", false);
         }
 
         /// <summary>
         /// The town's screens are closed, not destroyed, so the function menu stays built for the
-        /// next town.
+        /// next town; the activity list and the guild screen, opened from it, go.
         /// </summary>
         public override void UnRegisterRes()
         {
@@ -57,6 +60,8 @@ namespace Seed
             App.game.guiMgr.CloseFrame("MainCityFunc");
             App.game.guiMgr.CloseFrame("MainPlayerInfo");
             MapPortalFrame.UnRegister();
+            ActivityListFrame.UnRegister();
+            App.game.guiMgr.UnRegisterFrame("MyGuild", false);
         }
 
         public override void LoadingFinish()

@@ -9,15 +9,22 @@ namespace Seed
     {
         public TournamentSceneState(string name, SceneMgr mgr) : base(name, mgr) { }
 
+        /// <summary>
+        /// The lobby hides while the fight runs (its manager still serves the result) and goes
+        /// with the result when the fight is left.
+        /// </summary>
         public override void RegisterRes()
         {
             base.RegisterRes();
+            App.game.guiMgr.CloseFrame("Tournament");
         }
 
         public override void UnRegisterRes()
         {
             base.UnRegisterRes();
             MainPlayerInfoFrame.UnRegister();
+            TournamentAccountsFrame.UnRegister();
+            TournamentFrame.UnRegister();
         }
 
         public override void Start()
