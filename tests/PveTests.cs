@@ -182,6 +182,8 @@ namespace Tests
                 Assert.Equal("Claim the chapter reward", Text("UI Root/CounterpartReward/tips"));
                 Assert.Equal("Iron Ore", Text("UI Root/CounterpartReward/leftReward/Name"));
                 Assert.Equal("x2", Text("UI Root/CounterpartReward/leftReward/Num"));
+                Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
+                Assert.Equal("Gold Ore Shard", Text("UI Root/CounterpartReward/rightReward/Name"));
                 Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
                 Assert.True(run.RunUntil(() => Count(run, 4, 125) == 1 && Idle()));
                 Assert.Equal(1, Sent<pve.GetMatchReward>(run, 4, 125).id);
@@ -338,6 +340,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/crysis"));
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/RoomList") != null && Idle()));
                 Assert.Equal("15800", Text("UI Root/RoomList/Coin"));
+                Assert.Equal(new[] { "Ashe", "Cyra" }, RoomListController.Instance.RoomList[0].Take(2).Select(r => r.Name));
                 Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
                 Assert.Equal("Room number", Text("UI Root/CommonInput/title"));
                 Assert.True(Host.Type("UI Root/CommonInput/input", "4001"));
@@ -437,12 +440,11 @@ namespace Tests
 
         // Single-player stages
 
-        /// <summary>The stage's entry screen; no screen of the game opens it yet: its own entry call.</summary>
+        /// <summary>The stage's entry screen, from its node on the town's stage map.</summary>
         static void OpenStage(int mapId)
         {
-            SinglePVEEnterFrame.mapID = mapId;
-            SinglePVEEnterFrame.Register();
-            App.game.guiMgr.ShowFrame("SinglePVEEnter");
+            Assert.True(Host.Click("UI Root/MainCityFunc/Area1/singlePve"));
+            Assert.True(Host.Click("UI Root/SinglePveMap/mapTra/" + mapId));
             Assert.NotNull(Host.Find("UI Root/SinglePVEEnter"));
         }
 
@@ -500,6 +502,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null));
                 Assert.True(((PveSceneState)App.game.sceneMgr.State).isSingle);
                 Assert.Null(Host.Find("UI Root/SinglePVERoom"));
+                Assert.Null(Host.Find("UI Root/SinglePveMap"));
 
                 PlayerInFight();
                 Push(4, 133, new pve.FinishResponse { win = false });

@@ -104,8 +104,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // Nothing in the game opens the scene yet: entered as a caller would.
-                App.game.sceneMgr.enterScene(new RankSceneState(RankSceneState.SceneName, App.game.sceneMgr));
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area3/rankModel"));
                 Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(9002) != null && !ConnectingFrame.islock));
                 Assert.Equal(ranking.RankingType.rank_level, Sent<ranking.RankingModel>(run, 19, 4).type);
                 Assert.NotNull(Host.Find("UI Root/RankingUI"));

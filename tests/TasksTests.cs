@@ -123,6 +123,8 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask"));
                 Assert.True(Host.Click("UI Root/DailyTask/DailyTasks/0/GoTask"));
                 Assert.Null(Host.Find("UI Root/WinTap"));
+                Assert.Equal("Training Grounds I", Text("UI Root/SinglePVEEnter/customName"));
+                Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_match"));
                 Assert.True(run.RunUntil(() => TaskMgr.Instance.GetTask(1521).state == TaskInfo.TaskState.COMPLETE));
                 Assert.True(Sent(run, 4, 88));
 

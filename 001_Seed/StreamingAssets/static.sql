@@ -1019,7 +1019,9 @@ INSERT INTO s_multi_language (id, key, text) VALUES (7400334, NULL, 'Leave the g
 
 -- pvp
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (305, 'rank', 2, 880190, 'menu_rank', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (306, 'rankModel', 2, 880191, 'menu_rankmodel', '', 0, 1, 1, 0);
 INSERT INTO s_multi_language (id, key, text) VALUES (880190, NULL, 'Rankings');
+INSERT INTO s_multi_language (id, key, text) VALUES (880191, NULL, 'Top players');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880001, 'camera_rotation_pvp', 'string', '40,180,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880002, 'camera_fieldOfView_pvp', 'float', '40');
 INSERT INTO s_config_info (id, name, type, number) VALUES (880003, 'camera_rotation_pve', 'string', '45,180,0');
@@ -1091,6 +1093,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (880183, NULL, 'You lost the
 
 -- pve
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (112, 'crysis', 0, 915104, 'menu_crysis', '', 0, 1, 1, 0);
+INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (113, 'singlePve', 0, 915116, 'menu_singlepve', '', 0, 1, 1, 0);
 INSERT INTO s_config_info (id, name, type, number) VALUES (915001, 'camera_rotation_pve', 'string', '45,45,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915002, 'camera_fieldOfView_pve', 'string', '45');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915003, 'pve_room_list_num', 'int', '20');
@@ -1099,7 +1102,7 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (915005, 'pve_sweep_pu
 INSERT INTO s_config_info (id, name, type, number) VALUES (915006, 'camera_rotation_crysis', 'string', '45,45,0');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915007, 'camera_fieldOfView_crysis', 'string', '45');
 INSERT INTO s_scene_list (id, scene) VALUES (9151, 'obsidian_fuben01');
-INSERT INTO s_pve_duorenfuben_info (id, zhangjie_name1, zhangjie_name2, zhangjie_level, zhangjie_fuben_id, zhangjie_fuben_tu, zhangjie_fuben_name, zhangjie_fuben_jianjie, zhangjie_fuben_jiangli, zhangjie_jiangli, zhangjie_fuben_duihua) VALUES (1, 915001, 915002, 10, '9152,9153', 'map_9152,map_9153', '915011,915012', '915021,915022', '915001,915002,915003;915001,915002,915003', '915001', '915031');
+INSERT INTO s_pve_duorenfuben_info (id, zhangjie_name1, zhangjie_name2, zhangjie_level, zhangjie_fuben_id, zhangjie_fuben_tu, zhangjie_fuben_name, zhangjie_fuben_jianjie, zhangjie_fuben_jiangli, zhangjie_jiangli, zhangjie_fuben_duihua) VALUES (1, 915001, 915002, 10, '9152,9153', 'map_9152,map_9153', '915011,915012', '915021,915022', '915001,915002,915003;915001,915002,915003', '915001,915002,915003', '915031');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9152, 4, 915011, 3, 10, '9151', '0', '0', '', 0, 0, '', '', 6, 'map_9152', '915001', '915002', 'icon_9152');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9153, 4, 915012, 4, 12, '9151', '0', '0', '', 0, 0, '', '', 8, 'map_9153', '915001', '915003', 'icon_9153');
 INSERT INTO s_pve_info (id, numlimit, mapName, type, requiredLevel, scene, goal, goalcondition, text01, text02, text03, star_value, star_type, costStamina, map_image, settlement_droppacketid, draw_droppacketid, mapIcon) VALUES (9154, 4, 915051, 1, 1, '9151', '0', '0', '915052', 0, 0, '80,120,30', '1,2,4', 5, 'map_9154', '915001', '915002', 'icon_9154');
@@ -1150,6 +1153,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (915112, 'room_message3', 'A
 INSERT INTO s_multi_language (id, key, text) VALUES (915113, 'crysis_tallest', 'Highest floor {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (915114, 'buy_sweep_details', 'Buy {0} more sweeps?');
 INSERT INTO s_multi_language (id, key, text) VALUES (915115, 'buy_sweep_title', 'Sweep');
+INSERT INTO s_multi_language (id, key, text) VALUES (915116, NULL, 'Stages');
 
 -- events
 INSERT INTO s_config_info (id, name, type, number) VALUES (91601, 'battle_boss_revive_diamond', 'int', '10');

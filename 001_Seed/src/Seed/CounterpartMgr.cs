@@ -368,8 +368,8 @@ namespace Seed
 				string talks = data.zhangjie_fuben_duihua;
 				
 				dropInfo dropL = getDropInfo(int.Parse(rewards[0]));
-				dropInfo dropM = getDropInfo(int.Parse(rewards[0]));
-				dropInfo dropR = getDropInfo(int.Parse(rewards[0]));
+				dropInfo dropM = getDropInfo(int.Parse(rewards[1]));
+				dropInfo dropR = getDropInfo(int.Parse(rewards[2]));
 				titleInfo ti = new titleInfo(index, title, titleName, titleLevel);
 				ti.setRewardInfo(dropL.icon, dropL.name, dropL.num, dropL.chip, dropL.bg, dropL.rare,
 					dropM.icon, dropM.name, dropM.num, dropM.chip, dropM.bg, dropM.rare,

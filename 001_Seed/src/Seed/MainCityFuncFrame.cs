@@ -172,8 +172,14 @@ namespace Seed
                 case "crysis":
                     RoomListFrame.EnterCrysisRoom();
                     break;
+                case "singlePve":
+                    SinglePveMapFrame.Register();
+                    break;
                 case "rank":
                     MsgRank.SendFindRankingByType(ranking.RankingType.LEVEL);
+                    break;
+                case "rankModel":
+                    App.game.sceneMgr.enterScene(new RankSceneState(RankSceneState.SceneName, App.game.sceneMgr));
                     break;
                 case "setting":
                     App.game.guiMgr.RegisterFrame<SetingFrame>("Seting");

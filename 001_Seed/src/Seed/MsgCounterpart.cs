@@ -730,6 +730,7 @@ namespace Seed
             {
                 App.game.guiMgr.CloseFrame("SinglePVERoom");
                 SinglePVERoomFrame.UnRegister();
+                SinglePveMapFrame.UnRegister();
             }
             else
             {

@@ -4,8 +4,8 @@ namespace Seed
 {
     /// <summary>
     /// Dungeon messages of the dungeon screens: single-player progress and sweeps, buying
-    /// challenges, and the dungeon rooms of the room list. Sub-ids of package 4: 0 progress,
-    /// 140 to 148 these requests.
+    /// challenges, and the dungeon rooms of the room list (the crisis rooms' requests). Sub-ids of
+    /// package 4: 0 progress, 141, 147 and 148 these requests.
     /// </summary>
     partial class MsgPVE
     {
@@ -63,15 +63,12 @@ namespace Seed
         }
 
         /// <summary>
-        /// page counts from 1 here and from 0 on the server.
+        /// The room list's first page; the room list requests are the crisis rooms' own, whose
+        /// replies MsgCrysis handles.
         /// </summary>
         public static void SendRoomList(uint page, uint pageSize)
         {
-            pve.RoomList msg = new pve.RoomList();
-            msg.page_num = page - 1;
-            msg.page_size = pageSize;
-            Send(msg, 140);
-            Debuger.Log("SendRoomList : " + page + " , " + pageSize);
+            MsgCrysis.SendRoomList(page, pageSize);
         }
 
         public static void SendGetChallengeInfo()
@@ -80,38 +77,42 @@ namespace Seed
             Debuger.Log("SendGetChallengeInfo");
         }
 
+        /// <summary>
+        /// The challenge counts came: the room list's making of a room goes on.
+        /// </summary>
+        public static void ResponseGetChallengeInfo(NetMsg msg)
+        {
+            if (RoomListFrame.Instance != null)
+            {
+                RoomListFrame.Instance.HasGotChallengeInfo = true;
+                CreateRoomFrame.Register();
+                App.game.guiMgr.ShowFrame("CreateRoom");
+            }
+        }
+
         public static void SendQuickJoin()
         {
-            Send(new pve.QuickJoin(), 142);
-            Debuger.Log("SendQuickJoin");
+            MsgCrysis.SendQuickJoin();
         }
 
         public static void SendSearchRoom(int roomId)
         {
-            pve.SearchRoom msg = new pve.SearchRoom();
-            msg.room_id = roomId;
-            Send(msg, 143);
-            Debuger.Log("SendSearchRoom : " + roomId);
+            MsgCrysis.SendSearchRoom(roomId);
         }
 
         public static void SendJoinRoom(string roomId)
         {
-            pve.JoinRoom msg = new pve.JoinRoom();
-            msg.label = roomId;
-            Send(msg, 144);
-            Debuger.Log("SendJoinRoom : " + roomId);
+            MsgCrysis.SendJoinRoom(roomId);
         }
 
         public static void SendPrepare()
         {
-            Send(new pve.Prepare(), 145);
-            Debuger.Log("SendPrepare");
+            MsgCrysis.SendPrepare();
         }
 
         public static void SendStart()
         {
-            Send(new pve.Start(), 146);
-            Debuger.Log("SendStart");
+            MsgCrysis.SendStart();
         }
     }
 }

@@ -308,6 +308,7 @@ namespace Seed
             // pve
             Register(Packages.Pve, 0, MsgPVE.ResponseSingleProcess);
             Register(Packages.Pve, 147, MsgPVE.ResponseSweep);
+            Register(Packages.Pve, 141, MsgPVE.ResponseGetChallengeInfo);
             Register(Packages.Pve, 7, MsgCounterpart.ResponseCreateRoom);
             Register(Packages.Pve, 88, MsgCounterpart.ResponseStartSingleMatch);
             Register(Packages.Pve, 110, MsgCounterpart.ResponseInviteJoinRoom);

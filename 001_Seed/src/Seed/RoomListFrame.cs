@@ -17,7 +17,7 @@ namespace Seed
 
         public static RoomListFrame Instance = null;
 
-        private bool HasGotChallengeInfo = false;
+        public bool HasGotChallengeInfo = false;
 
         public static void Register()
         {

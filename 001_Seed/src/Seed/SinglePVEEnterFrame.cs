@@ -50,6 +50,16 @@ namespace Seed
 			SinglePVEEnterFrame.Instance = null;
 		}
 
+		/// <summary>
+		/// The entry screen of stage mapId (the stage map's nodes, a stage task's Go).
+		/// </summary>
+		public static void Open(int mapId)
+		{
+			SinglePVEEnterFrame.mapID = mapId;
+			SinglePVEEnterFrame.Register();
+			App.game.guiMgr.ShowFrame("SinglePVEEnter");
+		}
+
 		public static void UnRegister()
 		{
 			App.game.guiMgr.UnRegisterFrame("SinglePVEEnter", false);

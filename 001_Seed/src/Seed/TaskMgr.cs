@@ -477,15 +477,14 @@ namespace Seed
         }
 
         /// <summary>
-        /// The way to another map is over: a task's dungeon (mapId) is entered, or the town's
-        /// function named is opened.
+        /// The way to another map is over: a task's stage (mapId) shows its entry screen, or the
+        /// town's function named is opened.
         /// </summary>
         public void FinishNavGotoOtherMap(int mapId, string function)
         {
             if (mapId > 0)
             {
-                MsgCounterpart.isSingle = true;
-                MsgCounterpart.StartSingleMatch(mapId);
+                SinglePVEEnterFrame.Open(mapId);
             }
             else if (!string.IsNullOrEmpty(function))
             {
