@@ -61,9 +61,7 @@ namespace Seed
                 info.failednum = pLose.lose;
 
 
-                // Add throws on a duplicate key, so a second SkillList reply without clearing this
-                // map first fails on the first repeated skill id.
-                SkillMgr.Instance.skillLoseInfoMap.Add(info.skill_id, info.failednum);
+                SkillMgr.Instance.skillLoseInfoMap[info.skill_id] = info.failednum;
 
             }
 

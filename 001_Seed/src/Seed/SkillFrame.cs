@@ -143,6 +143,11 @@ namespace Seed
                 runes.activeBtn.localScale = locked ? Vector3.one : Vector3.zero;
                 runes.disActiveBtn.localScale = locked ? Vector3.zero : Vector3.one;
             }
+            else
+            {
+                runes.instruction.text = runes.btnLab.text = string.Empty;
+                runes.activeBtn.localScale = runes.disActiveBtn.localScale = Vector3.zero;
+            }
         }
 
         /// <summary>
