@@ -195,6 +195,19 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/PetEquipSynthesise/PetEquipSynthesise_Pick"));
                 Assert.True(Tip(run, "Synthesis done."));
                 Assert.Equal(0, BagMgr.Instance.GetItemNumById(160201));
+                // The worn claw became the sharp one.
+                Assert.Contains("Sharp Fox Claw (Fire Fox)", Host.Show("UI Root/PetEquipSynthesise/petSynthResItemsControl"));
+            }
+        }
+
+        [Fact]
+        public void The_spirit_page_marks_the_spirit_the_server_says_follows()
+        {
+            using (GameRun run = new GameRun())
+            {
+                OpenPets(run);
+                Assert.True(Host.Click(Pet + "Pet_Jingling"));
+                Assert.True(run.RunUntil(() => Host.Show("UI Root/Jingling").Contains("> A golden spirit Following")));
             }
         }
 

@@ -17,12 +17,13 @@ namespace Seed
         private bool askFollow = false;
 
         /// <summary>
-        /// The spirit page the server answered opens the screen.
+        /// The spirit page the server answered opens the screen, the spirit that follows marked.
         /// </summary>
         public static void Open(pet.SpritePageResponse rsp)
         {
             App.game.guiMgr.RegisterFrame<JinglingFrame>("Jingling");
             App.game.guiMgr.ShowFrame("Jingling");
+            Instance.followId = rsp.follow_id;
             Instance.UpdateView();
         }
 

@@ -30,6 +30,8 @@ namespace Seed
         /// </summary>
         private const int CompoundType = 102;
         private bool canPick = false;
+        // what the chosen piece's row makes
+        private int result = 0;
 
         public static void Register()
         {
@@ -127,6 +129,7 @@ namespace Seed
                     need[cost.Id] = (need.ContainsKey(cost.Id) ? need[cost.Id] : 0) + 1;
                 }
                 canPick = true;
+                result = row.queenid;
                 foreach (KeyValuePair<int, int> n in need)
                 {
                     canPick &= BagMgr.Instance.GetItemNumById(n.Key) >= n.Value;
@@ -159,9 +162,18 @@ namespace Seed
             }
         }
 
+        /// <summary>
+        /// A worn piece turns into the result on its pet; the bag's pieces change with the
+        /// server's item syncs.
+        /// </summary>
         public void ResponseSynth()
         {
             ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText("pet_synth_success"));
+            if (compoundIds[0].isWear)
+            {
+                int[] equips = PetMgr.Instance.GetPetById(compoundIds[0].ownPetId).equipIds;
+                equips[System.Array.IndexOf(equips, compoundIds[0].Id)] = result;
+            }
             compoundIds.Clear();
             canPick = false;
             PetEquipSynthesise.Instance.showLabel.text = string.Empty;

@@ -10,6 +10,14 @@ namespace pet
     {
         public SpritePageResponse() {}
 
+        private int _follow_id;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"follow_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int follow_id
+        {
+            get { return _follow_id; }
+            set { _follow_id = value; }
+        }
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
         { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
