@@ -113,6 +113,7 @@ namespace Tests
                 // In use first, then by quality: 101, 104, 102, 103; the one in use is picked.
                 Assert.Equal(101, CardMgr.Instance.CurPartnerID);
                 Assert.Equal("Fox spirit", ProtectPartner.Instance.CurPartnerItem.partnerName.text);
+                Assert.Equal("1", ProtectPartner.Instance.prop.qualabel.text);
 
                 App.game.guiMgr.sendEvnet("ProtectPartner_Item", "2");
                 App.game.guiMgr.sendEvnet("ProtectPartner_Use", string.Empty);

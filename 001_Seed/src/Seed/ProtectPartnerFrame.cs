@@ -70,8 +70,8 @@ namespace Seed
         }
 
         /// <summary>
-        /// The picked partner: its card, its level against its limit, and the use button while it
-        /// is not in use.
+        /// The picked partner: its card, its level against its limit, its quality, and the use
+        /// button while it is not in use.
         /// </summary>
         public void UpdateState()
         {
@@ -93,6 +93,7 @@ namespace Seed
             view.CurPartnerItem.Setlvl(partner.level);
             view.CurPartnerItem.SetValue(partner.power);
             view.prop.SetLevel(partner.level, partner.levellimit);
+            view.prop.qualabel.text = partner.power.ToString();
             view.ChangeEvt.gameObject.SetActive(!partner.is_use);
         }
 
