@@ -240,6 +240,8 @@ namespace Tests
                 Assert.Equal(4, FashionMgr.Instance.GetFashionsByType(1).Count + FashionMgr.Instance.GetFashionsByType(2).Count);
                 Assert.Equal("Lion Blade", Profile.Instance.fashionTimeItem.itemname.text);
                 Assert.Equal("7 days left", Profile.Instance.fashionTimeItem.time.text);
+                Assert.Equal("> 7 days", Profile.Instance.fashionTimeItem.day1.text);
+                Assert.Equal("100", Profile.Instance.fashionTimeItem.count.text);
                 FashionItem blade = Host.Find("UI Root/Profile/fashion909971").GetComponent<FashionItem>();
                 Assert.False(blade.takeonbutton.gameObject.activeSelf);
 
@@ -254,8 +256,11 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/Profile/fashion909973/takeonbutton"));
                 Answered(run, () => App.game.localUserData.fashionChest == 909973);
+                Event("Profile_FashionPeriod", "2");
+                Assert.Equal("300", Profile.Instance.fashionTimeItem.count.text);
                 Assert.True(Host.Click("UI Root/Profile/fashionTimeItem/delaybutton"));
                 Answered(run, () => Sent(run, Packages.Pkg, 25) && Sent(run, Packages.Pkg, 21));
+                Assert.Equal(pkg.ExtendTimeType.MONTH, SysUtil.DeserializeProtobuf<pkg.FashionExtendTime>(System.Linq.Enumerable.Last(run.Server.Received, r => r.Id == GameServer.Server.Id(Packages.Pkg, 25)).Body).type);
                 Assert.Equal(2, FashionMgr.Instance.GetFashionById(909973).state);
             }
         }
@@ -375,6 +380,13 @@ namespace Tests
                 Event("Skill_RuneUse");
                 Answered(run, () => (SkillMgr.Instance.groupList[0].skillList[0] as SkillMgr.SkillInfo).enableSkillId == 909946);
                 Assert.Equal("Take off", Skill.Instance.runeItems.btnLab.text);
+
+                // A group without runes clears the rune panel; the menu asks for the list again.
+                Event("Skill_Group", "1");
+                Assert.Equal("Roar", Skill.Instance.skillInfo.Name.text);
+                Assert.Equal(string.Empty, Skill.Instance.runeItems.btnLab.text);
+                Menu(run, "Area2/skill");
+                Answered(run, () => Skill.Instance.skillInfo.Name.text == "Cleave");
             }
         }
 

@@ -506,6 +506,8 @@ INSERT INTO s_config_info (id, name, type, number) VALUES (909907, 'stamina_buy_
 INSERT INTO s_config_info (id, name, type, number) VALUES (909908, 'stamina_buy_cost', 'string', '20,40,80');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909909, 'stamina_buy_limit', 'string', '2,3,4,6');
 INSERT INTO s_config_info (id, name, type, number) VALUES (909910, 'package_download_level', 'int', '30');
+INSERT INTO s_config_info (id, name, type, number) VALUES (909911, 'fashion_time_days', 'string', '7,30');
+INSERT INTO s_config_info (id, name, type, number) VALUES (909912, 'fashion_time_price', 'string', '100,300');
 INSERT INTO s_common_properties_info (id, name, illustration) VALUES (909901, 909901, 0);
 INSERT INTO s_multi_language (id, key, text) VALUES (909901, NULL, 'Attack');
 INSERT INTO s_common_properties_info (id, name, illustration) VALUES (909902, 909902, 0);
@@ -582,6 +584,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (909703, NULL, '{0}: {1}');
 INSERT INTO s_multi_language (id, key, text) VALUES (909704, NULL, 'Power {0}');
 INSERT INTO s_multi_language (id, key, text) VALUES (909705, NULL, '{0} days left');
 INSERT INTO s_multi_language (id, key, text) VALUES (909706, NULL, 'No time limit');
+INSERT INTO s_multi_language (id, key, text) VALUES (909707, NULL, '{0} days');
 INSERT INTO s_multi_language (id, key, text) VALUES (909711, NULL, 'Equipment');
 INSERT INTO s_multi_language (id, key, text) VALUES (909712, NULL, 'Skills');
 INSERT INTO s_multi_language (id, key, text) VALUES (909713, NULL, 'Pets');

@@ -25,6 +25,9 @@ namespace Seed
         // the title asked to be worn, until the reply
         private int enableTitleId = 0;
         private List<FashionItem> fashionRows = new List<FashionItem>();
+        // the period (pkg.ExtendTimeType) a buy or an extension asks for: 1 the time panel's first
+        // day count, 2 its second
+        private int period = 1;
 
         public static void Register()
         {
@@ -49,8 +52,9 @@ namespace Seed
             App.game.guiMgr.RegisterEvent("Profile_Fashion", msg => MsgUserInfo.FindPackageFashion());
             App.game.guiMgr.RegisterEvent("Profile_FashionOn", msg => FashionRequest(msg, MsgUserInfo.WearFashion));
             App.game.guiMgr.RegisterEvent("Profile_FashionOff", msg => FashionRequest(msg, MsgUserInfo.UnWearFashion));
-            App.game.guiMgr.RegisterEvent("Profile_FashionBuy", msg => FashionRequest(msg, id => MsgUserInfo.BuyFashion(id, 1)));
-            App.game.guiMgr.RegisterEvent("Profile_FashionExtend", msg => FashionRequest(msg, id => MsgUserInfo.FashionExtendTime(id, 1)));
+            App.game.guiMgr.RegisterEvent("Profile_FashionBuy", msg => FashionRequest(msg, id => MsgUserInfo.BuyFashion(id, period)));
+            App.game.guiMgr.RegisterEvent("Profile_FashionExtend", msg => FashionRequest(msg, id => MsgUserInfo.FashionExtendTime(id, period)));
+            App.game.guiMgr.RegisterEvent("Profile_FashionPeriod", msg => ShowPeriods(int.Parse(msg)));
             App.game.guiMgr.RegisterEvent("Profile_AddFriend", msg => MsgFriends.SendAddFriend(roleId));
             App.game.guiMgr.RegisterEvent("Profile_DelFriend", msg => MsgFriends.SendDeleteFriend(roleId));
             App.game.guiMgr.RegisterEvent("Profile_Feedback", msg => FeedbackFrame.Register());
@@ -61,7 +65,7 @@ namespace Seed
         {
             Instance = null;
             foreach (string name in new string[] { "Info", "Attribute", "BattleScore", "Title", "TitleTips", "TitleEnable", "TitleDisable",
-                "Fashion", "FashionOn", "FashionOff", "FashionBuy", "FashionExtend", "AddFriend", "DelFriend", "Feedback" })
+                "Fashion", "FashionOn", "FashionOff", "FashionBuy", "FashionExtend", "FashionPeriod", "AddFriend", "DelFriend", "Feedback" })
             {
                 App.game.guiMgr.UnRegisterEvent("Profile_" + name);
             }
@@ -237,7 +241,22 @@ namespace Seed
             {
                 UpdateTime(worn);
             }
+            ShowPeriods(period);
             InitFashionTab();
+        }
+
+        /// <summary>
+        /// The time panel's day counts (config fashion_time_days), the chosen one marked, and the
+        /// chosen period's price (fashion_time_price).
+        /// </summary>
+        private void ShowPeriods(int chosen)
+        {
+            period = chosen;
+            FashionTimeItem panel = Profile.Instance.fashionTimeItem;
+            string[] days = SysDef.GetConfig("fashion_time_days").Split(',');
+            panel.day1.text = (period == 1 ? "> " : string.Empty) + App.game.multiLangMgr.GetText(909707, days[0]);
+            panel.day2.text = (period == 2 ? "> " : string.Empty) + App.game.multiLangMgr.GetText(909707, days[1]);
+            panel.count.text = SysDef.GetConfig("fashion_time_price").Split(',')[period - 1];
         }
 
         private void FillFashion(FashionItem row, FashionInfo info)

@@ -11,6 +11,8 @@ namespace pkg
     [global::ProtoBuf.ProtoContract(Name=@"ExtendTimeType")]
     public enum ExtendTimeType
     {
+        WEEK = 1,
+        MONTH = 2
     }
 
 }
