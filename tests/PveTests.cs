@@ -274,6 +274,8 @@ namespace Tests
                 Attend(run, "pass");
                 Assert.True(run.RunUntil(() => PassFrame.Instance != null && Host.Find("UI Root/Pass") != null && Idle()));
                 Assert.Null(ActivityListFrame.Instance);
+                Assert.Equal("3", Text("UI Root/Pass/gateLabel"));
+                Assert.Equal("2", Text("UI Root/Pass/resetLabel"));
 
                 Assert.True(Host.Click("UI Root/Pass/Pass_shop"));
                 Assert.True(run.RunUntil(() => PassShop.Instance != null && Idle()));
@@ -294,8 +296,10 @@ namespace Tests
                 Assert.Equal(9151, ((PassSceneState)App.game.sceneMgr.State).MapID);
                 Assert.Null(Host.Find("UI Root/Pass"));
 
-                Push(33, 16, new crossgate.FinishGateAttackResponse { win = true });
-                Assert.NotNull(Host.Find("UI Root/PassWin"));
+                crossgate.FinishGateAttackResponse win = new crossgate.FinishGateAttackResponse { win = true };
+                win.list.Add(new lib.Item { type = lib.ItemType.item, item_id = 27003, num = 1 });
+                Push(33, 16, win);
+                Assert.Equal("Ruby", Text("UI Root/PassWin/rewards/reward0/Name"));
                 Assert.True(Host.Click("UI Root/PassWin/PassWin_leave"));
                 Assert.True(run.RunUntil(InTown));
                 Assert.Equal(1, Count(run, 33, 18));
@@ -306,15 +310,18 @@ namespace Tests
         [Fact]
         public void The_pass_is_reset_and_its_reward_received_and_a_lost_pass_fight_shows_the_loss()
         {
-            using (GameRun run = new GameRun(server => GameRun.Reply(server, 33, 14, new crossgate.ReceiveGateResponse())))
+            using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
                 Attend(run, "pass");
                 Assert.True(run.RunUntil(() => PassFrame.Instance != null && Idle()));
                 Assert.True(Host.Click("UI Root/Pass/Pass_reset"));
                 Assert.True(run.RunUntil(() => Count(run, 33, 3) == 1 && Idle()));
+                Assert.Equal("1", Text("UI Root/Pass/gateLabel"));
                 Assert.True(Host.Click("UI Root/Pass/Pass_receive"));
                 Assert.True(run.RunUntil(() => Count(run, 33, 14) == 1 && Idle()));
+                Assert.Equal("Potion", Text("UI Root/Pass/rewards/reward0/Name"));
+                Assert.Equal("500", Text("UI Root/Pass/rewards/reward1/Num"));
 
                 Assert.True(Host.Click("UI Root/Pass/Pass_attack"));
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null));

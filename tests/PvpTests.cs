@@ -278,6 +278,7 @@ namespace Tests
                 const string list = "UI Root/TournamentRankRewardList/TournamentRankRewardListItem";
                 Assert.Equal("4-10", Text(list + "2/indexLab"));
                 Assert.Equal("5", Text(list + "2/reward/r1Numb"));
+                Assert.Null(Host.Find(list + "2/reward/r2Numb"));
                 Assert.True(Host.Click("UI Root/TournamentRankRewardList/TournamentRankRewardList_Close"));
 
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Matching"));

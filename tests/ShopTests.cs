@@ -70,6 +70,7 @@ namespace Tests
                 Assert.Equal(new[] { 1, 2, 1 }, new[] { buy.id, buy.number, buy.shop_type });
                 Assert.Equal("2 left today", Text("Shop/objCot/item0/restrictLab"));
                 Assert.Equal("15700", Text("MainPlayerInfo/coin"));
+                Assert.Equal("15700", Text("Shop/res0/num"));
             }
         }
 
@@ -112,6 +113,13 @@ namespace Tests
                 Assert.Equal("10:00", MainCityFunc.Instance.SecretShop.Countdown.text);
                 Assert.Equal("00:10:00", Text("SecretShop/timeLab"));
                 Assert.Equal("Ruby", Text("SecretShop/objCot/item0/nameLab"));
+                // Both count down alike; the town's button opens the shop.
+                Host.Frames(40);
+                Assert.Equal("09:58", MainCityFunc.Instance.SecretShop.Countdown.text);
+                Assert.Equal("00:09:58", Text("SecretShop/timeLab"));
+                Click("SecretShop/SecretShop");
+                Click("MainCityFunc/SecretShop/Button");
+                Assert.True(run.RunUntil(() => Answered(run, 27, 7, 2)));
 
                 App.game.localUserData.Diaminds_Blue = 100;
                 Click("SecretShop/objCot/item0/buttonEvent");
@@ -280,6 +288,8 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Answered(run, 25, 32)));
                 Assert.Equal("Weapon festival", Text("OpenTreasure/nameLab"));
                 Assert.Equal("260", Text("OpenTreasure/resLab"));
+                // The prizes of the player's class, by name.
+                Assert.Equal("Ruby, Potion", Text("OpenTreasure/itemsLab"));
 
                 Click("OpenTreasure/OpenTreasure_One");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 34)));
@@ -377,6 +387,11 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Answered(run, 25, 43)));
                 Assert.Equal("2 draws left today", Text("LuckyRunner/countLab"));
                 Assert.Equal("2", Text("LuckyRunner/positionLab"));
+                // The gold shows once the reels have stopped on its digits; then the next draw goes.
+                Assert.Equal(string.Empty, Text("LuckyRunner/goldLab"));
+                Assert.True(run.RunUntil(() => Text("LuckyRunner/goldLab") == "1888"));
+                Click("LuckyRunner/LuckyRunner_Draw");
+                Assert.True(run.RunUntil(() => Answered(run, 25, 43, 2)));
             }
         }
 

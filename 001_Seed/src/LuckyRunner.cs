@@ -16,5 +16,17 @@ public class LuckyRunner : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        // Each reel turns round the digits 0 to 9, one cell each.
+        foreach (RunnerLine line in lines)
+        {
+            line.svCtl.loop = true;
+            for (int i = 0; i < 10; i++)
+            {
+                GameObject cell = new GameObject(i.ToString());
+                cell.AddComponent<UILabel>().text = i.ToString();
+                cell.transform.parent = line.svCtl.transform;
+                line.svCtl.addItem(cell.transform, false);
+            }
+        }
     }
 }

@@ -9,6 +9,10 @@ public class ScrollViewController : MonoBehaviour
 {
     public List<Transform> itemList = new List<Transform>();
     public float itemOffset = 100f;
+    /// <summary>
+    /// A reel: past its last item the list starts again at the first.
+    /// </summary>
+    public bool loop;
 
     private float scroll = 0f;
     private Vector3 origin;
@@ -72,7 +76,7 @@ public class ScrollViewController : MonoBehaviour
     /// </summary>
     public int getTargetPositionNumber()
     {
-        return Mathf.RoundToInt(scroll / itemOffset);
+        return Mathf.RoundToInt(scroll / itemOffset) % Mathf.Max(itemList.Count, 1);
     }
 
     public void setTargetPositionNumber(int index)
@@ -83,7 +87,7 @@ public class ScrollViewController : MonoBehaviour
     private void ScrollTo(float value)
     {
         float length = itemList.Count == 0 ? 0f : -itemList[itemList.Count - 1].localPosition.y;
-        scroll = Mathf.Clamp(value, 0f, Mathf.Max(length, 0f));
+        scroll = loop ? Mathf.Repeat(value, length + itemOffset) : Mathf.Clamp(value, 0f, Mathf.Max(length, 0f));
         transform.localPosition = origin + new Vector3(0f, scroll, 0f);
     }
 }

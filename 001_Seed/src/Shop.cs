@@ -61,6 +61,15 @@ public class Shop : MonoBehaviour
 		{
 			go.transform.FindChild("select").gameObject.SetActive(go.name == "tag" + tagId);
 		}
+		SetRes(res);
+		objCot.UpdateItemsUIAndDeleteItemObj(items);
+	}
+
+	/// <summary>
+	/// The currencies the shown items cost, with what the player holds.
+	/// </summary>
+	public void SetRes(List<ShopUIInfo.ResUIInfo> res)
+	{
 		foreach (GameObject go in resList)
 		{
 			Destroy(go);
@@ -73,7 +82,6 @@ public class Shop : MonoBehaviour
 			go.transform.FindChild("num").GetComponent<UILabel>().text = res[i].num.ToString();
 			resList.Add(go);
 		}
-		objCot.UpdateItemsUIAndDeleteItemObj(items);
 	}
 
 	GameObject Copy(GameObject template, string name, Vector3 offset)

@@ -16,6 +16,7 @@ public class TournamentRankReward : MonoBehaviour
         r1Icon.spriteName = info.r1Icon;
         r1Numb.text = info.r1Numb.ToString();
         r2Icon.gameObject.SetActive(info.r2Icon != string.Empty);
+        r2Numb.gameObject.SetActive(info.r2Icon != string.Empty);
         r2Icon.spriteName = info.r2Icon;
         r2Numb.text = info.r2Numb.ToString();
     }

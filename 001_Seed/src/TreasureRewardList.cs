@@ -17,6 +17,11 @@ public class TreasureRewardList : MonoBehaviour
 		rewardItem.gameObject.SetActive(false);
 	}
 
+	public void Show(List<lib.Item> list)
+	{
+		Show(list.ConvertAll(i => i.type).ToArray(), list.ConvertAll(i => i.item_id).ToArray(), list.ConvertAll(i => i.num).ToArray());
+	}
+
 	public void Show(lib.ItemType[] types, int[] ids, int[] nums)
 	{
 		while (items.Count < ids.Length)

@@ -137,6 +137,8 @@ namespace Seed
         public MenuMgr menuMgr = new MenuMgr();
         public int petFreeTime = 0;
         public int SecretShopTime = 0;
+        // the game time when the server gave SecretShopTime
+        public float SecretShopStamp = 0f;
         public int isDisplayRecharge = 0;
         // run after every resource sync
         public System.Collections.Generic.List<SyncLab> syncLabList = new System.Collections.Generic.List<SyncLab>();

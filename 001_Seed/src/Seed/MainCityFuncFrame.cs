@@ -207,6 +207,8 @@ namespace Seed
         public void InitSecretShop()
         {
             MainCityFunc.Instance.SetSecretShow(true);
+            MainCityFunc.Instance.SecretShop.Button.EventName = "MainCityFunc_Func";
+            MainCityFunc.Instance.SecretShop.Button.Tag = "secretShop";
             MainCityFunc.Instance.SecretShop.CountDown = (int)App.game.localUserData.SecretShopTime;
         }
     }

@@ -811,6 +811,7 @@ namespace Seed
 	                    else if ("secretShop" == App.game.localUserData.menuMgr.MenuList[index].Function)
 	                    {
 	                        App.game.localUserData.SecretShopTime = data.list[i].value;
+	                        App.game.localUserData.SecretShopStamp = Time.time;
 	                    }
                         else if ("recharge" == App.game.localUserData.menuMgr.MenuList[index].Function)
                         {

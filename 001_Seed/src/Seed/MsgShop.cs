@@ -160,6 +160,7 @@ namespace Seed
             ConnectingFrame.EndConnect();
             shop.KakaoStoreNotice rs = SysUtil.DeserializeProtobuf<shop.KakaoStoreNotice>(msg.Value);
             App.game.localUserData.SecretShopTime = rs.timeout;
+            App.game.localUserData.SecretShopStamp = UnityEngine.Time.time;
             // The main city frame may not exist yet; the stored time stays available for when it
             // is created.
             if (MainCityFuncFrame.Instance != null)

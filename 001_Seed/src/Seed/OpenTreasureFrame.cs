@@ -69,7 +69,9 @@ namespace Seed
             view.timeLab.text = App.game.multiLangMgr.GetText(21000000, begin.Month, begin.Day, end.Month, end.Day);
             view.summaryLab.text = summary;
             view.describeLab.text = describe;
-            view.itemsLab.text = itemsList;
+            // itemsList holds "item id|career" entries joined by commas.
+            string[] items = itemsList.Split(new char[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries);
+            view.itemsLab.text = string.Join(", ", System.Array.ConvertAll(items, s => CommonTools.GetPackageResName(enum_award.enum_award_goods, int.Parse(s.Split('|')[0]))));
             view.onePriceLab.text = one_price.ToString();
             view.tenPriceLab.text = ten_price.ToString();
             UpdateUseInfo();

@@ -2,7 +2,7 @@ namespace Seed
 {
     /// <summary>
     /// The player's pass (cross gate) as the server last reported it, and the reward last
-    /// received from it.
+    /// received from it, both shown on the pass screen.
     /// </summary>
     class PassMgr
     {
@@ -26,16 +26,31 @@ namespace Seed
         public void Init(crossgate.CrossInfo info)
         {
             crossInfo = info;
+            Show();
         }
 
         public void Reset(crossgate.CrossInfo info)
         {
             crossInfo = info;
+            Show();
         }
 
         public void ShowReward(crossgate.ReceiveGateResponse response)
         {
             reward = response;
+            if (Pass.Instance != null)
+            {
+                Pass.Instance.rewards.Show(reward.list);
+            }
+        }
+
+        private void Show()
+        {
+            if (Pass.Instance != null)
+            {
+                Pass.Instance.gateLabel.text = crossInfo.gate.ToString();
+                Pass.Instance.resetLabel.text = crossInfo.reset_number.ToString();
+            }
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace Seed
 {
     /// <summary>
-    /// A won pass fight ("PassWin"); leaving goes back to town.
+    /// A won pass fight ("PassWin"): what the win gave; leaving goes back to town.
     /// </summary>
     class PassWinFrame : GUIFrame
     {
@@ -27,6 +27,7 @@ namespace Seed
         public void ShowFrame(crossgate.FinishGateAttackResponse response)
         {
             App.game.guiMgr.ShowFrame("PassWin", false);
+            PassWin.Instance.rewards.Show(response.list);
         }
 
         private void PassWin_leave(string msg)

@@ -53,7 +53,16 @@ namespace Seed
                 });
             }
             SecretShop.Instance.objCot.UpdateItemsUIAndDeleteItemObj(items);
-            SecretShop.Instance.timeLab.text = TimeMgr.SecondToHHMMSS(App.game.localUserData.SecretShopTime, ":");
+            Update();
+        }
+
+        /// <summary>
+        /// The time the server gave less the time since, as the town's button counts it down.
+        /// </summary>
+        public override void Update()
+        {
+            int left = App.game.localUserData.SecretShopTime - (int)(UnityEngine.Time.time - App.game.localUserData.SecretShopStamp);
+            SecretShop.Instance.timeLab.text = TimeMgr.SecondToHHMMSS(UnityEngine.Mathf.Max(left, 0), ":");
         }
 
         private void SecretShop_Buy(string msg)

@@ -19,6 +19,7 @@ namespace Seed
             App.game.guiMgr.RegisterEvent("Shop_Tag", Shop_Tag);
             App.game.guiMgr.RegisterEvent("Shop_Item", Shop_Item);
             App.game.guiMgr.RegisterCloseEvent("Shop", Shop_Close);
+            App.game.localUserData.RegisterSyncLab(UpdateResLab);
         }
 
         public override void UnRegisteEvents()
@@ -27,6 +28,15 @@ namespace Seed
             App.game.guiMgr.UnRegisterEvent("Shop_Tag");
             App.game.guiMgr.UnRegisterEvent("Shop_Item");
             App.game.guiMgr.UnRegisterCloseEvent("Shop");
+            App.game.localUserData.UnRegisterSyncLab(UpdateResLab);
+        }
+
+        /// <summary>
+        /// A resource sync shows the new sums of the currencies the items cost.
+        /// </summary>
+        void UpdateResLab(profile.Sync.SyncType type, int item)
+        {
+            Shop.Instance.SetRes(ShopMgr.Instance.GetResInfo());
         }
 
         private void Shop_Tag(string msg)

@@ -228,7 +228,7 @@ namespace Seed
             return itemInfo;
         }
 
-        List<ShopUIInfo.ResUIInfo> GetResInfo()
+        public List<ShopUIInfo.ResUIInfo> GetResInfo()
         {
             List<ShopUIInfo.ResUIInfo> resList = new List<ShopUIInfo.ResUIInfo>();
             for (int i = 0; i < itemList.Count; i++)

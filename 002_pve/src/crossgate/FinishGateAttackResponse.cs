@@ -5,6 +5,9 @@ using ProtoBuf;
 
 namespace crossgate
 {
+    /// <summary>
+    /// The end of a gate fight, pushed by the server: won or lost, and what a win gave.
+    /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"FinishGateAttackResponse")]
     public class FinishGateAttackResponse : global::ProtoBuf.IExtensible
     {
@@ -17,6 +20,12 @@ namespace crossgate
         {
             get { return _win; }
             set { _win = value; }
+        }
+        private readonly global::System.Collections.Generic.List<lib.Item> _list = new global::System.Collections.Generic.List<lib.Item>();
+        [global::ProtoBuf.ProtoMember(2, Name=@"list", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        public global::System.Collections.Generic.List<lib.Item> list
+        {
+            get { return _list; }
         }
         private global::ProtoBuf.IExtension extensionObject;
         global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
