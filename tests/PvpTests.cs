@@ -132,23 +132,28 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // No row of the activity list names the arena yet: its own entry call.
-                MsgPVP.SendSinglePvp();
+                // The list's rows carry numeric kinds: the arena's named kind, as its row would send it.
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
+                App.game.guiMgr.sendEvnet("ActivityList_attend", "pvp,1");
                 Assert.True(run.RunUntil(() => SinglePvp.Instance != null && Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
-                Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0"));
-                Assert.Equal("300", Text("UI Root/SinglePvp/rankScore1"));
-                Assert.Equal("10", Text("UI Root/SinglePvp/rewardNum1"));
+                Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
+                Assert.Equal("300", Text("UI Root/SinglePvp/rankScore1/rankScore"));
+                Assert.Equal("10", Text("UI Root/SinglePvp/rewardNum1/rewardNum"));
                 Assert.Equal("Aki", Text("UI Root/SinglePvp/curName"));
                 Assert.Equal("Lv.33", Text("UI Root/SinglePvp/singlePvpRankItems/SinglePvpRankItem4/level"));
 
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PvpSceneState && Host.Find("UI Root/Battle_PVP_Score") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PvpSceneState && Host.Find("UI Root/Battle_PVP_Score") != null && GameRun.Loaded()));
                 Assert.True(Sent<pvp.SingleStartMatch>(run, 8, 81).match);
                 Assert.Null(Host.Find("UI Root/SinglePvp"));
+                Assert.Null(Host.Find("UI Root/ActivityList"));
                 Assert.Equal(801, ((PvpSceneState)App.game.sceneMgr.State).MapID);
 
                 Push(83, new pvp.SingleFinish { win = true, score = 175 });
                 Assert.True(run.RunUntil(InTown));
+                Assert.Null(Host.Find("UI Root/TeamMembers"));
+                Assert.Null(Host.Find("UI Root/Battle_PVP_Score"));
                 Assert.True(run.RunUntil(() => Host.Show("UI Root/ObtainTips").Contains("You won the arena fight: 175 league points")));
             }
         }
@@ -161,7 +166,7 @@ namespace Tests
                 run.EnterMainCity();
                 MsgPVP.SendSinglePvp();
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
-                Assert.Equal("Bronze league", Text("UI Root/SinglePvp/rankTitle0"));
+                Assert.Equal("Bronze league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
                 Host.Frames(10);
@@ -205,7 +210,7 @@ namespace Tests
                 const string items = "UI Root/SinglePvpReward/singlePvpRewardItems/SinglePvpRewardItem";
                 Assert.Equal("Gold league", Text(items + "2/itemName"));
                 Assert.Equal("300 Points", Text(items + "2/score"));
-                Assert.Equal("20", Text(items + "2/itemNum1"));
+                Assert.Equal("20", Text(items + "2/itemNum1/itemNum"));
                 SinglePvpRewardItems rewards = SinglePvpReward.Instance.singlePvpRewardItems;
                 Assert.True(rewards.GetSinglePvpRewardItem(1).curItem.enabled);
                 Assert.False(rewards.GetSinglePvpRewardItem(2).curItem.enabled);
@@ -243,9 +248,11 @@ namespace Tests
                 Assert.Equal(8, TournamentMgr.Instance.ChallengeCount);
 
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Matching"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is TournamentSceneState && Host.Find("UI Root/Battle_PVP_Score") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is TournamentSceneState && Host.Find("UI Root/Battle_PVP_Score") != null && GameRun.Loaded()));
                 Assert.True(Sent<pvp.ContestMatch>(run, 8, 46).match);
-                Assert.Equal("00:00:30", Text("UI Root/Tournament/matchingNeedTimeLab"));
+                // The lobby hides while the fight runs.
+                Assert.Null(Host.Find("UI Root/Tournament"));
+                Assert.Equal("00:00:30", Tournament.Instance.matchingNeedTimeLab.text);
 
                 Push(49, new pvp.ContestFinish { win = true, target_name = "Brand", target_career = 4, target_level = 41, target_server_name = "S2", score = 10, all_score = 74, ranking = 2 });
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/TournamentAccounts") != null));
@@ -258,6 +265,8 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/TournamentAccounts/TournamentAccounts_Close"));
                 Assert.True(run.RunUntil(InTown));
                 Assert.Equal(1, Count(run, 8, 50));
+                Assert.Null(Host.Find("UI Root/TournamentAccounts"));
+                Assert.Null(Host.Find("UI Root/Tournament"));
             }
         }
 
@@ -306,7 +315,7 @@ namespace Tests
                 Assert.Equal("19:59", Text("UI Root/MultiFightEnter/activityRemainTime"));
 
                 Assert.True(Host.Click("UI Root/MultiFightEnter/MultiFightEnter_Match"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is ChaosSceneState && Host.Find("UI Root/MultiFightUI") != null));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is ChaosSceneState && Host.Find("UI Root/MultiFightUI") != null && GameRun.Loaded()));
                 Assert.Null(Host.Find("UI Root/MultiFightEnter"));
                 Assert.StartsWith("04:59", Text("UI Root/MultiFightUI/PerpareTime"));
 

@@ -34,7 +34,7 @@ namespace Seed
         }
 
         /// <summary>
-        /// A town has no fight controls: those of the scene left behind go.
+        /// A town has no fight controls or fight screens: those of the scene left behind go.
         /// </summary>
         public override void RegisterRes()
         {
@@ -44,11 +44,14 @@ namespace Seed
             App.game.guiMgr.UnRegisterFrame("joystick", false);
             App.game.guiMgr.UnRegisterFrame("Combo", false);
             App.game.guiMgr.UnRegisterFrame("Revive", false);
+            App.game.guiMgr.UnRegisterFrame("TeamMembers", false);
+            App.game.guiMgr.UnRegisterFrame("Battle_PVP_Score", false);
+            App.game.guiMgr.UnRegisterFrame("ActivityMainUI", false);
         }
 
         /// <summary>
         /// The town's screens are closed, not destroyed, so the function menu stays built for the
-        /// next town.
+        /// next town; the activity list and the guild screen, opened from it, go.
         /// </summary>
         public override void UnRegisterRes()
         {
@@ -57,6 +60,8 @@ namespace Seed
             App.game.guiMgr.CloseFrame("MainCityFunc");
             App.game.guiMgr.CloseFrame("MainPlayerInfo");
             MapPortalFrame.UnRegister();
+            ActivityListFrame.UnRegister();
+            App.game.guiMgr.UnRegisterFrame("MyGuild", false);
         }
 
         public override void LoadingFinish()
@@ -64,26 +69,8 @@ namespace Seed
             // The names over the NPCs' heads that the base places need the screens first.
             initGUI();
             base.LoadingFinish();
-            InitRole();
             initCamera();
-            App.game.sceneMgr.EndLoading();
             MsgScene.SendLoadingSceneSuccess();
-        }
-
-        /// <summary>
-        /// Puts the local player in the town, on the ground at the map's start, and lets the
-        /// camera follow it.
-        /// </summary>
-        public override void InitRole()
-        {
-            LocalUserData user = App.game.localUserData;
-            PlayerObject player = ObjectFact.CreatePlayer(user.UserID, user.Career, user.Nickname);
-            player.FindGround();
-            GameAction act = new GameStopMoveAction(player.Position, player.Rotation);
-            act.tag = "breath";
-            player.SetGameAction(act);
-            player.AddInfomation();
-            App.game.sceneMgr.sceneCamera.Target = player.GameObjectEntity;
         }
 
         private void initGUI()
