@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
 using Seed;
 using Xunit;
 
@@ -364,9 +366,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // The guide opens while an activity it points to runs (the activities screen's list).
-                MsgActivities.SendBattleActivities();
-                Assert.True(run.RunUntil(() => ActivityListFrame.activityInfo.Count > 0 && !ConnectingFrame.islock));
+                // The guide opens while an activity it points to runs (the weapon draw).
                 ClickMenu(run, "stronger");
                 Assert.NotNull(Host.Find("UI Root/IWantStronger"));
                 StrengthenItem[] rows = IWantStrongerView.Instance.itemsGroup.itemsPage.items;
@@ -378,6 +378,23 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/IWantStronger/itemsGroup/itemsPage/items1"));
                 Assert.True(run.RunUntil(() => EquipmentFrame.Instance != null && Equipment.Instance.gild.lvLab.text == "2" && !ConnectingFrame.islock));
                 Assert.Null(IWantStrongerFrame.Instance);
+            }
+        }
+
+        [Fact]
+        public void The_guide_stays_shut_while_none_of_the_activities_it_points_to_runs()
+        {
+            // Of the stand-in's activities only the first-recharge gift (type 17) runs.
+            using (GameRun run = new GameRun(server =>
+            {
+                JsonNode reply = JsonNode.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(server.RepliesDir, "32-0.json")))[0];
+                JsonNode gift = JsonNode.Parse((string)reply["body"]["banners"]).AsArray().First(b => (string)b["type"] == "17");
+                GameRun.Reply(server, 32, 0, new battle.ListResponse { banners = new JsonArray(gift.DeepClone()).ToJsonString() });
+            }))
+            {
+                run.EnterMainCity();
+                ClickMenu(run, "stronger");
+                Assert.Null(Host.Find("UI Root/IWantStronger"));
             }
         }
     }

@@ -14,7 +14,7 @@ namespace Tests
             Assert.True(Host.Click("UI Root/MainCityFunc/" + button + ""));
         }
 
-        /// <summary>The count-th request of the id went out and its answer came (the wait ended).</summary>
+        /// <summary>The count-th request of the id went out and its answer came (the wait ended); the activities (32-0) go once at sign-in.</summary>
         static bool Answered(GameRun run, int package, int sub, int count = 1)
         {
             return SentCount(run, package, sub) == count && !ConnectingFrame.islock;
@@ -218,7 +218,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 Open(run, "Area1/Activity");
-                Assert.True(run.RunUntil(() => Answered(run, 32, 0)));
+                Assert.True(run.RunUntil(() => Answered(run, 32, 0, 2)));
                 Assert.Equal("x2", Text("ActivityList/activity18,5/rate"));
                 Assert.Equal("12:00-14:00", Text("ActivityList/activity15,3/openTime"));
 
@@ -246,7 +246,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 Open(run, "Area1/Activity");
-                Assert.True(run.RunUntil(() => Answered(run, 32, 0)));
+                Assert.True(run.RunUntil(() => Answered(run, 32, 0, 2)));
                 Click("ActivityList/activity19,6/join");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 26)));
                 string gifts = Host.Show("UI Root/Activity/controller");
@@ -275,7 +275,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 Open(run, "Area1/Activity");
-                Assert.True(run.RunUntil(() => Answered(run, 32, 0)));
+                Assert.True(run.RunUntil(() => Answered(run, 32, 0, 2)));
                 Click("ActivityList/activity15,3/join");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 32)));
                 Assert.Equal("Weapon festival", Text("OpenTreasure/nameLab"));

@@ -148,6 +148,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/LoginAndRegisterDialog/LoginAndRegisterDialog_quickJoin"));
                 Assert.True(run.RunUntil(ServerListShown));
 
+                Assert.Null(LoginAndRegisterDialog.Instance);
                 Assert.Equal(1002, SysDef.Account_Id);
                 Assert.Equal("token-1002", SysDef.Account_Token);
                 Assert.Equal(199507, SysDef.Account_birthday);
@@ -268,6 +269,32 @@ namespace Tests
                 Assert.NotNull(ServerUI.Instance);
                 Assert.False(App.game.gameStartFlow.hasLogin);
                 Assert.Empty(run.Server.Received);
+            }
+        }
+
+        [Fact]
+        public void A_refused_or_dropped_game_server_connection_shows_the_connect_error_and_goes_back_to_the_login()
+        {
+            using (GameRun run = new GameRun(server => server.Http["obsidian/GetPartitionListByToken"] = server.Http["obsidian/GetPartitionListByToken"].Replace(":" + server.GamePort, ":1")))
+            {
+                Assert.True(run.RunUntil(LoginShown));
+                Assert.True(Host.Click("UI Root/JapanLoginDialog/JapanLoginDialog_start"));
+                Assert.True(run.RunUntil(ServerListShown));
+                Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_start"));
+                Assert.True(run.RunUntil(() => Dialog() != null));
+                Assert.Equal("Could not reach the server. Please check your connection.", Dialog());
+                Assert.False(App.game.sceneMgr.GUILoaing);
+                Assert.True(Host.Click("UI Root/CommonDialog/CommonDialog_Sure"));
+                Assert.True(run.RunUntil(LoginShown));
+            }
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                run.Server.Stop();
+                Assert.True(run.RunUntil(() => Dialog() != null));
+                Assert.Equal("Could not reach the server. Please check your connection.", Dialog());
+                Assert.True(Host.Click("UI Root/CommonDialog/CommonDialog_Sure"));
+                Assert.True(run.RunUntil(LoginShown));
             }
         }
 

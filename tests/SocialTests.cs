@@ -323,6 +323,7 @@ namespace Tests
                 Click("UI Root/Mail/Mail_Read", "0");
                 Assert.True(run.RunUntil(() => Shows("UI Root/MailContent", "Spirit x5")));
                 Assert.True(Shows("UI Root/MailContent", "Spirit fragments x10"));
+                Assert.True(Shows("UI Root/MailContent", "Gold x10000"));
                 Assert.True(Shows("UI Root/MailContent", "Label_Time \"Deleted in 7 days\""));
                 Assert.Equal(501, Sent<mail.ReadMail>(run, 26, 3)[0].id);
                 Assert.Equal(0, App.game.localUserData.curMailNum);

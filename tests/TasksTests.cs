@@ -55,6 +55,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/TaskTalk/AwardObj") != null));
                 Assert.Equal("200", Text("UI Root/TaskTalk/Explabel"));
                 Assert.Equal("x2", Text("UI Root/TaskTalk/ItemsObj/ItemObj(Clone)/Number"));
+                Assert.Equal("Wolf fang", Text("UI Root/TaskTalk/ItemsObj/ItemObj(Clone)/name"));
                 Assert.True(Host.Click("UI Root/TaskTalk/TaskTalk_Talk"));
                 // The server gave the next main task with the submit.
                 Assert.True(run.RunUntil(() => Text(Row0 + "/Name") == "Wolves at the Gate"));
@@ -133,7 +134,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A_task_whose_level_is_not_reached_stays_accepted_and_below_their_open_level_daily_tasks_show_the_hint()
+        public void A_task_whose_level_is_not_reached_stays_accepted_and_below_their_open_level_daily_tasks_only_show_the_hint()
         {
             using (GameRun run = new GameRun(server =>
             {
@@ -145,8 +146,7 @@ namespace Tests
                 Assert.Equal(TaskInfo.TaskState.ACCEPT, TaskMgr.Instance.GetTask(1522).state);
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask"));
                 Assert.Contains("Daily tasks open at level 10.", Host.Show("UI Root/ObtainTips"));
-                Assert.Equal("Opens at level 10", Text("UI Root/WinTap/winTapItems/tapDailyTask/lockLabel"));
-                Assert.Null(Host.Find("UI Root/DailyTask"));
+                Assert.Null(Host.Find("UI Root/WinTap"));
             }
         }
 

@@ -8,6 +8,7 @@ namespace Seed
         public const int ACTIVITYID_EQUIP = 1;
         public const int ACTIVITYID_WING = 2;
         public const int ACTIVITYID_FASHION = 3;
-        public const int ACTIVITYID_OPENTREASURE = 4;
+        /// <summary>The weapon draw (activity type 15).</summary>
+        public const int ACTIVITYID_OPENTREASURE = 3;
     }
 }

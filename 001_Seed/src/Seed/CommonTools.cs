@@ -127,6 +127,11 @@ namespace Seed
 
         public static string GetPackageResName(int type, int itemId)
         {
+            // A treasure names its resource type by its id.
+            if (type == enum_award.enum_award_treature)
+            {
+                type = itemId;
+            }
             if (IsItemReward(type))
             {
                 s_item_info.s_item_info_data item = s_item_info.GetDataById(itemId);

@@ -853,6 +853,7 @@ namespace Seed
                 
                 LoadingWithProgressBar.enterGame = true;//快速开始界面，因未知原因loading界面关闭回调异常，在此强行开启loading进入游戏。
                 App.game.guiMgr.UnRegisterFrame("JapanLoginDialog", false);
+                App.game.guiMgr.UnRegisterFrame("LoginAndRegisterDialog", false);
 
                 //setting
                 PlayerPrefs.SetInt("FirstLogin", 1);

@@ -32,15 +32,14 @@ namespace Seed
         }
 
         /// <summary>
-        /// Lists the open mail's attachments as "name x count": a resource (type 17) or an item.
+        /// Lists the open mail's attachments as "name x count", named as the reward lists name them.
         /// </summary>
         public void InitItemPage()
         {
             List<string> texts = new List<string>();
             foreach (MailItemData item in MailMgr.Instance.GetCurMail().MailItemList)
             {
-                int name = item.type == 17 ? s_resources_info.GetDataById(item.id).name : s_item_info.GetDataById(item.id).name;
-                texts.Add(App.game.multiLangMgr.GetText(name) + " x" + item.count);
+                texts.Add(CommonTools.GetPackageResName(item.type, item.id) + " x" + item.count);
             }
             MailContent.Instance.SetItems(texts);
         }

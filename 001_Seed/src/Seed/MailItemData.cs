@@ -1,7 +1,7 @@
 namespace Seed
 {
     /// <summary>
-    /// One attachment of a mail: its kind (17 a resource, else an item), id and count.
+    /// One attachment of a mail: its reward type, id and count.
     /// </summary>
     class MailItemData
     {

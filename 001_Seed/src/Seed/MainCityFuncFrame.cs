@@ -63,6 +63,12 @@ namespace Seed
                     App.game.guiMgr.ShowFrame("Task");
                     break;
                 case "dailytask":
+                    int dailyTaskLevel = int.Parse(SysDef.GetConfig("open_dailytask_lv"));
+                    if (dailyTaskLevel > App.game.localUserData.Level)
+                    {
+                        ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText("hint_open_dailytask", dailyTaskLevel.ToString()));
+                        break;
+                    }
                     TaskTapFrame.Register();
                     App.game.guiMgr.ShowFrame("WinTap");
                     break;

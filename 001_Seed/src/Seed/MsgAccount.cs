@@ -218,6 +218,7 @@ namespace Seed
             MsgSkill.SendBattleSkillList();
             MsgUserInfo.SendFindMainBagObj();
             MsgEquipment.SendFindRoleEquip(false);
+            MsgActivities.SendBattleActivities(true);
             EquipMgr.RegisterGUIEvent();
             App.game.localUserData.menuMgr.Clear();
             ChatFrame.InitPublicChatChannel();

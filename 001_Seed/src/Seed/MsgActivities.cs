@@ -108,6 +108,7 @@ namespace Seed
             // The list is cleared when sending and again on the response, so a late or repeated
             // answer never adds entries twice.
             MsgActivities.activityList.Clear();
+            MsgActivities.isFetchData = fetchData;
             ConnectingFrame.StartConnect(string.Empty);
             List list = new List();
             byte[] value = SysUtil.GetByteFromProtoBuf(list);
@@ -140,7 +141,7 @@ namespace Seed
                         MsgActivities.initActivityListFrame(activities);
                     }
                 }
-                else
+                else if (!MsgActivities.isFetchData)
                 {
                     ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(21000120, null));
                 }
@@ -186,7 +187,11 @@ namespace Seed
         {
             if (activities.Count > 0)
             {
-                ActivityListFrame.Register(true);
+                // Fetched for the other screens (fetchData): the activities are kept, the list stays closed.
+                if (!MsgActivities.isFetchData)
+                {
+                    ActivityListFrame.Register(true);
+                }
             }
             else
             {
@@ -285,7 +290,10 @@ namespace Seed
                     ActivityList.Instance.addActivity(text, text, title, str, time, xmlName, isNew, num13, enableJoin, text2, first, num14);
                 }
             }
-            ActivityList.Instance.setBottom();
+            if (ActivityList.Instance != null)
+            {
+                ActivityList.Instance.setBottom();
+            }
         }
 
         /// <summary>

@@ -9,7 +9,8 @@ namespace Seed
     /// <summary>
     /// The connection to the game server. A frame on the wire is a 4-byte big-endian length of
     /// what follows, a 4-byte big-endian message id and the protobuf body. A receive thread queues
-    /// frames; Update hands them to their handlers on the main thread.
+    /// frames; Update hands them to their handlers on the main thread, and after them a refused or
+    /// lost connection: the connect-error text, then back to the login.
     /// </summary>
     class NetMgr
     {
@@ -17,6 +18,7 @@ namespace Seed
         private NetworkStream stream = null;
         private Thread receiveThread = null;
         private Queue<NetMsg> received = new Queue<NetMsg>();
+        private bool lost = false;
 
         public bool IsConnected
         {
@@ -44,6 +46,7 @@ namespace Seed
             {
                 Debuger.LogError("connect to " + ip + ":" + port + " failed: " + e.Message);
                 Close();
+                lost = true;
             }
         }
 
@@ -77,11 +80,22 @@ namespace Seed
                 {
                     if (received.Count == 0)
                     {
-                        return;
+                        break;
                     }
                     msg = received.Dequeue();
                 }
                 NetMsgHandlerFact.Handle(msg);
+            }
+            bool report;
+            lock (received)
+            {
+                report = lost && received.Count == 0;
+            }
+            if (report)
+            {
+                Close();
+                App.game.sceneMgr.EndLoading();
+                CommonDialogFrame.ShowMessage(App.game.multiLangMgr.GetText((int)LangTypes.STR_CONNECT_TO_NET_ERROR), string.Empty, CommonTools.BackToGameLogin, false);
             }
         }
 
@@ -92,12 +106,16 @@ namespace Seed
 
         private void Close()
         {
+            lock (received)
+            {
+                stream = null;
+                lost = false;
+            }
             if (client != null)
             {
                 client.Close();
             }
             client = null;
-            stream = null;
             receiveThread = null;
         }
 
@@ -128,6 +146,11 @@ namespace Seed
             }
             catch (ObjectDisposedException)
             {
+            }
+            lock (received)
+            {
+                // Not when the game closed the connection itself.
+                lost = lost || s == stream;
             }
         }
 

@@ -126,6 +126,7 @@ namespace Seed
                 view.GetAwardItem(i).SetIcon(s_item_info.GetDataById(items[i][0]).icon);
                 view.GetAwardItem(i).SetNum(items[i][1]);
                 view.GetAwardItem(i).SetQuality(s_item_info.GetDataById(items[i][0]).quality);
+                view.GetAwardItem(i).name.text = App.game.multiLangMgr.GetText(s_item_info.GetDataById(items[i][0]).name);
             }
         }
 

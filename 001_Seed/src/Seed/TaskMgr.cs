@@ -491,6 +491,11 @@ namespace Seed
             {
                 App.game.guiMgr.sendEvnet("MainCityFunc_Func", function);
             }
+            else
+            {
+                // The portal NPC is reached: its list of towns.
+                MapPortalFrame.Register(true);
+            }
         }
 
         /// <summary>

@@ -393,6 +393,7 @@ namespace Seed
                     sid = s_item_info.GetDataById(System.Convert.ToInt32(detailItem[0]));
                     tai.SetIcon(sid.icon);
                     tai.SetNum(System.Convert.ToInt32(detailItem[1]));
+                    tai.name.text = App.game.multiLangMgr.GetText(sid.name);
                 }
             }
             else
