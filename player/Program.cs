@@ -113,8 +113,8 @@ public static class Host
                 if (Click(clicked, clicked == rest ? null : rest.Substring(last + 1))) return string.Empty;
                 return Find(clicked) == null ? "no object " + clicked + "\n" : "the collider of " + clicked + " is disabled: the touch reaches nothing\n";
             case "type":
-                // type PATH with no text empties the field
-                int split = Find(rest) != null ? -1 : rest.LastIndexOf(' ');
+                // type PATH [TEXT]: the text follows the path's last part; with no text the field is emptied
+                int split = rest.IndexOf(' ', rest.LastIndexOf('/') + 1);
                 string path = split < 0 ? rest : rest.Substring(0, split);
                 return Type(path, split < 0 ? string.Empty : rest.Substring(split + 1)) ? string.Empty : "no object " + path + "\n";
             case "show":

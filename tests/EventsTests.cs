@@ -143,7 +143,7 @@ namespace Tests
                 Assert.Equal(new[] { "Gold 300", "Ruby 1" }, Enumerable.Range(0, 2).Select(i => shown.GetItemByIndex(i).itemname.text + " " + shown.GetItemByIndex(i).num.text));
                 Assert.Equal(Vector3.one, shown.nextbutton.localScale);
 
-                App.game.guiMgr.sendEvnet("SamsaraTowerReward_Next", string.Empty);
+                Assert.True(Host.Click("UI Root/SamsaraTowerReward/nextbutton"));
                 Assert.True(run.RunUntil(() => SamsaraTowerRewardFrame.Instance == null && !ConnectingFrame.islock));
                 Assert.Equal(3, fight.floorCurrent);
                 Assert.Equal("Get ready", BattleName.Instance.Name.text);
@@ -159,8 +159,10 @@ namespace Tests
                 Push(run, 4, (int)pve.PveMsg.SAMSARA_CLEAR_REWARD, reward);
                 Assert.True(run.RunUntil(() => SamsaraTowerRewardFrame.Instance != null));
                 Assert.Equal(Vector3.zero, SamsaraTowerReward.Instance.nextbutton.localScale);
-                App.game.guiMgr.sendEvnet("SamsaraTowerReward_Leave", string.Empty);
+                Assert.True(Host.Click("UI Root/SamsaraTowerReward/leavebutton"));
                 Assert.True(InTown(run));
+                Assert.Null(Host.Find("UI Root/SamsaraTowerReward"));
+                Assert.Null(Host.Find("UI Root/BattleName"));
                 Assert.False(App.game.localUserData.pveLost);
             }
         }
@@ -371,6 +373,8 @@ namespace Tests
                 Assert.Equal(new[] { "2", "Aki", "15000", "3", "1" }, new[] { finish.myRank.text, finish.myName.text, finish.myDamage.text, finish.boxNum.text, finish.keyNum.text });
                 App.game.guiMgr.sendEvnet("WorldBossFinish_Leave", string.Empty);
                 Assert.True(InTown(run));
+                Assert.Null(Host.Find("UI Root/WorldBossFinish"));
+                Assert.Null(Host.Find("UI Root/BossBattle"));
             }
         }
 

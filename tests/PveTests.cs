@@ -283,7 +283,7 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/PassShop"));
 
                 Assert.True(Host.Click("UI Root/Pass/Pass_attack"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && GameRun.Loaded()));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && GameRun.Loaded() && Idle()));
                 Assert.Equal(9151, ((PassSceneState)App.game.sceneMgr.State).MapID);
                 Assert.Null(Host.Find("UI Root/Pass"));
 
@@ -367,6 +367,7 @@ namespace Tests
 
                 Push(4, 56, new pve.CrysisLeaveRoomResponse { role_id = App.game.localUserData.UserID });
                 Assert.True(run.RunUntil(InTown));
+                Assert.Null(Host.Find("UI Root/BattleName"));
             }
         }
 
@@ -549,6 +550,7 @@ namespace Tests
                 OpenStage(9154);
                 Push(4, 131, new pve.StartResponse { map_id = 9154 });
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && GameRun.Loaded()));
+                Assert.Null(Host.Find("UI Root/SinglePVEEnter"));
                 Push(4, 133, new pve.FinishResponse { win = true });
                 Host.Frames(200);
                 Assert.Null(Host.Find("UI Root/BattleAccounts"));

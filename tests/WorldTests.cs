@@ -139,7 +139,7 @@ namespace Tests
             App.game.guiMgr.sendEvnet("ActivityList_attend", "samsara,0");
             Assert.True(run.RunUntil(() => SamsaraTowerFrame.Instance != null && !ConnectingFrame.islock));
             run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
-            App.game.guiMgr.sendEvnet("SamsaraTower_Start", string.Empty);
+            Assert.True(Host.Click("UI Root/SamsaraTower/Button_Start"));
             Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null && GameRun.Loaded()));
             Me.actorData.HP = Me.actorData.HPMAX = 1000;
         }

@@ -3,8 +3,9 @@
 // a request gets the replies given in Replies or in <repliesDir>/<package>-<sub>.json (read at each
 // request), else its own id with an empty body. In a reply file a value "$N" stands for the
 // request's field number N, and an entry with "when": {"N": [values]} is sent only when the
-// request's field N holds one of them, so a reply answers what was asked. Push(file) sends the
-// entries of <repliesDir>/push/<file> to every client, as the server does of its own accord.
+// request's field N holds one of them, so a reply answers what was asked; an entry with no "type"
+// has an empty body (a message the game reads nothing of). Push(file) sends the entries of
+// <repliesDir>/push/<file> to every client, as the server does of its own accord.
 // HTTP: any method on /path answers <repliesDir>/http/<path>.json (or Http[path]) with 200, else 404.
 using System;
 using System.Collections;
@@ -161,8 +162,8 @@ namespace GameServer
                     f.Value.EnumerateArray().Any(v => (request.TryGetValue(int.Parse(f.Name), out var asked) ? asked : 0L) is long n && n == v.GetInt64())))
                     continue;
                 var ids = entry.GetProperty("id");
-                var type = FindType(entry.GetProperty("type").GetString());
-                var message = entry.TryGetProperty("body", out var body) ? Fill(type, body, request) : Activator.CreateInstance(type);
+                var type = entry.TryGetProperty("type", out var name) ? FindType(name.GetString()) : null;
+                var message = type == null ? null : entry.TryGetProperty("body", out var body) ? Fill(type, body, request) : Activator.CreateInstance(type);
                 list.Add((Id(ids[0].GetInt32(), ids[1].GetInt32()), Serialize(message)));
             }
             return list;

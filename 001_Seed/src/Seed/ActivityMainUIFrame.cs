@@ -267,6 +267,8 @@ namespace Seed
 			// cancel and sure in ActivityMainUI_Leave.
 			if (id == 2)
 			{
+				App.game.guiMgr.CloseFrame("SelectDialog");
+				App.game.guiMgr.UnRegisterFrame("SelectDialog", false);
 				if (App.game.sceneMgr.State as PveSceneState != null)
 				{
 					PlatformHelper.SendTJPlacement("Pause");

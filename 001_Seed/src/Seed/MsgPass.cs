@@ -76,11 +76,12 @@ namespace Seed
         }
 
         /// <summary>
-        /// Unlike the other responses, this one never calls EndConnect, so the overlay opened by
-        /// SendCrossAttack stays up until the scene change or later code clears it.
+        /// Ends the overlay opened by SendCrossAttack, as the other responses do, and enters the
+        /// pass fight's scene.
         /// </summary>
         public static void ResponseCrossAttack(NetMsg msg)
         {
+            ConnectingFrame.EndConnect();
             crossgate.CrossAttackResponse response = SysUtil.DeserializeProtobuf<crossgate.CrossAttackResponse>(msg.Value);
             // The NPC map id is stored only when the player leaves an NPC scene, so any other
             // scene state keeps the previous SceneLastNpcMapId.

@@ -47,11 +47,15 @@ namespace Seed
             App.game.guiMgr.UnRegisterFrame("TeamMembers", false);
             App.game.guiMgr.UnRegisterFrame("Battle_PVP_Score", false);
             App.game.guiMgr.UnRegisterFrame("ActivityMainUI", false);
+            App.game.guiMgr.UnRegisterFrame("BattleName", false);
+            App.game.guiMgr.UnRegisterFrame("SamsaraTowerReward", false);
+            App.game.guiMgr.UnRegisterFrame("BossBattle", false);
+            App.game.guiMgr.UnRegisterFrame("WorldBossFinish", false);
         }
 
         /// <summary>
         /// The town's screens are closed, not destroyed, so the function menu stays built for the
-        /// next town; the activity list and the guild screen, opened from it, go.
+        /// next town; the activity list, the guild screen and the stage entry, opened from it, go.
         /// </summary>
         public override void UnRegisterRes()
         {
@@ -62,6 +66,7 @@ namespace Seed
             MapPortalFrame.UnRegister();
             ActivityListFrame.UnRegister();
             App.game.guiMgr.UnRegisterFrame("MyGuild", false);
+            SinglePVEEnterFrame.UnRegister();
         }
 
         public override void LoadingFinish()

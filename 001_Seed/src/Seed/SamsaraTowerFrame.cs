@@ -81,6 +81,10 @@ namespace Seed
         public override void Start()
         {
             base.Start();
+            SamsaraTower.Instance.Button_Start.GetComponent<NGUIButtonEvent>().EventName = "SamsaraTower_Start";
+            SamsaraTower.Instance.Button_Climb.GetComponent<NGUIButtonEvent>().EventName = "SamsaraTower_Climb";
+            SamsaraTower.Instance.Button_Reset.GetComponent<NGUIButtonEvent>().EventName = "SamsaraTower_Reset";
+            SamsaraTower.Instance.Button_Purchase.GetComponent<NGUIButtonEvent>().EventName = "SamsaraTower_Purchase";
             for (int i = 1, count = s_samsara_tower_floor.GetDataCount(); i <= count; i++)
             {
                 SamsaraTower.Instance.AddFloor(App.game.multiLangMgr.GetText("samsara_floor", i.ToString()), s_samsara_tower_floor.GetDataById(i).icon, 0);

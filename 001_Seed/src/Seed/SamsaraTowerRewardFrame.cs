@@ -44,6 +44,8 @@ namespace Seed
         {
             base.Start();
             SamsaraTowerReward.Instance.ResetItems();
+            SamsaraTowerReward.Instance.nextbutton.GetComponent<NGUIButtonEvent>().EventName = "SamsaraTowerReward_Next";
+            SamsaraTowerReward.Instance.leavebutton.GetComponent<NGUIButtonEvent>().EventName = "SamsaraTowerReward_Leave";
             SamsaraTowerReward.Instance.nextbutton.localScale = UnityEngine.Vector3.one;
         }
 
