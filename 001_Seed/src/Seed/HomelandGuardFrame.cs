@@ -57,17 +57,7 @@ namespace Seed
         /// </summary>
         public int getHomePetState(HomePetStatus state)
         {
-            switch (state)
-            {
-                case HomePetStatus.HPS_Free:
-                    return 0;
-                case HomePetStatus.HPS_Occupation:
-                    return 2;
-                case HomePetStatus.HPS_Home:
-                    return 3;
-                default:
-                    return -1;
-            }
+            return HomelandOccupationFrame.getHomePetState(state);
         }
 
         public void petItemIsGuarding(int id, int quality, int combat)

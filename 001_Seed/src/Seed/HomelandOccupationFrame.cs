@@ -274,7 +274,7 @@ namespace Seed
 		/// <summary>
 		/// These numbers are what sortPetList and the scroll view read as the pet state.
 		/// </summary>
-		int  getHomePetState(HomePetStatus state)
+		public static int getHomePetState(HomePetStatus state)
 		{
 			switch(state)
 			{
