@@ -19,8 +19,7 @@ namespace Seed
         private int roomID;
         private bool hideRoom = false;
         private bool isMatching = false;
-        private float timer;
-        private int waitTime;
+        private float waitTime;
 
         public static void Register()
         {
@@ -75,13 +74,8 @@ namespace Seed
             base.Update();
             if (isMatching)
             {
-                timer += Time.deltaTime;
-                if (timer >= 1f)
-                {
-                    timer -= 1f;
-                    waitTime++;
-                    CounterpartRoom.Instance.setWaitTime(CommonTools.FormatTime(waitTime));
-                }
+                waitTime += Time.deltaTime;
+                CounterpartRoom.Instance.setWaitTime(CommonTools.FormatTime((int)waitTime));
             }
         }
 
@@ -144,8 +138,7 @@ namespace Seed
         public void setMatchAverageTime(bool match, int averageTime)
         {
             isMatching = match;
-            timer = 0f;
-            waitTime = 0;
+            waitTime = 0f;
             CounterpartRoom.Instance.setWaitActive(!match, CounterpartMgr.Instance.isTargetRoleMaster(App.game.localUserData.UserID));
             CounterpartRoom.Instance.setButtonCancleMatchActive(match);
             CounterpartRoom.Instance.setWaitTime(CommonTools.FormatTime(0), CommonTools.FormatTime(averageTime));

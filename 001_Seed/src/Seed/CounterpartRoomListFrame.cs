@@ -19,8 +19,7 @@ namespace Seed
 
         private bool isMatching = false;
         private bool showSwitch = false;
-        private float timer;
-        private int waitTime;
+        private float waitTime;
 
         public static void Register()
         {
@@ -94,13 +93,8 @@ namespace Seed
             base.Update();
             if (isMatching)
             {
-                timer += Time.deltaTime;
-                if (timer >= 1f)
-                {
-                    timer -= 1f;
-                    waitTime++;
-                    CounterpartRoomList.Instance.setWaitTime(CommonTools.FormatTime(waitTime));
-                }
+                waitTime += Time.deltaTime;
+                CounterpartRoomList.Instance.setWaitTime(CommonTools.FormatTime((int)waitTime));
             }
         }
 
@@ -145,8 +139,7 @@ namespace Seed
         public void setMatchAverageTime(bool match, int averageTime)
         {
             isMatching = match;
-            timer = 0f;
-            waitTime = 0;
+            waitTime = 0f;
             CounterpartRoomList.Instance.setButtonMatchActive(!match);
             CounterpartRoomList.Instance.setButtonInputActive(!match);
             CounterpartRoomList.Instance.setWaitTime(CommonTools.FormatTime(0), CommonTools.FormatTime(averageTime));

@@ -67,13 +67,7 @@ namespace Seed
 
         public void addPetInfo(int id, int quality, int combat, HomePetStatus state)
         {
-            HomelandPetInfo info = new HomelandPetInfo();
-            info.id = id;
-            info.icon = CommonTools.getPetIcon(id);
-            info.quality = CommonTools.getPetQuality(id, quality);
-            info.combat = combat;
-            info.state = getHomePetState(state);
-            allPets.Add(info);
+            allPets.Add(HomelandOccupationFrame.createPetInfo(id, quality, combat, state));
         }
 
         /// <summary>

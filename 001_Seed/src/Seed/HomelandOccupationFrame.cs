@@ -208,14 +208,21 @@ namespace Seed
 
 		public void addPetInfo(int id, int quality, int combat, HomePetStatus state)
 		{
+			allPets.Add(createPetInfo(id, quality, combat, state));
+		}
+
+		/// <summary>
+		/// A pet of the list as the home screens show it (the guard screen's too).
+		/// </summary>
+		public static HomelandPetInfo createPetInfo(int id, int quality, int combat, HomePetStatus state)
+		{
 			HomelandPetInfo info = new HomelandPetInfo();
 			info.id = id;
 			info.icon = CommonTools.getPetIcon(id);
 			info.quality = CommonTools.getPetQuality(id, quality);
 			info.combat = combat;
 			info.state = getHomePetState(state);
-
-			allPets.Add(info);
+			return info;
 		}
 
 		public void setMyPetListItem()
