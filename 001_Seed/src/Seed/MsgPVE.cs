@@ -27,7 +27,7 @@ namespace Seed
         public static void ResponseLeaveRoom(NetMsg msg)
         {
             ConnectingFrame.EndConnect();
-            App.game.sceneMgr.enterScene(NpcSceneState.Create(App.game.sceneMgr.SceneLastNpcMapId));
+            CommonTools.ReturnToVillage();
             Debuger.Log("ResponseLeaveRoom");
         }
 

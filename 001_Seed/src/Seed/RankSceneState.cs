@@ -68,6 +68,13 @@ namespace Seed
             }
         }
 
+        /// <summary>
+        /// The local player does not stand in this scene.
+        /// </summary>
+        public override void InitRole()
+        {
+        }
+
         public override void LoadingFinish()
         {
             base.LoadingFinish();

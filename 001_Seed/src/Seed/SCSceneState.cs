@@ -18,6 +18,13 @@ namespace Seed
             
             model.layer = LayerMask.NameToLayer("cube");
         }
+
+        /// <summary>
+        /// The local player does not stand in this scene.
+        /// </summary>
+        public override void InitRole()
+        {
+        }
     }
 
     /// <summary>

@@ -104,7 +104,7 @@ namespace Seed
             {
                 App.game.resMgr.Instantiate(ObjectFact.CareerBase(career), true);
             }
-            App.game.sceneMgr.enterScene(NpcSceneState.Create(App.game.sceneMgr.SceneLastNpcMapId));
+            CommonTools.ReturnToVillage();
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Seed
     /// Base for each scene: enterScene loads an empty scene, Update then loads the real one, and
     /// LoadingFinish runs once that load completes.
     /// </summary>
-    partial class SceneState
+    class SceneState
     {
         SceneMgr sceneMgr;
         /// <summary>
@@ -93,12 +93,8 @@ namespace Seed
                     {
                         //到这里是进入真正的场景
                         this.LoadingFinish();
-                        // Once all is set up the local player comes in, except where it does not
-                        // stand: the ranking, the tower's floor choice and the SC scene.
-                        if (!(this is RankSceneState || this is SamsaraSelectSceneState || this is SCSceneState))
-                        {
-                            this.InitRole();
-                        }
+                        // Once all is set up the local player comes in.
+                        this.InitRole();
                     }
                 }
             }

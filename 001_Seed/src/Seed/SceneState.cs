@@ -9,7 +9,7 @@ namespace Seed
     /// sets up the battle interface and camera framing, and spawns enemies turned toward the local
     /// player.
     /// </summary>
-    partial class SamsaraSceneState : SceneState
+    class SamsaraSceneState : SceneState
     {
         public const String MapName = "obsidian_lunhuita01";
 
@@ -208,6 +208,12 @@ namespace Seed
         public override void Update()
         {
             base.Update();
+        }
+        /// <summary>
+        /// The local player does not stand in this scene.
+        /// </summary>
+        public override void InitRole()
+        {
         }
         public override void LoadingFinish()
         {

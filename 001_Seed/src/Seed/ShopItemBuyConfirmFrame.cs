@@ -77,8 +77,7 @@ namespace Seed
             count = value;
             ShopMgr.ShopItemData data = ShopMgr.Instance.GetItemData(shopId);
             ShopItemBuyConfirm.Instance.SetInfo(data.itemName, data.priceIcon, data.priceValue * count);
-            ShopItemBuyConfirm.Instance.setunitNum(count % 10);
-            ShopItemBuyConfirm.Instance.setdecadeNum(count / 10);
+            ShopMgr.Instance.setScorllViewNum(count);
         }
 
         public void closeFrame()

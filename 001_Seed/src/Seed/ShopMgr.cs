@@ -314,7 +314,7 @@ namespace Seed
             return false;
         }
 
-        void setScorllViewNum(int count)
+        public void setScorllViewNum(int count)
         {
             // Splits the count into digits: 37 gives unit 7 and index 3. Counts of 100 or more
             // give an index above 9.
