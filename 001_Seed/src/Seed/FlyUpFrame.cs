@@ -22,6 +22,7 @@ namespace Seed
             App.game.guiMgr.RegisterEvent("FlyUp_Item", FlyUp_Item);
             App.game.guiMgr.RegisterEvent("FlyUp_PowerUp", FlyUp_PowerUp);
             App.game.guiMgr.RegisterCloseEvent("FlyUp", FlyUp_Close);
+            App.game.localUserData.RegisterSyncLab(UpdateMoney);
         }
 
         public override void UnRegisteEvents()
@@ -30,17 +31,22 @@ namespace Seed
             App.game.guiMgr.UnRegisterEvent("FlyUp_Item");
             App.game.guiMgr.UnRegisterEvent("FlyUp_PowerUp");
             App.game.guiMgr.UnRegisterCloseEvent("FlyUp");
+            App.game.localUserData.UnRegisterSyncLab(UpdateMoney);
         }
 
         public override void Start()
         {
             base.Start();
+            UpdateMoney(profile.Sync.SyncType.SYNC_TYPE_GOLD, 0);
             UpdateProps();
             UpdateCurPartnerItem();
             UpdateAfterPartnerItem();
         }
 
-        public override void Update()
+        /// <summary>
+        /// A resource sync shows the new gold and diamonds.
+        /// </summary>
+        void UpdateMoney(profile.Sync.SyncType type, int item)
         {
             FlyUp.Instance.SetMoney((int)App.game.localUserData.Coin);
             FlyUp.Instance.SetCoin((int)App.game.localUserData.Diaminds_Blue);

@@ -24,6 +24,7 @@ namespace Seed
             App.game.guiMgr.RegisterEvent("ProtectPartner_Swallow", ProtectPartner_Swallow);
             App.game.guiMgr.RegisterEvent("ProtectPartner_FlyUp", ProtectPartner_FlyUp);
             App.game.guiMgr.RegisterCloseEvent("ProtectPartner", ProtectPartner_Close);
+            App.game.localUserData.RegisterSyncLab(UpdateMoney);
         }
 
         public override void UnRegisteEvents()
@@ -34,9 +35,19 @@ namespace Seed
             App.game.guiMgr.UnRegisterEvent("ProtectPartner_Swallow");
             App.game.guiMgr.UnRegisterEvent("ProtectPartner_FlyUp");
             App.game.guiMgr.UnRegisterCloseEvent("ProtectPartner");
+            App.game.localUserData.UnRegisterSyncLab(UpdateMoney);
         }
 
-        public override void Update()
+        public override void Start()
+        {
+            base.Start();
+            UpdateMoney(profile.Sync.SyncType.SYNC_TYPE_GOLD, 0);
+        }
+
+        /// <summary>
+        /// A resource sync shows the new gold and diamonds.
+        /// </summary>
+        void UpdateMoney(profile.Sync.SyncType type, int item)
         {
             ProtectPartner.Instance.SetMoney((int)App.game.localUserData.Coin);
             ProtectPartner.Instance.SetCoin((int)App.game.localUserData.Diaminds_Blue);

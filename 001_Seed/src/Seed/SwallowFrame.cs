@@ -24,6 +24,7 @@ namespace Seed
             App.game.guiMgr.RegisterEvent("Swallow_Item", Swallow_Item);
             App.game.guiMgr.RegisterEvent("Swallow_LevelUp", Swallow_LevelUp);
             App.game.guiMgr.RegisterCloseEvent("Swallow", Swallow_Close);
+            App.game.localUserData.RegisterSyncLab(UpdateMoney);
         }
 
         public override void UnRegisteEvents()
@@ -32,18 +33,23 @@ namespace Seed
             App.game.guiMgr.UnRegisterEvent("Swallow_Item");
             App.game.guiMgr.UnRegisterEvent("Swallow_LevelUp");
             App.game.guiMgr.UnRegisterCloseEvent("Swallow");
+            App.game.localUserData.UnRegisterSyncLab(UpdateMoney);
         }
 
         public override void Start()
         {
             base.Start();
+            UpdateMoney(profile.Sync.SyncType.SYNC_TYPE_GOLD, 0);
             UpdatePartnerLevelUp();
             UpdateProps();
             UpdateCurPartnerItem();
             UpdateAfterPartnerItem();
         }
 
-        public override void Update()
+        /// <summary>
+        /// A resource sync shows the new gold and diamonds.
+        /// </summary>
+        void UpdateMoney(profile.Sync.SyncType type, int item)
         {
             Swallow.Instance.SetMoney((int)App.game.localUserData.Coin);
             Swallow.Instance.SetCoin((int)App.game.localUserData.Diaminds_Blue);
