@@ -265,10 +265,10 @@ namespace Seed
 		{
 			// In the select dialog, 2 is the confirm button and 1 is cancel, matching the order of
 			// cancel and sure in ActivityMainUI_Leave.
+			App.game.guiMgr.CloseFrame("SelectDialog");
+			App.game.guiMgr.UnRegisterFrame("SelectDialog", false);
 			if (id == 2)
 			{
-				App.game.guiMgr.CloseFrame("SelectDialog");
-				App.game.guiMgr.UnRegisterFrame("SelectDialog", false);
 				if (App.game.sceneMgr.State as PveSceneState != null)
 				{
 					PlatformHelper.SendTJPlacement("Pause");
@@ -310,11 +310,6 @@ namespace Seed
 				{
 					MsgExceedLimit.SendExceedLimitExit();
 				}
-			}
-			else if (id == 1)
-			{
-				App.game.guiMgr.CloseFrame("SelectDialog");
-				App.game.guiMgr.UnRegisterFrame("SelectDialog", false);
 			}
 		}
 

@@ -124,13 +124,13 @@ namespace Seed
         void ShowTip()
         {
             BagTip tip = Bag.Instance.bagTip;
-            if (showItems.Count == 0)
+            // A sync push lists the bag without the worn pieces for a moment; the choice stays.
+            BagInfo info = SelectedItem();
+            if (info == null)
             {
                 tip.Hide();
                 return;
             }
-            // A sync push lists the bag without the worn pieces for a moment; the choice stays.
-            BagInfo info = showItems[Mathf.Clamp(selectIndex, 0, showItems.Count - 1)];
             s_item_info.s_item_info_data data = s_item_info.GetDataById(info.itemId);
             tip.SetItem(data.icon, CommonTools.GetPackageQualityBg(info.itemId, 5), App.game.multiLangMgr.GetText(data.name),
                 info.itemNum, App.game.multiLangMgr.GetText(data.describe1));

@@ -148,7 +148,7 @@ namespace Seed
         public static string GetPackageQualityBg(int itemId, int type)
         {
             s_item_info.s_item_info_data item = IsItemReward(type) ? s_item_info.GetDataById(itemId) : null;
-            return "quality_bg_" + (item == null ? 1 : item.quality);
+            return GetItemQualityBg(item == null ? 1 : item.quality);
         }
 
         /// <summary>
@@ -296,14 +296,23 @@ namespace Seed
         }
 
         /// <summary>
+        /// The evolution row of a pet at a quality; null when it has none.
+        /// </summary>
+        public static s_pet_evolution_info.s_pet_evolution_info_data getPetEvolution(int petId, int quality)
+        {
+            System.Collections.Generic.List<s_pet_evolution_info.s_pet_evolution_info_data> rows = s_pet_evolution_info.GetDataByQuery(
+                new string[] { "pet_id", "quality" }, new string[] { "==", "==" }, new string[] { petId.ToString(), quality.ToString() });
+            return rows.Count > 0 ? rows[0] : null;
+        }
+
+        /// <summary>
         /// The frame of a pet at a quality (its evolution row); null when it has none, which keeps
         /// a cell's own frame.
         /// </summary>
         public static string getPetQuality(int petId, int quality)
         {
-            System.Collections.Generic.List<s_pet_evolution_info.s_pet_evolution_info_data> rows = s_pet_evolution_info.GetDataByQuery(
-                new string[] { "pet_id", "quality" }, new string[] { "==", "==" }, new string[] { petId.ToString(), quality.ToString() });
-            return rows.Count > 0 ? rows[0].image_kuang : null;
+            s_pet_evolution_info.s_pet_evolution_info_data evo = getPetEvolution(petId, quality);
+            return evo == null ? null : evo.image_kuang;
         }
 
         // pvp
@@ -394,16 +403,8 @@ namespace Seed
         /// </summary>
         public static string GetLeagueIcon(int league)
         {
-            string icon = string.Empty;
-            for (int id = 1, max = s_league_info.GetDataCount(); id <= max; id++)
-            {
-                s_league_info.s_league_info_data data = s_league_info.GetDataById(id);
-                if (data != null && data.integralMin <= league)
-                {
-                    icon = data.icon;
-                }
-            }
-            return icon;
+            s_league_info.s_league_info_data data = GetLeagueInfo(league);
+            return data == null ? string.Empty : data.icon;
         }
 
         /// <summary>

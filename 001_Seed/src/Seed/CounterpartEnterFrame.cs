@@ -227,8 +227,6 @@ namespace Seed
 
         public static void Register()
         {
-            // The chapters and stages come from the tables (loaded once).
-            CounterpartMgr.Instance.Init();
             App.game.guiMgr.RegisterFrame<CounterpartEnterFrame>("CounterpartEnter");
             enable = false;
         }

@@ -36,7 +36,6 @@ namespace Seed
         public override void Start()
         {
             base.Start();
-            CounterpartMgr.Instance.Init();
             foreach (titleInfo title in CounterpartMgr.Instance.allTitles)
             {
                 foreach (customInfo c in title.customs)

@@ -79,10 +79,9 @@ namespace Seed
         /// </summary>
         public void setPetInfo(bool isMyPet, int no, int petId, int quality)
         {
-            List<s_pet_evolution_info.s_pet_evolution_info_data> rows = s_pet_evolution_info.GetDataByQuery(
-                new string[] { "pet_id", "quality" }, new string[] { "==", "==" }, new string[] { petId.ToString(), quality.ToString() });
-            string name = rows.Count > 0 ? App.game.multiLangMgr.GetText(rows[0].name) : string.Empty;
-            HomelandFight.Instance.setPetInfo(isMyPet, no, petId, CommonTools.getPetIcon(petId), CommonTools.getPetQuality(petId, quality), name);
+            s_pet_evolution_info.s_pet_evolution_info_data evo = CommonTools.getPetEvolution(petId, quality);
+            string name = evo != null ? App.game.multiLangMgr.GetText(evo.name) : string.Empty;
+            HomelandFight.Instance.setPetInfo(isMyPet, no, petId, CommonTools.getPetIcon(petId), evo != null ? evo.image_kuang : null, name);
         }
 
         private void HomelandFight_continue(string msg)

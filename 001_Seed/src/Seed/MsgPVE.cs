@@ -15,9 +15,7 @@ namespace Seed
             {
                 ConnectingFrame.StartConnect(string.Empty);
             }
-            pve.LeaveRoom msg = new pve.LeaveRoom();
-            byte[] data = SysUtil.GetByteFromProtoBuf<pve.LeaveRoom>(msg);
-            App.game.netMgr.SendMsg(new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, 2), data));
+            Send(new pve.LeaveRoom(), 2);
             Debuger.Log("SendLeaveRoom");
         }
 
@@ -36,9 +34,7 @@ namespace Seed
         /// </summary>
         public static void SendSingleProcess()
         {
-            pve.SingleProcess msg = new pve.SingleProcess();
-            byte[] data = SysUtil.GetByteFromProtoBuf<pve.SingleProcess>(msg);
-            App.game.netMgr.SendMsg(new NetMsg(SysUtil.MsgIdSplice(Packages.Pve, 0), data));
+            Send(new pve.SingleProcess(), 0);
             Debuger.Log("SendSingleProcess");
         }
     }

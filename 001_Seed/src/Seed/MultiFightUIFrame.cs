@@ -79,16 +79,11 @@ namespace Seed {
         /// </summary>
         private void QuitScene(int id)
         {
+            App.game.guiMgr.CloseFrame("SelectDialog");
+            App.game.guiMgr.UnRegisterFrame("SelectDialog");
             if (id == 2)
             {
-                App.game.guiMgr.CloseFrame("SelectDialog");
-                App.game.guiMgr.UnRegisterFrame("SelectDialog");
                 MsgPVP.SendChaosLeave();
-            }
-            else if (id == 1)
-            {
-                App.game.guiMgr.CloseFrame("SelectDialog");
-                App.game.guiMgr.UnRegisterFrame("SelectDialog");
             }
         }
         #endregion

@@ -21,7 +21,6 @@ namespace Seed
         }
 
         public crossgate.CrossInfo crossInfo;
-        public crossgate.ReceiveGateResponse reward;
 
         public void Init(crossgate.CrossInfo info)
         {
@@ -31,16 +30,14 @@ namespace Seed
 
         public void Reset(crossgate.CrossInfo info)
         {
-            crossInfo = info;
-            Show();
+            Init(info);
         }
 
         public void ShowReward(crossgate.ReceiveGateResponse response)
         {
-            reward = response;
             if (Pass.Instance != null)
             {
-                Pass.Instance.rewards.Show(reward.list);
+                Pass.Instance.rewards.Show(response.list);
             }
         }
 

@@ -137,22 +137,15 @@ namespace Seed
             }
         }
 
-        private static s_pet_evolution_info.s_pet_evolution_info_data Evolution(PetMgr.PetInfo pet)
-        {
-            List<s_pet_evolution_info.s_pet_evolution_info_data> rows = s_pet_evolution_info.GetDataByQuery(new string[] { "pet_id", "quality" }, new string[] { "==", "==" }, new string[] { pet.Id.ToString(), pet.quality.ToString() });
-            return rows.Count > 0 ? rows[0] : null;
-        }
-
         public static string PetName(PetMgr.PetInfo pet)
         {
-            s_pet_evolution_info.s_pet_evolution_info_data evo = Evolution(pet);
+            s_pet_evolution_info.s_pet_evolution_info_data evo = CommonTools.getPetEvolution(pet.Id, pet.quality);
             return evo == null ? pet.Id.ToString() : App.game.multiLangMgr.GetText(evo.name);
         }
 
         private static string PetBorder(PetMgr.PetInfo pet)
         {
-            s_pet_evolution_info.s_pet_evolution_info_data evo = Evolution(pet);
-            return evo == null ? string.Empty : evo.image_kuang;
+            return CommonTools.getPetQuality(pet.Id, pet.quality) ?? string.Empty;
         }
 
         private void ShowSkills()

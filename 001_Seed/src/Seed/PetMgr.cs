@@ -145,11 +145,11 @@ namespace Seed
         private static Dictionary<PropE, int> GetEvolutionProp(int petId, int quality)
         {
             Dictionary<PropE, int> props = new Dictionary<PropE, int>();
-            List<s_pet_evolution_info.s_pet_evolution_info_data> rows = s_pet_evolution_info.GetDataByQuery(new string[] { "pet_id", "quality" }, new string[] { "==", "==" }, new string[] { petId.ToString(), quality.ToString() });
-            if (rows.Count > 0 && !string.IsNullOrEmpty(rows[0].properties))
+            s_pet_evolution_info.s_pet_evolution_info_data evo = CommonTools.getPetEvolution(petId, quality);
+            if (evo != null && !string.IsNullOrEmpty(evo.properties))
             {
-                string[] ids = rows[0].properties.Split(',');
-                string[] values = rows[0].propertiesValue.Split(',');
+                string[] ids = evo.properties.Split(',');
+                string[] values = evo.propertiesValue.Split(',');
                 for (int i = 0; i < ids.Length; i++)
                 {
                     props[(PropE)int.Parse(ids[i])] = int.Parse(values[i]);

@@ -61,10 +61,7 @@ namespace Seed
         {
             foreach (string panel in panels)
             {
-                if (App.game.guiMgr.getFrame(panel) != null)
-                {
-                    App.game.guiMgr.UnRegisterFrame(panel);
-                }
+                App.game.guiMgr.UnRegisterFrame(panel);
             }
         }
 

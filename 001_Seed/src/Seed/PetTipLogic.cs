@@ -45,10 +45,10 @@ namespace Seed
         public void AddPet(int petId, int quality)
         {
             Tip tip = new Tip();
-            List<s_pet_evolution_info.s_pet_evolution_info_data> evo = s_pet_evolution_info.GetDataByQuery(new string[] { "pet_id", "quality" }, new string[] { "==", "==" }, new string[] { petId.ToString(), quality.ToString() });
+            s_pet_evolution_info.s_pet_evolution_info_data evo = CommonTools.getPetEvolution(petId, quality);
             s_pet_info_info.s_pet_info_info_data info = s_pet_info_info.GetDataById(petId);
-            tip.name = evo.Count > 0 ? App.game.multiLangMgr.GetText(evo[0].name) : petId.ToString();
-            tip.border = evo.Count > 0 ? evo[0].image_kuang : string.Empty;
+            tip.name = evo != null ? App.game.multiLangMgr.GetText(evo.name) : petId.ToString();
+            tip.border = evo != null ? evo.image_kuang : string.Empty;
             tip.icon = info == null ? string.Empty : info.icon;
             tips.Enqueue(tip);
         }

@@ -113,7 +113,7 @@ namespace Seed
             if (card != null)
             {
                 card.position = clickPosition;
-                news.Add(App.game.multiLangMgr.GetText("raffle_news", App.game.localUserData.Nickname, ItemName(card.id)));
+                addNews(App.game.localUserData.Nickname, card.id);
             }
             showRaffle();
         }
