@@ -48,8 +48,6 @@ namespace Seed
         private int chestTime;
         private int chestMaxTime;
         private Dictionary<int, LandStatus> lands = new Dictionary<int, LandStatus>();
-        private List<GameObject> friendItems = new List<GameObject>();
-        private List<GameObject> enemyItems = new List<GameObject>();
 
         public static void Register(bool isShow)
         {
@@ -208,11 +206,10 @@ namespace Seed
 
         public void clearEnemy()
         {
-            foreach (GameObject item in enemyItems)
+            foreach (Transform item in Homeland.Instance.enemyScroll.itemList)
             {
-                Object.Destroy(item);
+                Object.Destroy(item.gameObject);
             }
-            enemyItems.Clear();
             Homeland.Instance.enemyScroll.clearItems();
         }
 
@@ -224,7 +221,6 @@ namespace Seed
             item.SetActive(true);
             item.GetComponent<UISprite>().spriteName = CommonTools.GetHeadIcon(career);
             Homeland.Instance.enemyScroll.addItem(item.transform, false);
-            enemyItems.Add(item);
         }
 
         /// <summary>
@@ -238,11 +234,10 @@ namespace Seed
 
         public void ClearFriendList()
         {
-            foreach (GameObject item in friendItems)
+            foreach (Transform item in Homeland.Instance.friendScroll.itemList)
             {
-                Object.Destroy(item);
+                Object.Destroy(item.gameObject);
             }
-            friendItems.Clear();
             Homeland.Instance.friendScroll.clearItems();
         }
 
@@ -269,7 +264,6 @@ namespace Seed
             button.EventName = "Homeland_Visit";
             button.Tag = roleId.ToString();
             Homeland.Instance.friendScroll.addItem(go.transform, false);
-            friendItems.Add(go);
         }
 
         private void Homeland_Search(string msg)

@@ -75,12 +75,10 @@ namespace Seed
         /// </summary>
         public void setMyPetListItem()
         {
-            foreach (int state in new int[] { 0, 3, 2 })
+            HomelandOccupationFrame.sortPetList(allPets);
+            foreach (HomelandPetInfo info in allPets)
             {
-                foreach (HomelandPetInfo info in allPets.FindAll(p => p.state == state))
-                {
-                    HomelandGuard.Instance.addItemToScrollView(info.id, info.icon, info.quality, info.combat, info.state);
-                }
+                HomelandGuard.Instance.addItemToScrollView(info.id, info.icon, info.quality, info.combat, info.state);
             }
         }
 
@@ -105,7 +103,7 @@ namespace Seed
             {
                 return;
             }
-            if (getSelectPetID().Count >= 3)
+            if (HomelandOccupationFrame.getSelectPetID(HomelandGuard.Instance.myPets).Count >= 3)
             {
                 ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(10000082));
                 return;
@@ -121,22 +119,10 @@ namespace Seed
             }
         }
 
-        private List<int> getSelectPetID()
-        {
-            List<int> ids = new List<int>();
-            foreach (HomelandPetItem item in HomelandGuard.Instance.myPets)
-            {
-                if (item.ItemID > 0)
-                {
-                    ids.Add(item.ItemID);
-                }
-            }
-            return ids;
-        }
 
         private void guardStart(string msg)
         {
-            List<int> ids = getSelectPetID();
+            List<int> ids = HomelandOccupationFrame.getSelectPetID(HomelandGuard.Instance.myPets);
             if (isGuarding || ids.Count < 3)
             {
                 ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(10000057));

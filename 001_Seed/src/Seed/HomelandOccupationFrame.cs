@@ -48,7 +48,7 @@ namespace Seed
 
 		void selectPet(string msg)
 		{
-			List<int> ids = getSelectPetID();
+			List<int> ids = getSelectPetID(HomelandOccupation.Instance.myPets);
 			// Three pets is the cap, so once three slots are filled every further click only shows
 			// a tip, even a click meant to deselect.
 			if(ids.Count >= 3)
@@ -92,7 +92,7 @@ namespace Seed
 			// reuse it later.
 			targetID = long.Parse(msg);
 
-			List<int> ids = getSelectPetID();
+			List<int> ids = getSelectPetID(HomelandOccupation.Instance.myPets);
 			if(ids.Count < 3)
 			{
 				ObtainTipsFrame.AddStringTip(App.game.multiLangMgr.GetText(10000057));
@@ -133,7 +133,7 @@ namespace Seed
 			{
 				App.game.guiMgr.CloseFrame("SelectDialog");
 				App.game.guiMgr.UnRegisterFrame("SelectDialog");
-				List<int> ids = getSelectPetID();
+				List<int> ids = getSelectPetID(HomelandOccupation.Instance.myPets);
 				// This reads the pets again when the dialog is answered, so it assumes three are
 				// still selected; fewer would throw on the index.
 				MsgHomeland.HomelandFightStart(targetID, ids[0], ids[1], ids[2], isOccupy);
@@ -142,12 +142,12 @@ namespace Seed
 		}
 
 		/// <summary>
-		/// Slots with an ItemID of zero or below count as empty.
+		/// Slots with an ItemID of zero or below count as empty (the guard screen's slots too).
 		/// </summary>
-		List<int>  getSelectPetID()
+		public static List<int>  getSelectPetID(List<HomelandPetItem> slots)
 		{
 			List<int> ids = new List<int>();
-			foreach (HomelandPetItem item in HomelandOccupation.Instance.myPets) 
+			foreach (HomelandPetItem item in slots) 
 			{
 				if(item.ItemID > 0)
 				{
@@ -227,7 +227,7 @@ namespace Seed
 
 		public void setMyPetListItem()
 		{
-			sortPetList();
+			sortPetList(allPets);
 			foreach (HomelandPetInfo petInfo in allPets)
 			{
 				HomelandOccupation.Instance.addItemToScrollView(petInfo.id, petInfo.icon, petInfo.quality, petInfo.combat, petInfo.state);
@@ -236,9 +236,9 @@ namespace Seed
 
 		/// <summary>
 		/// Reorders the list as free, then at home, then occupying. Pets with state -1 from an
-		/// unknown status are dropped from allPets.
+		/// unknown status are dropped from allPets (the guard screen's list too).
 		/// </summary>
-		void sortPetList()
+		public static void sortPetList(List<HomelandPetInfo> allPets)
 		{
 			List<HomelandPetInfo> free = new List<HomelandPetInfo>();
 			List<HomelandPetInfo> atHome = new List<HomelandPetInfo>();
