@@ -1097,8 +1097,6 @@ INSERT INTO s_multi_language (id, key, text) VALUES (880183, NULL, 'You lost the
 -- pve
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (112, 'crysis', 0, 915104, 'menu_crysis', '', 0, 1, 1, 0);
 INSERT INTO s_menu_info (id, function, area, name, icon, special_name, hint_type, battle_display, isAlwayShow, animation) VALUES (113, 'singlePve', 0, 915116, 'menu_singlepve', '', 0, 1, 1, 0);
-INSERT INTO s_config_info (id, name, type, number) VALUES (915001, 'camera_rotation_pve', 'string', '45,45,0');
-INSERT INTO s_config_info (id, name, type, number) VALUES (915002, 'camera_fieldOfView_pve', 'string', '45');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915003, 'pve_room_list_num', 'int', '20');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915004, 'pve_crysis_room_member_limit', 'int', '4');
 INSERT INTO s_config_info (id, name, type, number) VALUES (915005, 'pve_sweep_purchase_price', 'int', '10');

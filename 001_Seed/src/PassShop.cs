@@ -13,8 +13,6 @@ public class PassShop : MonoBehaviour
     public ScrollViewController controller;
     public UILabel numberLabel;
 
-    private List<GameObject> items = new List<GameObject>();
-
     void Awake()
     {
         Instance = this;
@@ -31,11 +29,10 @@ public class PassShop : MonoBehaviour
 
     public void SetItems(List<int> shopIds, int number)
     {
-        foreach (GameObject go in items)
+        foreach (Transform t in controller.itemList)
         {
-            Destroy(go);
+            Destroy(t.gameObject);
         }
-        items.Clear();
         controller.clearItems();
         foreach (int id in shopIds)
         {
@@ -45,7 +42,6 @@ public class PassShop : MonoBehaviour
             go.SetActive(true);
             go.GetComponent<NGUIButtonEvent>().Tag = id.ToString();
             controller.addItem(go.transform, false);
-            items.Add(go);
         }
         numberLabel.text = number.ToString();
     }

@@ -20,7 +20,6 @@ public class TeamRoomList : MonoBehaviour
 	
 	public static TeamRoomList Instance;
 
-	private int roomCount = 0;
 	private int totalPage;
 	public List<TeamRoomItem> rooms = new List<TeamRoomItem>();
 

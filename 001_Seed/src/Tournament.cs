@@ -26,13 +26,13 @@ public class Tournament : MonoBehaviour
     public TournamentRankReward rankReward;
     public TournamentRankReward nextRankReward;
 
-    private List<UILabel> newsRows = new List<UILabel>();
+    private LabelRows newsRows;
     private List<TournamentRankItem> rankRows = new List<TournamentRankItem>();
 
     void Awake()
     {
         Instance = this;
-        newsLab.gameObject.SetActive(false);
+        newsRows = new LabelRows(newsLab, string.Empty, 30f);
         dayRewardCopy.gameObject.SetActive(false);
         rankCopy.gameObject.SetActive(false);
     }
@@ -47,18 +47,7 @@ public class Tournament : MonoBehaviour
 
     public void SetHistoryNews(string[] news)
     {
-        while (newsRows.Count < news.Length)
-        {
-            newsRows.Add(Copy(newsLab.gameObject, newsRows.Count, 30f).GetComponent<UILabel>());
-        }
-        for (int i = 0; i < newsRows.Count; i++)
-        {
-            newsRows[i].gameObject.SetActive(i < news.Length);
-            if (i < news.Length)
-            {
-                newsRows[i].text = news[i];
-            }
-        }
+        newsRows.SetTexts(news);
     }
 
     /// <summary>

@@ -128,8 +128,7 @@ namespace Seed
 
         public void AddActiveTask(TaskInfo info)
         {
-            Place(info);
-            RefreshFrames();
+            AcceptTask(info);
         }
 
         /// <summary>
