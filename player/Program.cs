@@ -24,12 +24,8 @@ static class Program
             // list, points at them.
             server = new GameServer.Server(0, 0);
             server.Start();
-            server.Http["obsidian/GetPartitionListByToken"] = File.ReadAllText(Path.Combine(server.RepliesDir, "http", "obsidian", "GetPartitionListByToken.json"))
-                .Replace("127.0.0.1:18090", "127.0.0.1:" + server.GamePort);
             root = Path.Combine(root, "run");
-            Directory.CreateDirectory(Path.Combine(root, "bin", "res", "mac"));
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "bin", "res", "mac", "static.db"), Path.Combine(root, "bin", "res", "mac", "static.db"), true);
-            File.WriteAllText(Path.Combine(root, "config.txt"), "127.0.0.1\n" + server.HttpPort + "\n");
+            Host.MakeRunFolder(root, server.HttpPort);
         }
         Engine.LogToConsole = args.Contains("--log");
         Host.Start(root);
@@ -60,6 +56,15 @@ static class Program
 /// <summary>The host's calls, shared by the player and the tests.</summary>
 public static class Host
 {
+    /// <summary>Makes a folder to run the game from: the built static data, and a config.txt naming the sign-in server on this machine.</summary>
+    public static void MakeRunFolder(string root, int httpPort)
+    {
+        string data = Path.Combine(root, "bin", "res", "mac");
+        Directory.CreateDirectory(data);
+        File.Copy(Path.Combine(AppContext.BaseDirectory, "bin", "res", "mac", "static.db"), Path.Combine(data, "static.db"), true);
+        File.WriteAllText(Path.Combine(root, "config.txt"), "127.0.0.1\n" + httpPort + "\n");
+    }
+
     /// <summary>Sets the paths under root (config.txt at root, data in root/bin/res/mac) and makes the start scene.</summary>
     public static void Start(string root)
     {

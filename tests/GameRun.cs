@@ -34,16 +34,10 @@ namespace Tests
             // Nor a list row's click throttled by the last run's clock.
             NGUICommonTools.sNextClickTime = 0f;
             root = Path.Combine(Path.GetTempPath(), "gamerun-" + Guid.NewGuid().ToString("N"));
-            string data = Path.Combine(root, "bin", "res", "mac");
-            Directory.CreateDirectory(data);
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "bin", "res", "mac", "static.db"), Path.Combine(data, "static.db"));
             Server = new GameServer.Server(0, 0);
             Server.Start();
-            // The server list names this run's game server.
-            Server.Http["obsidian/GetPartitionListByToken"] = File.ReadAllText(Path.Combine(Server.RepliesDir, "http", "obsidian", "GetPartitionListByToken.json"))
-                .Replace("127.0.0.1:18090", "127.0.0.1:" + Server.GamePort);
             replies?.Invoke(Server);
-            File.WriteAllText(Path.Combine(root, "config.txt"), "127.0.0.1\n" + Server.HttpPort + "\n");
+            Host.MakeRunFolder(root, Server.HttpPort);
             Application.logMessageReceived += OnLog;
             Host.Start(root);
         }

@@ -52,6 +52,12 @@ namespace GameServer
             tcp = new TcpListener(IPAddress.Loopback, GamePort);
             tcp.Start();
             GamePort = ((IPEndPoint)tcp.LocalEndpoint).Port;
+            // The server list names this server's own game port.
+            var list = Path.Combine(RepliesDir, "http", "obsidian", "GetPartitionListByToken.json");
+            if (File.Exists(list))
+            {
+                Http["obsidian/GetPartitionListByToken"] = File.ReadAllText(list).Replace("127.0.0.1:18090", "127.0.0.1:" + GamePort);
+            }
             if (HttpPort == 0)
             {
                 var probe = new TcpListener(IPAddress.Loopback, 0);

@@ -527,13 +527,7 @@ namespace UnityEngine
         /// <summary>The blank child named name below parent, holding a t when t is a component.</summary>
         static object Link(Transform parent, string name, Type t)
         {
-            Transform child = parent.FindExisting(name);
-            if (child == null)
-            {
-                GameObject g = NewPlaceholder(name, parent.gameObject.isAsset);
-                g.transform.SetParent(parent, false);
-                child = g.transform;
-            }
+            Transform child = parent.Find(name);
             return t == typeof(GameObject) ? (object)child.gameObject : t == typeof(Transform) ? child : child.gameObject.GetComponent(t);
         }
 

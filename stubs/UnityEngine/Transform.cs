@@ -119,15 +119,14 @@ namespace UnityEngine
         /// </summary>
         public Transform Find(string path)
         {
-            Transform t = FindExisting(path);
-            if (t != null || string.IsNullOrEmpty(path)) return t;
+            if (string.IsNullOrEmpty(path)) return FindExisting(path);
             Transform cur = this;
             foreach (string part in path.Split('/'))
             {
                 Transform next = part == ".." ? cur.parentT : cur.FindExisting(part);
                 if (next == null)
                 {
-                    if (cur == null || !cur.go.isPlaceholder) return null;
+                    if (!cur.go.isPlaceholder) return null;
                     GameObject child = Engine.NewPlaceholder(part, cur.go.isAsset);
                     child.transform.SetParent(cur, false);
                     next = child.transform;
