@@ -2,6 +2,7 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -30,11 +31,6 @@ namespace Tests
             return text;
         }
 
-        static T Sent<T>(GameRun run, int sub)
-        {
-            return SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(24, sub)).Body);
-        }
-
         [Fact]
         public void Opens_the_banquet_table_draws_a_card_and_takes_them_all()
         {
@@ -49,7 +45,7 @@ namespace Tests
 
                 App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "0");
                 Assert.True(run.RunUntil(() => CardMgr.Instance.GetCardCount() == 3 && !ConnectingFrame.islock));
-                Assert.Equal(card.BanquetsType.COIN, Sent<card.Banquets>(run, 6).type);
+                Assert.Equal(card.BanquetsType.COIN, Sent<card.Banquets>(run, 24, 6).type);
                 Assert.Equal("Lv:20", Card.Instance.GetItemByIndex(2).lvl.text);
                 // The coin banquet opened 4 draws of the next one.
                 Assert.Equal("4", Card.Instance.GetTreatItemByIndex(1).Count.text);
@@ -118,7 +114,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("ProtectPartner_Item", "2");
                 App.game.guiMgr.sendEvnet("ProtectPartner_Use", string.Empty);
                 Assert.True(run.RunUntil(() => CardMgr.Instance.GetUsePartner().severid == 102 && !ConnectingFrame.islock));
-                card.UseCard use = Sent<card.UseCard>(run, 14);
+                card.UseCard use = Sent<card.UseCard>(run, 24, 14);
                 Assert.Equal(101, use.from_id);
                 Assert.Equal(102, use.to_id);
                 Assert.False(ProtectPartner.Instance.ChangeEvt.gameObject.activeSelf);
@@ -129,7 +125,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("FlyUp_Item", "1");
                 App.game.guiMgr.sendEvnet("FlyUp_PowerUp", string.Empty);
                 Assert.True(run.RunUntil(() => CardMgr.Instance.GetPartnerCount() == 3 && !ConnectingFrame.islock));
-                Assert.Equal(new long[] { 103 }, Sent<card.PowerUp>(run, 12).list);
+                Assert.Equal(new long[] { 103 }, Sent<card.PowerUp>(run, 24, 12).list);
                 Assert.Equal("Fox sage", FlyUp.Instance.AfterPartnerItem.GetComponent<PartnerItem>().partnerName.text);
                 App.game.guiMgr.sendEvnet("FlyUp", string.Empty);
 
@@ -138,7 +134,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("Swallow_Item", "0");
                 App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
                 Assert.True(run.RunUntil(() => CardMgr.Instance.GetPartnerCount() == 2 && !ConnectingFrame.islock));
-                Assert.Equal(new long[] { 104 }, Sent<card.LevelUp>(run, 10).list);
+                Assert.Equal(new long[] { 104 }, Sent<card.LevelUp>(run, 24, 10).list);
                 Assert.Equal("15", Swallow.Instance.prop.explabel.text);
                 App.game.guiMgr.sendEvnet("Swallow", string.Empty);
                 Assert.Equal("4/20", ProtectPartner.Instance.prop.lvlabel.text);

@@ -2,17 +2,13 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
     public class EventsTests
     {
         static PlayerObject Me { get { return ObjectContainer.GetPlayerObject(App.game.localUserData.UserID); } }
-
-        static int SentCount(GameRun run, int package, int sub)
-        {
-            return run.Server.Received.Count(m => m.Id == GameServer.Server.Id(package, sub));
-        }
 
         static void Push(GameRun run, int package, int sub, object message)
         {
@@ -215,7 +211,7 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/WantedList/item1"));
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is WantedSceneState && !ConnectingFrame.islock));
-                Assert.Equal(20002, SysUtil.DeserializeProtobuf<wanted.Challenge>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(23, 6)).Body).role_id);
+                Assert.Equal(20002, Sent<wanted.Challenge>(run, 23, 6).role_id);
                 Assert.Null(WantedListFrame.Instance);
                 // The fight's scene has loaded (with its report's art) when the fight ends.
                 Assert.True(run.RunUntil(() => WantedReport.Instance != null && GameRun.Loaded()));
@@ -346,7 +342,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => BossReviveFrame.Instance == null && !ConnectingFrame.islock));
                 Assert.Equal(Me.actorData.HPMAX, Me.actorData.HP);
                 Assert.Equal(new Vector3(2, 0, -6), Me.Position);
-                Assert.True(SysUtil.DeserializeProtobuf<battle.WorldBossRevive>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(32, 5)).Body).diamond);
+                Assert.True(Sent<battle.WorldBossRevive>(run, 32, 5).diamond);
 
                 Push(run, 32, 65, null);
                 battle.WorldBossClearing clearing = new battle.WorldBossClearing { damage = 30000, percent = 3333, ranking = 2 };
@@ -413,7 +409,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 OpenExceedLimit(run);
-                challengelimit.EnterLimit asked = SysUtil.DeserializeProtobuf<challengelimit.EnterLimit>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(37, 3)).Body);
+                challengelimit.EnterLimit asked = Sent<challengelimit.EnterLimit>(run, 37, 3);
                 Assert.Equal(new[] { 10, 3 }, new[] { asked.limit_number, asked.hurt_number });
                 ExceedLimit screen = ExceedLimit.Instance;
                 Assert.Equal("Limit Warden", screen.bossName.text);

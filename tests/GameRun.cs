@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -77,6 +78,30 @@ namespace Tests
         public static bool Loaded()
         {
             return Seed.ObjectContainer.GetPlayerObject(Seed.App.game.localUserData.UserID) != null && Host.Find("LoadingWithProgressBar(Clone)") == null;
+        }
+
+        /// <summary>How many requests of the id the game has sent the server.</summary>
+        public static int SentCount(GameRun run, int package, int sub)
+        {
+            return run.Server.Received.Count(m => m.Id == GameServer.Server.Id(package, sub));
+        }
+
+        public static bool WasSent(GameRun run, int package, int sub)
+        {
+            return SentCount(run, package, sub) > 0;
+        }
+
+        /// <summary>The last request of the id the game sent the server.</summary>
+        public static T Sent<T>(GameRun run, int package, int sub)
+        {
+            return Seed.SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(package, sub)).Body);
+        }
+
+        /// <summary>The text of the label at path; null when there is none.</summary>
+        public static string Text(string path)
+        {
+            GameObject go = Host.Find(path);
+            return go == null ? null : go.GetComponent<UILabel>().text;
         }
 
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)

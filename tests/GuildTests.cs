@@ -3,26 +3,12 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
     public class GuildTests
     {
-        static T Sent<T>(GameRun run, int package, int sub)
-        {
-            return SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(package, sub)).Body);
-        }
-
-        static bool WasSent(GameRun run, int package, int sub)
-        {
-            return run.Server.Received.Any(m => m.Id == GameServer.Server.Id(package, sub));
-        }
-
-        static string Text(string path)
-        {
-            return Host.Find(path).GetComponent<UILabel>().text;
-        }
-
         static bool Tip(string text)
         {
             return Host.Find("UI Root/ObtainTips") != null && Host.Show("UI Root/ObtainTips").Contains("\"" + text + "\"");
@@ -128,11 +114,11 @@ namespace Tests
                 Assert.Equal(10, Sent<group.FindGroupAll>(run, 34, 15).opera_start);
                 Assert.Equal("Last", Guild.Instance.GetGuildItemByIndex(10).guildname.text);
 
-                int asked = run.Server.Received.Count(m => m.Id == GameServer.Server.Id(34, 15));
+                int asked = SentCount(run, 34, 15);
                 App.game.guiMgr.sendEvnet("Guild_More", string.Empty);
                 Assert.True(Tip("No more guilds."));
                 Host.Frames(20);
-                Assert.Equal(asked, run.Server.Received.Count(m => m.Id == GameServer.Server.Id(34, 15)));
+                Assert.Equal(asked, SentCount(run, 34, 15));
             }
         }
 
@@ -235,7 +221,7 @@ namespace Tests
                 Assert.Equal(913002, Sent<group.ShopBuy>(run, 34, 38).item_id);
                 App.game.guiMgr.sendEvnet("MyGuild_ShopBuy", "913002,300");
                 Assert.Equal("Not enough contribution.", Refused());
-                Assert.Equal(1, run.Server.Received.Count(m => m.Id == GameServer.Server.Id(34, 38)));
+                Assert.Equal(1, SentCount(run, 34, 38));
             }
         }
 
@@ -312,7 +298,7 @@ namespace Tests
             {
                 OpenGuildList(run);
                 App.game.guiMgr.sendEvnet("Guild_Apply", "501");
-                Assert.True(Answered(run, () => run.Server.Received.Any(m => m.Id == GameServer.Server.Id(34, 4))));
+                Assert.True(Answered(run, () => WasSent(run, 34, 4)));
                 Host.Frames(10);
                 Assert.Equal(0, App.game.localUserData.MyGuildId);
                 Assert.Equal(string.Empty, ObjectContainer.GetPlayerObject(App.game.localUserData.UserID).actorData.guildTitle);
@@ -498,11 +484,11 @@ namespace Tests
                 Assert.Equal("The message is too long.", Refused());
                 Assert.False(WasSent(run, 38, 5));
 
-                int asked = run.Server.Received.Count(m => m.Id == GameServer.Server.Id(38, 4));
+                int asked = SentCount(run, 38, 4);
                 Host.Type("UI Root/HomelandMessageBoard/messageInput", "Hello!");
                 App.game.guiMgr.sendEvnet("HomelandMessageBoard_Send", string.Empty);
                 // Once written, the board is fetched again.
-                Assert.True(Answered(run, () => run.Server.Received.Count(m => m.Id == GameServer.Server.Id(38, 4)) > asked && board.messages.Count == 2));
+                Assert.True(Answered(run, () => SentCount(run, 38, 4) > asked && board.messages.Count == 2));
                 homeland.HomeMessageWrite write = Sent<homeland.HomeMessageWrite>(run, 38, 5);
                 Assert.Equal(10001, write.role_id);
                 Assert.Equal("Hello!", write.message);
@@ -567,9 +553,9 @@ namespace Tests
                 Assert.Equal(0f, fight.enemyPets[0].bloodSlider.value);
                 Assert.False(fight.failObj.activeSelf);
                 // Back to the home fought for.
-                int pages = run.Server.Received.Count(m => m.Id == GameServer.Server.Id(38, 0));
+                int pages = SentCount(run, 38, 0);
                 App.game.guiMgr.sendEvnet("HomelandFight_continue", string.Empty);
-                Assert.True(Answered(run, () => run.Server.Received.Count(m => m.Id == GameServer.Server.Id(38, 0)) > pages));
+                Assert.True(Answered(run, () => SentCount(run, 38, 0) > pages));
                 Assert.Null(HomelandFightFrame.Instance);
                 Assert.Equal(10002, Sent<homeland.HomePage>(run, 38, 0).role_id);
             }
@@ -590,13 +576,13 @@ namespace Tests
                 Assert.True(Answered(run, () => HomelandOccupation.Instance != null && HomelandOccupation.Instance.allPets.Count == 3));
                 Assert.Equal("Defend", HomelandOccupation.Instance.buttonName.text);
                 Pick("HomelandOccupation", 913001, 913002, 913003);
-                int pages = run.Server.Received.Count(m => m.Id == GameServer.Server.Id(38, 0));
+                int pages = SentCount(run, 38, 0);
                 App.game.guiMgr.sendEvnet("HomelandOccupation_fightstart", "10006");
                 Assert.True(Answered(run, () => Tip("Nobody fought: the home is unguarded.")));
                 Assert.False(Sent<homeland.HomeOccupyAttack>(run, 38, 12).occupy);
                 Assert.Equal(10006, Sent<homeland.HomeOccupyAttack>(run, 38, 12).target_id);
                 Assert.Null(HomelandFightFrame.Instance);
-                Assert.True(run.RunUntil(() => run.Server.Received.Count(m => m.Id == GameServer.Server.Id(38, 0)) > pages));
+                Assert.True(run.RunUntil(() => SentCount(run, 38, 0) > pages));
 
                 App.game.guiMgr.sendEvnet("Homeland_Molest", string.Empty);
                 Assert.True(Answered(run, () => Tip("Nobody to visit now.")));

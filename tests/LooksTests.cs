@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -33,11 +34,6 @@ namespace Tests
         static string Tips()
         {
             return Host.Show("UI Root/ObtainTips");
-        }
-
-        static bool Sent(GameRun run, int package, int sub)
-        {
-            return System.Linq.Enumerable.Any(run.Server.Received, r => r.Id == GameServer.Server.Id(package, sub));
         }
 
         [Fact]
@@ -259,8 +255,8 @@ namespace Tests
                 Event("Profile_FashionPeriod", "2");
                 Assert.Equal("300", Profile.Instance.fashionTimeItem.count.text);
                 Assert.True(Host.Click("UI Root/Profile/fashionTimeItem/delaybutton"));
-                Answered(run, () => Sent(run, Packages.Pkg, 25) && Sent(run, Packages.Pkg, 21));
-                Assert.Equal(pkg.ExtendTimeType.MONTH, SysUtil.DeserializeProtobuf<pkg.FashionExtendTime>(System.Linq.Enumerable.Last(run.Server.Received, r => r.Id == GameServer.Server.Id(Packages.Pkg, 25)).Body).type);
+                Answered(run, () => WasSent(run, Packages.Pkg, 25) && WasSent(run, Packages.Pkg, 21));
+                Assert.Equal(pkg.ExtendTimeType.MONTH, Sent<pkg.FashionExtendTime>(run, Packages.Pkg, 25).type);
                 Assert.Equal(2, FashionMgr.Instance.GetFashionById(909973).state);
             }
         }
@@ -343,7 +339,7 @@ namespace Tests
                 Assert.Equal("80", StaminaBuy.Instance.coinLab.text);
                 Event("StaminaBuy_Ok");
                 Assert.Equal("Not enough diamonds.", Dialog());
-                Assert.False(Sent(run, Packages.Profile, 19));
+                Assert.False(WasSent(run, Packages.Profile, 19));
             }
         }
 
@@ -463,8 +459,8 @@ namespace Tests
                 Event("Constellation_Chart", "1");
                 Event("Constellation_Receive");
                 Assert.Equal("Light 3 stars to take this reward.", Dialog());
-                Assert.False(Sent(run, Packages.Words, 2));
-                Assert.False(Sent(run, Packages.Words, 12));
+                Assert.False(WasSent(run, Packages.Words, 2));
+                Assert.False(WasSent(run, Packages.Words, 12));
             }
         }
     }

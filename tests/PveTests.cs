@@ -3,27 +3,12 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
     public class PveTests
     {
-        static string Text(string path)
-        {
-            GameObject go = Host.Find(path);
-            return go == null ? null : go.GetComponent<UILabel>().text;
-        }
-
-        static int Count(GameRun run, int package, int sub)
-        {
-            return run.Server.Received.Count(m => m.Id == GameServer.Server.Id(package, sub));
-        }
-
-        static T Sent<T>(GameRun run, int package, int sub)
-        {
-            return SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(package, sub)).Body);
-        }
-
         /// <summary>A server push that no request brings, handed to the game as its network does.</summary>
         static void Push<T>(int package, int sub, T message)
         {
@@ -105,7 +90,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("CounterpartThroughReward_get", CounterpartThroughReward.Instance.getReward.Tag);
                 Assert.True(run.RunUntil(InTown));
                 Assert.Equal(915003, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
-                Assert.Equal(1, Count(run, 4, 2));
+                Assert.Equal(1, SentCount(run, 4, 2));
             }
         }
 
@@ -143,7 +128,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => CounterpartMgr.Instance.friendRoles.Count > 0 && Idle()));
                 Assert.Equal("Mei", Text("UI Root/CounterpartRoom/friendGrid/0/roleName"));
                 Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_invite", "10002"));
-                Assert.True(run.RunUntil(() => Count(run, 4, 110) == 1));
+                Assert.True(run.RunUntil(() => SentCount(run, 4, 110) == 1));
                 Assert.Equal(10002, Sent<pve.InviteJoinMatchRoom>(run, 4, 110).role_id);
 
                 Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_close"));
@@ -174,7 +159,7 @@ namespace Tests
                 Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
                 Assert.Equal("Gold Ore Shard", Text("UI Root/CounterpartReward/rightReward/Name"));
                 Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
-                Assert.True(run.RunUntil(() => Count(run, 4, 125) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 4, 125) == 1 && Idle()));
                 Assert.Equal(1, Sent<pve.GetMatchReward>(run, 4, 125).id);
                 Assert.True(CounterpartMgr.Instance.getTitleInfoById(1).reward);
                 Assert.Equal(CounterpartState.Over, CounterpartEnter.Instance.GetComponentInChildren<CounterpartTitleItem>().titleState);
@@ -193,13 +178,13 @@ namespace Tests
                 Assert.Equal("10", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleLevel"));
                 App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
                 Host.Frames(5);
-                Assert.Equal(0, Count(run, 10, 23));
+                Assert.Equal(0, SentCount(run, 10, 23));
 
                 App.game.guiMgr.sendEvnet("CounterpartEnter_titleReward", "1");
                 Assert.Equal("Clear the chapter to claim its reward", Text("UI Root/CounterpartReward/tips"));
                 Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
                 Host.Frames(5);
-                Assert.Equal(0, Count(run, 4, 125));
+                Assert.Equal(0, SentCount(run, 4, 125));
                 Assert.False(CounterpartMgr.Instance.getTitleInfoById(1).reward);
             }
         }
@@ -225,7 +210,7 @@ namespace Tests
                 Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
                 Assert.Null(Host.Find("UI Root/CounterpartThroughReward"));
                 Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
-                Assert.Equal(0, Count(run, 4, 2));
+                Assert.Equal(0, SentCount(run, 4, 2));
                 Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
                 Assert.True(run.RunUntil(InTown));
             }
@@ -242,10 +227,10 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/BattleAccounts/loseObj") != null));
                 Assert.Null(Host.Find("UI Root/BattleAccounts/winObj"));
                 Assert.True(App.game.localUserData.pveLost);
-                Assert.Equal(0, Count(run, 4, 127));
+                Assert.Equal(0, SentCount(run, 4, 127));
                 Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
                 Assert.True(run.RunUntil(InTown));
-                Assert.Equal(1, Count(run, 4, 2));
+                Assert.Equal(1, SentCount(run, 4, 2));
             }
         }
 
@@ -293,7 +278,7 @@ namespace Tests
                 Assert.Equal("Ruby", Text("UI Root/PassWin/rewards/reward0/Name"));
                 Assert.True(Host.Click("UI Root/PassWin/PassWin_leave"));
                 Assert.True(run.RunUntil(InTown));
-                Assert.Equal(1, Count(run, 33, 18));
+                Assert.Equal(1, SentCount(run, 33, 18));
                 Assert.Null(Host.Find("UI Root/PassWin"));
             }
         }
@@ -307,10 +292,10 @@ namespace Tests
                 Attend(run, "pass");
                 Assert.True(run.RunUntil(() => PassFrame.Instance != null && Idle()));
                 Assert.True(Host.Click("UI Root/Pass/Pass_reset"));
-                Assert.True(run.RunUntil(() => Count(run, 33, 3) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 33, 3) == 1 && Idle()));
                 Assert.Equal("1", Text("UI Root/Pass/gateLabel"));
                 Assert.True(Host.Click("UI Root/Pass/Pass_receive"));
-                Assert.True(run.RunUntil(() => Count(run, 33, 14) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 33, 14) == 1 && Idle()));
                 Assert.Equal("Potion", Text("UI Root/Pass/rewards/reward0/Name"));
                 Assert.Equal("500", Text("UI Root/Pass/rewards/reward1/Num"));
 
@@ -321,7 +306,7 @@ namespace Tests
                 Assert.True(App.game.localUserData.pveLost);
                 Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
                 Assert.True(run.RunUntil(InTown));
-                Assert.Equal(1, Count(run, 33, 18));
+                Assert.Equal(1, SentCount(run, 33, 18));
             }
         }
 
@@ -355,7 +340,7 @@ namespace Tests
                 // Once all are ready the master's start comes.
                 Assert.True(Host.Click("UI Root/RoomInside/RoomInside_Ready"));
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is CrysisSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && Idle() && GameRun.Loaded()));
-                Assert.Equal(1, Count(run, 4, 59));
+                Assert.Equal(1, SentCount(run, 4, 59));
                 Assert.Null(Host.Find("UI Root/RoomInside"));
                 Assert.Null(Host.Find("UI Root/RoomList"));
 
@@ -383,14 +368,14 @@ namespace Tests
                 Assert.True(Host.Type("UI Root/CommonInput/input", "40a1"));
                 Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
                 Assert.Contains("A room number is digits only.", Host.Show("UI Root/ObtainTips"));
-                Assert.Equal(0, Count(run, 4, 69));
+                Assert.Equal(0, SentCount(run, 4, 69));
                 Host.Frames(1);
                 Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
                 Assert.True(Host.Type("UI Root/CommonInput/input", "4009"));
                 Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
-                Assert.True(run.RunUntil(() => Count(run, 4, 69) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 4, 69) == 1 && Idle()));
                 Assert.Contains("No room has that number.", Host.Show("UI Root/CommonDialog"));
-                Assert.Equal(0, Count(run, 4, 53));
+                Assert.Equal(0, SentCount(run, 4, 53));
             }
         }
 
@@ -418,7 +403,7 @@ namespace Tests
                 // No room chosen: nothing is asked.
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_enterRoom", ""));
                 Assert.Contains("Enter a room number.", Host.Show("UI Root/ObtainTips"));
-                Assert.Equal(0, Count(run, 32, 25));
+                Assert.Equal(0, SentCount(run, 32, 25));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_enterRoom", "5001"));
                 Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Idle()));
                 Assert.Equal(5001, Sent<battle.JoinRoom>(run, 32, 25).room_id);
@@ -472,7 +457,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_roomList"));
                 Assert.Contains("Matching cancelled.", Host.Show("UI Root/ObtainTips"));
                 Assert.True(run.RunUntil(() => SinglePVERoomList.Instance != null && Idle()));
-                Assert.Equal(2, Count(run, 4, 88));
+                Assert.Equal(2, SentCount(run, 4, 88));
                 Assert.True(Sent<pve.MatchRoomList>(run, 4, 114).is_single);
                 Assert.Null(Host.Find("UI Root/SinglePVEEnter"));
                 Assert.Equal("Trial of Strength", Text("UI Root/SinglePVERoomList/title"));
@@ -491,7 +476,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_openInvite"));
                 Assert.True(run.RunUntil(() => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3 && Idle()));
                 Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_inviteRole", "10002"));
-                Assert.True(run.RunUntil(() => Count(run, 4, 110) == 1));
+                Assert.True(run.RunUntil(() => SentCount(run, 4, 110) == 1));
                 Assert.Equal(10002, Sent<pve.InviteJoinMatchRoom>(run, 4, 110).role_id);
                 Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_close"));
 
@@ -533,7 +518,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_start"));
                 Assert.Contains("At least two players are needed to start.", Host.Show("UI Root/ObtainTips"));
                 Host.Frames(5);
-                Assert.Equal(0, Count(run, 4, 123));
+                Assert.Equal(0, SentCount(run, 4, 123));
 
                 Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_close"));
                 Assert.True(run.RunUntil(() => SinglePVERoom.Instance == null && Idle()));
@@ -554,7 +539,7 @@ namespace Tests
                 Push(4, 133, new pve.FinishResponse { win = true });
                 Host.Frames(200);
                 Assert.Null(Host.Find("UI Root/BattleAccounts"));
-                Assert.Equal(0, Count(run, 4, 127));
+                Assert.Equal(0, SentCount(run, 4, 127));
 
                 // Nothing in the game asks for a won stage's rewards yet: their own request.
                 MsgCounterpart.RequestThroughReward();
@@ -568,7 +553,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("SinglePVEReward_get", SinglePVEReward.Instance.getReward.Tag);
                 Assert.True(run.RunUntil(InTown));
                 Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
-                Assert.Equal(1, Count(run, 4, 0));
+                Assert.Equal(1, SentCount(run, 4, 0));
             }
         }
 
@@ -596,7 +581,7 @@ namespace Tests
                 Assert.Equal("Buy 3 more sweeps?", PurchaseDialog.Instance.Details.text);
                 Assert.Equal("30", PurchaseDialog.Instance.Cost.Num.text);
                 Host.Frames(5);
-                Assert.Equal(1, Count(run, 4, 147));
+                Assert.Equal(1, SentCount(run, 4, 147));
             }
         }
 
@@ -648,32 +633,32 @@ namespace Tests
                 Assert.Equal("60/100", Text("UI Root/BossTeam/progressLabel"));
                 Push(32, 22, new battle.BattleRoomReponse { room_id = 5002, roles = { Member(10001, "Aki", true, true), Member(20002, "Bram", false, false) } });
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_ready"));
-                Assert.True(run.RunUntil(() => Count(run, 32, 33) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 32, 33) == 1 && Idle()));
                 Assert.Equal(5002, Sent<battle.BattleRoomPrepare>(run, 32, 33).room_id);
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_match"));
-                Assert.True(run.RunUntil(() => Count(run, 32, 35) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 32, 35) == 1 && Idle()));
                 Assert.False(BossTeamFrame.Instance.memberAllReady);
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_start"));
                 Assert.Contains("Not every member is ready.", Host.Show("UI Root/ObtainTips"));
-                Assert.Equal(0, Count(run, 32, 39));
+                Assert.Equal(0, SentCount(run, 32, 39));
                 Push(32, 22, new battle.BattleRoomReponse { room_id = 5002, roles = { Member(10001, "Aki", true, true), Member(20002, "Bram", false, true) } });
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_start"));
-                Assert.True(run.RunUntil(() => Count(run, 32, 39) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 32, 39) == 1 && Idle()));
                 Assert.Equal(5002, Sent<battle.BattleRoomStart>(run, 32, 39).room_id);
 
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_openInvite"));
                 Assert.True(run.RunUntil(() => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3 && Idle()));
                 Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_inviteRole", "10002"));
-                Assert.True(run.RunUntil(() => Count(run, 32, 27) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 32, 27) == 1 && Idle()));
                 Assert.Equal(10002, Sent<battle.InviteRole>(run, 32, 27).role_id);
                 Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_close"));
 
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_kickRole", "20002"));
-                Assert.True(run.RunUntil(() => Count(run, 32, 29) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 32, 29) == 1 && Idle()));
                 Assert.Equal(20002, Sent<battle.KickRole>(run, 32, 29).role_id);
                 Assert.NotNull(BossTeamFrame.Instance);
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_moveMaster", "20002"));
-                Assert.True(run.RunUntil(() => Count(run, 32, 41) == 1 && Idle()));
+                Assert.True(run.RunUntil(() => SentCount(run, 32, 41) == 1 && Idle()));
                 Assert.Equal(20002, Sent<battle.MoveRoomMaster>(run, 32, 41).target_id);
 
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_close"));
@@ -692,11 +677,11 @@ namespace Tests
                 run.EnterMainCity();
                 // Nothing in the game enters these scenes yet: entered as a caller would.
                 App.game.sceneMgr.enterScene(new GOPrepareSceneState("obsidian_fuben01", App.game.sceneMgr));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOPrepareSceneState && Count(run, 35, 24) == 1 && Host.Find("UI Root/ActorBlood") != null && GameRun.Loaded()));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOPrepareSceneState && SentCount(run, 35, 24) == 1 && Host.Find("UI Root/ActorBlood") != null && GameRun.Loaded()));
                 Assert.NotNull(MainCityFuncFrame.Instance);
 
                 App.game.sceneMgr.enterScene(new GOBattleSceneState("obsidian_fuben01", App.game.sceneMgr));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOBattleSceneState && Count(run, 35, 26) == 1 && Host.Find("UI Root/GuildOnlinePerpare") != null && GameRun.Loaded()));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOBattleSceneState && SentCount(run, 35, 26) == 1 && Host.Find("UI Root/GuildOnlinePerpare") != null && GameRun.Loaded()));
                 Assert.Equal(10, ((GOBattleSceneState)App.game.sceneMgr.State).BattleSceneID);
             }
         }

@@ -3,27 +3,12 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
     public class PvpTests
     {
-        static string Text(string path)
-        {
-            GameObject go = Host.Find(path);
-            return go == null ? null : go.GetComponent<UILabel>().text;
-        }
-
-        static int Count(GameRun run, int package, int sub)
-        {
-            return run.Server.Received.Count(m => m.Id == GameServer.Server.Id(package, sub));
-        }
-
-        static T Sent<T>(GameRun run, int package, int sub)
-        {
-            return SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(package, sub)).Body);
-        }
-
         /// <summary>A server push that no request brings, handed to the game as its network does.</summary>
         static void Push<T>(int sub, T message)
         {
@@ -63,7 +48,7 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/Ranking/Ranking_Tag1"));
                 Host.Frames(5);
-                Assert.Equal(1, Count(run, 19, 0));
+                Assert.Equal(1, SentCount(run, 19, 0));
                 Assert.Equal("Dusk", Ranking.instance.Trans.GetComponentsInChildren<RankingItem>()[0].nickNameLab.text);
 
                 Assert.True(Host.Click("UI Root/Ranking/Ranking_Close"));
@@ -111,7 +96,7 @@ namespace Tests
                 Assert.Equal(new[] { "Dusk", "Brand" }, ActorBlood.Instance.GetComponentsInChildren<UILabel>().Select(l => l.text).Where(t => t == "Dusk" || t == "Brand"));
 
                 Assert.True(Host.Click("UI Root/RankingUI/RankingUI_rank_monster"));
-                Assert.True(run.RunUntil(() => Count(run, 19, 4) == 2 && ObjectContainer.GetPlayerObject(9002) != null && !ConnectingFrame.islock));
+                Assert.True(run.RunUntil(() => SentCount(run, 19, 4) == 2 && ObjectContainer.GetPlayerObject(9002) != null && !ConnectingFrame.islock));
                 Assert.Equal(ranking.RankingType.rank_monster, Sent<ranking.RankingModel>(run, 19, 4).type);
                 // The pet board's first gets its title.
                 Assert.Single(ActorBlood.Instance.GetComponentsInChildren<Transform>().Where(t => t.name.StartsWith("title_pet_first")));
@@ -169,7 +154,7 @@ namespace Tests
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
                 Host.Frames(10);
-                Assert.Equal(0, Count(run, 8, 81));
+                Assert.Equal(0, SentCount(run, 8, 81));
             }
         }
 
@@ -191,7 +176,7 @@ namespace Tests
 
                 GameRun.Reply(run.Server, 8, 81, new pvp.SingleStartMatchResponse { match = false });
                 Assert.True(Host.Click("UI Root/SingleMatch/SingleMatch_Cancel"));
-                Assert.True(run.RunUntil(() => Count(run, 8, 81) == 2 && Host.Find("UI Root/SingleMatch") == null));
+                Assert.True(run.RunUntil(() => SentCount(run, 8, 81) == 2 && Host.Find("UI Root/SingleMatch") == null));
                 Assert.False(Sent<pvp.SingleStartMatch>(run, 8, 81).match);
                 Assert.NotNull(Host.Find("UI Root/SinglePvp"));
             }
@@ -263,7 +248,7 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/TournamentAccounts/TournamentAccounts_Close"));
                 Assert.True(run.RunUntil(InTown));
-                Assert.Equal(1, Count(run, 8, 50));
+                Assert.Equal(1, SentCount(run, 8, 50));
                 Assert.Null(Host.Find("UI Root/TournamentAccounts"));
                 Assert.Null(Host.Find("UI Root/Tournament"));
             }
@@ -292,7 +277,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Matching"));
                 Assert.True(run.RunUntil(() => Text("UI Root/Tournament/matchingNeedTimeLab") == "00:00:45" && !ConnectingFrame.islock));
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Close"));
-                Assert.True(run.RunUntil(() => Count(run, 8, 46) == 2));
+                Assert.True(run.RunUntil(() => SentCount(run, 8, 46) == 2));
                 Assert.False(Sent<pvp.ContestMatch>(run, 8, 46).match);
                 Assert.Null(Host.Find("UI Root/Tournament"));
             }
@@ -371,7 +356,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button1"));
                 Host.Frames(2);
                 Assert.Null(Host.Find("UI Root/SelectDialog"));
-                Assert.Equal(0, Count(run, 8, 92));
+                Assert.Equal(0, SentCount(run, 8, 92));
 
                 Assert.True(Host.Click("UI Root/MultiFightUI/MultiFightUI_Leave"));
                 Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));

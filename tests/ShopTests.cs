@@ -2,6 +2,7 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -35,16 +36,6 @@ namespace Tests
         static string Tips()
         {
             return Host.Show("UI Root/ObtainTips");
-        }
-
-        static int SentCount(GameRun run, int package, int sub)
-        {
-            return run.Server.Received.Count(m => m.Id == GameServer.Server.Id(package, sub));
-        }
-
-        static T Sent<T>(GameRun run, int package, int sub)
-        {
-            return SysUtil.DeserializeProtobuf<T>(run.Server.Received.Last(m => m.Id == GameServer.Server.Id(package, sub)).Body);
         }
 
         [Fact]

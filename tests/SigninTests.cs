@@ -4,6 +4,7 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -28,17 +29,6 @@ namespace Tests
         {
             Assert.True(Host.Click("UI Root/CommonDialog/CommonDialog"));
             Host.Frames(1);
-        }
-
-        static T Sent<T>(GameRun run, int package, int sub)
-        {
-            byte[] body = run.Server.Received.Last(m => m.Id == GameServer.Server.Id(package, sub)).Body;
-            using (MemoryStream ms = new MemoryStream(body)) return ProtoBuf.Serializer.Deserialize<T>(ms);
-        }
-
-        static bool WasSent(GameRun run, int package, int sub)
-        {
-            return run.Server.Received.Any(m => m.Id == GameServer.Server.Id(package, sub));
         }
 
         /// <summary>Start, the first server, the role list (or the creation).</summary>

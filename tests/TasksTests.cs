@@ -3,23 +3,13 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
     public class TasksTests
     {
         const string Row0 = "UI Root/MainCityFunc/mainTasksControl/0";
-
-        static string Text(string path)
-        {
-            GameObject go = Host.Find(path);
-            return go == null ? null : go.GetComponent<UILabel>().text;
-        }
-
-        static bool Sent(GameRun run, int package, int sub)
-        {
-            return run.Server.Received.Any(m => m.Id == GameServer.Server.Id(package, sub));
-        }
 
         static task.RoleTaskInfo Info(int taskId, int type, int state, int condition, int num1, int num2)
         {
@@ -127,7 +117,7 @@ namespace Tests
                 Assert.Equal("Training Grounds I", Text("UI Root/SinglePVEEnter/customName"));
                 Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_match"));
                 Assert.True(run.RunUntil(() => TaskMgr.Instance.GetTask(1521).state == TaskInfo.TaskState.COMPLETE));
-                Assert.True(Sent(run, 4, 88));
+                Assert.True(WasSent(run, 4, 88));
 
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area4/dailytask"));
                 Assert.NotNull(Host.Find("UI Root/DailyTask/DailyTasks/0/GetAward"));
@@ -172,7 +162,7 @@ namespace Tests
 
                 Assert.True(Host.Click(rows + "0/CancleBtn"));
                 Assert.NotNull(Host.Find("UI Root/ExpTaskCancle"));
-                Assert.False(Sent(run, 15, 11));
+                Assert.False(WasSent(run, 15, 11));
                 Assert.True(Host.Click("UI Root/ExpTaskCancle/ExpTaskCancle_Ok"));
                 // The server's count replaces the one counted here; 1531 is offered again.
                 Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "2/11"));
@@ -197,7 +187,7 @@ namespace Tests
                 Assert.Equal("20", Text("UI Root/ExpTaskRefresh/coin"));
                 Assert.Single(run.Server.Received, m => m.Id == GameServer.Server.Id(15, 9));
                 Assert.True(Host.Click("UI Root/ExpTaskRefresh/ExpTaskRefresh_Ok"));
-                Assert.True(run.RunUntil(() => run.Server.Received.Count(m => m.Id == GameServer.Server.Id(15, 9)) == 2));
+                Assert.True(run.RunUntil(() => SentCount(run, 15, 9) == 2));
 
                 run.Server.Replies[(15, 13)] = new List<(int, object)> { (GameServer.Server.Id(15, 13), new task.ExpListResponse { tasks = { 1532 }, daily_times = 11 }) };
                 MsgTask.SendExpList();
@@ -222,7 +212,7 @@ namespace Tests
                 Assert.Contains("Stamina \"8\"", Host.Show("UI Root/ResourceTask/Trans_Move"));
                 Assert.Contains("Opens at level 16", Host.Show("UI Root/ResourceTask/Trans_Move"));
                 App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
-                Assert.True(run.RunUntil(() => Sent(run, 4, 88)));
+                Assert.True(run.RunUntil(() => WasSent(run, 4, 88)));
             }
         }
 
@@ -244,7 +234,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_CoolTime") == "01:00"));
                 App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
                 Assert.Contains("The dungeon is cooling down.", Host.Show("UI Root/ObtainTips"));
-                Assert.False(Sent(run, 4, 88));
+                Assert.False(WasSent(run, 4, 88));
             }
         }
 
