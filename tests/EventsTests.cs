@@ -21,13 +21,6 @@ namespace Tests
         }
 
         /// <summary>The town's activity list, then the attend button of an event the list does not name.</summary>
-        static void Attend(GameRun run, string tag)
-        {
-            Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-            Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
-            App.game.guiMgr.sendEvnet("ActivityList_attend", tag);
-        }
-
         /// <summary>The fight's scene has loaded: the player stands in it.</summary>
         static void ComeIn(GameRun run)
         {

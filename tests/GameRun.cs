@@ -80,6 +80,14 @@ namespace Tests
             return Seed.ObjectContainer.GetPlayerObject(Seed.App.game.localUserData.UserID) != null && Host.Find("LoadingWithProgressBar(Clone)") == null;
         }
 
+        /// <summary>Opens the activity list from the town's menu and presses a row's join button (tag "kind,index").</summary>
+        public static void Attend(GameRun run, string tag)
+        {
+            Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
+            Assert.True(run.RunUntil(() => Seed.ActivityListFrame.Instance != null && !Seed.ConnectingFrame.islock));
+            Seed.App.game.guiMgr.sendEvnet("ActivityList_attend", tag);
+        }
+
         /// <summary>How many requests of the id the game has sent the server.</summary>
         public static int SentCount(GameRun run, int package, int sub)
         {

@@ -341,9 +341,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
-                App.game.guiMgr.sendEvnet("ActivityList_attend", "guild_challenge,0");
+                Attend(run, "guild_challenge,0");
                 Assert.True(Answered(run, () => GuildBattleFrame.Instance != null));
                 GuildBattle map = GuildBattle.Instance;
                 Assert.Equal("Dawn", map.Label_TeamTitle.text);

@@ -26,17 +26,10 @@ namespace Tests
         }
 
         /// <summary>The activity list's attend button of a named kind, as the list's row sends it.</summary>
-        static void Attend(GameRun run, string kind)
-        {
-            Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-            Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && Idle()));
-            App.game.guiMgr.sendEvnet("ActivityList_attend", kind + ",1");
-        }
-
         /// <summary>From the activity list into the fight of a team dungeon room the player made.</summary>
         static void EnterTeamFight(GameRun run)
         {
-            Attend(run, "pve");
+            Attend(run, "pve,1");
             Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
             Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
             Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
@@ -52,7 +45,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Attend(run, "pve");
+                Attend(run, "pve,1");
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
                 const string enter = "UI Root/CounterpartEnter/springList/";
                 Assert.Equal("The Burning Cave", Text(enter + "titleItem(Clone)/titleName"));
@@ -100,7 +93,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Attend(run, "pve");
+                Attend(run, "pve,1");
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
                 Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_match"));
                 Assert.True(run.RunUntil(() => CounterpartRoomList.Instance != null && CounterpartRoomList.Instance.rooms.Count > 0 && Idle()));
@@ -145,7 +138,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 112, page)))
             {
                 run.EnterMainCity();
-                Attend(run, "pve");
+                Attend(run, "pve,1");
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
                 Assert.Equal("2/2", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleProgress"));
                 Assert.Equal(CounterpartState.Reward, CounterpartEnter.Instance.GetComponentInChildren<CounterpartTitleItem>().titleState);
@@ -172,7 +165,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 10, 4, new profile.GetUserInfoResponse { level = 5 })))
             {
                 run.EnterMainCity();
-                Attend(run, "pve");
+                Attend(run, "pve,1");
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
                 Assert.True(CounterpartEnter.Instance.isTitleLock(1));
                 Assert.Equal("10", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleLevel"));
@@ -247,7 +240,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Attend(run, "pass");
+                Attend(run, "pass,1");
                 Assert.True(run.RunUntil(() => PassFrame.Instance != null && Host.Find("UI Root/Pass") != null && Idle()));
                 Assert.Null(ActivityListFrame.Instance);
                 Assert.Equal("3", Text("UI Root/Pass/gateLabel"));
@@ -289,7 +282,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Attend(run, "pass");
+                Attend(run, "pass,1");
                 Assert.True(run.RunUntil(() => PassFrame.Instance != null && Idle()));
                 Assert.True(Host.Click("UI Root/Pass/Pass_reset"));
                 Assert.True(run.RunUntil(() => SentCount(run, 33, 3) == 1 && Idle()));

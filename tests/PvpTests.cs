@@ -117,9 +117,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 // The list's rows carry numeric kinds: the arena's named kind, as its row would send it.
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
-                App.game.guiMgr.sendEvnet("ActivityList_attend", "pvp,1");
+                Attend(run, "pvp,1");
                 Assert.True(run.RunUntil(() => SinglePvp.Instance != null && Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
                 Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
                 Assert.Equal("300", Text("UI Root/SinglePvp/rankScore1/rankScore"));

@@ -202,10 +202,8 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
                 // The coin dungeons' join button of the list.
-                App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
+                Attend(run, "13,2");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "3"));
                 Assert.Equal(string.Empty, Text("UI Root/ResourceTask/Label_CoolTime"));
                 // The kind's two stages: 15022 asks for level 16.
@@ -222,9 +220,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 102, new pve.EnterResourceResponse { number = 0 })))
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
-                App.game.guiMgr.sendEvnet("ActivityList_attend", "13,2");
+                Attend(run, "13,2");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "0"));
                 App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
                 Assert.Contains("No entries left today.", Host.Show("UI Root/ObtainTips"));
@@ -244,9 +240,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-                Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
-                App.game.guiMgr.sendEvnet("ActivityList_attend", "pve,1");
+                Attend(run, "pve,1");
                 Assert.True(run.RunUntil(() => CounterpartEnterFrame.Instance != null && !ConnectingFrame.islock));
                 App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
                 // No intro was seen yet (the server keeps no config).

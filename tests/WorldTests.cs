@@ -3,6 +3,7 @@ using System.Linq;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -134,9 +135,7 @@ namespace Tests
         {
             pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
             wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });
-            Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-            Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
-            App.game.guiMgr.sendEvnet("ActivityList_attend", "samsara,0");
+            Attend(run, "samsara,0");
             Assert.True(run.RunUntil(() => SamsaraTowerFrame.Instance != null && !ConnectingFrame.islock));
             run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
             Assert.True(Host.Click("UI Root/SamsaraTower/Button_Start"));
