@@ -20,7 +20,6 @@ namespace Tests
             return run.RunUntil(() => Host.Find("UI Root/ObtainTips") != null && Host.Show("UI Root/ObtainTips").Contains("\"" + text + "\""));
         }
 
-        /// <summary>The town's activity list, then the attend button of an event the list does not name.</summary>
         /// <summary>The fight's scene has loaded: the player stands in it.</summary>
         static void ComeIn(GameRun run)
         {

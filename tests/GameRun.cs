@@ -80,6 +80,12 @@ namespace Tests
             return Seed.ObjectContainer.GetPlayerObject(Seed.App.game.localUserData.UserID) != null && Host.Find("LoadingWithProgressBar(Clone)") == null;
         }
 
+        /// <summary>Back in town: its menu is up and no request is waiting for its answer.</summary>
+        public static bool InTown()
+        {
+            return Seed.App.game.sceneMgr.State is Seed.NpcSceneState && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock;
+        }
+
         /// <summary>Opens the activity list from the town's menu and presses a row's join button (tag "kind,index").</summary>
         public static void Attend(GameRun run, string tag)
         {

@@ -20,12 +20,6 @@ namespace Tests
             return !ConnectingFrame.islock;
         }
 
-        static bool InTown()
-        {
-            return App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null && Idle();
-        }
-
-        /// <summary>The activity list's attend button of a named kind, as the list's row sends it.</summary>
         /// <summary>From the activity list into the fight of a team dungeon room the player made.</summary>
         static void EnterTeamFight(GameRun run)
         {

@@ -15,11 +15,6 @@ namespace Tests
             NetMsgHandlerFact.Handle(new NetMsg(SysUtil.MsgIdSplice(Packages.Pvp, sub), SysUtil.GetByteFromProtoBuf(message)));
         }
 
-        static bool InTown()
-        {
-            return App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null && !ConnectingFrame.islock;
-        }
-
         // Rankings
 
         [Fact]
