@@ -22,15 +22,6 @@ namespace Tests
             Assert.True(run.RunUntil(() => ProtectPartnerFrame.Instance != null && !ConnectingFrame.islock));
         }
 
-        /// <summary>The dialog's text, closing it; no request went out.</summary>
-        static string Refused()
-        {
-            Assert.False(ConnectingFrame.islock);
-            string text = CommonDialog.Instance.lblText.text;
-            App.game.guiMgr.sendEvnet("CommonDialog_Sure", string.Empty);
-            return text;
-        }
-
         [Fact]
         public void Opens_the_banquet_table_draws_a_card_and_takes_them_all()
         {

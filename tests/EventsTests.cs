@@ -15,11 +15,6 @@ namespace Tests
             run.Server.Push(GameServer.Server.Id(package, sub), message);
         }
 
-        static bool Tip(GameRun run, string text)
-        {
-            return run.RunUntil(() => Host.Find("UI Root/ObtainTips") != null && Host.Show("UI Root/ObtainTips").Contains("\"" + text + "\""));
-        }
-
         /// <summary>The fight's scene has loaded: the player stands in it.</summary>
         static void ComeIn(GameRun run)
         {
@@ -228,7 +223,7 @@ namespace Tests
                 OpenWantedList(run);
                 Assert.StartsWith("Cooldown 04:", WantedList.Instance.cooltimetitle.text);
                 Assert.True(Host.Click("UI Root/WantedList/item0"));
-                Assert.True(Tip(run, "You can challenge again when the cooldown ends."));
+                Assert.True(run.RunUntil(() => Tip("You can challenge again when the cooldown ends.")));
                 App.game.guiMgr.sendEvnet("WantedList_Purchase", string.Empty);
                 Assert.Equal("End the cooldown now?", PurchaseDialog.Instance.Details.text);
                 Assert.Equal("10", PurchaseDialog.Instance.Cost.Num.text);
@@ -376,14 +371,14 @@ namespace Tests
                 Assert.Equal("The world boss is resting", WorldBoss.Instance.titleLabel.text);
                 Assert.StartsWith("09:5", WorldBoss.Instance.timeLabel.text);
                 App.game.guiMgr.sendEvnet("WorldBoss_Match", string.Empty);
-                Assert.True(Tip(run, "The world boss is not out yet."));
+                Assert.True(run.RunUntil(() => Tip("The world boss is not out yet.")));
                 App.game.guiMgr.sendEvnet("WorldBoss_Close", string.Empty);
 
                 GameRun.Reply(run.Server, 32, 19, new battle.BossPageResponse { stamina = 5, time = -1 });
                 OpenWorldBoss(run);
                 Assert.Equal("Today's world boss is over.", WorldBoss.Instance.timeLabel.text);
                 App.game.guiMgr.sendEvnet("WorldBoss_List", string.Empty);
-                Assert.True(Tip(run, "Today's world boss is over."));
+                Assert.True(run.RunUntil(() => Tip("Today's world boss is over.")));
                 Assert.Equal(0, SentCount(run, 32, 35) + SentCount(run, 32, 21));
             }
         }
@@ -446,7 +441,7 @@ namespace Tests
                 Assert.Equal("0/3", ExceedLimit.Instance.times.text);
                 Assert.True(ExceedLimit.Instance.noGoBg.enabled);
                 App.game.guiMgr.sendEvnet("ExceedLimit_Go", string.Empty);
-                Assert.True(Tip(run, "No attacks left today."));
+                Assert.True(run.RunUntil(() => Tip("No attacks left today.")));
                 Assert.Equal(0, SentCount(run, 37, 5));
                 Assert.NotNull(ExceedLimitFrame.Instance);
             }

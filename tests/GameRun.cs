@@ -118,6 +118,26 @@ namespace Tests
             return go == null ? null : go.GetComponent<UILabel>().text;
         }
 
+        /// <summary>The floating tips show a label that reads text.</summary>
+        public static bool Tip(string text)
+        {
+            return Host.Find("UI Root/ObtainTips") != null && Tips().Contains("\"" + text + "\"");
+        }
+
+        public static string Tips()
+        {
+            return Host.Show("UI Root/ObtainTips");
+        }
+
+        /// <summary>The dialog's text, closing it; no request went out.</summary>
+        public static string Refused()
+        {
+            Assert.False(Seed.ConnectingFrame.islock);
+            string text = CommonDialog.Instance.lblText.text;
+            Seed.App.game.guiMgr.sendEvnet("CommonDialog_Sure", string.Empty);
+            return text;
+        }
+
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)
         {
             server.Replies[(package, sub)] = new List<(int, object)> { (GameServer.Server.Id(package, sub), message) };

@@ -9,20 +9,6 @@ namespace Tests
 {
     public class GuildTests
     {
-        static bool Tip(string text)
-        {
-            return Host.Find("UI Root/ObtainTips") != null && Host.Show("UI Root/ObtainTips").Contains("\"" + text + "\"");
-        }
-
-        /// <summary>The dialog's text, closing it; no request went out.</summary>
-        static string Refused()
-        {
-            Assert.False(ConnectingFrame.islock);
-            string text = CommonDialog.Instance.lblText.text;
-            App.game.guiMgr.sendEvnet("CommonDialog_Sure", string.Empty);
-            return text;
-        }
-
         static bool Answered(GameRun run, System.Func<bool> shown)
         {
             return run.RunUntil(() => !ConnectingFrame.islock && shown());

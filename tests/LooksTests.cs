@@ -31,11 +31,6 @@ namespace Tests
             return CommonDialog.Instance != null && App.game.guiMgr.getFrame("CommonDialog").Active ? CommonDialog.Instance.lblText.text : null;
         }
 
-        static string Tips()
-        {
-            return Host.Show("UI Root/ObtainTips");
-        }
-
         [Fact]
         public void The_weapon_menu_shows_both_artifacts_and_infusions_fill_the_step_into_the_next()
         {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Seed;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -22,11 +23,6 @@ namespace Tests
         {
             ClickMenu(run, "pet", "Pets");
             Assert.True(run.RunUntil(() => PetView.Instance != null && PetView.Instance.petName.text.Length > 0));
-        }
-
-        static bool Tip(GameRun run, string text)
-        {
-            return run.RunUntil(() => Host.Show("UI Root/ObtainTips").Contains(text));
         }
 
         static pet.FindPetInfoResponse Pets(params (int id, int fight, bool defend, int level)[] pets)
@@ -54,7 +50,7 @@ namespace Tests
 
                 Assert.True(Host.Click(Pet + "Pet_Promote"));
                 Assert.True(run.RunUntil(() => PetView.Instance.rank.text == "Step 1 (60%)"));
-                Assert.True(Tip(run, "Promoted!"));
+                Assert.True(run.RunUntil(() => Tip("Promoted!")));
             }
         }
 
@@ -65,7 +61,7 @@ namespace Tests
             {
                 OpenPets(run);
                 Assert.True(Host.Click(Pet + "Pet_Promote"));
-                Assert.True(Tip(run, "The promote failed."));
+                Assert.True(run.RunUntil(() => Tip("The promote failed.")));
                 Assert.Equal("Step 0 (60%)", PetView.Instance.rank.text);
             }
         }
@@ -93,7 +89,7 @@ namespace Tests
                 OpenPets(run);
                 Assert.True(Host.Click(Pet + "petCopy3"));
                 Assert.True(Host.Click(Pet + "Pet_Fight"));
-                Assert.True(Tip(run, "All fight slots are taken."));
+                Assert.True(run.RunUntil(() => Tip("All fight slots are taken.")));
 
                 Assert.True(Host.Click(Pet + "petCopy0"));
                 Assert.True(Host.Click(Pet + "Pet_Follow"));
@@ -151,10 +147,10 @@ namespace Tests
                 OpenPets(run);
                 Assert.True(Host.Click(Pet + "Pet_Degrade"));
                 Assert.True(Host.Click("UI Root/PetDegrade/DEGRADE_BUTTON"));
-                Assert.True(Tip(run, "A fighting pet cannot be reset."));
+                Assert.True(run.RunUntil(() => Tip("A fighting pet cannot be reset.")));
                 Assert.True(Host.Click("UI Root/PetDegrade/petListBox/itemCopy1"));
                 Assert.True(Host.Click("UI Root/PetDegrade/DEGRADE_BUTTON"));
-                Assert.True(Tip(run, "A defending pet cannot be reset."));
+                Assert.True(run.RunUntil(() => Tip("A defending pet cannot be reset.")));
 
                 Assert.True(Host.Click("UI Root/PetDegrade/petListBox/itemCopy2"));
                 // The free reset returns half: 5 coins a point of 140 experience (level 1 of 100, 40).
@@ -188,12 +184,12 @@ namespace Tests
                 // From the bag the piece is one of the three the row needs: too few.
                 Assert.True(Host.Click("UI Root/PetEquipSynthesise/petSynthResItemsControl/itemCopy1"));
                 Assert.True(Host.Click("UI Root/PetEquipSynthesise/PetEquipSynthesise_Pick"));
-                Assert.True(Tip(run, "Not enough pieces to synthesize."));
+                Assert.True(run.RunUntil(() => Tip("Not enough pieces to synthesize.")));
 
                 Assert.True(Host.Click("UI Root/PetEquipSynthesise/petSynthResItemsControl/itemCopy0"));
                 Assert.Equal("Sharp Fox Claw", PetEquipSynthesise.Instance.showLabel.text);
                 Assert.True(Host.Click("UI Root/PetEquipSynthesise/PetEquipSynthesise_Pick"));
-                Assert.True(Tip(run, "Synthesis done."));
+                Assert.True(run.RunUntil(() => Tip("Synthesis done.")));
                 Assert.Equal(0, BagMgr.Instance.GetItemNumById(160201));
                 // The worn claw became the sharp one.
                 Assert.Contains("Sharp Fox Claw (Fire Fox)", Host.Show("UI Root/PetEquipSynthesise/petSynthResItemsControl"));
@@ -223,7 +219,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/PetBag/petCopy2"));
                 Assert.Equal("Storm Hawk", PetBag.Instance.petName.text);
                 Assert.True(Host.Click("UI Root/PetBag/PetBag_Buy"));
-                Assert.True(Tip(run, "The pet has joined you."));
+                Assert.True(run.RunUntil(() => Tip("The pet has joined you.")));
                 Assert.Null(PetBagFrame.Instance);
             }
         }
@@ -240,7 +236,7 @@ namespace Tests
                 Assert.Equal("620", Dig.Instance.fight.text);
 
                 Assert.True(Host.Click("UI Root/Dig/workCopy1"));
-                Assert.True(Tip(run, "Reach level 20 or VIP 2 to open this slot."));
+                Assert.True(run.RunUntil(() => Tip("Reach level 20 or VIP 2 to open this slot.")));
                 Assert.True(Host.Click("UI Root/Dig/workCopy0"));
                 Assert.True(Host.Click("UI Root/Dig/petCopy1"));
                 Assert.Equal("540", Dig.Instance.fight.text);
@@ -264,7 +260,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Host.Show("UI Root/Dig").Contains("Empty slot")));
                 Assert.False(Dig.Instance.box.activeSelf);
                 Assert.True(Host.Click("UI Root/Dig/workCopy0"));
-                Assert.True(Tip(run, "No idle pet."));
+                Assert.True(run.RunUntil(() => Tip("No idle pet.")));
                 Assert.False(Dig.Instance.petDialog.activeSelf);
             }
         }

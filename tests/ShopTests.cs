@@ -33,11 +33,6 @@ namespace Tests
             Assert.True(Host.Click("UI Root/" + p[0], p.Length > 1 ? p[1] : null));
         }
 
-        static string Tips()
-        {
-            return Host.Show("UI Root/ObtainTips");
-        }
-
         [Fact]
         public void Opens_the_shop_and_buys_two_of_a_limited_item()
         {
