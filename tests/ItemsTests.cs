@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text.Json.Nodes;
 using Seed;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -10,11 +11,6 @@ namespace Tests
     {
         const int IronSword = 910001, SteelSword = 910011, WornRing = 910012, Fragment = 910021, Ruby = 910031, Sapphire = 910033;
         const int StrengthStone = 910041, PromoteBook = 910042, StarDust = 910043, GoldLeaf = 910044, Essence = 910045, GiftBag = 910046;
-
-        static bool Tipped(string text)
-        {
-            return Host.Show("UI Root/ObtainTips").Contains("\"" + text + "\"");
-        }
 
         static pkg.FindMainPackageResponse Held(params int[] idAndNum)
         {
@@ -79,7 +75,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Bag/bagObjsController/item_10"));
                 Assert.Equal("Iron Sword", Bag.Instance.bagTip.nameLab.text);
                 Assert.True(Host.Click("UI Root/Bag/Bag_Decompose"));
-                Assert.True(run.RunUntil(() => Tipped("Got Refine Essence")));
+                Assert.True(run.RunUntil(() => Tip("Got Refine Essence")));
                 Assert.Equal(0, BagMgr.Instance.GetItemNumById(IronSword));
             }
         }
@@ -96,7 +92,7 @@ namespace Tests
                 Assert.Equal("Small Gift Bag", Bag.Instance.bagTip.nameLab.text);
 
                 Assert.True(Host.Click("UI Root/Bag/Bag_Use"));
-                Assert.True(run.RunUntil(() => Tipped("Got Strengthen Stone")));
+                Assert.True(run.RunUntil(() => Tip("Got Strengthen Stone")));
                 Assert.Equal(1, BagMgr.Instance.GetItemNumById(GiftBag));
                 Assert.Equal(22, BagMgr.Instance.GetItemNumById(StrengthStone));
                 // The push lists the bag without the worn pieces for a moment; the choice stays.
@@ -130,13 +126,13 @@ namespace Tests
                 Assert.True(Bag.Instance.bagTip.composeBtn.activeSelf);
 
                 Assert.True(Host.Click("UI Root/Bag/Bag_Compose"));
-                Assert.True(run.RunUntil(() => Tipped("Got Steel Sword")));
+                Assert.True(run.RunUntil(() => Tip("Got Steel Sword")));
                 Assert.Equal(2, BagMgr.Instance.GetItemNumById(Fragment));
 
                 Assert.True(Host.Click("UI Root/Bag/bagObjsController/item_7"));
                 Assert.Equal("Steel Sword Fragment", Bag.Instance.bagTip.nameLab.text);
                 Assert.True(Host.Click("UI Root/Bag/Bag_Compose"));
-                Assert.True(Tipped("10 fragments are needed."));
+                Assert.True(Tip("10 fragments are needed."));
             }
         }
 
@@ -174,7 +170,7 @@ namespace Tests
             {
                 OpenEquipment(run);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_StrengthBtn"));
-                Assert.True(Tipped(tip));
+                Assert.True(Tip(tip));
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_OneKeyBtn"));
                 Assert.Null(EquipOneKeyStrengthFrame.Instance);
                 Host.Frames(20);
@@ -211,7 +207,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => EquipMgr.Instance.HasGetAllAwardRank == 1));
 
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GetAward"));
-                Assert.True(Tipped("Every piece must reach level 20 first."));
+                Assert.True(Tip("Every piece must reach level 20 first."));
             }
         }
 
@@ -237,7 +233,7 @@ namespace Tests
                 OpenEquipment(run);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabPromote"));
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_PromoteBtn"));
-                Assert.True(Tipped("Not enough materials."));
+                Assert.True(Tip("Not enough materials."));
             }
         }
 
@@ -252,7 +248,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_SynthesiseBtn"));
                 Assert.True(run.RunUntil(() => BagMgr.Instance.GetItemNumById(Ruby) == 2 && !ConnectingFrame.islock));
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_SynthesiseBtn"));
-                Assert.True(Tipped("Not enough materials."));
+                Assert.True(Tip("Not enough materials."));
 
                 global::EquipJewelInlay view = Equipment.Instance.jewelInlay;
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabJewel"));
@@ -263,7 +259,7 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/upBtn0/upBtn"));
                 Assert.True(Host.Click("UI Root/EquipJewelUp/EquipJewelUp_Ok"));
-                Assert.True(Tipped("Not enough materials."));
+                Assert.True(Tip("Not enough materials."));
             }
         }
 
@@ -279,11 +275,11 @@ namespace Tests
                 OpenEquipment(run);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabJewel"));
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn1/setBtn"));
-                Assert.True(Tipped("This socket opens at level 10."));
+                Assert.True(Tip("This socket opens at level 10."));
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/EquipJewelItems/item_2"));
                 Assert.Equal("Leather Cap", Equipment.Instance.jewelInlay.nameLab.text);
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn0/setBtn"));
-                Assert.True(Tipped("No gem of this kind in the bag."));
+                Assert.True(Tip("No gem of this kind in the bag."));
             }
         }
 
@@ -326,12 +322,12 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GildBtn"));
                 Assert.True(run.RunUntil(() => view.tabLvLab[0].text == "3" && !ConnectingFrame.islock));
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GildBtn"));
-                Assert.True(Tipped("Not enough materials."));
+                Assert.True(Tip("Not enough materials."));
 
                 Assert.True(Host.Click("UI Root/Equipment/gild/tabBtn1/tabBtn"));
                 Assert.Equal("Copper Ring", view.nameLab.text);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GildBtn"));
-                Assert.True(Tipped("This slot is fully gilded."));
+                Assert.True(Tip("This slot is fully gilded."));
             }
         }
 
@@ -374,7 +370,7 @@ namespace Tests
                 Assert.Equal(string.Empty, rows[2].nameLabel.text);
 
                 App.game.guiMgr.sendEvnet("Strengthen_Item_Clicked", "3");
-                Assert.True(Tipped("Opens at level 30."));
+                Assert.True(Tip("Opens at level 30."));
                 Assert.True(Host.Click("UI Root/IWantStronger/itemsGroup/itemsPage/items1/items"));
                 Assert.True(run.RunUntil(() => EquipmentFrame.Instance != null && Equipment.Instance.gild.lvLab.text == "2" && !ConnectingFrame.islock));
                 Assert.Null(IWantStrongerFrame.Instance);
