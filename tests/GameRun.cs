@@ -138,6 +138,12 @@ namespace Tests
             return text;
         }
 
+        /// <summary>A server push that no request brings, handed to the game as its network does.</summary>
+        public static void Push<T>(int package, int sub, T message)
+        {
+            Seed.NetMsgHandlerFact.Handle(new Seed.NetMsg(Seed.SysUtil.MsgIdSplice(package, sub), Seed.SysUtil.GetByteFromProtoBuf(message)));
+        }
+
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)
         {
             server.Replies[(package, sub)] = new List<(int, object)> { (GameServer.Server.Id(package, sub), message) };

@@ -9,12 +9,6 @@ namespace Tests
 {
     public class PveTests
     {
-        /// <summary>A server push that no request brings, handed to the game as its network does.</summary>
-        static void Push<T>(int package, int sub, T message)
-        {
-            NetMsgHandlerFact.Handle(new NetMsg(SysUtil.MsgIdSplice(package, sub), SysUtil.GetByteFromProtoBuf(message)));
-        }
-
         static bool Idle()
         {
             return !ConnectingFrame.islock;

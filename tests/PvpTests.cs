@@ -9,12 +9,6 @@ namespace Tests
 {
     public class PvpTests
     {
-        /// <summary>A server push that no request brings, handed to the game as its network does.</summary>
-        static void Push<T>(int sub, T message)
-        {
-            NetMsgHandlerFact.Handle(new NetMsg(SysUtil.MsgIdSplice(Packages.Pvp, sub), SysUtil.GetByteFromProtoBuf(message)));
-        }
-
         // Rankings
 
         [Fact]
@@ -127,7 +121,7 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/ActivityList"));
                 Assert.Equal(801, ((PvpSceneState)App.game.sceneMgr.State).MapID);
 
-                Push(83, new pvp.SingleFinish { win = true, score = 175 });
+                Push(Packages.Pvp, 83, new pvp.SingleFinish { win = true, score = 175 });
                 Assert.True(run.RunUntil(InTown));
                 Assert.Null(Host.Find("UI Root/TeamMembers"));
                 Assert.Null(Host.Find("UI Root/Battle_PVP_Score"));
@@ -231,7 +225,7 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/Tournament"));
                 Assert.Equal("00:00:30", Tournament.Instance.matchingNeedTimeLab.text);
 
-                Push(49, new pvp.ContestFinish { win = true, target_name = "Brand", target_career = 4, target_level = 41, target_server_name = "S2", score = 10, all_score = 74, ranking = 2 });
+                Push(Packages.Pvp, 49, new pvp.ContestFinish { win = true, target_name = "Brand", target_career = 4, target_level = 41, target_server_name = "S2", score = 10, all_score = 74, ranking = 2 });
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/TournamentAccounts") != null));
                 Assert.NotNull(Host.Find("UI Root/TournamentAccounts/winTrans"));
                 Assert.Null(Host.Find("UI Root/TournamentAccounts/loseTrans"));
@@ -296,26 +290,26 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/MultiFightEnter"));
                 Assert.StartsWith("04:59", Text("UI Root/MultiFightUI/PerpareTime"));
 
-                Push(88, new pvp.ChaosSyncList { list =
+                Push(Packages.Pvp, 88, new pvp.ChaosSyncList { list =
                 {
                     new pvp.ChaosSyncList.RankInfo { role_id = 10002, ranking = 1, nickname = "Brand", kills = 3 },
                     new pvp.ChaosSyncList.RankInfo { role_id = 10001, ranking = 2, nickname = "Aki", kills = 1 },
                 } });
-                Push(89, new pvp.ChaosScore { score = 12 });
+                Push(Packages.Pvp, 89, new pvp.ChaosScore { score = 12 });
                 Host.Frames(1);
                 Assert.Equal("2  Aki", MultiFightUI.Instance.GetMultiFightItemByIndex(1).desc1.text);
                 Assert.Equal("3 kills", MultiFightUI.Instance.GetMultiFightItemByIndex(0).desc2.text);
                 Assert.True(MultiFightUI.Instance.GetMultiFightItemById(10001).selBg.enabled);
                 Assert.Equal("12", Text("UI Root/MultiFightUI/curInter"));
 
-                Push(90, new pvp.ChaosScore());
+                Push(Packages.Pvp, 90, new pvp.ChaosScore());
                 Host.Frames(1);
                 Assert.NotNull(Host.Find("UI Root/MultifightDead"));
-                Push(91, new pvp.ChaosScore());
+                Push(Packages.Pvp, 91, new pvp.ChaosScore());
                 Host.Frames(1);
                 Assert.Null(Host.Find("UI Root/MultifightDead"));
 
-                Push(93, new pvp.ChaosFinish { list =
+                Push(Packages.Pvp, 93, new pvp.ChaosFinish { list =
                 {
                     new pvp.ChaosFinish.Result { role_id = 10002, nickname = "Brand", kills = 4, deaths = 1, score = 40 },
                     new pvp.ChaosFinish.Result { role_id = 10001, nickname = "Aki", kills = 2, deaths = 2, score = 20 },
