@@ -318,6 +318,7 @@ namespace Seed
             HomelandOccupationFrame.Instance.setOccupationID((int)target);
             MsgHomeland.HomelandOccupationEnter(target);
         }
+
         private void Homeland_Guard(string msg)
         {
             if (!isMyHome())
