@@ -86,6 +86,21 @@ namespace Tests
             return Seed.App.game.sceneMgr.State is Seed.NpcSceneState && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock;
         }
 
+        /// <summary>A menu button of the main city, once the server's menus are built.</summary>
+        public static MainIndependentItem MenuItem(GameRun run, string function)
+        {
+            MainIndependentItem item = null;
+            Assert.True(run.RunUntil(() => (item = UnityEngine.Object.FindObjectsOfType<MainIndependentItem>().FirstOrDefault(i => i.Function == function)) != null));
+            return item;
+        }
+
+        /// <summary>Touches the main city's menu button of the function, in whichever area the server put it.</summary>
+        public static void Menu(GameRun run, string function)
+        {
+            Assert.True(Host.Click("UI Root/MainCityFunc/" + MenuItem(run, function).transform.parent.name + "/" + function));
+            Host.Frames(1);
+        }
+
         /// <summary>Opens the activity list from the town's menu and presses a row's join button (tag "kind,index").</summary>
         public static void Attend(GameRun run, string tag)
         {

@@ -34,17 +34,10 @@ namespace Tests
             GameRun.Reply(server, 10, 4, new profile.GetUserInfoResponse { coin = coin, level = level, potion_number = 5 });
         }
 
-        /// <summary>Clicks the menu button of the function once the server's menus are built.</summary>
-        static void ClickMenu(GameRun run, string function)
-        {
-            Assert.True(run.RunUntil(() => MainCityFunc.Instance.AllArealist2.Exists(f => f.function == function)));
-            Assert.True(Host.Click("UI Root/MainCityFunc/Area2/" + function));
-        }
-
         static void OpenEquipment(GameRun run)
         {
             run.EnterMainCity();
-            ClickMenu(run, "equip");
+            Menu(run, "equip");
             Assert.True(run.RunUntil(() => EquipmentFrame.Instance != null && !ConnectingFrame.islock));
         }
 
@@ -54,7 +47,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                ClickMenu(run, "bag");
+                Menu(run, "bag");
                 Assert.True(run.RunUntil(() => BagFrame.Instance != null));
                 Assert.Equal("Iron Sword", Bag.Instance.bagTip.nameLab.text);
                 Assert.Equal(18, Bag.Instance.bagObjsController.items.Count);
@@ -86,7 +79,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                ClickMenu(run, "bag");
+                Menu(run, "bag");
                 Assert.True(run.RunUntil(() => BagFrame.Instance != null));
                 Assert.True(Host.Click("UI Root/Bag/bagObjsController/item_16"));
                 Assert.Equal("Small Gift Bag", Bag.Instance.bagTip.nameLab.text);
@@ -119,7 +112,7 @@ namespace Tests
             }))
             {
                 run.EnterMainCity();
-                ClickMenu(run, "bag");
+                Menu(run, "bag");
                 Assert.True(run.RunUntil(() => BagFrame.Instance != null));
                 Assert.True(Host.Click("UI Root/Bag/bagObjsController/item_6"));
                 Assert.Equal("12/10", Bag.Instance.bagObjsController.items[6].numlabel.text);
@@ -363,7 +356,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 // The guide opens while an activity it points to runs (the weapon draw).
-                ClickMenu(run, "stronger");
+                Menu(run, "stronger");
                 Assert.NotNull(Host.Find("UI Root/IWantStronger"));
                 StrengthenItem[] rows = IWantStrongerView.Instance.itemsGroup.itemsPage.items;
                 Assert.Equal("Gild", rows[1].nameLabel.text);
@@ -389,7 +382,7 @@ namespace Tests
             }))
             {
                 run.EnterMainCity();
-                ClickMenu(run, "stronger");
+                Menu(run, "stronger");
                 Assert.Null(Host.Find("UI Root/IWantStronger"));
             }
         }

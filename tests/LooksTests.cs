@@ -8,13 +8,6 @@ namespace Tests
 {
     public class LooksTests
     {
-        /// <summary>Clicks a menu button once the server's menu has been laid out.</summary>
-        static void Menu(GameRun run, string path)
-        {
-            Assert.True(run.RunUntil(() => MainCityFunc.Instance.Arealist1.Count > 0));
-            Assert.True(Host.Click("UI Root/MainCityFunc/" + path));
-        }
-
         static void Event(string name, string tag = "")
         {
             App.game.guiMgr.sendEvnet(name, tag);
@@ -37,7 +30,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area2/weapon");
+                Menu(run, "weapon");
                 Answered(run, () => Weapon.Instance != null && Weapon.Instance.title.text.Length > 0);
                 Assert.Equal("Bronze Gourd", Weapon.Instance.title.text);
                 Assert.Equal("Infusions 3/5", Weapon.Instance.coinitem.count.text);
@@ -66,7 +59,7 @@ namespace Tests
             })))
             {
                 run.EnterMainCity();
-                Menu(run, "Area2/weapon");
+                Menu(run, "weapon");
                 Answered(run, () => Weapon.Instance != null && Weapon.Instance.title.text == "Jade Gourd");
                 Event("Weapon_Immit");
                 Assert.Equal("This artifact is at its highest step.", Dialog());
@@ -100,7 +93,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area2/wing");
+                Menu(run, "wing");
                 Assert.True(run.RunUntil(() => Wing.Instance != null && Wing.Instance.wingNameLab.text.Length > 0));
                 WingPropItem attack = Wing.Instance.wingPropItemsControl.GetItem(0);
                 Assert.Equal("Feather Wings", Wing.Instance.wingNameLab.text);
@@ -123,7 +116,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 App.game.localUserData.Level = 5;
-                Menu(run, "Area2/wing");
+                Menu(run, "wing");
                 Assert.True(run.RunUntil(() => Wing.Instance != null));
                 Assert.Equal("Wings open at level 10.", Wing.Instance.unopenHint.text);
                 WingFrame.UnRegister();
@@ -147,7 +140,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area3/profile");
+                Menu(run, "profile");
                 Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
                 Assert.Equal("Lv 12", Profile.Instance.levelLab.text);
                 Assert.Equal("Novice Hero", Profile.Instance.titleLab.text);
@@ -174,7 +167,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area1/chat");
+                Menu(run, "chat");
                 Answered(run, () => ChatFrame.Instance != null);
                 Event("Chat_Role", "10002");
                 Answered(run, () => Chat.Instance.roleTipNameLab.text == "Mei");
@@ -188,7 +181,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area3/profile");
+                Menu(run, "profile");
                 Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
                 Event("Profile_Title");
                 Answered(run, () => Host.Find("UI Root/Profile/titleCopyItem(Clone)/itemTra/title909962") != null);
@@ -209,7 +202,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, Packages.Title, 2, new title.EnableResponse { success = false })))
             {
                 run.EnterMainCity();
-                Menu(run, "Area3/profile");
+                Menu(run, "profile");
                 Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
                 Event("Profile_TitleEnable", "909962");
                 Answered(run, () => Tips() != null && Tips().Contains("This title has run out."));
@@ -224,7 +217,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area3/profile");
+                Menu(run, "profile");
                 Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
                 Event("Profile_Fashion");
                 Answered(run, () => FashionMgr.Instance.GetFashionById(909971) != null && Profile.Instance.fashionTran.localScale == Vector3.one);
@@ -271,7 +264,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(run.RunUntil(() => MainPlayerInfo.Instance.energy.text == "80/100"));
-                Menu(run, "Area1/stamina");
+                Menu(run, "stamina");
                 Assert.True(run.RunUntil(() => StaminaTips.Instance != null && App.game.guiMgr.getFrame("StaminaTips").Active));
                 Assert.Equal("Stamina Potion", StaminaTips.Instance.GetItemByIndex(0).itemname.text);
                 Assert.True(Host.Click("UI Root/StaminaTips/StaminaTipItemGroup0/StaminaTipItemGroup/evt"));
@@ -294,7 +287,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(run.RunUntil(() => BagMgr.Instance.GetItemNumById(910047) > 0));
-                Menu(run, "Area1/stamina");
+                Menu(run, "stamina");
                 Assert.True(run.RunUntil(() => StaminaTips.Instance != null));
                 Event("StaminaTips_Buy");
                 Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null);
@@ -304,7 +297,7 @@ namespace Tests
                 Assert.Equal(220, App.game.localUserData.Diaminds_Blue);
 
                 App.game.localUserData.Stamina = 80;
-                Menu(run, "Area1/receiveStamina");
+                Menu(run, "receiveStamina");
                 Assert.True(run.RunUntil(() => ReceiveStamina.Instance != null && ReceiveStamina.Instance.value.text == "60"));
                 Event("ReceiveStamina_Receive");
                 Answered(run, () => App.game.guiMgr.getFrame("ReceiveStamina") == null);
@@ -344,7 +337,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area2/skill");
+                Menu(run, "skill");
                 Answered(run, () => Skill.Instance != null && Skill.Instance.skillInfo.Name.text == "Cleave");
                 Assert.Equal("3", Skill.Instance.skillGroup.GroupLv[0].text);
                 Assert.Equal("In use", Skill.Instance.skillItems.UseLab[0].text);
@@ -376,7 +369,7 @@ namespace Tests
                 Event("Skill_Group", "1");
                 Assert.Equal("Roar", Skill.Instance.skillInfo.Name.text);
                 Assert.Equal(string.Empty, Skill.Instance.runeItems.btnLab.text);
-                Menu(run, "Area2/skill");
+                Menu(run, "skill");
                 Answered(run, () => Skill.Instance.skillInfo.Name.text == "Cleave");
             }
         }
@@ -387,7 +380,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, Packages.Skill, 4, new skill.ActivateRuneRespoonse { success = false })))
             {
                 run.EnterMainCity();
-                Menu(run, "Area2/skill");
+                Menu(run, "skill");
                 Answered(run, () => Skill.Instance != null && Skill.Instance.skillInfo.Name.text == "Cleave");
                 App.game.localUserData.Essence = 29;
                 Event("Skill_Upgrade");
@@ -409,7 +402,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area2/words");
+                Menu(run, "words");
                 Answered(run, () => Constellation.Instance != null && Constellation.Instance.starLab.text == "Star 1");
                 Assert.Equal("Chart 1: 3/6 stars lit", Constellation.Instance.chartLab.text);
                 Assert.Equal("Attack +12\nHealth +60", Constellation.Instance.propLab.text);
@@ -441,7 +434,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                Menu(run, "Area2/words");
+                Menu(run, "words");
                 Answered(run, () => Constellation.Instance != null && Constellation.Instance.starLab.text == "Star 1");
                 Event("Constellation_Lock", "0");
                 Event("Constellation_Lock", "1");

@@ -9,19 +9,10 @@ namespace Tests
     {
         const string Pet = "UI Root/Pet/";
 
-        /// <summary>
-        /// Touches a menu button of the main city once the server's menus have made it.
-        /// </summary>
-        static void ClickMenu(GameRun run, string function, string title)
-        {
-            run.EnterMainCity();
-            Assert.True(run.RunUntil(() => Host.Show("UI Root/MainCityFunc/Area2").Contains("\"" + title + "\"")));
-            Assert.True(Host.Click("UI Root/MainCityFunc/Area2/" + function));
-        }
-
         static void OpenPets(GameRun run)
         {
-            ClickMenu(run, "pet", "Pets");
+            run.EnterMainCity();
+            Menu(run, "pet");
             Assert.True(run.RunUntil(() => PetView.Instance != null && PetView.Instance.petName.text.Length > 0));
         }
 
@@ -229,7 +220,8 @@ namespace Tests
         {
             using (GameRun run = new GameRun())
             {
-                ClickMenu(run, "dig", "Treasure Dig");
+                run.EnterMainCity();
+                Menu(run, "dig");
                 Assert.True(run.RunUntil(() => Dig.Instance != null && Dig.Instance.box.activeSelf));
                 // 3700 s dug, in steps of 600.
                 Assert.Equal("01:00:00", Dig.Instance.boxTime.text);
@@ -256,7 +248,8 @@ namespace Tests
         {
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 16, 38, new pet.FindDigResponse())))
             {
-                ClickMenu(run, "dig", "Treasure Dig");
+                run.EnterMainCity();
+                Menu(run, "dig");
                 Assert.True(run.RunUntil(() => Host.Show("UI Root/Dig").Contains("Empty slot")));
                 Assert.False(Dig.Instance.box.activeSelf);
                 Assert.True(Host.Click("UI Root/Dig/workCopy0"));

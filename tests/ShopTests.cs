@@ -23,7 +23,7 @@ namespace Tests
 
         static string Text(string path)
         {
-            return Host.Find("UI Root/" + path).GetComponent<UILabel>().text;
+            return GameRun.Text("UI Root/" + path);
         }
 
         /// <summary>A button by path; "Event:Tag" gives the tag its row sets.</summary>

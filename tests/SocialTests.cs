@@ -7,6 +7,7 @@ using contact;
 using Seed;
 using UnityEngine;
 using Xunit;
+using static Tests.GameRun;
 
 namespace Tests
 {
@@ -32,19 +33,6 @@ namespace Tests
         static bool Shows(string path, string text)
         {
             return Host.Show(path).Contains(text);
-        }
-
-        /// <summary>A menu button of the main city, once the server's menus are built.</summary>
-        static MainIndependentItem MenuItem(GameRun run, string function)
-        {
-            MainIndependentItem item = null;
-            Assert.True(run.RunUntil(() => (item = UnityEngine.Object.FindObjectsOfType<MainIndependentItem>().FirstOrDefault(i => i.Function == function)) != null));
-            return item;
-        }
-
-        static void Menu(GameRun run, string function)
-        {
-            Click("UI Root/MainCityFunc/" + MenuItem(run, function).transform.parent.name + "/" + function);
         }
 
         static bool Hint(GameRun run, string function)
