@@ -74,6 +74,12 @@ namespace Tests
             Assert.True(RunUntil(() => MainCityFunc.Instance != null && MainCityFunc.Instance.Arealist1.Count > 0 && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
         }
 
+        /// <summary>Runs until no request waits for its answer and what it shows holds.</summary>
+        public static bool Answered(GameRun run, Func<bool> shown)
+        {
+            return run.RunUntil(() => !Seed.ConnectingFrame.islock && shown());
+        }
+
         /// <summary>A scene has loaded: the local player stands in it and the loading cover is gone.</summary>
         public static bool Loaded()
         {

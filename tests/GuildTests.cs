@@ -9,11 +9,6 @@ namespace Tests
 {
     public class GuildTests
     {
-        static bool Answered(GameRun run, System.Func<bool> shown)
-        {
-            return run.RunUntil(() => !ConnectingFrame.islock && shown());
-        }
-
         static void OpenGuildList(GameRun run)
         {
             run.EnterMainCity();

@@ -13,12 +13,6 @@ namespace Tests
             App.game.guiMgr.sendEvnet(name, tag);
         }
 
-        /// <summary>Runs until no request waits and the condition holds.</summary>
-        static void Answered(GameRun run, System.Func<bool> condition)
-        {
-            Assert.True(run.RunUntil(() => !ConnectingFrame.islock && condition()));
-        }
-
         static string Dialog()
         {
             return CommonDialog.Instance != null && App.game.guiMgr.getFrame("CommonDialog").Active ? CommonDialog.Instance.lblText.text : null;
@@ -31,7 +25,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "weapon");
-                Answered(run, () => Weapon.Instance != null && Weapon.Instance.title.text.Length > 0);
+                Assert.True(Answered(run, () => Weapon.Instance != null && Weapon.Instance.title.text.Length > 0));
                 Assert.Equal("Bronze Gourd", Weapon.Instance.title.text);
                 Assert.Equal("Infusions 3/5", Weapon.Instance.coinitem.count.text);
                 Assert.Equal("64", Weapon.Instance.GetItemByIndex(0).value.text);
@@ -39,10 +33,10 @@ namespace Tests
                 Assert.Equal("Daily reward: 50 souls", Weapon.Instance.item.reward.text);
 
                 Event("Weapon_Immit");
-                Answered(run, () => WeaponMgr.Instance.weapon_role.num == 4);
+                Assert.True(Answered(run, () => WeaponMgr.Instance.weapon_role.num == 4));
                 Assert.Equal("72", Weapon.Instance.GetItemByIndex(0).value.text);
                 Event("Weapon_ImmitDiamond");
-                Answered(run, () => WeaponMgr.Instance.weapon_role.grade == 2);
+                Assert.True(Answered(run, () => WeaponMgr.Instance.weapon_role.grade == 2));
                 Assert.Equal("Jade Gourd", Weapon.Instance.title.text);
                 Assert.Equal("Infusions 0/8", Weapon.Instance.coinitem.count.text);
                 Assert.Equal("Diamond infusions today: 1", Weapon.Instance.count.text);
@@ -60,7 +54,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "weapon");
-                Answered(run, () => Weapon.Instance != null && Weapon.Instance.title.text == "Jade Gourd");
+                Assert.True(Answered(run, () => Weapon.Instance != null && Weapon.Instance.title.text == "Jade Gourd"));
                 Event("Weapon_Immit");
                 Assert.Equal("This artifact is at its highest step.", Dialog());
 
@@ -80,9 +74,9 @@ namespace Tests
             {
                 run.EnterMainCity();
                 MsgPVP.SendSinglePvp();
-                Answered(run, () => SinglePvpFrame.Instance != null && SinglePvp.Instance.CanAward.localScale == Vector3.one);
+                Assert.True(Answered(run, () => SinglePvpFrame.Instance != null && SinglePvp.Instance.CanAward.localScale == Vector3.one));
                 Event("SinglePvp_Award");
-                Answered(run, () => SinglePvp.Instance.CanAward.localScale == Vector3.zero);
+                Assert.True(Answered(run, () => SinglePvp.Instance.CanAward.localScale == Vector3.zero));
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
             }
         }
@@ -100,7 +94,7 @@ namespace Tests
                 Assert.Equal("+20", attack.nextPropVal.text);
 
                 Event("Wing_Upgrade");
-                Answered(run, () => App.game.localUserData.wingLv == 1);
+                Assert.True(Answered(run, () => App.game.localUserData.wingLv == 1));
                 attack = Wing.Instance.wingPropItemsControl.GetItem(0);
                 Assert.Equal("+20", attack.curPropVal.text);
                 Assert.Equal("+35", attack.nextPropVal.text);
@@ -141,22 +135,22 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "profile");
-                Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
+                Assert.True(Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki"));
                 Assert.Equal("Lv 12", Profile.Instance.levelLab.text);
                 Assert.Equal("Novice Hero", Profile.Instance.titleLab.text);
                 Assert.Equal(Vector3.zero, Profile.Instance.Trans_OtherUser.localScale);
 
                 Event("Profile_Attribute");
-                Answered(run, () => Profile.Instance.attributeTran.localScale == Vector3.one);
+                Assert.True(Answered(run, () => Profile.Instance.attributeTran.localScale == Vector3.one));
                 Assert.Equal("Attack: 320\nDefence: 150\nHealth: 2400", Profile.Instance.attributeLab.text);
                 Event("Profile_BattleScore");
-                Answered(run, () => Profile.Instance.battleScoreTran.localScale == Vector3.one);
+                Assert.True(Answered(run, () => Profile.Instance.battleScoreTran.localScale == Vector3.one));
                 Assert.StartsWith("Power 1850\nEquipment: 900", Profile.Instance.battleScoreLab.text);
 
                 Event("Profile_Feedback");
                 Feedback.Instance.input.value = "Laggy";
                 Event("Feedback_Send");
-                Answered(run, () => Dialog() == "Thank you for your feedback.");
+                Assert.True(Answered(run, () => Dialog() == "Thank you for your feedback."));
                 Assert.Equal(string.Empty, Feedback.Instance.input.value);
             }
         }
@@ -168,9 +162,9 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "chat");
-                Answered(run, () => ChatFrame.Instance != null);
+                Assert.True(Answered(run, () => ChatFrame.Instance != null));
                 Event("Chat_Role", "10002");
-                Answered(run, () => Chat.Instance.roleTipNameLab.text == "Mei");
+                Assert.True(Answered(run, () => Chat.Instance.roleTipNameLab.text == "Mei"));
                 Assert.Equal(Vector3.one, Chat.Instance.roleTipTran.localScale);
             }
         }
@@ -182,16 +176,16 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "profile");
-                Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
+                Assert.True(Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki"));
                 Event("Profile_Title");
-                Answered(run, () => Host.Find("UI Root/Profile/titleCopyItem(Clone)/itemTra/title909962") != null);
+                Assert.True(Answered(run, () => Host.Find("UI Root/Profile/titleCopyItem(Clone)/itemTra/title909962") != null));
                 Assert.Contains("Pet titles", Host.Show("UI Root/Profile"));
 
                 Event("Profile_TitleEnable", "909962");
-                Answered(run, () => App.game.localUserData.titleId == 909962);
+                Assert.True(Answered(run, () => App.game.localUserData.titleId == 909962));
                 Assert.Equal("Dragon Slayer", Profile.Instance.titleLab.text);
                 Event("Profile_TitleDisable");
-                Answered(run, () => App.game.localUserData.titleId == 0);
+                Assert.True(Answered(run, () => App.game.localUserData.titleId == 0));
                 Assert.Equal(string.Empty, Profile.Instance.titleLab.text);
             }
         }
@@ -203,10 +197,10 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "profile");
-                Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
+                Assert.True(Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki"));
                 Event("Profile_TitleEnable", "909962");
-                Answered(run, () => Tips() != null && Tips().Contains("This title has run out."));
-                Answered(run, () => Host.Find("UI Root/Profile/titleCopyItem(Clone)") != null);
+                Assert.True(Answered(run, () => Tips() != null && Tips().Contains("This title has run out.")));
+                Assert.True(Answered(run, () => Host.Find("UI Root/Profile/titleCopyItem(Clone)") != null));
                 Assert.Equal(909961, App.game.localUserData.titleId);
             }
         }
@@ -218,9 +212,9 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "profile");
-                Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki");
+                Assert.True(Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki"));
                 Event("Profile_Fashion");
-                Answered(run, () => FashionMgr.Instance.GetFashionById(909971) != null && Profile.Instance.fashionTran.localScale == Vector3.one);
+                Assert.True(Answered(run, () => FashionMgr.Instance.GetFashionById(909971) != null && Profile.Instance.fashionTran.localScale == Vector3.one));
                 Assert.Equal(4, FashionMgr.Instance.GetFashionsByType(1).Count + FashionMgr.Instance.GetFashionsByType(2).Count);
                 Assert.Equal("Lion Blade", Profile.Instance.fashionTimeItem.itemname.text);
                 Assert.Equal("7 days left", Profile.Instance.fashionTimeItem.time.text);
@@ -230,20 +224,20 @@ namespace Tests
                 Assert.False(blade.takeonbutton.gameObject.activeSelf);
 
                 Assert.True(Host.Click("UI Root/Profile/fashion909971/takeoffbutton"));
-                Answered(run, () => FashionMgr.Instance.GetFashionById(909971).state == 1);
+                Assert.True(Answered(run, () => FashionMgr.Instance.GetFashionById(909971).state == 1));
                 Assert.Equal(-1, App.game.localUserData.fashionWeapon);
                 Assert.Equal("Profile_FashionBuy", Host.Find("UI Root/Profile/fashion909972").GetComponent<FashionItem>().takeonbutton.EventName);
                 Assert.True(Host.Click("UI Root/Profile/fashion909972/takeonbutton"));
-                Answered(run, () => App.game.localUserData.fashionWeapon == 909972);
+                Assert.True(Answered(run, () => App.game.localUserData.fashionWeapon == 909972));
                 Assert.Equal(2, FashionMgr.Instance.GetFashionById(909972).state);
                 Assert.Equal("Phoenix Blade", Profile.Instance.fashionTimeItem.itemname.text);
 
                 Assert.True(Host.Click("UI Root/Profile/fashion909973/takeonbutton"));
-                Answered(run, () => App.game.localUserData.fashionChest == 909973);
+                Assert.True(Answered(run, () => App.game.localUserData.fashionChest == 909973));
                 Event("Profile_FashionPeriod", "2");
                 Assert.Equal("300", Profile.Instance.fashionTimeItem.count.text);
                 Assert.True(Host.Click("UI Root/Profile/fashionTimeItem/delaybutton"));
-                Answered(run, () => WasSent(run, Packages.Pkg, 25) && WasSent(run, Packages.Pkg, 21));
+                Assert.True(Answered(run, () => WasSent(run, Packages.Pkg, 25) && WasSent(run, Packages.Pkg, 21)));
                 Assert.Equal(pkg.ExtendTimeType.MONTH, Sent<pkg.FashionExtendTime>(run, Packages.Pkg, 25).type);
                 Assert.Equal(2, FashionMgr.Instance.GetFashionById(909973).state);
             }
@@ -268,11 +262,11 @@ namespace Tests
                 Assert.True(run.RunUntil(() => StaminaTips.Instance != null && App.game.guiMgr.getFrame("StaminaTips").Active));
                 Assert.Equal("Stamina Potion", StaminaTips.Instance.GetItemByIndex(0).itemname.text);
                 Assert.True(Host.Click("UI Root/StaminaTips/StaminaTipItemGroup0/StaminaTipItemGroup/evt"));
-                Answered(run, () => MainPlayerInfo.Instance.energy.text == "100/100" && BagMgr.Instance.GetItemNumById(910047) == 0);
+                Assert.True(Answered(run, () => MainPlayerInfo.Instance.energy.text == "100/100" && BagMgr.Instance.GetItemNumById(910047) == 0));
                 Assert.False(StaminaTips.Instance.GetItemByIndex(0).gameObject.activeSelf);
 
                 Event("StaminaTips_Buy");
-                Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null);
+                Assert.True(Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null));
                 Assert.Equal("Buys left today: 2/3", StaminaBuy.Instance.limitLab.text);
                 Assert.Equal("40", StaminaBuy.Instance.coinLab.text);
                 Event("StaminaBuy_Ok");
@@ -290,9 +284,9 @@ namespace Tests
                 Menu(run, "stamina");
                 Assert.True(run.RunUntil(() => StaminaTips.Instance != null));
                 Event("StaminaTips_Buy");
-                Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null);
+                Assert.True(Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null));
                 Event("StaminaBuy_Ok");
-                Answered(run, () => App.game.guiMgr.getFrame("StaminaBuy") == null);
+                Assert.True(Answered(run, () => App.game.guiMgr.getFrame("StaminaBuy") == null));
                 Assert.Equal("140/100", MainPlayerInfo.Instance.energy.text);
                 Assert.Equal(220, App.game.localUserData.Diaminds_Blue);
 
@@ -300,7 +294,7 @@ namespace Tests
                 Menu(run, "receiveStamina");
                 Assert.True(run.RunUntil(() => ReceiveStamina.Instance != null && ReceiveStamina.Instance.value.text == "60"));
                 Event("ReceiveStamina_Receive");
-                Answered(run, () => App.game.guiMgr.getFrame("ReceiveStamina") == null);
+                Assert.True(Answered(run, () => App.game.guiMgr.getFrame("ReceiveStamina") == null));
                 Assert.Contains("You got 60 stamina", Tips());
                 Assert.Equal("140/100", MainPlayerInfo.Instance.energy.text);
             }
@@ -314,7 +308,7 @@ namespace Tests
                 run.EnterMainCity();
                 Assert.True(run.RunUntil(() => App.game.localUserData.Stamina == 80));
                 MsgProfile.SendFindStaminaBuy(false);
-                Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null);
+                Assert.True(Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null));
                 Assert.Equal("Buys left today: 0/3", StaminaBuy.Instance.limitLab.text);
                 Assert.Equal("VIP 2", StaminaBuy.Instance.nextVipLab.text);
                 Assert.Equal("4", StaminaBuy.Instance.nextLimitLab.text);
@@ -338,18 +332,18 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "skill");
-                Answered(run, () => Skill.Instance != null && Skill.Instance.skillInfo.Name.text == "Cleave");
+                Assert.True(Answered(run, () => Skill.Instance != null && Skill.Instance.skillInfo.Name.text == "Cleave"));
                 Assert.Equal("3", Skill.Instance.skillGroup.GroupLv[0].text);
                 Assert.Equal("In use", Skill.Instance.skillItems.UseLab[0].text);
                 Assert.Equal("Upgrade: 1500 gold, 30 essence", Skill.Instance.skillInfo.essence.text);
 
                 Event("Skill_Upgrade");
-                Answered(run, () => Skill.Instance.skillGroup.GroupLv[0].text == "4");
+                Assert.True(Answered(run, () => Skill.Instance.skillGroup.GroupLv[0].text == "4"));
                 Assert.Equal("Upgrade: 2000 gold, 40 essence", Skill.Instance.skillInfo.essence.text);
 
                 Event("Skill_Item", "1");
                 Event("Skill_Use");
-                Answered(run, () => SkillMgr.Instance.groupList[0].enableSkillId == 909942);
+                Assert.True(Answered(run, () => SkillMgr.Instance.groupList[0].enableSkillId == 909942));
                 Assert.Equal("In use", Skill.Instance.skillItems.UseLab[1].text);
 
                 Event("Skill_Item", "0");
@@ -359,10 +353,10 @@ namespace Tests
                 Assert.Equal("5/3", SkillRuneActivate.Instance.itemNum.text);
                 Assert.Equal("Success rate 50%", SkillRuneActivate.Instance.odds.text);
                 Event("SkillRuneActivate_Ok");
-                Answered(run, () => App.game.guiMgr.getFrame("SkillRuneActivate") == null);
+                Assert.True(Answered(run, () => App.game.guiMgr.getFrame("SkillRuneActivate") == null));
                 Assert.Contains("Rune activated.", Tips());
                 Event("Skill_RuneUse");
-                Answered(run, () => (SkillMgr.Instance.groupList[0].skillList[0] as SkillMgr.SkillInfo).enableSkillId == 909946);
+                Assert.True(Answered(run, () => (SkillMgr.Instance.groupList[0].skillList[0] as SkillMgr.SkillInfo).enableSkillId == 909946));
                 Assert.Equal("Take off", Skill.Instance.runeItems.btnLab.text);
 
                 // A group without runes clears the rune panel; the menu asks for the list again.
@@ -370,7 +364,7 @@ namespace Tests
                 Assert.Equal("Roar", Skill.Instance.skillInfo.Name.text);
                 Assert.Equal(string.Empty, Skill.Instance.runeItems.btnLab.text);
                 Menu(run, "skill");
-                Answered(run, () => Skill.Instance.skillInfo.Name.text == "Cleave");
+                Assert.True(Answered(run, () => Skill.Instance.skillInfo.Name.text == "Cleave"));
             }
         }
 
@@ -381,7 +375,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "skill");
-                Answered(run, () => Skill.Instance != null && Skill.Instance.skillInfo.Name.text == "Cleave");
+                Assert.True(Answered(run, () => Skill.Instance != null && Skill.Instance.skillInfo.Name.text == "Cleave"));
                 App.game.localUserData.Essence = 29;
                 Event("Skill_Upgrade");
                 Assert.Equal("Not enough gold or essence.", Dialog());
@@ -390,7 +384,7 @@ namespace Tests
                 Event("Skill_RuneActivate");
                 Assert.True(run.RunUntil(() => SkillRuneActivate.Instance != null));
                 Event("SkillRuneActivate_Ok");
-                Answered(run, () => SkillRuneActivate.Instance.odds.text == "Success rate 60%");
+                Assert.True(Answered(run, () => SkillRuneActivate.Instance.odds.text == "Success rate 60%"));
                 Assert.Contains("the next try has better odds", Tips());
                 Assert.Equal(SkillMgr.SkillStateE.LOCK, ((SkillMgr.RuneInfo)((SkillMgr.SkillInfo)SkillMgr.Instance.groupList[0].skillList[0]).runeList[1]).state);
             }
@@ -403,26 +397,26 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "words");
-                Answered(run, () => Constellation.Instance != null && Constellation.Instance.starLab.text == "Star 1");
+                Assert.True(Answered(run, () => Constellation.Instance != null && Constellation.Instance.starLab.text == "Star 1"));
                 Assert.Equal("Chart 1: 3/6 stars lit", Constellation.Instance.chartLab.text);
                 Assert.Equal("Attack +12\nHealth +60", Constellation.Instance.propLab.text);
 
                 Event("Constellation_Lock", "1");
                 Assert.Equal("Attack +12\nHealth +60 (locked)", Constellation.Instance.propLab.text);
                 Event("Constellation_Growth", "1");
-                Answered(run, () => Constellation.Instance.propLab.text == "Attack +15\nHealth +72 (locked)");
+                Assert.True(Answered(run, () => Constellation.Instance.propLab.text == "Attack +15\nHealth +72 (locked)"));
                 Event("Constellation_AddProperty");
-                Answered(run, () => Constellation.Instance.propLab.text.EndsWith("Defence +0"));
+                Assert.True(Answered(run, () => Constellation.Instance.propLab.text.EndsWith("Defence +0")));
 
                 Event("Constellation_Strengthen");
-                Answered(run, () => Constellation.Instance.diligenceLab.text == "Area 1: 30\nArea 2: 12");
+                Assert.True(Answered(run, () => Constellation.Instance.diligenceLab.text == "Area 1: 30\nArea 2: 12"));
                 Event("Constellation_Diligence", "2");
-                Answered(run, () => Constellation.Instance.diligenceLab.text == "Area 1: 30\nArea 2: 35");
+                Assert.True(Answered(run, () => Constellation.Instance.diligenceLab.text == "Area 1: 30\nArea 2: 35"));
 
                 Event("Constellation_Receive");
-                Answered(run, () => Constellation.Instance.orangeLab.text == "Orange reward at 6 stars");
+                Assert.True(Answered(run, () => Constellation.Instance.orangeLab.text == "Orange reward at 6 stars"));
                 Event("Constellation_Active");
-                Answered(run, () => Constellation.Instance.chartLab.text == "Chart 1: 4/6 stars lit");
+                Assert.True(Answered(run, () => Constellation.Instance.chartLab.text == "Chart 1: 4/6 stars lit"));
                 Assert.Equal("Star 4", Constellation.Instance.starLab.text);
                 Assert.Contains("A new star is lit.", Tips());
             }
@@ -435,7 +429,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "words");
-                Answered(run, () => Constellation.Instance != null && Constellation.Instance.starLab.text == "Star 1");
+                Assert.True(Answered(run, () => Constellation.Instance != null && Constellation.Instance.starLab.text == "Star 1"));
                 Event("Constellation_Lock", "0");
                 Event("Constellation_Lock", "1");
                 Event("Constellation_Growth", "1");
