@@ -12,14 +12,14 @@ namespace Tests
         {
             run.EnterMainCity();
             App.game.guiMgr.sendEvnet("MainCityFunc_Func", "card");
-            Assert.True(run.RunUntil(() => CardFrame.Instance != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => CardFrame.Instance != null));
         }
 
         static void OpenPartners(GameRun run)
         {
             OpenCards(run);
             App.game.guiMgr.sendEvnet("Card_PartnerPower", string.Empty);
-            Assert.True(run.RunUntil(() => ProtectPartnerFrame.Instance != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => ProtectPartnerFrame.Instance != null));
         }
 
         [Fact]
@@ -35,14 +35,14 @@ namespace Tests
                 Assert.Equal("3", Card.Instance.GetTreatItemByIndex(1).Count.text);
 
                 App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "0");
-                Assert.True(run.RunUntil(() => CardMgr.Instance.GetCardCount() == 3 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CardMgr.Instance.GetCardCount() == 3));
                 Assert.Equal(card.BanquetsType.COIN, Sent<card.Banquets>(run, 24, 6).type);
                 Assert.Equal("Lv:20", Card.Instance.GetItemByIndex(2).lvl.text);
                 // The coin banquet opened 4 draws of the next one.
                 Assert.Equal("4", Card.Instance.GetTreatItemByIndex(1).Count.text);
 
                 App.game.guiMgr.sendEvnet("Card_All", string.Empty);
-                Assert.True(run.RunUntil(() => CardMgr.Instance.GetCardCount() == 0 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CardMgr.Instance.GetCardCount() == 0));
                 // The gold card pays out its coins; the table is blank again.
                 Assert.Equal("500", Card.Instance.GetMoneyItemByIndex(1).money.text);
                 Assert.Equal(string.Empty, Card.Instance.GetItemByIndex(0).lvl.text);
@@ -69,7 +69,7 @@ namespace Tests
                 run.Server.Replies[(24, 2)] = new System.Collections.Generic.List<(int, object)> { (GameServer.Server.Id(24, 2), full) };
                 App.game.guiMgr.sendEvnet("Card_Back", string.Empty);
                 App.game.guiMgr.sendEvnet("MainCityFunc_Func", "card");
-                Assert.True(run.RunUntil(() => CardMgr.Instance.IsMaxCard() && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CardMgr.Instance.IsMaxCard()));
                 App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "0");
                 Assert.Equal("The table is full: take the cards first.", Refused());
             }
@@ -84,7 +84,7 @@ namespace Tests
             {
                 OpenCards(run);
                 App.game.guiMgr.sendEvnet("Card_All", string.Empty);
-                Assert.True(run.RunUntil(() => CommonDialog.Instance != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CommonDialog.Instance != null));
                 Assert.Equal("No card could be taken: the partner list is full.", CommonDialog.Instance.lblText.text);
                 Assert.Equal(2, CardMgr.Instance.GetCardCount());
                 Assert.Equal("Lv:10", Card.Instance.GetItemByIndex(0).lvl.text);
@@ -104,7 +104,7 @@ namespace Tests
 
                 App.game.guiMgr.sendEvnet("ProtectPartner_Item", "2");
                 App.game.guiMgr.sendEvnet("ProtectPartner_Use", string.Empty);
-                Assert.True(run.RunUntil(() => CardMgr.Instance.GetUsePartner().severid == 102 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CardMgr.Instance.GetUsePartner().severid == 102));
                 card.UseCard use = Sent<card.UseCard>(run, 24, 14);
                 Assert.Equal(101, use.from_id);
                 Assert.Equal(102, use.to_id);
@@ -115,7 +115,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("ProtectPartner_FlyUp", string.Empty);
                 App.game.guiMgr.sendEvnet("FlyUp_Item", "1");
                 App.game.guiMgr.sendEvnet("FlyUp_PowerUp", string.Empty);
-                Assert.True(run.RunUntil(() => CardMgr.Instance.GetPartnerCount() == 3 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CardMgr.Instance.GetPartnerCount() == 3));
                 Assert.Equal(new long[] { 103 }, Sent<card.PowerUp>(run, 24, 12).list);
                 Assert.Equal("Fox sage", FlyUp.Instance.AfterPartnerItem.GetComponent<PartnerItem>().partnerName.text);
                 App.game.guiMgr.sendEvnet("FlyUp", string.Empty);
@@ -124,7 +124,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("ProtectPartner_Swallow", string.Empty);
                 App.game.guiMgr.sendEvnet("Swallow_Item", "0");
                 App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
-                Assert.True(run.RunUntil(() => CardMgr.Instance.GetPartnerCount() == 2 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CardMgr.Instance.GetPartnerCount() == 2));
                 Assert.Equal(new long[] { 104 }, Sent<card.LevelUp>(run, 24, 10).list);
                 Assert.Equal("15", Swallow.Instance.prop.explabel.text);
                 App.game.guiMgr.sendEvnet("Swallow", string.Empty);

@@ -18,7 +18,7 @@ namespace Tests
         /// <summary>The fight's scene has loaded: the player stands in it.</summary>
         static void ComeIn(GameRun run)
         {
-            Assert.True(run.RunUntil(() => !ConnectingFrame.islock && GameRun.Loaded()));
+            Assert.True(Answered(run, GameRun.Loaded));
         }
 
         static bool InTown(GameRun run)
@@ -44,7 +44,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "samsara,0");
-                Assert.True(run.RunUntil(() => SamsaraTowerFrame.Instance != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SamsaraTowerFrame.Instance != null));
                 Assert.IsType<SamsaraSelectSceneState>(App.game.sceneMgr.State);
                 Assert.Null(ActivityListFrame.Instance);
                 SamsaraTower tower = SamsaraTower.Instance;
@@ -77,7 +77,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "samsara,0");
-                Assert.True(run.RunUntil(() => SamsaraTowerFrame.Instance != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SamsaraTowerFrame.Instance != null));
                 Assert.Equal(new[] { true, true, false, true, false }, TowerButtons());
                 SamsaraTower.Instance.FloorItems[1].SendMessage("OnClick");
                 Host.Frames(5);
@@ -127,7 +127,7 @@ namespace Tests
                 Assert.Equal(Vector3.one, shown.nextbutton.localScale);
 
                 Assert.True(Host.Click("UI Root/SamsaraTowerReward/nextbutton"));
-                Assert.True(run.RunUntil(() => SamsaraTowerRewardFrame.Instance == null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SamsaraTowerRewardFrame.Instance == null));
                 Assert.Equal(3, fight.floorCurrent);
                 Assert.Equal("Get ready", BattleName.Instance.Name.text);
                 pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
@@ -171,7 +171,7 @@ namespace Tests
         static void OpenWantedList(GameRun run)
         {
             Attend(run, "wanted,0");
-            Assert.True(run.RunUntil(() => WantedList.Instance != null && WantedList.Instance.GetWantedListVivalCount() == 3 && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => WantedList.Instance != null && WantedList.Instance.GetWantedListVivalCount() == 3));
         }
 
         [Fact]
@@ -197,7 +197,7 @@ namespace Tests
                 Assert.Equal(-1, App.game.localUserData.WantedDiamond);
 
                 Assert.True(Host.Click("UI Root/WantedList/item1"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is WantedSceneState && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => App.game.sceneMgr.State is WantedSceneState));
                 Assert.Equal(20002, Sent<wanted.Challenge>(run, 23, 6).role_id);
                 Assert.Null(WantedListFrame.Instance);
                 // The fight's scene has loaded (with its report's art) when the fight ends.
@@ -251,10 +251,10 @@ namespace Tests
         static void OpenWorldBoss(GameRun run)
         {
             Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-            Assert.True(run.RunUntil(() => ActivityListFrame.Instance != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => ActivityListFrame.Instance != null));
             Assert.Equal("12:00-14:00   20:00-21:00   ", Host.Find("UI Root/ActivityList/activity21,7/openTime").GetComponent<UILabel>().text);
             Assert.True(Host.Click("UI Root/ActivityList/activity21,7/join"));
-            Assert.True(run.RunUntil(() => WorldBossFrame.Instance != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => WorldBossFrame.Instance != null));
         }
 
         static void EnterBossFight(GameRun run)
@@ -285,7 +285,7 @@ namespace Tests
                 Assert.Equal("5", lobby.staminaNum.text);
                 App.game.guiMgr.sendEvnet("WorldBoss_BuyStamina", string.Empty);
                 App.game.guiMgr.sendEvnet("WorldBossStamina_Buy", string.Empty);
-                Assert.True(run.RunUntil(() => WorldBossStaminaFrame.Instance == null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => WorldBossStaminaFrame.Instance == null));
                 Assert.Equal("10", lobby.staminaNum.text);
 
                 EnterBossFight(run);
@@ -308,7 +308,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("ActivityMainUI_Encourage", string.Empty);
                 Assert.Equal("260/20", UpCourage.Instance.Diamond.text);
                 App.game.guiMgr.sendEvnet("UpCourage_Sure", string.Empty);
-                Assert.True(run.RunUntil(() => ui.cdNum.text == "30" && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => ui.cdNum.text == "30"));
                 Assert.False(App.game.guiMgr.getFrame("UpCourage").Active);
                 Assert.True(App.game.localUserData.isPowerUp);
             }
@@ -326,7 +326,7 @@ namespace Tests
                 Me.actorData.HP = 0;
                 BossReviveFrame.Register(true);
                 App.game.guiMgr.sendEvnet("BossRevive_Revive", string.Empty);
-                Assert.True(run.RunUntil(() => BossReviveFrame.Instance == null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => BossReviveFrame.Instance == null));
                 Assert.Equal(Me.actorData.HPMAX, Me.actorData.HP);
                 Assert.Equal(new Vector3(2, 0, -6), Me.Position);
                 Assert.True(Sent<battle.WorldBossRevive>(run, 32, 5).diamond);
@@ -386,7 +386,7 @@ namespace Tests
         static void OpenExceedLimit(GameRun run)
         {
             Attend(run, "boss_one,0");
-            Assert.True(run.RunUntil(() => ExceedLimitFrame.Instance != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => ExceedLimitFrame.Instance != null));
         }
 
         [Fact]

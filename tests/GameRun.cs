@@ -66,12 +66,12 @@ namespace Tests
         {
             Assert.True(RunUntil(() => JapanLoginDialog.Instance != null && LoginMainUI.Instance != null));
             Assert.True(Host.Click("UI Root/JapanLoginDialog/JapanLoginDialog_start"));
-            Assert.True(RunUntil(() => LoginMainUI.Instance.serverNameLab.text.Length > 0 && !Seed.ConnectingFrame.islock));
+            Assert.True(Answered(this, () => LoginMainUI.Instance.serverNameLab.text.Length > 0));
             Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_start"));
-            Assert.True(RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !Seed.ConnectingFrame.islock));
+            Assert.True(Answered(this, () => Host.Find("UI Root/ChangeCharacter") != null));
             Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
             // Entered once the menu the server opened for the role is built.
-            Assert.True(RunUntil(() => MainCityFunc.Instance != null && MainCityFunc.Instance.Arealist1.Count > 0 && Host.Find("UI Root/MainCityFunc") != null && !Seed.ConnectingFrame.islock));
+            Assert.True(Answered(this, () => MainCityFunc.Instance != null && MainCityFunc.Instance.Arealist1.Count > 0 && Host.Find("UI Root/MainCityFunc") != null));
         }
 
         /// <summary>Runs until no request waits for its answer and what it shows holds.</summary>
@@ -111,7 +111,7 @@ namespace Tests
         public static void Attend(GameRun run, string tag)
         {
             Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
-            Assert.True(run.RunUntil(() => Seed.ActivityListFrame.Instance != null && !Seed.ConnectingFrame.islock));
+            Assert.True(Answered(run, () => Seed.ActivityListFrame.Instance != null));
             Seed.App.game.guiMgr.sendEvnet("ActivityList_attend", tag);
         }
 

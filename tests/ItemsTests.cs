@@ -38,7 +38,7 @@ namespace Tests
         {
             run.EnterMainCity();
             Menu(run, "equip");
-            Assert.True(run.RunUntil(() => EquipmentFrame.Instance != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => EquipmentFrame.Instance != null));
         }
 
         [Fact]
@@ -58,7 +58,7 @@ namespace Tests
                 Assert.True(Bag.Instance.bagTip.wearBtn.activeSelf);
                 Assert.True(Host.Click("UI Root/Bag/Bag_Wear"));
 
-                Assert.True(run.RunUntil(() => App.game.localUserData.weapon == SteelSword && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => App.game.localUserData.weapon == SteelSword));
                 Assert.Equal(1, BagMgr.Instance.GetItemNumById(IronSword));
                 Assert.Equal(0, BagMgr.Instance.GetItemNumById(SteelSword));
                 Assert.Equal("Steel Sword", Bag.Instance.bagTip.nameLab.text);
@@ -92,7 +92,7 @@ namespace Tests
                 Assert.Equal("Small Gift Bag", Bag.Instance.bagTip.nameLab.text);
 
                 Assert.True(Host.Click("UI Root/Bag/Bag_Sell"));
-                Assert.True(run.RunUntil(() => BagMgr.Instance.GetItemById(WornRing) == null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => BagMgr.Instance.GetItemById(WornRing) == null));
                 Assert.Equal(17, Bag.Instance.bagObjsController.items.Count);
             }
         }
@@ -142,7 +142,7 @@ namespace Tests
                 Assert.Equal("20/2", view.CostDiamondLab.text);
 
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_StrengthBtn"));
-                Assert.True(run.RunUntil(() => EquipMgr.Instance.GetRoleEquipInfoByIndex(0).powerLv == 10 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => EquipMgr.Instance.GetRoleEquipInfoByIndex(0).powerLv == 10));
                 Assert.Equal("+10", EquipmentItems.Instance.EquipmentItemsList[0].LevelLab.text);
                 Assert.Equal("1100", view.CostGoldLab.text);
                 Assert.Equal("18/3", view.CostDiamondLab.text);
@@ -218,7 +218,7 @@ namespace Tests
 
                 GameRun.Reply(run.Server, 12, 0, promoted);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_PromoteBtn"));
-                Assert.True(run.RunUntil(() => EquipMgr.Instance.GetRoleEquipInfoByItemId(910007) != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => EquipMgr.Instance.GetRoleEquipInfoByItemId(910007) != null));
                 Assert.Equal(0, BagMgr.Instance.GetItemNumById(StarDust));
             }
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 9, 0, Held(PromoteBook, 1, StarDust, 4))))
@@ -239,7 +239,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabSynthesise"));
                 Assert.Equal("Fine Ruby", Equipment.Instance.synthesise.NextNameLab.text);
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_SynthesiseBtn"));
-                Assert.True(run.RunUntil(() => BagMgr.Instance.GetItemNumById(Ruby) == 2 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => BagMgr.Instance.GetItemNumById(Ruby) == 2));
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_SynthesiseBtn"));
                 Assert.True(Tip("Not enough materials."));
 
@@ -248,7 +248,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/setBtn1/setBtn"));
                 Assert.True(run.RunUntil(() => view.jewelName[1].text == "Sapphire"));
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/removeBtn1/removeBtn"));
-                Assert.True(run.RunUntil(() => view.jewelName[1].text == string.Empty && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => view.jewelName[1].text == string.Empty));
 
                 Assert.True(Host.Click("UI Root/Equipment/jewelInlay/upBtn0/upBtn"));
                 Assert.True(Host.Click("UI Root/EquipJewelUp/EquipJewelUp_Ok"));
@@ -284,14 +284,14 @@ namespace Tests
                 OpenEquipment(run);
                 EquipmentDevour view = Equipment.Instance.devour;
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabDevour"));
-                Assert.True(run.RunUntil(() => view.expLab.text == "50/200" && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => view.expLab.text == "50/200"));
                 Assert.True(Host.Click("UI Root/Equipment/devour/resItemCopy_0/selectEvent"));
                 Assert.True(Host.Click("UI Root/Equipment/devour/resItemCopy_0/selectEvent"));
                 Assert.Equal("150/200", view.expLab.text);
                 Assert.Equal("2/4", Host.Find("UI Root/Equipment/devour/resItemCopy_0").GetComponent<EquipmentDevourResItem>().numbLab.text);
 
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_DevourBtn"));
-                Assert.True(run.RunUntil(() => BagMgr.Instance.GetItemNumById(Essence) == 2 && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => BagMgr.Instance.GetItemNumById(Essence) == 2));
                 Assert.Equal(150, EquipMgr.Instance.GetRoleEquipInfoByIndex(0).devourExp);
                 Assert.Equal("150/200", view.expLab.text);
             }
@@ -311,9 +311,9 @@ namespace Tests
                 OpenEquipment(run);
                 EquipmentGild view = Equipment.Instance.gild;
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_TabGild"));
-                Assert.True(run.RunUntil(() => view.lvLab.text == "2" && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => view.lvLab.text == "2"));
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GildBtn"));
-                Assert.True(run.RunUntil(() => view.tabLvLab[0].text == "3" && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => view.tabLvLab[0].text == "3"));
                 Assert.True(Host.Click("UI Root/Equipment/Equipment_GildBtn"));
                 Assert.True(Tip("Not enough materials."));
 
@@ -342,7 +342,7 @@ namespace Tests
                 Assert.NotNull(ResetMedicineFrame.Instance);
                 Assert.Equal("The next potion comes back in 60 s.", ResetMedicine.Instance.Title2.text);
                 Assert.True(Host.Click("UI Root/ResetMedicine/Check"));
-                Assert.True(run.RunUntil(() => App.game.localUserData.MedicineAutoPurchase && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => App.game.localUserData.MedicineAutoPurchase));
                 Assert.True(Host.Click("UI Root/ResetMedicine/ResetMedicine_Ok"));
                 Assert.True(run.RunUntil(() => ResetMedicineFrame.Instance == null));
                 Assert.Equal("1", joystickWarpper.Instance.item.Count.text);
@@ -365,7 +365,7 @@ namespace Tests
                 App.game.guiMgr.sendEvnet("Strengthen_Item_Clicked", "3");
                 Assert.True(Tip("Opens at level 30."));
                 Assert.True(Host.Click("UI Root/IWantStronger/itemsGroup/itemsPage/items1/items"));
-                Assert.True(run.RunUntil(() => EquipmentFrame.Instance != null && Equipment.Instance.gild.lvLab.text == "2" && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => EquipmentFrame.Instance != null && Equipment.Instance.gild.lvLab.text == "2"));
                 Assert.Null(IWantStrongerFrame.Instance);
             }
         }

@@ -9,20 +9,15 @@ namespace Tests
 {
     public class PveTests
     {
-        static bool Idle()
-        {
-            return !ConnectingFrame.islock;
-        }
-
         /// <summary>From the activity list into the fight of a team dungeon room the player made.</summary>
         static void EnterTeamFight(GameRun run)
         {
             Attend(run, "pve,1");
-            Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+            Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
             Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
-            Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
+            Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartRoom") != null));
             Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_start"));
-            Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && Idle() && GameRun.Loaded()));
+            Assert.True(Answered(run, () => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && GameRun.Loaded()));
         }
 
         // Team dungeons
@@ -34,7 +29,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "pve,1");
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
                 const string enter = "UI Root/CounterpartEnter/springList/";
                 Assert.Equal("The Burning Cave", Text(enter + "titleItem(Clone)/titleName"));
                 Assert.Equal("1/2", Text(enter + "titleItem(Clone)/titleProgress"));
@@ -44,7 +39,7 @@ namespace Tests
                 Assert.Equal(9152, CounterpartMgr.Instance.MapID);
 
                 Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartRoom") != null));
                 Assert.Equal(9152, Sent<pve.CreateRoom>(run, 4, 7).map_id);
                 Assert.Null(Host.Find("UI Root/CounterpartEnter"));
                 Assert.Equal("3003", Text("UI Root/CounterpartRoom/roomNo"));
@@ -52,7 +47,7 @@ namespace Tests
                 Assert.Equal("Aki", Text("UI Root/CounterpartRoom/members0/roleName"));
 
                 Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_start"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Idle()));
+                Assert.True(Answered(run, () => App.game.sceneMgr.State is PveSceneState));
                 Assert.False(Sent<pve.StartTeamMatch>(run, 4, 123).is_match);
                 PveSceneState fight = (PveSceneState)App.game.sceneMgr.State;
                 Assert.Equal(9151, fight.MapID);
@@ -61,7 +56,7 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/CounterpartRoom"));
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/joystick") != null && GameRun.Loaded()));
                 Push(4, 133, new pve.FinishResponse { win = true });
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartThroughReward") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartThroughReward") != null));
                 Assert.True(MsgCounterpart.g_MsgPveIsWin);
                 const string reward = "UI Root/CounterpartThroughReward/";
                 Assert.Equal("Aki", Text(reward + "roles0/roleName"));
@@ -82,9 +77,9 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "pve,1");
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
                 Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_match"));
-                Assert.True(run.RunUntil(() => CounterpartRoomList.Instance != null && CounterpartRoomList.Instance.rooms.Count > 0 && Idle()));
+                Assert.True(Answered(run, () => CounterpartRoomList.Instance != null && CounterpartRoomList.Instance.rooms.Count > 0));
                 pve.StartMatch match = Sent<pve.StartMatch>(run, 4, 88);
                 Assert.Equal(9153, match.map_id);
                 Assert.False(match.is_single);
@@ -99,21 +94,21 @@ namespace Tests
                 Assert.Equal("Lv.12", Text(row + "roles1/roleLevel"));
 
                 Assert.True(Host.Click("UI Root/CounterpartRoomList/CounterpartRoomList_join", "3001"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartRoom") != null));
                 Assert.Equal(3001, Sent<pve.JoinMatchRoom>(run, 4, 121).label);
                 Assert.Null(Host.Find("UI Root/CounterpartRoomList"));
                 Assert.Equal(new[] { "Ashe", "Bram", "Aki" }, Enumerable.Range(0, 3).Select(i => Text("UI Root/CounterpartRoom/members" + i + "/roleName")));
                 Assert.False(CounterpartMgr.Instance.isTargetRoleMaster(App.game.localUserData.UserID));
 
                 Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_friend"));
-                Assert.True(run.RunUntil(() => CounterpartMgr.Instance.friendRoles.Count > 0 && Idle()));
+                Assert.True(Answered(run, () => CounterpartMgr.Instance.friendRoles.Count > 0));
                 Assert.Equal("Mei", Text("UI Root/CounterpartRoom/friendGrid/0/roleName"));
                 Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_invite", "10002"));
                 Assert.True(run.RunUntil(() => SentCount(run, 4, 110) == 1));
                 Assert.Equal(10002, Sent<pve.InviteJoinMatchRoom>(run, 4, 110).role_id);
 
                 Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_close"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartRoom") == null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartRoom") == null));
                 Assert.Equal(App.game.localUserData.UserID, Sent<pve.LeaveMatchRoom>(run, 4, 119).role_id);
             }
         }
@@ -127,7 +122,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "pve,1");
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
                 Assert.Equal("2/2", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleProgress"));
                 Assert.Equal(CounterpartState.Reward, CounterpartEnter.Instance.GetComponentInChildren<CounterpartTitleItem>().titleState);
                 // All cleared: the last stage stays chosen.
@@ -140,7 +135,7 @@ namespace Tests
                 Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
                 Assert.Equal("Gold Ore Shard", Text("UI Root/CounterpartReward/rightReward/Name"));
                 Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
-                Assert.True(run.RunUntil(() => SentCount(run, 4, 125) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 4, 125) == 1));
                 Assert.Equal(1, Sent<pve.GetMatchReward>(run, 4, 125).id);
                 Assert.True(CounterpartMgr.Instance.getTitleInfoById(1).reward);
                 Assert.Equal(CounterpartState.Over, CounterpartEnter.Instance.GetComponentInChildren<CounterpartTitleItem>().titleState);
@@ -154,7 +149,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "pve,1");
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartEnter") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
                 Assert.True(CounterpartEnter.Instance.isTitleLock(1));
                 Assert.Equal("10", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleLevel"));
                 App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
@@ -183,11 +178,11 @@ namespace Tests
                 run.EnterMainCity();
                 EnterTeamFight(run);
                 Push(4, 133, new pve.FinishResponse { win = true });
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartThroughReward") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartThroughReward") != null));
                 Assert.True(CounterpartMgr.Instance.isFirstThrough);
                 Assert.Equal("52,000", Text("UI Root/CounterpartThroughReward/roles0/combatNum"));
                 App.game.guiMgr.sendEvnet("CounterpartThroughReward_get", CounterpartThroughReward.Instance.getReward.Tag);
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/CounterpartReward") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartReward") != null));
                 Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
                 Assert.Null(Host.Find("UI Root/CounterpartThroughReward"));
                 Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
@@ -229,27 +224,27 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "pass,1");
-                Assert.True(run.RunUntil(() => PassFrame.Instance != null && Host.Find("UI Root/Pass") != null && Idle()));
+                Assert.True(Answered(run, () => PassFrame.Instance != null && Host.Find("UI Root/Pass") != null));
                 Assert.Null(ActivityListFrame.Instance);
                 Assert.Equal("3", Text("UI Root/Pass/gateLabel"));
                 Assert.Equal("2", Text("UI Root/Pass/resetLabel"));
 
                 Assert.True(Host.Click("UI Root/Pass/Pass_shop"));
-                Assert.True(run.RunUntil(() => PassShop.Instance != null && Idle()));
+                Assert.True(Answered(run, () => PassShop.Instance != null));
                 Assert.Equal(new[] { "1", "2", "3" }, ShopRows());
                 Assert.Equal("5", Text("UI Root/PassShop/numberLabel"));
                 Assert.True(Host.Click("UI Root/PassShop/PassShop_buy", "2"));
-                Assert.True(run.RunUntil(() => ShopRows().Count == 2 && Idle()));
+                Assert.True(Answered(run, () => ShopRows().Count == 2));
                 Assert.Equal(2, Sent<crossgate.BuyShop>(run, 33, 12).shop_id);
                 Assert.Equal(new[] { "1", "3" }, ShopRows());
                 Assert.True(Host.Click("UI Root/PassShop/PassShop_reset"));
-                Assert.True(run.RunUntil(() => ShopRows().Count == 3 && ShopRows()[0] == "4" && Idle()));
+                Assert.True(Answered(run, () => ShopRows().Count == 3 && ShopRows()[0] == "4"));
                 Assert.True(Host.Click("UI Root/PassShop/PassShop"));
                 Host.Frames(2);
                 Assert.Null(Host.Find("UI Root/PassShop"));
 
                 Assert.True(Host.Click("UI Root/Pass/Pass_attack"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && GameRun.Loaded() && Idle()));
+                Assert.True(Answered(run, () => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && GameRun.Loaded()));
                 Assert.Equal(9151, ((PassSceneState)App.game.sceneMgr.State).MapID);
                 Assert.Null(Host.Find("UI Root/Pass"));
 
@@ -271,12 +266,12 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "pass,1");
-                Assert.True(run.RunUntil(() => PassFrame.Instance != null && Idle()));
+                Assert.True(Answered(run, () => PassFrame.Instance != null));
                 Assert.True(Host.Click("UI Root/Pass/Pass_reset"));
-                Assert.True(run.RunUntil(() => SentCount(run, 33, 3) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 33, 3) == 1));
                 Assert.Equal("1", Text("UI Root/Pass/gateLabel"));
                 Assert.True(Host.Click("UI Root/Pass/Pass_receive"));
-                Assert.True(run.RunUntil(() => SentCount(run, 33, 14) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 33, 14) == 1));
                 Assert.Equal("Potion", Text("UI Root/Pass/rewards/reward0/Name"));
                 Assert.Equal("500", Text("UI Root/Pass/rewards/reward1/Num"));
 
@@ -300,14 +295,14 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/crysis"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/RoomList") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/RoomList") != null));
                 Assert.Equal("15800", Text("UI Root/RoomList/Coin"));
                 Assert.Equal(new[] { "Ashe", "Cyra" }, RoomListController.Instance.RoomList[0].Take(2).Select(r => r.Name));
                 Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
                 Assert.Equal("Room number", Text("UI Root/CommonInput/title"));
                 Assert.True(Host.Type("UI Root/CommonInput/input", "4001"));
                 Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/RoomInside") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/RoomInside") != null));
                 Assert.Equal(4001, Sent<pve.CrysisSearch>(run, 4, 69).room_id);
                 Assert.Equal("4001", Sent<pve.CrysisJoinRoom>(run, 4, 53).label);
                 Assert.Equal("Crisis", Text("UI Root/RoomInside/RoomTitle"));
@@ -320,7 +315,7 @@ namespace Tests
 
                 // Once all are ready the master's start comes.
                 Assert.True(Host.Click("UI Root/RoomInside/RoomInside_Ready"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is CrysisSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && Idle() && GameRun.Loaded()));
+                Assert.True(Answered(run, () => App.game.sceneMgr.State is CrysisSceneState && Host.Find("UI Root/BattlePlayerInfo") != null && GameRun.Loaded()));
                 Assert.Equal(1, SentCount(run, 4, 59));
                 Assert.Null(Host.Find("UI Root/RoomInside"));
                 Assert.Null(Host.Find("UI Root/RoomList"));
@@ -344,7 +339,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/crysis"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/RoomList") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/RoomList") != null));
                 Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
                 Assert.True(Host.Type("UI Root/CommonInput/input", "40a1"));
                 Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
@@ -354,7 +349,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/RoomList/RoomList_Search"));
                 Assert.True(Host.Type("UI Root/CommonInput/input", "4009"));
                 Assert.True(Host.Click("UI Root/CommonInput/CommonInput_OK"));
-                Assert.True(run.RunUntil(() => SentCount(run, 4, 69) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 4, 69) == 1));
                 Assert.Contains("No room has that number.", Host.Show("UI Root/CommonDialog"));
                 Assert.Equal(0, SentCount(run, 4, 53));
             }
@@ -372,7 +367,7 @@ namespace Tests
                 ActivityListFrame.activityType = gift.ActivityType.WORLD_BOSS;
                 TeamRoomListFrame.titleName = "Boss rooms";
                 TeamRoomListFrame.Register();
-                Assert.True(run.RunUntil(() => TeamRoomList.Instance.rooms.Count == 1 && Idle()));
+                Assert.True(Answered(run, () => TeamRoomList.Instance.rooms.Count == 1));
                 Assert.Equal(gift.ActivityType.WORLD_BOSS, Sent<battle.RoomList>(run, 32, 21).type);
                 const string row = "UI Root/TeamRoomList/controller/roomItem(Clone)/";
                 Assert.Equal("Ashe", Text(row + "roleName"));
@@ -386,16 +381,16 @@ namespace Tests
                 Assert.Contains("Enter a room number.", Host.Show("UI Root/ObtainTips"));
                 Assert.Equal(0, SentCount(run, 32, 25));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_enterRoom", "5001"));
-                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Idle()));
+                Assert.True(Answered(run, () => BossTeamFrame.Instance != null));
                 Assert.Equal(5001, Sent<battle.JoinRoom>(run, 32, 25).room_id);
                 Assert.Null(Host.Find("UI Root/TeamRoomList"));
                 BossTeamFrame.Instance.close();
 
                 TeamRoomListFrame.Register();
-                Assert.True(run.RunUntil(() => TeamRoomList.Instance.rooms.Count == 1 && Idle()));
+                Assert.True(Answered(run, () => TeamRoomList.Instance.rooms.Count == 1));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_hideRoom"));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_createRoom"));
-                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Idle()));
+                Assert.True(Answered(run, () => BossTeamFrame.Instance != null));
                 Assert.True(Sent<battle.CreateRoom>(run, 32, 23).intimate);
                 Assert.Null(Host.Find("UI Root/TeamRoomList"));
             }
@@ -426,7 +421,7 @@ namespace Tests
                 Assert.Equal("Trial of Strength", Text("UI Root/SinglePVEEnter/customName"));
                 Assert.Equal("5/80", Text("UI Root/SinglePVEEnter/staminaNum"));
                 Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_match"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/SinglePVEEnter/matchObj") != null && Idle()));
+                Assert.True(Answered(run, () => Host.Find("UI Root/SinglePVEEnter/matchObj") != null));
                 pve.StartMatch match = Sent<pve.StartMatch>(run, 4, 88);
                 Assert.Equal(9154, match.map_id);
                 Assert.True(match.is_single);
@@ -437,7 +432,7 @@ namespace Tests
                 GameRun.Reply(run.Server, 4, 88, new pve.StartMatchResponse { match = false });
                 Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_roomList"));
                 Assert.Contains("Matching cancelled.", Host.Show("UI Root/ObtainTips"));
-                Assert.True(run.RunUntil(() => SinglePVERoomList.Instance != null && Idle()));
+                Assert.True(Answered(run, () => SinglePVERoomList.Instance != null));
                 Assert.Equal(2, SentCount(run, 4, 88));
                 Assert.True(Sent<pve.MatchRoomList>(run, 4, 114).is_single);
                 Assert.Null(Host.Find("UI Root/SinglePVEEnter"));
@@ -446,7 +441,7 @@ namespace Tests
                 Assert.Equal("1/4", Text("UI Root/SinglePVERoomList/controller/roomItem(Clone)/memberProgress"));
 
                 Assert.True(Host.Click("UI Root/SinglePVERoomList/SinglePVERoomList_enterRoom", "3002"));
-                Assert.True(run.RunUntil(() => SinglePVERoom.Instance != null && Idle()));
+                Assert.True(Answered(run, () => SinglePVERoom.Instance != null));
                 Assert.Equal(3002, Sent<pve.JoinMatchRoom>(run, 4, 121).label);
                 Assert.Null(Host.Find("UI Root/SinglePVERoomList"));
                 Assert.Equal("3002", Text("UI Root/SinglePVERoom/roomNo"));
@@ -455,7 +450,7 @@ namespace Tests
                 Assert.NotNull(Host.Find("UI Root/SinglePVERoom/memberObj"));
 
                 Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_openInvite"));
-                Assert.True(run.RunUntil(() => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3 && Idle()));
+                Assert.True(Answered(run, () => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3));
                 Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_inviteRole", "10002"));
                 Assert.True(run.RunUntil(() => SentCount(run, 4, 110) == 1));
                 Assert.Equal(10002, Sent<pve.InviteJoinMatchRoom>(run, 4, 110).role_id);
@@ -487,9 +482,9 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/TeamNumberInput/TeamNumberInput_close"));
 
                 Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_roomList"));
-                Assert.True(run.RunUntil(() => SinglePVERoomList.Instance != null && Idle()));
+                Assert.True(Answered(run, () => SinglePVERoomList.Instance != null));
                 Assert.True(Host.Click("UI Root/SinglePVERoomList/SinglePVERoomList_createRoom"));
-                Assert.True(run.RunUntil(() => SinglePVERoom.Instance != null && Idle()));
+                Assert.True(Answered(run, () => SinglePVERoom.Instance != null));
                 pve.CreateRoom made = Sent<pve.CreateRoom>(run, 4, 7);
                 Assert.Equal(9154, made.map_id);
                 Assert.True(made.is_single);
@@ -502,7 +497,7 @@ namespace Tests
                 Assert.Equal(0, SentCount(run, 4, 123));
 
                 Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_close"));
-                Assert.True(run.RunUntil(() => SinglePVERoom.Instance == null && Idle()));
+                Assert.True(Answered(run, () => SinglePVERoom.Instance == null));
                 Assert.Equal(10001, Sent<pve.LeaveMatchRoom>(run, 4, 119).role_id);
             }
         }
@@ -524,7 +519,7 @@ namespace Tests
 
                 // Nothing in the game asks for a won stage's rewards yet: their own request.
                 MsgCounterpart.RequestThroughReward();
-                Assert.True(run.RunUntil(() => SinglePVEReward.Instance != null && Idle()));
+                Assert.True(Answered(run, () => SinglePVEReward.Instance != null));
                 Assert.Equal("Aki", Text("UI Root/SinglePVEReward/roles0/roleName"));
                 Assert.Equal("47,000", Text("UI Root/SinglePVEReward/roles1/combatNum"));
                 Assert.Equal(new[] { "Iron Ore", "Silver Ore", "Gold Ore Shard" }, SinglePVEReward.Instance.rewards.Select(r => r.GetComponentsInChildren<UILabel>().First(l => l.name == "Name").text));
@@ -552,7 +547,7 @@ namespace Tests
                 MsgPVE.SendSingleProcess();
                 Assert.True(run.RunUntil(() => App.game.localUserData.SinglePveData.sweep_freetimes == 3));
                 PveOperation.SweepOperation(9154, 2);
-                Assert.True(run.RunUntil(() => App.game.localUserData.SinglePveData.sweep_freetimes == 1 && Idle()));
+                Assert.True(Answered(run, () => App.game.localUserData.SinglePveData.sweep_freetimes == 1));
                 pve.CreateSweepInfo sweep = Sent<pve.CreateSweepInfo>(run, 4, 147);
                 Assert.Equal(9154, sweep.map_id);
                 Assert.Equal(2, sweep.sweep_num);
@@ -607,43 +602,43 @@ namespace Tests
                 run.EnterMainCity();
                 ActivityListFrame.activityType = gift.ActivityType.WORLD_BOSS;
                 TeamRoomListFrame.Register();
-                Assert.True(run.RunUntil(() => TeamRoomList.Instance.rooms.Count == 1 && Idle()));
+                Assert.True(Answered(run, () => TeamRoomList.Instance.rooms.Count == 1));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_createRoom"));
                 // The server sends the room as it stands, and again as members come.
-                Assert.True(run.RunUntil(() => BossTeamFrame.Instance != null && Text("UI Root/BossTeam/roomNo") == "5002" && Idle()));
+                Assert.True(Answered(run, () => BossTeamFrame.Instance != null && Text("UI Root/BossTeam/roomNo") == "5002"));
                 Assert.Equal("60/100", Text("UI Root/BossTeam/progressLabel"));
                 Push(32, 22, new battle.BattleRoomReponse { room_id = 5002, roles = { Member(10001, "Aki", true, true), Member(20002, "Bram", false, false) } });
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_ready"));
-                Assert.True(run.RunUntil(() => SentCount(run, 32, 33) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 32, 33) == 1));
                 Assert.Equal(5002, Sent<battle.BattleRoomPrepare>(run, 32, 33).room_id);
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_match"));
-                Assert.True(run.RunUntil(() => SentCount(run, 32, 35) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 32, 35) == 1));
                 Assert.False(BossTeamFrame.Instance.memberAllReady);
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_start"));
                 Assert.Contains("Not every member is ready.", Host.Show("UI Root/ObtainTips"));
                 Assert.Equal(0, SentCount(run, 32, 39));
                 Push(32, 22, new battle.BattleRoomReponse { room_id = 5002, roles = { Member(10001, "Aki", true, true), Member(20002, "Bram", false, true) } });
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_start"));
-                Assert.True(run.RunUntil(() => SentCount(run, 32, 39) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 32, 39) == 1));
                 Assert.Equal(5002, Sent<battle.BattleRoomStart>(run, 32, 39).room_id);
 
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_openInvite"));
-                Assert.True(run.RunUntil(() => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3 && Idle()));
+                Assert.True(Answered(run, () => TeamMemberInvite.Instance != null && TeamMemberInvite.Instance.friendGrid.transform.childCount == 3));
                 Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_inviteRole", "10002"));
-                Assert.True(run.RunUntil(() => SentCount(run, 32, 27) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 32, 27) == 1));
                 Assert.Equal(10002, Sent<battle.InviteRole>(run, 32, 27).role_id);
                 Assert.True(Host.Click("UI Root/TeamMemberInvite/TeamMemberInvite_close"));
 
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_kickRole", "20002"));
-                Assert.True(run.RunUntil(() => SentCount(run, 32, 29) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 32, 29) == 1));
                 Assert.Equal(20002, Sent<battle.KickRole>(run, 32, 29).role_id);
                 Assert.NotNull(BossTeamFrame.Instance);
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_moveMaster", "20002"));
-                Assert.True(run.RunUntil(() => SentCount(run, 32, 41) == 1 && Idle()));
+                Assert.True(Answered(run, () => SentCount(run, 32, 41) == 1));
                 Assert.Equal(20002, Sent<battle.MoveRoomMaster>(run, 32, 41).target_id);
 
                 Assert.True(Host.Click("UI Root/BossTeam/BossTeam_close"));
-                Assert.True(run.RunUntil(() => BossTeamFrame.Instance == null && Idle()));
+                Assert.True(Answered(run, () => BossTeamFrame.Instance == null));
                 Assert.Equal(gift.ActivityType.WORLD_BOSS, Sent<battle.ExistRoom>(run, 32, 31).type);
             }
         }

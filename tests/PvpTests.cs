@@ -18,7 +18,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 App.game.guiMgr.sendEvnet("MainCityFunc_Func", "rank");
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/Ranking/Trans/CopyItem(Clone)") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/Ranking/Trans/CopyItem(Clone)") != null));
                 Assert.Equal(ranking.RankingType.LEVEL, Sent<ranking.FindRankingByType>(run, 19, 0).type);
                 Assert.Equal("Level", Text("UI Root/Ranking/title/valueLab1"));
                 RankingItem[] rows = Ranking.instance.Trans.GetComponentsInChildren<RankingItem>();
@@ -26,7 +26,7 @@ namespace Tests
                 Assert.Equal(new[] { "Monkey", "Bull", "Tiger" }, rows.Select(r => r.valueLab2.text));
 
                 Assert.True(Host.Click("UI Root/Ranking/Ranking_Tag0"));
-                Assert.True(run.RunUntil(() => RankMgr.Instance.rankTypeDic.ContainsKey(0) && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => RankMgr.Instance.rankTypeDic.ContainsKey(0)));
                 rows = Ranking.instance.Trans.GetComponentsInChildren<RankingItem>();
                 Assert.Equal(6, rows.Length);
                 Assert.Equal("Power", rows[1].typeNameLabM.text);
@@ -62,7 +62,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 App.game.guiMgr.sendEvnet("MainCityFunc_Func", "rank");
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/Ranking/Trans/CopyItem(Clone)") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/Ranking/Trans/CopyItem(Clone)") != null));
                 Assert.Equal("Points", Text("UI Root/Ranking/title/valueLab1"));
                 Assert.Equal("League", Text("UI Root/Ranking/title/valueLab2"));
                 RankingItem[] rows = Ranking.instance.Trans.GetComponentsInChildren<RankingItem>();
@@ -79,13 +79,13 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area3/rankModel"));
-                Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(9002) != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => ObjectContainer.GetPlayerObject(9002) != null));
                 Assert.Equal(ranking.RankingType.rank_level, Sent<ranking.RankingModel>(run, 19, 4).type);
                 Assert.NotNull(Host.Find("UI Root/RankingUI"));
                 Assert.Equal(new[] { "Dusk", "Brand" }, ActorBlood.Instance.GetComponentsInChildren<UILabel>().Select(l => l.text).Where(t => t == "Dusk" || t == "Brand"));
 
                 Assert.True(Host.Click("UI Root/RankingUI/RankingUI_rank_monster"));
-                Assert.True(run.RunUntil(() => SentCount(run, 19, 4) == 2 && ObjectContainer.GetPlayerObject(9002) != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SentCount(run, 19, 4) == 2 && ObjectContainer.GetPlayerObject(9002) != null));
                 Assert.Equal(ranking.RankingType.rank_monster, Sent<ranking.RankingModel>(run, 19, 4).type);
                 // The pet board's first gets its title.
                 Assert.Single(ActorBlood.Instance.GetComponentsInChildren<Transform>().Where(t => t.name.StartsWith("title_pet_first")));
@@ -107,7 +107,7 @@ namespace Tests
                 run.EnterMainCity();
                 // The list's rows carry numeric kinds: the arena's named kind, as its row would send it.
                 Attend(run, "pvp,1");
-                Assert.True(run.RunUntil(() => SinglePvp.Instance != null && Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SinglePvp.Instance != null && Host.Find("UI Root/SinglePvp") != null));
                 Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
                 Assert.Equal("300", Text("UI Root/SinglePvp/rankScore1/rankScore"));
                 Assert.Equal("10", Text("UI Root/SinglePvp/rewardNum1/rewardNum"));
@@ -136,7 +136,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 MsgPVP.SendSinglePvp();
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/SinglePvp") != null));
                 Assert.Equal("Bronze league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
@@ -152,9 +152,9 @@ namespace Tests
             {
                 run.EnterMainCity();
                 MsgPVP.SendSinglePvp();
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/SinglePvp") != null));
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/SingleMatch") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/SingleMatch") != null));
                 Assert.Equal("Silver league", SingleMatch.Instance.LeagueLevel.text);
                 Assert.Equal("150", SingleMatch.Instance.LeagueScore.text);
                 Assert.Equal(0.5f, SingleMatch.Instance.LeagueProcess.fillAmount);
@@ -176,7 +176,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 MsgPVP.SendSinglePvp();
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/SinglePvp") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/SinglePvp") != null));
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Reward"));
                 const string items = "UI Root/SinglePvpReward/singlePvpRewardItems/SinglePvpRewardItem";
                 Assert.Equal("Gold league", Text(items + "2/itemName"));
@@ -189,7 +189,7 @@ namespace Tests
 
                 Assert.Equal(Vector3.one, SinglePvp.Instance.CanAward.localScale);
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Award"));
-                Assert.True(run.RunUntil(() => SinglePvp.Instance.CanAward.localScale == Vector3.zero && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SinglePvp.Instance.CanAward.localScale == Vector3.zero));
                 Assert.Equal((int)RewardType.Single, (int)Sent<trump.ReceiveDailyReward>(run, 30, 2).type);
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
             }
@@ -205,7 +205,7 @@ namespace Tests
                 run.EnterMainCity();
                 // No row of the activity list names the tournament yet: its own entry call.
                 MsgTournament.SendContestShow();
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/Tournament") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/Tournament") != null));
                 Assert.Equal(1, Sent<pvp.ContestRanking>(run, 8, 44).groupId);
                 Assert.Equal("Group 1 (level 20-29)", Text("UI Root/Tournament/rankTitleLab"));
                 Assert.Equal("7/10", Text("UI Root/Tournament/rankCopy1/winrateLab"));
@@ -248,10 +248,10 @@ namespace Tests
             {
                 run.EnterMainCity();
                 MsgTournament.SendContestShow();
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/Tournament") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/Tournament") != null));
                 Assert.NotNull(Host.Find("UI Root/Tournament/dayRewardCopy1/getBtn"));
                 Assert.True(Host.Click("UI Root/Tournament/dayRewardCopy1/getBtn"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/Tournament/dayRewardCopy1/getBtn") == null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/Tournament/dayRewardCopy1/getBtn") == null));
                 Assert.Equal(2, Sent<pvp.ContestReward>(run, 8, 53).index);
 
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_RankReward"));
@@ -262,7 +262,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/TournamentRankRewardList/TournamentRankRewardList_Close"));
 
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Matching"));
-                Assert.True(run.RunUntil(() => Text("UI Root/Tournament/matchingNeedTimeLab") == "00:00:45" && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Text("UI Root/Tournament/matchingNeedTimeLab") == "00:00:45"));
                 Assert.True(Host.Click("UI Root/Tournament/Tournament_Close"));
                 Assert.True(run.RunUntil(() => SentCount(run, 8, 46) == 2));
                 Assert.False(Sent<pvp.ContestMatch>(run, 8, 46).match);
@@ -280,7 +280,7 @@ namespace Tests
                 run.EnterMainCity();
                 // No row of the activity list names the chaos battle yet: its own entry call.
                 MsgPVP.SendChaosPage();
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/MultiFightEnter") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/MultiFightEnter") != null));
                 Assert.Equal("Aki defeated Dusk", MultiFightEnter.Instance.newsController.GetComponentsInChildren<UILabel>().Last().text);
                 Assert.Equal("60", Text("UI Root/MultiFightEnter/myScore"));
                 Assert.Equal("19:59", Text("UI Root/MultiFightEnter/activityRemainTime"));
@@ -334,7 +334,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 MsgPVP.SendChaosPage();
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/MultiFightEnter") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/MultiFightEnter") != null));
                 Assert.True(Host.Click("UI Root/MultiFightEnter/MultiFightEnter_Match"));
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/MultiFightUI") != null));
 

@@ -51,7 +51,7 @@ namespace Tests
                 Click("ShopItemBuyConfirm/ShopItemBuyConfirm_Add");
                 Assert.Equal("200", Text("ShopItemBuyConfirm/priceLab"));
                 Click("ShopItemBuyConfirm/ShopItemBuyConfirm_Buy");
-                Assert.True(run.RunUntil(() => App.game.localUserData.Coin == 15700 && Host.Find("UI Root/ShopItemBuyConfirm") == null && !ConnectingFrame.islock));
+                Assert.True(GameRun.Answered(run, () => App.game.localUserData.Coin == 15700 && Host.Find("UI Root/ShopItemBuyConfirm") == null));
                 shop.Buy buy = Sent<shop.Buy>(run, 27, 2);
                 Assert.Equal(new[] { 1, 2, 1 }, new[] { buy.id, buy.number, buy.shop_type });
                 Assert.Equal("2 left today", Text("Shop/objCot/item0/restrictLab"));
@@ -145,7 +145,7 @@ namespace Tests
                 PlatformHelper.Answer(PLATFORM_CALLBACK_FUN.RECHARGE, null);
                 Assert.True(ConnectingFrame.islock);
                 run.Server.Push(GameServer.Server.Id(29, 13), new payment.PayResultResponse { order_id = "order-1", buy_id = 1, diamond = 66, total = 326 });
-                Assert.True(run.RunUntil(() => RechargeEffectFrame.Instance != null && SentCount(run, 29, 0) == 2 && !ConnectingFrame.islock));
+                Assert.True(GameRun.Answered(run, () => RechargeEffectFrame.Instance != null && SentCount(run, 29, 0) == 2));
                 Assert.Equal("66", RechargeEffect.Instance.val.text);
             }
         }
@@ -158,7 +158,7 @@ namespace Tests
                 // The gift list is made anew by the gift reply, which follows the VIP reply.
                 VipItemInfo before = VipMgr.Instance.GetVipItemByLevel(1);
                 Open(run, "Area1/vip");
-                Assert.True(run.RunUntil(() => VipMgr.Instance.GetVipItemByLevel(1) != before && !ConnectingFrame.islock));
+                Assert.True(GameRun.Answered(run, () => VipMgr.Instance.GetVipItemByLevel(1) != before));
                 Assert.True(Vip.Instance.receiveBtn.activeSelf);
                 Assert.Equal("VIP1", Text("Vip/levelLab"));
                 Assert.Equal("40/100", Text("Vip/expLab"));
@@ -201,7 +201,7 @@ namespace Tests
 
                 PlatformHelper.Answer(PLATFORM_CALLBACK_FUN.RECHARGE, null);
                 run.Server.Push(GameServer.Server.Id(29, 14), new payment.PrivilegeCardBuyResponse { card_id = 2, day = 30 });
-                Assert.True(run.RunUntil(() => Text("Privileged/dayLab") == "30 days left" && !ConnectingFrame.islock));
+                Assert.True(GameRun.Answered(run, () => Text("Privileged/dayLab") == "30 days left"));
                 Assert.Contains("You got Gold card for 30 days", Tips());
             }
         }

@@ -38,7 +38,7 @@ namespace Tests
             Assert.True(Host.Click("UI Root/JapanLoginDialog/JapanLoginDialog_start"));
             Assert.True(run.RunUntil(ServerListShown));
             Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_start"));
-            Assert.True(run.RunUntil(() => Host.Find("UI Root/" + screen) != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => Host.Find("UI Root/" + screen) != null));
         }
 
         static void OpenAccountDialog(GameRun run)
@@ -228,7 +228,7 @@ namespace Tests
                 Assert.False(view.commonlyPanel.activeSelf);
                 Assert.True(Host.Click("UI Root/ServerUI/ordinaryPanel/ordinaryGrid/2"));
 
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/ChangeCharacter") != null));
                 Assert.Equal(2, PlayerPrefs.GetInt("obsidian_server_id"));
                 Assert.Equal(run.Server.GamePort.ToString(), PlayerPrefs.GetString("obsidian_port"));
                 Assert.Null(ServerUI.Instance);
@@ -300,7 +300,7 @@ namespace Tests
                 Assert.Equal("Ren", ChangeCharacter.Instance.NickName.text);
                 Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
 
-                Assert.True(run.RunUntil(() => MainCityFunc.Instance != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => MainCityFunc.Instance != null));
                 Assert.Equal(10002, Sent<role.EnterGame>(run, 2, 4).role_id);
                 Assert.Null(Host.Find("UI Root/ChangeCharacter"));
             }
@@ -326,7 +326,7 @@ namespace Tests
                 Host.Type("UI Root/CreateCharacter/NickName", "Mika");
                 Assert.True(Host.Click("UI Root/CreateCharacter/CreateCharacter_create"));
 
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/ChangeCharacter") != null));
                 role.CreateRole sent = Sent<role.CreateRole>(run, 2, 0);
                 Assert.Equal(3, sent.career);
                 Assert.Equal("Mika", sent.name);
@@ -383,7 +383,7 @@ namespace Tests
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/setting"));
                 Assert.True(Host.Click("UI Root/Seting/Seting_password"));
-                Assert.True(run.RunUntil(() => SetPassWord.Instance != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SetPassWord.Instance != null));
                 Assert.Null(SetingFrame.Instance);
                 Assert.Equal("1001", SetPassWord.Instance.accountIDLab.text);
                 DateTime set = DateTimeOffset.FromUnixTimeSeconds(1700000000).LocalDateTime;
@@ -395,7 +395,7 @@ namespace Tests
                 Host.Type("UI Root/SetPassWord/rePassWord", "abc123");
                 Assert.True(Host.Click("UI Root/SetPassWord/SetPassWord_confirm"));
 
-                Assert.True(run.RunUntil(() => SetPassWord.Instance == null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SetPassWord.Instance == null));
                 Assert.Equal("abc123", Sent<account.ModifyBindPassword>(run, 5, 4).password);
                 Assert.Contains("Password saved.", Host.Show("UI Root/ObtainTips"));
             }
@@ -409,7 +409,7 @@ namespace Tests
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/setting"));
                 Assert.True(Host.Click("UI Root/Seting/Seting_password"));
-                Assert.True(run.RunUntil(() => SetPassWord.Instance != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => SetPassWord.Instance != null));
 
                 Assert.True(Host.Click("UI Root/SetPassWord/SetPassWord_confirm"));
                 Assert.Equal("Please enter your password.", Dialog());
@@ -476,7 +476,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => DynamicAnnouncement.Instance == null));
 
                 Assert.True(Host.Click("UI Root/LoginMainUI/LoginMainUI_start"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/ChangeCharacter") != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => Host.Find("UI Root/ChangeCharacter") != null));
                 Assert.True(Host.Click("UI Root/ChangeCharacter/ChangeCharacter_enter"));
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/Announcement") != null));
                 Assert.Equal("Double experience in every dungeon this weekend.", Host.Show("UI Root/Announcement/TextMsg").Split('"')[1]);

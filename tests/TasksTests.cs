@@ -241,7 +241,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Attend(run, "pve,1");
-                Assert.True(run.RunUntil(() => CounterpartEnterFrame.Instance != null && !ConnectingFrame.islock));
+                Assert.True(Answered(run, () => CounterpartEnterFrame.Instance != null));
                 App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
                 // No intro was seen yet (the server keeps no config).
                 Assert.True(run.RunUntil(() => CounterpartTalk.Instance != null));

@@ -136,7 +136,7 @@ namespace Tests
             pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
             wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });
             Attend(run, "samsara,0");
-            Assert.True(run.RunUntil(() => SamsaraTowerFrame.Instance != null && !ConnectingFrame.islock));
+            Assert.True(Answered(run, () => SamsaraTowerFrame.Instance != null));
             run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
             Assert.True(Host.Click("UI Root/SamsaraTower/Button_Start"));
             Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null && GameRun.Loaded()));
