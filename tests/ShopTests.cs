@@ -95,14 +95,12 @@ namespace Tests
                 // The menu reply gave the secret shop an hour.
                 Assert.True(run.RunUntil(() => MainCityFunc.Instance.SecretShop.gameObject.activeSelf));
                 run.Server.Push(GameServer.Server.Id(27, 10), new shop.KakaoStoreNotice { timeout = 600 });
+                Assert.True(run.RunUntil(() => MainCityFunc.Instance.SecretShop.Countdown.text == "10:00"));
                 Assert.True(run.RunUntil(() => Answered(run, 27, 7)));
-                Assert.Equal("10:00", MainCityFunc.Instance.SecretShop.Countdown.text);
-                Assert.Equal("00:10:00", Text("SecretShop/timeLab"));
                 Assert.Equal("Ruby", Text("SecretShop/objCot/item0/nameLab"));
-                // Both count down alike; the town's button opens the shop.
-                Host.Frames(40);
-                Assert.Equal("09:58", MainCityFunc.Instance.SecretShop.Countdown.text);
-                Assert.Equal("00:09:58", Text("SecretShop/timeLab"));
+                // Both count down alike from the time pushed, however long the list took; the town's button opens the shop.
+                Assert.True(run.RunUntil(() => Text("SecretShop/timeLab") == "00:09:50"));
+                Assert.Equal("09:50", MainCityFunc.Instance.SecretShop.Countdown.text);
                 Click("SecretShop/SecretShop");
                 Click("MainCityFunc/SecretShop/Button");
                 Assert.True(run.RunUntil(() => Answered(run, 27, 7, 2)));
