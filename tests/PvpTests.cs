@@ -203,8 +203,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // No row of the activity list names the tournament yet: its own entry call.
-                MsgTournament.SendContestShow();
+                Attend(run, "pvp_biwu,0");
                 Assert.True(Answered(run, () => Host.Find("UI Root/Tournament") != null));
                 Assert.Equal(1, Sent<pvp.ContestRanking>(run, 8, 44).groupId);
                 Assert.Equal("Group 1 (level 20-29)", Text("UI Root/Tournament/rankTitleLab"));
@@ -247,7 +246,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 8, 46, new pvp.ContestMatchResponse { second = 45 })))
             {
                 run.EnterMainCity();
-                MsgTournament.SendContestShow();
+                Attend(run, "pvp_biwu,0");
                 Assert.True(Answered(run, () => Host.Find("UI Root/Tournament") != null));
                 Assert.NotNull(Host.Find("UI Root/Tournament/dayRewardCopy1/getBtn"));
                 Assert.True(Host.Click("UI Root/Tournament/dayRewardCopy1/getBtn"));
@@ -278,8 +277,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // No row of the activity list names the chaos battle yet: its own entry call.
-                MsgPVP.SendChaosPage();
+                Attend(run, "pvp_chaos,0");
                 Assert.True(Answered(run, () => Host.Find("UI Root/MultiFightEnter") != null));
                 Assert.Equal("Aki defeated Dusk", MultiFightEnter.Instance.newsController.GetComponentsInChildren<UILabel>().Last().text);
                 Assert.Equal("60", Text("UI Root/MultiFightEnter/myScore"));
@@ -333,7 +331,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                MsgPVP.SendChaosPage();
+                Attend(run, "pvp_chaos,0");
                 Assert.True(Answered(run, () => Host.Find("UI Root/MultiFightEnter") != null));
                 Assert.True(Host.Click("UI Root/MultiFightEnter/MultiFightEnter_Match"));
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/MultiFightUI") != null));
