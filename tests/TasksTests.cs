@@ -209,8 +209,12 @@ namespace Tests
                 // The kind's two stages: 15022 asks for level 16.
                 Assert.Contains("Stamina \"8\"", Host.Show("UI Root/ResourceTask/Trans_Move"));
                 Assert.Contains("Opens at level 16", Host.Show("UI Root/ResourceTask/Trans_Move"));
-                App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
+                Assert.True(Host.Click("UI Root/ResourceTask/Trans_Move/CopyItem(Clone)/Button_Enter"));
                 Assert.True(run.RunUntil(() => WasSent(run, 4, 88)));
+                // The stage's screen goes with the town it was opened in.
+                Push(4, 131, new pve.StartResponse { map_id = 9154 });
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState));
+                Assert.Null(Host.Find("UI Root/ResourceTask"));
             }
         }
 

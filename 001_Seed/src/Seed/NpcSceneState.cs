@@ -55,7 +55,8 @@ namespace Seed
 
         /// <summary>
         /// The town's screens are closed, not destroyed, so the function menu stays built for the
-        /// next town; the activity list, the guild screen and the stage entry, opened from it, go.
+        /// next town; the activity list, the guild screen, the stage entry and the resource
+        /// dungeons, opened from it, go.
         /// </summary>
         public override void UnRegisterRes()
         {
@@ -67,6 +68,7 @@ namespace Seed
             ActivityListFrame.UnRegister();
             App.game.guiMgr.UnRegisterFrame("MyGuild", false);
             SinglePVEEnterFrame.UnRegister();
+            App.game.guiMgr.UnRegisterFrame("ResourceTask", false);
         }
 
         public override void LoadingFinish()
