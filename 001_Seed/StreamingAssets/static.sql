@@ -1196,6 +1196,9 @@ INSERT INTO s_multi_language (id, key, text) VALUES (21000156, NULL, 'Boss rooms
 INSERT INTO s_multi_language (id, key, text) VALUES (21000169, NULL, 'Team up against the world boss: the room master starts once everyone is ready.');
 INSERT INTO s_multi_language (id, key, text) VALUES (700355, NULL, 'Won {0} / Lost {1}');
 INSERT INTO s_multi_language (id, key, text) VALUES (700432, NULL, 'Leave the world boss? Your damage so far still counts.');
+INSERT INTO s_multi_language (id, key, text) VALUES (700435, NULL, 'Leave the dungeon now?');
+INSERT INTO s_multi_language (id, key, text) VALUES (700449, NULL, 'Leave the fight now?');
+INSERT INTO s_multi_language (id, key, text) VALUES (72038, NULL, 'Leave now?');
 INSERT INTO s_multi_language (id, key, text) VALUES (700437, NULL, ' damage');
 INSERT INTO s_multi_language (id, key, text) VALUES (700436, NULL, 'Fighters');
 INSERT INTO s_multi_language (id, key, text) VALUES (700439, NULL, 'Raise the courage of everyone in the fight: all deal more damage for a while.');
