@@ -118,8 +118,9 @@ public static class Host
                 if (Click(clicked, clicked == rest ? null : rest.Substring(last + 1))) return string.Empty;
                 return Find(clicked) == null ? "no object " + clicked + "\n" : "the collider of " + clicked + " is disabled: the touch reaches nothing\n";
             case "type":
-                // type PATH [TEXT]: the text follows the path's last part; with no text the field is emptied
-                int split = rest.IndexOf(' ', rest.LastIndexOf('/') + 1);
+                // type PATH [TEXT]: only a root's name ("UI Root") has a space, so the text (which may hold
+                // spaces and slashes) follows the first space after the root; with no text the field is emptied
+                int split = rest.IndexOf(' ', rest.IndexOf('/') + 1);
                 string path = split < 0 ? rest : rest.Substring(0, split);
                 return Type(path, split < 0 ? string.Empty : rest.Substring(split + 1)) ? string.Empty : "no object " + path + "\n";
             case "show":
