@@ -333,6 +333,29 @@ namespace Tests
         }
 
         [Fact]
+        public void The_crisis_room_list_makes_a_room_with_the_player_as_its_master_and_quick_joins_another()
+        {
+            using (GameRun run = new GameRun())
+            {
+                run.EnterMainCity();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/crysis"));
+                Assert.True(Answered(run, () => Host.Find("UI Root/RoomList") != null));
+                Assert.True(Host.Click("UI Root/RoomList/RoomList_Create"));
+                Assert.True(Answered(run, () => Host.Find("UI Root/RoomInside") != null && RoomInside.Instance.SeatList[0].ID == 10001));
+                Assert.Equal("4003", Text("UI Root/RoomInside/RoomID"));
+                Assert.True(RoomInside.Instance.SeatList[0].IsMaster);
+                Assert.Equal("Start", Text("UI Root/RoomInside/ReadyTitle"));
+                Assert.True(Host.Click("UI Root/RoomInside/RoomInside_Back"));
+                Assert.True(Answered(run, () => Host.Find("UI Root/RoomInside") == null));
+
+                Assert.True(Host.Click("UI Root/RoomList/RoomList_QuickJoin"));
+                Assert.True(Answered(run, () => Host.Find("UI Root/RoomInside") != null));
+                Assert.Equal("4001", Sent<pve.CrysisJoinRoom>(run, 4, 53).label);
+                Assert.Equal("4001", Text("UI Root/RoomInside/RoomID"));
+            }
+        }
+
+        [Fact]
         public void A_room_number_must_be_digits_and_one_no_room_has_is_told()
         {
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 69, new pve.CrysisSearchResponse())))

@@ -105,6 +105,10 @@ namespace Seed
                     MsgPVE.SendGetChallengeInfo();
                 }
             }
+            else if (roomListType == RoomListType.TheEndBattle)
+            {
+                MsgCrysis.SendCreateRoom();
+            }
         }
 
         private void RoomList_Refresh(string msg)
@@ -123,7 +127,10 @@ namespace Seed
             }
             else if (roomListType == RoomListType.TheEndBattle)
             {
-
+                RoomListController.Instance.Reset();
+                MoveToTheEnd = false;
+                Page = 0;
+                MsgCrysis.SendRoomList(Page + 1, PageSize);
             }
         }
 
@@ -139,7 +146,7 @@ namespace Seed
             }
             else if (roomListType == RoomListType.TheEndBattle)
             {
-
+                MsgCrysis.SendQuickJoin();
             }
         }
 
