@@ -280,9 +280,13 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
+                // Dropped while a request waits for its answer under the connecting cover.
                 run.Server.Stop();
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area1/crysis"));
+                Assert.NotNull(Host.Find("UI Root/Connecting"));
                 Assert.True(run.RunUntil(() => Dialog() != null));
                 Assert.Equal("Could not reach the server. Please check your connection.", Dialog());
+                Assert.Null(Host.Find("UI Root/Connecting"));
                 Assert.True(Host.Click("UI Root/CommonDialog/CommonDialog_Sure"));
                 Assert.True(run.RunUntil(LoginShown));
             }

@@ -94,7 +94,9 @@ namespace Seed
             if (report)
             {
                 Close();
+                // No answer comes any more: the covers of the loading and of a request waiting end.
                 App.game.sceneMgr.EndLoading();
+                ConnectingFrame.EndConnect();
                 CommonDialogFrame.ShowMessage(App.game.multiLangMgr.GetText((int)LangTypes.STR_CONNECT_TO_NET_ERROR), string.Empty, CommonTools.BackToGameLogin, false);
             }
         }
