@@ -193,13 +193,13 @@ namespace Tests
                 Assert.Equal(new[] { true, false, true }, Shown(Enumerable.Range(0, 3).Select(i => list.GetItemByIndex(i).VipTrans).ToArray()));
                 // The best rank reached since the last visit brought diamonds.
                 Assert.Equal("New best rank! 50 diamonds", WantedRanking.Instance.uplabel.text);
-                Assert.True(Host.Click("UI Root/WantedRanking/WantedRanking"));
-                Assert.Equal(-1, App.game.localUserData.WantedDiamond);
 
+                // The popup, left open, goes with the list.
                 Assert.True(Host.Click("UI Root/WantedList/item1"));
                 Assert.True(Answered(run, () => App.game.sceneMgr.State is WantedSceneState));
                 Assert.Equal(20002, Sent<wanted.Challenge>(run, 23, 6).role_id);
                 Assert.Null(WantedListFrame.Instance);
+                Assert.Null(Host.Find("UI Root/WantedRanking"));
                 // The fight's scene has loaded (with its report's art) when the fight ends.
                 Assert.True(run.RunUntil(() => WantedReport.Instance != null && GameRun.Loaded()));
                 Push(run, 23, 14, new wanted.FinishResponse { win = true, old_ranking = 8, new_ranking = 6, reward_gold = 1200, reward_denounce = 30, target_career = 3, target_name = "Mio" });

@@ -61,9 +61,8 @@ namespace Tests
                 const string reward = "UI Root/CounterpartThroughReward/";
                 Assert.Equal("Aki", Text(reward + "roles0/roleName"));
                 Assert.Equal("Ashe", Text(reward + "roles1/roleName"));
-                App.game.guiMgr.sendEvnet("CounterpartThroughReward_select", "right");
-                Assert.Equal("915003", CounterpartThroughReward.Instance.getReward.Tag);
-                App.game.guiMgr.sendEvnet("CounterpartThroughReward_get", CounterpartThroughReward.Instance.getReward.Tag);
+                Assert.True(Host.Click(reward + "rightReward"));
+                Assert.True(Host.Click(reward + "getReward"));
                 Assert.True(run.RunUntil(InTown));
                 Assert.Equal(915003, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
                 Assert.Equal(1, SentCount(run, 4, 2));
@@ -181,7 +180,7 @@ namespace Tests
                 Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartThroughReward") != null));
                 Assert.True(CounterpartMgr.Instance.isFirstThrough);
                 Assert.Equal("52,000", Text("UI Root/CounterpartThroughReward/roles0/combatNum"));
-                App.game.guiMgr.sendEvnet("CounterpartThroughReward_get", CounterpartThroughReward.Instance.getReward.Tag);
+                Assert.True(Host.Click("UI Root/CounterpartThroughReward/getReward"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartReward") != null));
                 Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
                 Assert.Null(Host.Find("UI Root/CounterpartThroughReward"));

@@ -29,7 +29,14 @@ namespace Seed
         public override void Start()
         {
             base.Start();
-            CounterpartThroughReward.Instance.roles = CommonTools.Slots<CounterpartRoleItem>(Root, "roles", 4);
+            CounterpartThroughReward view = CounterpartThroughReward.Instance;
+            view.roles = CommonTools.Slots<CounterpartRoleItem>(Root, "roles", 4);
+            // The buttons' events, as the prefab gives them: the three drops pick, getReward claims.
+            view.getReward.EventName = "CounterpartThroughReward_get";
+            view.leftReward.EventName = view.middleReward.EventName = view.rightReward.EventName = "CounterpartThroughReward_select";
+            view.leftReward.Tag = "left";
+            view.middleReward.Tag = "middle";
+            view.rightReward.Tag = "right";
         }
 
         public override void UnRegisteEvents()

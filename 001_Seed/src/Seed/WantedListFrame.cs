@@ -29,9 +29,13 @@ namespace Seed
             }
         }
 
+        /// <summary>
+        /// The list goes with the best-rank popup it opened.
+        /// </summary>
         public static void UnRegister()
         {
             App.game.guiMgr.UnRegisterFrame("WantedList");
+            WantedRankingFrame.UnRegister();
         }
 
         public override void RegisterEvents()
