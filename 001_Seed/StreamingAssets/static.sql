@@ -1248,9 +1248,9 @@ INSERT INTO s_multi_language (id, key, text) VALUES (916036, 'exceedLimit_level_
 INSERT INTO s_multi_language (id, key, text) VALUES (916101, NULL, 'Flame Titan');
 INSERT INTO s_multi_language (id, key, text) VALUES (916102, NULL, 'Tower Imp');
 INSERT INTO s_multi_language (id, key, text) VALUES (916103, NULL, 'Limit Warden');
-INSERT INTO s_npc_info (id, name, level, bornEffectTime) VALUES (9161, 916101, 60, 1500);
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (9161, 916101, 60, 1500, 'mon_flame_titan');
 INSERT INTO s_npc_info (id, name, level, bornEffectTime) VALUES (9162, 916102, 20, 500);
-INSERT INTO s_npc_info (id, name, level, bornEffectTime) VALUES (9163, 916103, 50, 1000);
+INSERT INTO s_npc_info (id, name, level, bornEffectTime, model) VALUES (9163, 916103, 50, 1000, 'mon_limit_warden');
 INSERT INTO s_samsara_tower_floor (id, refreshDelay, timeLimit, icon) VALUES (1, 5, 120, 'samsara_floor_1');
 INSERT INTO s_samsara_tower_floor (id, refreshDelay, timeLimit, icon) VALUES (2, 5, 120, 'samsara_floor_2');
 INSERT INTO s_samsara_tower_floor (id, refreshDelay, timeLimit, icon) VALUES (3, 5, 120, 'samsara_floor_3');
