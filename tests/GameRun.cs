@@ -112,7 +112,7 @@ namespace Tests
         {
             Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
             Assert.True(Answered(run, () => Seed.ActivityListFrame.Instance != null));
-            Seed.App.game.guiMgr.sendEvnet("ActivityList_attend", tag);
+            Assert.True(Host.Click("UI Root/ActivityList/ActivityList_attend", tag));
         }
 
         /// <summary>How many requests of the id the game has sent the server.</summary>
@@ -155,7 +155,8 @@ namespace Tests
         {
             Assert.False(Seed.ConnectingFrame.islock);
             string text = CommonDialog.Instance.lblText.text;
-            Seed.App.game.guiMgr.sendEvnet("CommonDialog_Sure", string.Empty);
+            Assert.True(Host.Click("UI Root/CommonDialog/CommonDialog_Sure"));
+            Host.Frames(1);
             return text;
         }
 
