@@ -11,14 +11,14 @@ namespace Tests
         static void OpenCards(GameRun run)
         {
             run.EnterMainCity();
-            App.game.guiMgr.sendEvnet("MainCityFunc_Func", "card");
+            Menu(run, "card");
             Assert.True(Answered(run, () => CardFrame.Instance != null));
         }
 
         static void OpenPartners(GameRun run)
         {
             OpenCards(run);
-            App.game.guiMgr.sendEvnet("Card_PartnerPower", string.Empty);
+            Assert.True(Host.Click("UI Root/Card/Card_PartnerPower"));
             Assert.True(Answered(run, () => ProtectPartnerFrame.Instance != null));
         }
 
@@ -34,14 +34,14 @@ namespace Tests
                 Assert.Equal("Diamond banquet", Card.Instance.GetTreatItemByIndex(1).Desc.text);
                 Assert.Equal("3", Card.Instance.GetTreatItemByIndex(1).Count.text);
 
-                App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "0");
+                Assert.True(Host.Click("UI Root/Card/Card_ClickGroupItem", "0"));
                 Assert.True(Answered(run, () => CardMgr.Instance.GetCardCount() == 3));
                 Assert.Equal(card.BanquetsType.COIN, Sent<card.Banquets>(run, 24, 6).type);
                 Assert.Equal("Lv:20", Card.Instance.GetItemByIndex(2).lvl.text);
                 // The coin banquet opened 4 draws of the next one.
                 Assert.Equal("4", Card.Instance.GetTreatItemByIndex(1).Count.text);
 
-                App.game.guiMgr.sendEvnet("Card_All", string.Empty);
+                Assert.True(Host.Click("UI Root/Card/Card_All"));
                 Assert.True(Answered(run, () => CardMgr.Instance.GetCardCount() == 0));
                 // The gold card pays out its coins; the table is blank again.
                 Assert.Equal("500", Card.Instance.GetMoneyItemByIndex(1).money.text);
@@ -60,17 +60,17 @@ namespace Tests
                 App.game.localUserData.Coin = 9000;
                 App.game.localUserData.Diaminds_Blue = 50;
                 // Ten coin draws cost 10000.
-                App.game.guiMgr.sendEvnet("Card_ClickTenCard", "0");
+                Assert.True(Host.Click("UI Root/Card/Card_ClickTenCard", "0"));
                 Assert.Equal("Not enough gold.", Refused());
                 // The grand peach banquet has no free draw left, and a paid one costs 100 diamonds.
-                App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "4");
+                Assert.True(Host.Click("UI Root/Card/Card_ClickGroupItem", "4"));
                 Assert.Equal("Not enough diamonds.", Refused());
 
                 run.Server.Replies[(24, 2)] = new System.Collections.Generic.List<(int, object)> { (GameServer.Server.Id(24, 2), full) };
-                App.game.guiMgr.sendEvnet("Card_Back", string.Empty);
-                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "card");
+                Assert.True(Host.Click("UI Root/Card/Card_Back"));
+                Menu(run, "card");
                 Assert.True(Answered(run, () => CardMgr.Instance.IsMaxCard()));
-                App.game.guiMgr.sendEvnet("Card_ClickGroupItem", "0");
+                Assert.True(Host.Click("UI Root/Card/Card_ClickGroupItem", "0"));
                 Assert.Equal("The table is full: take the cards first.", Refused());
             }
         }
@@ -83,7 +83,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 24, 4, kept)))
             {
                 OpenCards(run);
-                App.game.guiMgr.sendEvnet("Card_All", string.Empty);
+                Assert.True(Host.Click("UI Root/Card/Card_All"));
                 Assert.True(Answered(run, () => CommonDialog.Instance != null));
                 Assert.Equal("No card could be taken: the partner list is full.", CommonDialog.Instance.lblText.text);
                 Assert.Equal(2, CardMgr.Instance.GetCardCount());
@@ -102,8 +102,8 @@ namespace Tests
                 Assert.Equal("Fox spirit", ProtectPartner.Instance.CurPartnerItem.partnerName.text);
                 Assert.Equal("1", ProtectPartner.Instance.prop.qualabel.text);
 
-                App.game.guiMgr.sendEvnet("ProtectPartner_Item", "2");
-                App.game.guiMgr.sendEvnet("ProtectPartner_Use", string.Empty);
+                Assert.True(Host.Click("UI Root/ProtectPartner/ProtectPartner_Item", "2"));
+                Assert.True(Host.Click("UI Root/ProtectPartner/ProtectPartner_Use"));
                 Assert.True(Answered(run, () => CardMgr.Instance.GetUsePartner().severid == 102));
                 card.UseCard use = Sent<card.UseCard>(run, 24, 14);
                 Assert.Equal(101, use.from_id);
@@ -111,23 +111,23 @@ namespace Tests
                 Assert.False(ProtectPartner.Instance.ChangeEvt.gameObject.activeSelf);
 
                 // Fox spirit 101 uses up 103 and turns into Fox sage.
-                App.game.guiMgr.sendEvnet("ProtectPartner_Item", "0");
-                App.game.guiMgr.sendEvnet("ProtectPartner_FlyUp", string.Empty);
-                App.game.guiMgr.sendEvnet("FlyUp_Item", "1");
-                App.game.guiMgr.sendEvnet("FlyUp_PowerUp", string.Empty);
+                Assert.True(Host.Click("UI Root/ProtectPartner/ProtectPartner_Item", "0"));
+                Assert.True(Host.Click("UI Root/ProtectPartner/ProtectPartner_FlyUp"));
+                Assert.True(Host.Click("UI Root/FlyUp/FlyUp_Item", "1"));
+                Assert.True(Host.Click("UI Root/FlyUp/FlyUp_PowerUp"));
                 Assert.True(Answered(run, () => CardMgr.Instance.GetPartnerCount() == 3));
                 Assert.Equal(new long[] { 103 }, Sent<card.PowerUp>(run, 24, 12).list);
                 Assert.Equal("Fox sage", FlyUp.Instance.AfterPartnerItem.GetComponent<PartnerItem>().partnerName.text);
-                App.game.guiMgr.sendEvnet("FlyUp", string.Empty);
+                Assert.True(Host.Click("UI Root/FlyUp/FlyUp"));
 
                 // It eats 104 (102 is in use) and reaches level 4.
-                App.game.guiMgr.sendEvnet("ProtectPartner_Swallow", string.Empty);
-                App.game.guiMgr.sendEvnet("Swallow_Item", "0");
-                App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
+                Assert.True(Host.Click("UI Root/ProtectPartner/ProtectPartner_Swallow"));
+                Assert.True(Host.Click("UI Root/Swallow/Swallow_Item", "0"));
+                Assert.True(Host.Click("UI Root/Swallow/Swallow_LevelUp"));
                 Assert.True(Answered(run, () => CardMgr.Instance.GetPartnerCount() == 2));
                 Assert.Equal(new long[] { 104 }, Sent<card.LevelUp>(run, 24, 10).list);
                 Assert.Equal("15", Swallow.Instance.prop.explabel.text);
-                App.game.guiMgr.sendEvnet("Swallow", string.Empty);
+                Assert.True(Host.Click("UI Root/Swallow/Swallow"));
                 Assert.Equal("4/20", ProtectPartner.Instance.prop.lvlabel.text);
                 Assert.False(ProtectPartner.Instance.PartnerObjsController.items[2].gameObject.activeSelf);
             }
@@ -142,11 +142,11 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 24, 8, partners)))
             {
                 OpenPartners(run);
-                App.game.guiMgr.sendEvnet("ProtectPartner_Swallow", string.Empty);
-                App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
+                Assert.True(Host.Click("UI Root/ProtectPartner/ProtectPartner_Swallow"));
+                Assert.True(Host.Click("UI Root/Swallow/Swallow_LevelUp"));
                 Assert.Equal("Pick a partner to use up first.", Refused());
-                App.game.guiMgr.sendEvnet("Swallow_Item", "0");
-                App.game.guiMgr.sendEvnet("Swallow_LevelUp", string.Empty);
+                Assert.True(Host.Click("UI Root/Swallow/Swallow_Item", "0"));
+                Assert.True(Host.Click("UI Root/Swallow/Swallow_LevelUp"));
                 Assert.Equal("This partner is at its level limit.", Refused());
             }
         }

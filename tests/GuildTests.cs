@@ -21,13 +21,13 @@ namespace Tests
         {
             OpenGuildList(run);
             Host.Type("UI Root/Guild/createInput", "Dawn");
-            App.game.guiMgr.sendEvnet("Guild_Create", string.Empty);
+            Assert.True(Host.Click("UI Root/Guild/Guild_Create"));
             Assert.True(Answered(run, () => MyGuildFrame.Instance != null && Host.Find("UI Root/MyGuild/Hall") != null));
         }
 
         static void Tag(GameRun run, int tag, string panel)
         {
-            App.game.guiMgr.sendEvnet("MyGuild_Tag", tag.ToString());
+            Assert.True(Host.Click("UI Root/MyGuild/tag" + tag + "/tag"));
             Assert.True(Answered(run, () => Host.Find("UI Root/MyGuild/" + panel) != null));
         }
 
@@ -50,19 +50,19 @@ namespace Tests
                 // Tide was asked already: no join button.
                 Assert.False(Guild.Instance.GetGuildItemByIndex(1).evt.gameObject.activeSelf);
 
-                App.game.guiMgr.sendEvnet("Guild_Apply", "501");
+                Assert.True(Host.Click("UI Root/Guild/Trans/CopyItem(Clone)/evt"));
                 Assert.True(Answered(run, () => !Guild.Instance.GetGuildItemByIndex(0).evt.gameObject.activeSelf));
                 Assert.Equal(501, Sent<group.ApplyGroup>(run, 34, 4).group_id);
                 Assert.True(Tip("Application sent."));
 
                 Host.Type("UI Root/Guild/findInput", "Ember");
-                App.game.guiMgr.sendEvnet("Guild_Find", string.Empty);
+                Assert.True(Host.Click("UI Root/Guild/Guild_Find"));
                 Assert.True(Answered(run, () => Guild.Instance.CurItem.guildname.text == "Ember"));
                 Assert.Equal("Ember", Sent<group.FindGroupByName>(run, 34, 17).name);
                 Assert.Equal("503", Guild.Instance.CurItem.evt.Tag);
 
                 Host.Type("UI Root/Guild/createInput", "Dawn");
-                App.game.guiMgr.sendEvnet("Guild_Create", string.Empty);
+                Assert.True(Host.Click("UI Root/Guild/Guild_Create"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/MyGuild/Hall") != null));
                 Assert.Equal("Dawn", Sent<group.CreateGroup>(run, 34, 0).name);
                 Assert.Null(GuildFrame.Instance);
@@ -82,21 +82,21 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 34, 15, full)))
             {
                 OpenGuildList(run);
-                App.game.guiMgr.sendEvnet("Guild_Create", string.Empty);
+                Assert.True(Host.Click("UI Root/Guild/Guild_Create"));
                 Assert.Equal("Enter a guild name.", Refused());
                 Host.Type("UI Root/Guild/findInput", "  ");
-                App.game.guiMgr.sendEvnet("Guild_Find", string.Empty);
+                Assert.True(Host.Click("UI Root/Guild/Guild_Find"));
                 Assert.Equal("Enter a guild name.", Refused());
                 Assert.False(WasSent(run, 34, 0) || WasSent(run, 34, 17));
 
                 GameRun.Reply(run.Server, 34, 15, new group.FindGroupAllResponse { groups = { new group.GroupInfo { group_id = 700, name = "Last", level = 2, member_max = 20 } } });
-                App.game.guiMgr.sendEvnet("Guild_More", string.Empty);
+                Assert.True(Host.Click("UI Root/Guild/Guild_More"));
                 Assert.True(Answered(run, () => GuildMgr.Instance.guilds.Count == 11));
                 Assert.Equal(10, Sent<group.FindGroupAll>(run, 34, 15).opera_start);
                 Assert.Equal("Last", Guild.Instance.GetGuildItemByIndex(10).guildname.text);
 
                 int asked = SentCount(run, 34, 15);
-                App.game.guiMgr.sendEvnet("Guild_More", string.Empty);
+                Assert.True(Host.Click("UI Root/Guild/Guild_More"));
                 Assert.True(Tip("No more guilds."));
                 Host.Frames(20);
                 Assert.Equal(asked, SentCount(run, 34, 15));
@@ -114,21 +114,21 @@ namespace Tests
                 Tag(run, 1, "Manage/member/row2");
                 Assert.Equal(new[] { "Aki 30 Chairman 1200", "Bo 25 Vice chairman 800", "Cy 22 Member 300" }, Rows("Manage/member"));
 
-                App.game.guiMgr.sendEvnet("MyGuild_Apply", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Apply"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/MyGuild/Manage/apply/row0") != null));
-                App.game.guiMgr.sendEvnet("MyGuild_Accept", "10004");
+                Assert.True(Host.Click("UI Root/MyGuild/Manage/apply/row0/button1"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/MyGuild/Manage/apply/row0") == null));
                 Assert.Equal(10004, Sent<group.AcceptApply>(run, 34, 6).role_id);
                 Assert.Equal("4/30", Text("UI Root/MyGuild/Manage/member/infoLab"));
                 Assert.Equal("Dee 18 Member 0", Rows("Manage/member")[3]);
                 Assert.False(MyGuild.Instance.tag[1].hint.activeSelf);
 
-                App.game.guiMgr.sendEvnet("MyGuild_Position", "10003");
+                Assert.True(Host.Click("UI Root/MyGuild/Manage/member/row2/button2"));
                 Assert.True(Answered(run, () => Rows("Manage/member")[2] == "Cy 22 Vice chairman 300"));
                 Assert.Equal(2, (int)Sent<group.OpratePosition>(run, 34, 10).position);
                 Assert.Equal("Demote", Text("UI Root/MyGuild/Manage/member/row2/button2Lab"));
 
-                App.game.guiMgr.sendEvnet("MyGuild_Kick", "10002");
+                Assert.True(Host.Click("UI Root/MyGuild/Manage/member/row1/button1"));
                 Assert.True(Answered(run, () => Rows("Manage/member").Length == 3));
                 Assert.Equal(10002, Sent<group.KickMember>(run, 34, 12).role_id);
                 Assert.Equal("3/30", Text("UI Root/MyGuild/Manage/member/infoLab"));
@@ -142,28 +142,28 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 FoundGuild(run);
-                App.game.guiMgr.sendEvnet("MyGuild_EditNotice", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_EditNotice"));
                 Assert.Equal("Enter a text.", Refused());
                 Host.Type("UI Root/MyGuild/Hall/noticeInput", "Welcome!");
-                App.game.guiMgr.sendEvnet("MyGuild_EditNotice", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_EditNotice"));
                 Assert.True(Answered(run, () => Text("UI Root/MyGuild/Hall/noticeLab") == "Welcome!"));
                 Assert.Equal("Welcome!", Sent<group.EditGroup>(run, 34, 2).notice);
 
                 Tag(run, 2, "Build/row0");
-                App.game.guiMgr.sendEvnet("MyGuild_BuildUp", "1");
+                Assert.True(Host.Click("UI Root/MyGuild/Build/row0/button1"));
                 Assert.True(Answered(run, () => Rows("Build")[0] == "Hall 4 "));
                 Assert.Equal(4, MyGuildMgr.Instance.MyGuildLevel);
 
                 Tag(run, 3, "Skill/row1");
-                App.game.guiMgr.sendEvnet("MyGuild_SkillUp", "2");
+                Assert.True(Host.Click("UI Root/MyGuild/Skill/row1/button1"));
                 Assert.True(Answered(run, () => Rows("Skill")[1] == "Defense 1 "));
                 Assert.Equal(2, Sent<group.GroupSkillUpgrade>(run, 34, 42).skill_id);
 
-                App.game.guiMgr.sendEvnet("MyGuild_Rank", "1");
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Rank", "1"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/MyGuild/Rank/row1") != null));
                 Assert.Equal("Our rank: 2", Text("UI Root/MyGuild/Rank/infoLab"));
                 Assert.Equal(new[] { "1. Tide 2 61000", "2. Dawn 3 52000" }, Rows("Rank"));
-                App.game.guiMgr.sendEvnet("MyGuild_Rank", "3");
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Rank", "3"));
                 Assert.True(Answered(run, () => Rows("Rank")[0] == "1. Tide  36"));
             }
         }
@@ -174,33 +174,33 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 FoundGuild(run);
-                App.game.guiMgr.sendEvnet("MyGuild_Contribute", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Contribute"));
                 MyGuildContribute view = MyGuildContribute.Instance;
                 Assert.Equal("10000", view.goldNumbLab.text);
                 Assert.Equal("1", view.getContByGoldLab.text);
                 // 100000 gold is ten steps of 10000 at the fifth row's rate 1.5.
-                App.game.guiMgr.sendEvnet("MyGUIldContribute_Add", "1");
-                App.game.guiMgr.sendEvnet("MyGUIldContribute_Add", "1");
-                App.game.guiMgr.sendEvnet("MyGUIldContribute_Add", "1");
+                Assert.True(Host.Click("UI Root/MyGuildContribute/MyGUIldContribute_Add", "1"));
+                Assert.True(Host.Click("UI Root/MyGuildContribute/MyGUIldContribute_Add", "1"));
+                Assert.True(Host.Click("UI Root/MyGuildContribute/MyGUIldContribute_Add", "1"));
                 Assert.Equal("100000", view.goldNumbLab.text);
                 Assert.Equal("15", view.getContByGoldLab.text);
-                App.game.guiMgr.sendEvnet("MyGUIldContribute_Contribute", "1");
+                Assert.True(Host.Click("UI Root/MyGuildContribute/MyGUIldContribute_Contribute", "1"));
                 Assert.True(Answered(run, () => view.timeLab.text == "2/3"));
                 group.Contribute sent = Sent<group.Contribute>(run, 34, 34);
                 Assert.Equal(lib.ItemType.coin, sent.type);
                 Assert.Equal(100000, sent.number);
                 Assert.Equal("52150", view.guildMoney.text);
                 Assert.True(Tip("Donated: guild funds +150, contribution +15"));
-                App.game.guiMgr.sendEvnet("MyGUIldContribute_Close", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuildContribute/MyGUIldContribute_Close"));
                 Assert.Equal("415/1215", Text("UI Root/MyGuild/Hall/contributeLab"));
 
-                App.game.guiMgr.sendEvnet("MyGuild_Shop", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Shop"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/MyGuild/Shop/row1") != null));
                 Assert.Equal(new[] { "Guild token  100", "Guild chest  300" }, Rows("Shop"));
-                App.game.guiMgr.sendEvnet("MyGuild_ShopBuy", "913002,300");
+                Assert.True(Host.Click("UI Root/MyGuild/Shop/row1/button1"));
                 Assert.True(Answered(run, () => Text("UI Root/MyGuild/Shop/infoLab") == "115"));
                 Assert.Equal(913002, Sent<group.ShopBuy>(run, 34, 38).item_id);
-                App.game.guiMgr.sendEvnet("MyGuild_ShopBuy", "913002,300");
+                Assert.True(Host.Click("UI Root/MyGuild/Shop/row1/button1"));
                 Assert.Equal("Not enough contribution.", Refused());
                 Assert.Equal(1, SentCount(run, 34, 38));
             }
@@ -213,7 +213,7 @@ namespace Tests
             {
                 FoundGuild(run);
                 Tag(run, 1, "Manage/member/row0");
-                App.game.guiMgr.sendEvnet("MyGuild_Exit", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Exit"));
                 Assert.Equal("Dissolve the guild?", SelectDialog.Instance.lblText.text);
                 Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
                 Assert.True(Answered(run, () => MyGuildMgr.Instance.dissoluteTime == 86400));
@@ -223,7 +223,7 @@ namespace Tests
                 // The chairman stays in the guild until the time runs out.
                 Assert.Equal(501, App.game.localUserData.MyGuildId);
 
-                App.game.guiMgr.sendEvnet("MyGuild_CancelDissolve", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_CancelDissolve"));
                 Assert.True(Answered(run, () => MyGuildMgr.Instance.dissoluteTime == -1));
                 Assert.True(member.dissolveButton.activeSelf);
                 Assert.True(WasSent(run, 34, 44));
@@ -241,28 +241,28 @@ namespace Tests
             }))
             {
                 OpenGuildList(run);
-                App.game.guiMgr.sendEvnet("Guild_Apply", "501");
+                Assert.True(Host.Click("UI Root/Guild/Trans/CopyItem(Clone)/evt"));
                 Assert.True(Answered(run, () => App.game.localUserData.MyGuildId == 501));
                 Assert.Equal(4, App.game.localUserData.myGuildStatusId);
                 Assert.Equal("Dawn Member", ObjectContainer.GetPlayerObject(App.game.localUserData.UserID).actorData.guildTitle);
 
-                App.game.guiMgr.sendEvnet("Guild", string.Empty);
+                Assert.True(Host.Click("UI Root/Guild/Guild"));
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area3/guild"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/MyGuild/Hall") != null));
                 Assert.Equal("Member", Text("UI Root/MyGuild/Hall/positionLab"));
                 Host.Type("UI Root/MyGuild/Hall/noticeInput", "Hi");
-                App.game.guiMgr.sendEvnet("MyGuild_EditNotice", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_EditNotice"));
                 Assert.Equal("Only the chairman or a vice chairman may do this.", Refused());
 
                 Tag(run, 1, "Manage/member/row2");
                 Assert.DoesNotContain(MyGuildManage.Instance.member.GetComponentsInChildren<MyGuildListItem>(), r => r.button1.gameObject.activeSelf);
                 // Only the chairman or vice chairman applies for the guild battle.
                 Tag(run, 4, "Activity");
-                App.game.guiMgr.sendEvnet("MyGuild_ActivityEnter", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_ActivityEnter"));
                 Assert.Equal("Only the chairman or a vice chairman may do this.", Refused());
                 Assert.False(WasSent(run, 35, 14));
 
-                App.game.guiMgr.sendEvnet("MyGuild_Exit", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Exit"));
                 Assert.Equal("Leave the guild?", SelectDialog.Instance.lblText.text);
                 Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
                 Assert.True(Answered(run, () => MyGuildFrame.Instance == null));
@@ -278,7 +278,7 @@ namespace Tests
                 (GameServer.Server.Id(34, 45), new group.GroupApplyResponse()) }))
             {
                 OpenGuildList(run);
-                App.game.guiMgr.sendEvnet("Guild_Apply", "501");
+                Assert.True(Host.Click("UI Root/Guild/Trans/CopyItem(Clone)/evt"));
                 Assert.True(Answered(run, () => WasSent(run, 34, 4)));
                 Host.Frames(10);
                 Assert.Equal(0, App.game.localUserData.MyGuildId);
@@ -299,17 +299,17 @@ namespace Tests
                 Assert.Equal("5000", view.punchUpApplyFeeLab.text);
                 Assert.Equal(Vector3.one, view.punchUpApplyTra.localScale);
 
-                App.game.guiMgr.sendEvnet("MyGuild_ActivityEnter", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_ActivityEnter"));
                 Assert.True(Answered(run, () => view.enterButtonLab.text == "Enter"));
                 Assert.Equal(5000, Sent<guild.BattleApply>(run, 35, 14).fee);
                 Assert.Equal(47000, MyGuildMgr.Instance.GuildMoney);
                 Assert.Equal(Vector3.zero, view.punchUpApplyTra.localScale);
 
                 // The challenge needs no application.
-                App.game.guiMgr.sendEvnet("MyGuild_Activity", "1");
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Activity", "1"));
                 Assert.Equal("Enter", view.enterButtonLab.text);
-                App.game.guiMgr.sendEvnet("MyGuild_Activity", "0");
-                App.game.guiMgr.sendEvnet("MyGuild_ActivityEnter", string.Empty);
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Activity", "0"));
+                Assert.True(Host.Click("UI Root/MyGuild/MyGuild_ActivityEnter"));
                 Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState));
                 Assert.Equal(0, Sent<guild.BattleEnter>(run, 35, 20).target_id);
                 Assert.Null(Host.Find("UI Root/MyGuild"));
@@ -329,23 +329,23 @@ namespace Tests
                 Assert.Equal("Tide", map.Label_RivalTitle.text);
                 Assert.Equal("2/3", map.Label_RivalNum.text);
 
-                App.game.guiMgr.sendEvnet("GuildBattle_Team", string.Empty);
-                App.game.guiMgr.sendEvnet("GuildBattle_Item", "10002");
+                Assert.True(Host.Click("UI Root/GuildBattle/GuildBattle_Team"));
+                Assert.True(Host.Click("UI Root/GuildBattle/GuildBattle_Item", "10002"));
                 Assert.Equal("3", GuildBattleStatus.Instance.Label_Score.text);
                 Assert.Equal("30%", GuildBattleStatus.Instance.Label_Progress.text);
 
                 // Gus has lost all three flags: he may not be challenged.
-                App.game.guiMgr.sendEvnet("GuildBattle_Rival", string.Empty);
-                App.game.guiMgr.sendEvnet("GuildBattle_Item", "20002");
+                Assert.True(Host.Click("UI Root/GuildBattle/GuildBattle_Rival"));
+                Assert.True(Host.Click("UI Root/GuildBattle/GuildBattle_Item", "20002"));
                 Assert.False(GuildBattleChallenge.Instance.gameObject.activeSelf);
-                App.game.guiMgr.sendEvnet("GuildBattle_Item", "20001");
+                Assert.True(Host.Click("UI Root/GuildBattle/GuildBattle_Item", "20001"));
                 Assert.Equal("Normal", GuildBattleChallenge.Instance.Label_Difficult.text);
                 Assert.True(Host.Click("UI Root/GuildBattle/Challenge/Button_Challenge"));
                 Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState && ActivityMainUIFrame.Instance != null && GameRun.Loaded()));
                 Assert.Equal(20001, Sent<guild.BattleEnter>(run, 35, 20).target_id);
                 Assert.Null(GuildBattleFrame.Instance);
 
-                App.game.guiMgr.sendEvnet("ActivityMainUI_Leave", string.Empty);
+                Assert.True(Host.Click("UI Root/ActivityMainUI/ActivityMainUI_Leave"));
                 Assert.Equal("Leave the guild battle?", SelectDialog.Instance.lblText.text);
                 Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
                 Assert.True(Answered(run, () => App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null));
@@ -375,13 +375,13 @@ namespace Tests
         static void VisitBo(GameRun run, homeland.HomePageResponse home)
         {
             GameRun.Reply(run.Server, 38, 0, home);
-            App.game.guiMgr.sendEvnet("Homeland_Visit", "10002");
+            Assert.True(Host.Click("UI Root/Homeland/friendScroll/friendItem(Clone)"));
             Assert.True(Answered(run, () => HomelandFrame.Instance.homeroleid == 10002));
         }
 
         static void Pick(string screen, params int[] pets)
         {
-            foreach (int pet in pets) App.game.guiMgr.sendEvnet(screen + "_selectpet", pet.ToString());
+            foreach (int pet in pets) Assert.True(Host.Click("UI Root/" + screen + "/" + screen + "_selectpet", pet.ToString()));
         }
 
         [Fact]
@@ -396,7 +396,7 @@ namespace Tests
                 Assert.Equal("Held by Fay (level 28) for 30:00", view.ownerLab.text);
                 Assert.Equal("Bo", Host.Find("UI Root/Homeland/friendScroll/friendItem(Clone)").GetComponent<HomelandItem>().rolename.text);
 
-                App.game.guiMgr.sendEvnet("Homeland_Land", "2");
+                Assert.True(Host.Click("UI Root/Homeland/landLabs1/landLabs"));
                 Assert.True(Answered(run, () => view.landLabs[1].text == "Growing Moon seed"));
                 homeland.FieldOperate sow = Sent<homeland.FieldOperate>(run, 38, 2);
                 Assert.Equal(2, sow.operate_id);
@@ -405,13 +405,13 @@ namespace Tests
                 Assert.True(run.RunUntil(() => view.levelLab.text == "5"));
                 Assert.True(Tip("Seed sown."));
 
-                App.game.guiMgr.sendEvnet("Homeland_Land", "3");
+                Assert.True(Host.Click("UI Root/Homeland/landLabs2/landLabs"));
                 Assert.True(Tip("Still growing."));
-                App.game.guiMgr.sendEvnet("Homeland_Chest", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Chest"));
                 Assert.True(Answered(run, () => Tip("The chest gave 500 coins.")));
 
                 Host.Type("UI Root/Homeland/searchInput", "Cy");
-                App.game.guiMgr.sendEvnet("Homeland_Search", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Search"));
                 Assert.True(Answered(run, () => Sent<homeland.FriendList>(run, 38, 1).var == "Cy"));
                 Assert.Equal(3, Sent<homeland.FriendList>(run, 38, 1).type);
             }
@@ -423,20 +423,20 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 OpenHome(run);
-                App.game.guiMgr.sendEvnet("Homeland_Search", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Search"));
                 Assert.Equal("Enter a name.", Refused());
                 VisitBo(run, Home(10002, "Bo", new homeland.HomePageResponse.FieldInfo { field_id = 1, status = 3, seed_id = 913003 },
                     new homeland.HomePageResponse.FieldInfo { field_id = 2, status = 1 }));
                 Assert.Equal("Bo", Homeland.Instance.nameLab.text);
-                App.game.guiMgr.sendEvnet("Homeland_Land", "2");
+                Assert.True(Host.Click("UI Root/Homeland/landLabs1/landLabs"));
                 Host.Frames(10);
                 Assert.False(WasSent(run, 38, 2));
-                App.game.guiMgr.sendEvnet("Homeland_Chest", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Chest"));
                 Assert.True(Tip("The chest is not full yet."));
                 Assert.False(WasSent(run, 38, 14));
 
                 GameRun.Reply(run.Server, 38, 2, new homeland.FieldOperateResponse { role_id = 10002, field_id = 1, operate_id = 4 });
-                App.game.guiMgr.sendEvnet("Homeland_Land", "1");
+                Assert.True(Host.Click("UI Root/Homeland/landLabs0/landLabs"));
                 Assert.True(Answered(run, () => Tip("Picked.")));
                 homeland.FieldOperate pick = Sent<homeland.FieldOperate>(run, 38, 2);
                 Assert.Equal(10002, pick.role_id);
@@ -450,39 +450,39 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 OpenHome(run);
-                App.game.guiMgr.sendEvnet("Homeland_Message", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Message"));
                 Assert.True(Answered(run, () => HomelandMessageBoard.Instance != null && HomelandMessageBoard.Instance.messages.Count == 2));
                 HomelandMessageBoard board = HomelandMessageBoard.Instance;
                 Assert.Equal("15", board.popularityLabel.text);
                 Assert.Equal("See you in the guild", board.messages[1].messageContext.text);
 
-                App.game.guiMgr.sendEvnet("HomelandMessageBoard_Send", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandMessageBoard/HomelandMessageBoard_Send"));
                 Assert.Equal("Write a message.", Refused());
                 Host.Type("UI Root/HomelandMessageBoard/messageInput", new string('a', 101));
-                App.game.guiMgr.sendEvnet("HomelandMessageBoard_Send", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandMessageBoard/HomelandMessageBoard_Send"));
                 Assert.Equal("The message is too long.", Refused());
                 Assert.False(WasSent(run, 38, 5));
 
                 int asked = SentCount(run, 38, 4);
                 Host.Type("UI Root/HomelandMessageBoard/messageInput", "Hello!");
-                App.game.guiMgr.sendEvnet("HomelandMessageBoard_Send", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandMessageBoard/HomelandMessageBoard_Send"));
                 // Once written, the board is fetched again.
                 Assert.True(Answered(run, () => SentCount(run, 38, 4) > asked && board.messages.Count == 2));
                 homeland.HomeMessageWrite write = Sent<homeland.HomeMessageWrite>(run, 38, 5);
                 Assert.Equal(10001, write.role_id);
                 Assert.Equal("Hello!", write.message);
 
-                App.game.guiMgr.sendEvnet("HomelandMessageBoard_Delete", "1");
+                Assert.True(Host.Click("UI Root/HomelandMessageBoard/messageScrollView/messageItem(Clone)/messageDelete"));
                 Assert.True(run.RunUntil(() => WasSent(run, 38, 6)));
                 Assert.Equal(1, Sent<homeland.HomeMessageDelete>(run, 38, 6).id);
                 Assert.Equal(new[] { "Cy" }, board.messages.Select(m => m.playerName.text));
 
-                App.game.guiMgr.sendEvnet("HomelandMessageBoard_Tag2", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandMessageBoard/HomelandMessageBoard_Tag2"));
                 Assert.True(Answered(run, () => board.newses.Count == 1));
                 Assert.Equal("Bo picked 3 from your fields", board.newses[0].newsContext.text);
                 Assert.Equal("10002", board.newses[0].visitBack.Tag);
                 GameRun.Reply(run.Server, 38, 0, Home(10002, "Bo"));
-                App.game.guiMgr.sendEvnet("HomelandMessageBoard_Visit", "10002");
+                Assert.True(Host.Click("UI Root/HomelandMessageBoard/newsScrollView/newsItem(Clone)/visitBack"));
                 Assert.True(Answered(run, () => Homeland.Instance.nameLab.text == "Bo"));
                 Assert.Null(HomelandMessageBoardFrame.Instance);
             }
@@ -495,10 +495,10 @@ namespace Tests
             {
                 OpenHome(run);
                 // The own home is not occupied.
-                App.game.guiMgr.sendEvnet("Homeland_Occupy", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Occupy"));
                 Assert.True(Tip("This home cannot be occupied."));
                 VisitBo(run, Home(10002, "Bo"));
-                App.game.guiMgr.sendEvnet("Homeland_Occupy", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Occupy"));
                 Assert.True(Answered(run, () => HomelandOccupation.Instance != null && HomelandOccupation.Instance.allPets.Count == 3));
                 HomelandOccupation view = HomelandOccupation.Instance;
                 Assert.Equal("Occupy", view.buttonName.text);
@@ -506,7 +506,7 @@ namespace Tests
                 Assert.Equal("850", view.enemyPetCombat.text);
 
                 Pick("HomelandOccupation", 913001, 913002);
-                App.game.guiMgr.sendEvnet("HomelandOccupation_fightstart", "10002");
+                Assert.True(Host.Click("UI Root/HomelandOccupation/occupationEvent"));
                 Assert.True(Tip("Choose three pets."));
                 Assert.False(WasSent(run, 38, 12));
                 // A second touch lets a pet go again, while fewer than three are chosen.
@@ -516,7 +516,7 @@ namespace Tests
                 Assert.True(Tip("Three pets at most."));
                 Assert.Equal("2400", view.myPetCombat.text);
 
-                App.game.guiMgr.sendEvnet("HomelandOccupation_fightstart", "10002");
+                Assert.True(Host.Click("UI Root/HomelandOccupation/occupationEvent"));
                 Assert.True(Answered(run, () => HomelandFight.Instance != null && HomelandFightFrame.Instance != null));
                 homeland.HomeOccupyAttack attack = Sent<homeland.HomeOccupyAttack>(run, 38, 12);
                 Assert.True(attack.occupy);
@@ -533,7 +533,7 @@ namespace Tests
                 Assert.False(fight.failObj.activeSelf);
                 // Back to the home fought for.
                 int pages = SentCount(run, 38, 0);
-                App.game.guiMgr.sendEvnet("HomelandFight_continue", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandFight/HomelandFight_continue"));
                 Assert.True(Answered(run, () => SentCount(run, 38, 0) > pages));
                 Assert.Null(HomelandFightFrame.Instance);
                 Assert.Equal(10002, Sent<homeland.HomePage>(run, 38, 0).role_id);
@@ -551,19 +551,19 @@ namespace Tests
             {
                 OpenHome(run);
                 // Fay holds the own home: the rescue fights her.
-                App.game.guiMgr.sendEvnet("Homeland_Rescue", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Rescue"));
                 Assert.True(Answered(run, () => HomelandOccupation.Instance != null && HomelandOccupation.Instance.allPets.Count == 3));
                 Assert.Equal("Defend", HomelandOccupation.Instance.buttonName.text);
                 Pick("HomelandOccupation", 913001, 913002, 913003);
                 int pages = SentCount(run, 38, 0);
-                App.game.guiMgr.sendEvnet("HomelandOccupation_fightstart", "10006");
+                Assert.True(Host.Click("UI Root/HomelandOccupation/occupationEvent"));
                 Assert.True(Answered(run, () => Tip("Nobody fought: the home is unguarded.")));
                 Assert.False(Sent<homeland.HomeOccupyAttack>(run, 38, 12).occupy);
                 Assert.Equal(10006, Sent<homeland.HomeOccupyAttack>(run, 38, 12).target_id);
                 Assert.Null(HomelandFightFrame.Instance);
                 Assert.True(run.RunUntil(() => SentCount(run, 38, 0) > pages));
 
-                App.game.guiMgr.sendEvnet("Homeland_Molest", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Molest"));
                 Assert.True(Answered(run, () => Tip("Nobody to visit now.")));
                 Assert.Null(HomelandMolestFrame.Instance);
             }
@@ -578,23 +578,23 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 OpenHome(run);
-                App.game.guiMgr.sendEvnet("Homeland_Guard", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Guard"));
                 Assert.True(Answered(run, () => HomelandGuard.Instance != null && HomelandGuard.Instance.allPets.Count == 3));
                 HomelandGuard view = HomelandGuard.Instance;
                 Assert.True(view.startGuard.activeSelf);
                 Pick("HomelandGuard", 913001, 913002);
-                App.game.guiMgr.sendEvnet("HomelandGuard_start", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandGuard/HomelandGuard_start"));
                 Assert.True(Tip("Choose three pets."));
                 Pick("HomelandGuard", 913003);
                 Assert.Equal("2400", view.petCombat.text);
-                App.game.guiMgr.sendEvnet("HomelandGuard_start", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandGuard/HomelandGuard_start"));
                 Assert.True(run.RunUntil(() => WasSent(run, 38, 13)));
                 Assert.Equal(new[] { 913001, 913002, 913003 }, Sent<homeland.HomeOccupyDefend>(run, 38, 13).pets);
                 Assert.True(Tip("Your pets stand guard."));
                 Assert.Null(HomelandGuardFrame.Instance);
 
                 GameRun.Reply(run.Server, 38, 10, guarding);
-                App.game.guiMgr.sendEvnet("Homeland_Guard", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Guard"));
                 Assert.True(Answered(run, () => HomelandGuard.Instance != null && HomelandGuard.Instance.allPets.Count == 2));
                 view = HomelandGuard.Instance;
                 Assert.Equal("01:30:00", view.guardTime.text);
@@ -612,19 +612,19 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 OpenHome(run);
-                App.game.guiMgr.sendEvnet("Homeland_Molest", string.Empty);
+                Assert.True(Host.Click("UI Root/Homeland/Homeland_Molest"));
                 Assert.True(Answered(run, () => HomelandMolest.Instance != null && HomelandMolestFrame.Instance != null));
                 HomelandMolest view = HomelandMolest.Instance;
                 Assert.Equal("0/3", view.placateLabel.text);
                 Assert.Equal("3/3", view.molestLabel.text);
 
-                App.game.guiMgr.sendEvnet("HomelandMolest_Molest", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandMolest/HomelandMolest_Molest"));
                 Assert.True(Tip("No more of that today."));
                 Assert.False(WasSent(run, 38, 16));
 
-                App.game.guiMgr.sendEvnet("HomelandMolest_Chose", "10003");
+                Assert.True(Host.Click("UI Root/HomelandMolest/HomelandMolest_Chose", "10003"));
                 GameRun.Reply(run.Server, 38, 16, new homeland.HomeInteractionResponse { type = 1, target_name = "Cy" });
-                App.game.guiMgr.sendEvnet("HomelandMolest_Placate", string.Empty);
+                Assert.True(Host.Click("UI Root/HomelandMolest/HomelandMolest_Placate"));
                 Assert.True(Answered(run, () => view.placateLabel.text == "1/3"));
                 homeland.HomeInteraction act = Sent<homeland.HomeInteraction>(run, 38, 16);
                 Assert.Equal(10003, act.target_id);

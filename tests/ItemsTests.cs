@@ -362,7 +362,7 @@ namespace Tests
                 Assert.Equal("Gild", rows[1].nameLabel.text);
                 Assert.Equal(string.Empty, rows[2].nameLabel.text);
 
-                App.game.guiMgr.sendEvnet("Strengthen_Item_Clicked", "3");
+                Assert.True(Host.Click("UI Root/IWantStronger/Strengthen_Item_Clicked", "3"));
                 Assert.True(Tip("Opens at level 30."));
                 Assert.True(Host.Click("UI Root/IWantStronger/itemsGroup/itemsPage/items1/items"));
                 Assert.True(Answered(run, () => EquipmentFrame.Instance != null && Equipment.Instance.gild.lvLab.text == "2"));

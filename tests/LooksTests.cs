@@ -8,11 +8,6 @@ namespace Tests
 {
     public class LooksTests
     {
-        static void Event(string name, string tag = "")
-        {
-            App.game.guiMgr.sendEvnet(name, tag);
-        }
-
         static string Dialog()
         {
             return CommonDialog.Instance != null && App.game.guiMgr.getFrame("CommonDialog").Active ? CommonDialog.Instance.lblText.text : null;
@@ -32,10 +27,10 @@ namespace Tests
                 Assert.Equal("90", Weapon.Instance.GetNextItemByIndex(0).value.text);
                 Assert.Equal("Daily reward: 50 souls", Weapon.Instance.item.reward.text);
 
-                Event("Weapon_Immit");
+                Assert.True(Host.Click("UI Root/Weapon/Weapon_Immit"));
                 Assert.True(Answered(run, () => WeaponMgr.Instance.weapon_role.num == 4));
                 Assert.Equal("72", Weapon.Instance.GetItemByIndex(0).value.text);
-                Event("Weapon_ImmitDiamond");
+                Assert.True(Host.Click("UI Root/Weapon/Weapon_ImmitDiamond"));
                 Assert.True(Answered(run, () => WeaponMgr.Instance.weapon_role.grade == 2));
                 Assert.Equal("Jade Gourd", Weapon.Instance.title.text);
                 Assert.Equal("Infusions 0/8", Weapon.Instance.coinitem.count.text);
@@ -55,13 +50,13 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "weapon");
                 Assert.True(Answered(run, () => Weapon.Instance != null && Weapon.Instance.title.text == "Jade Gourd"));
-                Event("Weapon_Immit");
+                Assert.True(Host.Click("UI Root/Weapon/Weapon_Immit"));
                 Assert.Equal("This artifact is at its highest step.", Dialog());
 
                 App.game.localUserData.Coin = 399;
-                Event("Weapon_Left");
+                Assert.True(Host.Click("UI Root/Weapon/Weapon_Left"));
                 Assert.Equal("Beast Bell", Weapon.Instance.title.text);
-                Event("Weapon_Immit");
+                Assert.True(Host.Click("UI Root/Weapon/Weapon_Immit"));
                 Assert.Equal("Not enough gold.", Dialog());
                 Assert.Equal(0, WeaponMgr.Instance.weapon_pet.num);
             }
@@ -75,7 +70,7 @@ namespace Tests
                 run.EnterMainCity();
                 MsgPVP.SendSinglePvp();
                 Assert.True(Answered(run, () => SinglePvpFrame.Instance != null && SinglePvp.Instance.CanAward.localScale == Vector3.one));
-                Event("SinglePvp_Award");
+                Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Award"));
                 Assert.True(Answered(run, () => SinglePvp.Instance.CanAward.localScale == Vector3.zero));
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
             }
@@ -93,7 +88,7 @@ namespace Tests
                 Assert.Equal("Feather Wings", Wing.Instance.wingNameLab.text);
                 Assert.Equal("+20", attack.nextPropVal.text);
 
-                Event("Wing_Upgrade");
+                Assert.True(Host.Click("UI Root/Wing/Wing_Upgrade"));
                 Assert.True(Answered(run, () => App.game.localUserData.wingLv == 1));
                 attack = Wing.Instance.wingPropItemsControl.GetItem(0);
                 Assert.Equal("+20", attack.curPropVal.text);
@@ -119,10 +114,11 @@ namespace Tests
                 App.game.localUserData.wingLv = 1;
                 App.game.localUserData.Coin = 1999;
                 WingFrame.Register();
-                Event("Wing_Upgrade");
+                Host.Frames(1);
+                Assert.True(Host.Click("UI Root/Wing/Wing_Upgrade"));
                 Assert.Equal("Not enough gold.", Dialog());
                 App.game.localUserData.wingLv = 5;
-                Event("Wing_Upgrade");
+                Assert.True(Host.Click("UI Root/Wing/Wing_Upgrade"));
                 Assert.Equal("Your wings are at the highest level.", Dialog());
                 Assert.Equal(5, App.game.localUserData.wingLv);
             }
@@ -140,16 +136,16 @@ namespace Tests
                 Assert.Equal("Novice Hero", Profile.Instance.titleLab.text);
                 Assert.Equal(Vector3.zero, Profile.Instance.Trans_OtherUser.localScale);
 
-                Event("Profile_Attribute");
+                Assert.True(Host.Click("UI Root/Profile/Profile_Attribute"));
                 Assert.True(Answered(run, () => Profile.Instance.attributeTran.localScale == Vector3.one));
                 Assert.Equal("Attack: 320\nDefence: 150\nHealth: 2400", Profile.Instance.attributeLab.text);
-                Event("Profile_BattleScore");
+                Assert.True(Host.Click("UI Root/Profile/Profile_BattleScore"));
                 Assert.True(Answered(run, () => Profile.Instance.battleScoreTran.localScale == Vector3.one));
                 Assert.StartsWith("Power 1850\nEquipment: 900", Profile.Instance.battleScoreLab.text);
 
-                Event("Profile_Feedback");
+                Assert.True(Host.Click("UI Root/Profile/Profile_Feedback"));
                 Feedback.Instance.input.value = "Laggy";
-                Event("Feedback_Send");
+                Assert.True(Host.Click("UI Root/Feedback/BtnEvent"));
                 Assert.True(Answered(run, () => Dialog() == "Thank you for your feedback."));
                 Assert.Equal(string.Empty, Feedback.Instance.input.value);
             }
@@ -163,7 +159,7 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "chat");
                 Assert.True(Answered(run, () => ChatFrame.Instance != null));
-                Event("Chat_Role", "10002");
+                Assert.True(Host.Click("UI Root/Chat/Chat_Role", "10002"));
                 Assert.True(Answered(run, () => Chat.Instance.roleTipNameLab.text == "Mei"));
                 Assert.Equal(Vector3.one, Chat.Instance.roleTipTran.localScale);
             }
@@ -177,14 +173,15 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "profile");
                 Assert.True(Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki"));
-                Event("Profile_Title");
+                Assert.True(Host.Click("UI Root/Profile/Profile_Title"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/Profile/titleCopyItem(Clone)/itemTra/title909962") != null));
                 Assert.Contains("Pet titles", Host.Show("UI Root/Profile"));
 
-                Event("Profile_TitleEnable", "909962");
+                Assert.True(Host.Click("UI Root/Profile/titleCopyItem(Clone)"));
+                Assert.True(Host.Click("UI Root/Profile/titleCopyItem(Clone)/itemTra/title909962/enableButtonEvent"));
                 Assert.True(Answered(run, () => App.game.localUserData.titleId == 909962));
                 Assert.Equal("Dragon Slayer", Profile.Instance.titleLab.text);
-                Event("Profile_TitleDisable");
+                Assert.True(Host.Click("UI Root/Profile/titleCopyItem(Clone)/itemTra/title909962/disableButtonTra"));
                 Assert.True(Answered(run, () => App.game.localUserData.titleId == 0));
                 Assert.Equal(string.Empty, Profile.Instance.titleLab.text);
             }
@@ -198,7 +195,7 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "profile");
                 Assert.True(Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki"));
-                Event("Profile_TitleEnable", "909962");
+                Assert.True(Host.Click("UI Root/Profile/Profile_TitleEnable", "909962"));
                 Assert.True(Answered(run, () => Tips() != null && Tips().Contains("This title has run out.")));
                 Assert.True(Answered(run, () => Host.Find("UI Root/Profile/titleCopyItem(Clone)") != null));
                 Assert.Equal(909961, App.game.localUserData.titleId);
@@ -213,7 +210,7 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "profile");
                 Assert.True(Answered(run, () => Profile.Instance != null && Profile.Instance.nameLab.text == "Aki"));
-                Event("Profile_Fashion");
+                Assert.True(Host.Click("UI Root/Profile/Profile_Fashion"));
                 Assert.True(Answered(run, () => FashionMgr.Instance.GetFashionById(909971) != null && Profile.Instance.fashionTran.localScale == Vector3.one));
                 Assert.Equal(4, FashionMgr.Instance.GetFashionsByType(1).Count + FashionMgr.Instance.GetFashionsByType(2).Count);
                 Assert.Equal("Lion Blade", Profile.Instance.fashionTimeItem.itemname.text);
@@ -234,7 +231,7 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/Profile/fashion909973/takeonbutton"));
                 Assert.True(Answered(run, () => App.game.localUserData.fashionChest == 909973));
-                Event("Profile_FashionPeriod", "2");
+                Assert.True(Host.Click("UI Root/Profile/Profile_FashionPeriod", "2"));
                 Assert.Equal("300", Profile.Instance.fashionTimeItem.count.text);
                 Assert.True(Host.Click("UI Root/Profile/fashionTimeItem/delaybutton"));
                 Assert.True(Answered(run, () => WasSent(run, Packages.Pkg, 25) && WasSent(run, Packages.Pkg, 21)));
@@ -265,11 +262,11 @@ namespace Tests
                 Assert.True(Answered(run, () => MainPlayerInfo.Instance.energy.text == "100/100" && BagMgr.Instance.GetItemNumById(910047) == 0));
                 Assert.False(StaminaTips.Instance.GetItemByIndex(0).gameObject.activeSelf);
 
-                Event("StaminaTips_Buy");
+                Assert.True(Host.Click("UI Root/StaminaTips/StaminaTips_Buy"));
                 Assert.True(Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null));
                 Assert.Equal("Buys left today: 2/3", StaminaBuy.Instance.limitLab.text);
                 Assert.Equal("40", StaminaBuy.Instance.coinLab.text);
-                Event("StaminaBuy_Ok");
+                Assert.True(Host.Click("UI Root/StaminaBuy/StaminaBuy_Ok"));
                 Assert.Equal("Your stamina is full.", Dialog());
             }
         }
@@ -283,9 +280,9 @@ namespace Tests
                 Assert.True(run.RunUntil(() => BagMgr.Instance.GetItemNumById(910047) > 0));
                 Menu(run, "stamina");
                 Assert.True(run.RunUntil(() => StaminaTips.Instance != null));
-                Event("StaminaTips_Buy");
+                Assert.True(Host.Click("UI Root/StaminaTips/StaminaTips_Buy"));
                 Assert.True(Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null));
-                Event("StaminaBuy_Ok");
+                Assert.True(Host.Click("UI Root/StaminaBuy/StaminaBuy_Ok"));
                 Assert.True(Answered(run, () => App.game.guiMgr.getFrame("StaminaBuy") == null));
                 Assert.Equal("140/100", MainPlayerInfo.Instance.energy.text);
                 Assert.Equal(220, App.game.localUserData.Diaminds_Blue);
@@ -293,7 +290,7 @@ namespace Tests
                 App.game.localUserData.Stamina = 80;
                 Menu(run, "receiveStamina");
                 Assert.True(run.RunUntil(() => ReceiveStamina.Instance != null && ReceiveStamina.Instance.value.text == "60"));
-                Event("ReceiveStamina_Receive");
+                Assert.True(Host.Click("UI Root/ReceiveStamina/ReceiveStamina_Receive"));
                 Assert.True(Answered(run, () => App.game.guiMgr.getFrame("ReceiveStamina") == null));
                 Assert.Contains("You got 60 stamina", Tips());
                 Assert.Equal("140/100", MainPlayerInfo.Instance.energy.text);
@@ -312,14 +309,14 @@ namespace Tests
                 Assert.Equal("Buys left today: 0/3", StaminaBuy.Instance.limitLab.text);
                 Assert.Equal("VIP 2", StaminaBuy.Instance.nextVipLab.text);
                 Assert.Equal("4", StaminaBuy.Instance.nextLimitLab.text);
-                Event("StaminaBuy_Ok");
+                Assert.True(Host.Click("UI Root/StaminaBuy/StaminaBuy_Ok"));
                 Assert.Equal("No stamina buys are left today.", Dialog());
 
                 App.game.localUserData.Vip = 2;
                 App.game.localUserData.Diaminds_Blue = 79;
                 StaminaBuyFrame.Instance.Init(3);
                 Assert.Equal("80", StaminaBuy.Instance.coinLab.text);
-                Event("StaminaBuy_Ok");
+                Assert.True(Host.Click("UI Root/StaminaBuy/StaminaBuy_Ok"));
                 Assert.Equal("Not enough diamonds.", Dialog());
                 Assert.False(WasSent(run, Packages.Profile, 19));
             }
@@ -337,30 +334,30 @@ namespace Tests
                 Assert.Equal("In use", Skill.Instance.skillItems.UseLab[0].text);
                 Assert.Equal("Upgrade: 1500 gold, 30 essence", Skill.Instance.skillInfo.essence.text);
 
-                Event("Skill_Upgrade");
+                Assert.True(Host.Click("UI Root/Skill/Skill_Upgrade"));
                 Assert.True(Answered(run, () => Skill.Instance.skillGroup.GroupLv[0].text == "4"));
                 Assert.Equal("Upgrade: 2000 gold, 40 essence", Skill.Instance.skillInfo.essence.text);
 
-                Event("Skill_Item", "1");
-                Event("Skill_Use");
+                Assert.True(Host.Click("UI Root/Skill/Skill_Item", "1"));
+                Assert.True(Host.Click("UI Root/Skill/Skill_Use"));
                 Assert.True(Answered(run, () => SkillMgr.Instance.groupList[0].enableSkillId == 909942));
                 Assert.Equal("In use", Skill.Instance.skillItems.UseLab[1].text);
 
-                Event("Skill_Item", "0");
-                Event("Skill_Rune", "1");
-                Event("Skill_RuneActivate");
+                Assert.True(Host.Click("UI Root/Skill/Skill_Item", "0"));
+                Assert.True(Host.Click("UI Root/Skill/Skill_Rune", "1"));
+                Assert.True(Host.Click("UI Root/Skill/Skill_RuneActivate"));
                 Assert.True(run.RunUntil(() => SkillRuneActivate.Instance != null && App.game.guiMgr.getFrame("SkillRuneActivate") != null));
                 Assert.Equal("5/3", SkillRuneActivate.Instance.itemNum.text);
                 Assert.Equal("Success rate 50%", SkillRuneActivate.Instance.odds.text);
-                Event("SkillRuneActivate_Ok");
+                Assert.True(Host.Click("UI Root/SkillRuneActivate/SkillRuneActivate_Ok"));
                 Assert.True(Answered(run, () => App.game.guiMgr.getFrame("SkillRuneActivate") == null));
                 Assert.Contains("Rune activated.", Tips());
-                Event("Skill_RuneUse");
+                Assert.True(Host.Click("UI Root/Skill/Skill_RuneUse"));
                 Assert.True(Answered(run, () => (SkillMgr.Instance.groupList[0].skillList[0] as SkillMgr.SkillInfo).enableSkillId == 909946));
                 Assert.Equal("Take off", Skill.Instance.runeItems.btnLab.text);
 
                 // A group without runes clears the rune panel; the menu asks for the list again.
-                Event("Skill_Group", "1");
+                Assert.True(Host.Click("UI Root/Skill/Skill_Group", "1"));
                 Assert.Equal("Roar", Skill.Instance.skillInfo.Name.text);
                 Assert.Equal(string.Empty, Skill.Instance.runeItems.btnLab.text);
                 Menu(run, "skill");
@@ -377,13 +374,13 @@ namespace Tests
                 Menu(run, "skill");
                 Assert.True(Answered(run, () => Skill.Instance != null && Skill.Instance.skillInfo.Name.text == "Cleave"));
                 App.game.localUserData.Essence = 29;
-                Event("Skill_Upgrade");
+                Assert.True(Host.Click("UI Root/Skill/Skill_Upgrade"));
                 Assert.Equal("Not enough gold or essence.", Dialog());
 
-                Event("Skill_Rune", "1");
-                Event("Skill_RuneActivate");
+                Assert.True(Host.Click("UI Root/Skill/Skill_Rune", "1"));
+                Assert.True(Host.Click("UI Root/Skill/Skill_RuneActivate"));
                 Assert.True(run.RunUntil(() => SkillRuneActivate.Instance != null));
-                Event("SkillRuneActivate_Ok");
+                Assert.True(Host.Click("UI Root/SkillRuneActivate/SkillRuneActivate_Ok"));
                 Assert.True(Answered(run, () => SkillRuneActivate.Instance.odds.text == "Success rate 60%"));
                 Assert.Contains("the next try has better odds", Tips());
                 Assert.Equal(SkillMgr.SkillStateE.LOCK, ((SkillMgr.RuneInfo)((SkillMgr.SkillInfo)SkillMgr.Instance.groupList[0].skillList[0]).runeList[1]).state);
@@ -401,21 +398,21 @@ namespace Tests
                 Assert.Equal("Chart 1: 3/6 stars lit", Constellation.Instance.chartLab.text);
                 Assert.Equal("Attack +12\nHealth +60", Constellation.Instance.propLab.text);
 
-                Event("Constellation_Lock", "1");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Lock", "1"));
                 Assert.Equal("Attack +12\nHealth +60 (locked)", Constellation.Instance.propLab.text);
-                Event("Constellation_Growth", "1");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Growth", "1"));
                 Assert.True(Answered(run, () => Constellation.Instance.propLab.text == "Attack +15\nHealth +72 (locked)"));
-                Event("Constellation_AddProperty");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_AddProperty"));
                 Assert.True(Answered(run, () => Constellation.Instance.propLab.text.EndsWith("Defence +0")));
 
-                Event("Constellation_Strengthen");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Strengthen"));
                 Assert.True(Answered(run, () => Constellation.Instance.diligenceLab.text == "Area 1: 30\nArea 2: 12"));
-                Event("Constellation_Diligence", "2");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Diligence", "2"));
                 Assert.True(Answered(run, () => Constellation.Instance.diligenceLab.text == "Area 1: 30\nArea 2: 35"));
 
-                Event("Constellation_Receive");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Receive"));
                 Assert.True(Answered(run, () => Constellation.Instance.orangeLab.text == "Orange reward at 6 stars"));
-                Event("Constellation_Active");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Active"));
                 Assert.True(Answered(run, () => Constellation.Instance.chartLab.text == "Chart 1: 4/6 stars lit"));
                 Assert.Equal("Star 4", Constellation.Instance.starLab.text);
                 Assert.Contains("A new star is lit.", Tips());
@@ -430,16 +427,16 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "words");
                 Assert.True(Answered(run, () => Constellation.Instance != null && Constellation.Instance.starLab.text == "Star 1"));
-                Event("Constellation_Lock", "0");
-                Event("Constellation_Lock", "1");
-                Event("Constellation_Growth", "1");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Lock", "0"));
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Lock", "1"));
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Growth", "1"));
                 Assert.Equal("Every property is locked.", Dialog());
                 App.game.localUserData.WordsSoul = 4;
-                Event("Constellation_Lock", "1");
-                Event("Constellation_Growth", "0");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Lock", "1"));
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Growth", "0"));
                 Assert.Equal("Not enough word souls.", Dialog());
-                Event("Constellation_Chart", "1");
-                Event("Constellation_Receive");
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Chart", "1"));
+                Assert.True(Host.Click("UI Root/Constellation/Constellation_Receive"));
                 Assert.Equal("Light 3 stars to take this reward.", Dialog());
                 Assert.False(WasSent(run, Packages.Words, 2));
                 Assert.False(WasSent(run, Packages.Words, 12));

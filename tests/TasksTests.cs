@@ -226,13 +226,13 @@ namespace Tests
                 run.EnterMainCity();
                 Attend(run, "13,2");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "0"));
-                App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
+                Assert.True(Host.Click("UI Root/ResourceTask/Trans_Move/CopyItem(Clone)/Button_Enter"));
                 Assert.Contains("No entries left today.", Host.Show("UI Root/ObtainTips"));
 
                 GameRun.Reply(run.Server, 4, 102, new pve.EnterResourceResponse { number = 2, time = 59 });
                 MsgTask.SendEnterResource("15021,15022");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_CoolTime") == "01:00"));
-                App.game.guiMgr.sendEvnet("ResourceTask_EnterMap", "15021");
+                Assert.True(Host.Click("UI Root/ResourceTask/Trans_Move/CopyItem(Clone)/Button_Enter"));
                 Assert.Contains("The dungeon is cooling down.", Host.Show("UI Root/ObtainTips"));
                 Assert.False(WasSent(run, 4, 88));
             }
@@ -246,7 +246,7 @@ namespace Tests
                 run.EnterMainCity();
                 Attend(run, "pve,1");
                 Assert.True(Answered(run, () => CounterpartEnterFrame.Instance != null));
-                App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
+                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_title", "1"));
                 // No intro was seen yet (the server keeps no config).
                 Assert.True(run.RunUntil(() => CounterpartTalk.Instance != null));
                 Assert.Equal("Chapter I", Text("UI Root/CounterpartTalk/titleNo"));

@@ -88,11 +88,11 @@ namespace Tests
                 run.EnterMainCity();
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area1/map"));
                 Assert.Contains("level \"Level 10\"", Host.Show("UI Root/MapPortal/mapPortalItemsControl/ItemsPos/obsidian_xianjing01"));
-                App.game.guiMgr.sendEvnet("MapPortal_Enter", "1");
+                Assert.True(Host.Click("UI Root/MapPortal/MapPortal_Enter", "1"));
                 Assert.Equal("Level 10", CommonDialog.Instance.lblText.text);
                 Assert.DoesNotContain(run.Server.Received, m => m.Id == GameServer.Server.Id(1, 4));
 
-                App.game.guiMgr.sendEvnet("MapPortal_Enter", "0");
+                Assert.True(Host.Click("UI Root/MapPortal/MapPortal_Enter", "0"));
                 Assert.True(run.RunUntil(() => CommonDialog.Instance.lblText.text == "That town is not on the map."));
                 Assert.Equal(1, ((NpcSceneState)App.game.sceneMgr.State).MapId);
             }
