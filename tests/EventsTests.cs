@@ -56,13 +56,13 @@ namespace Tests
                 Assert.Equal("Best: floor 3", tower.BestRecord.text);
                 Assert.Equal(new[] { true, true, true, false, false }, TowerButtons());
 
-                App.game.guiMgr.sendEvnet("SamsaraTower_Climb", string.Empty);
+                Assert.True(Host.Click("UI Root/SamsaraTower/Button_Climb"));
                 Assert.True(run.RunUntil(() => tower.Recorditems.Count == 2));
                 Assert.Equal(new[] { "Floor 2", "Floor 3" }, tower.Recorditems.Select(r => r.Title.text));
                 Assert.Contains("count \"800\"\n      name \"Gold\"", Host.Show("UI Root/SamsaraTower/ParentTrans"));
                 Assert.Equal(new[] { false, false, true, false, false }, TowerButtons());
 
-                App.game.guiMgr.sendEvnet("SamsaraTower_Reset", string.Empty);
+                Assert.True(Host.Click("UI Root/SamsaraTower/Button_Reset"));
                 Assert.True(run.RunUntil(() => tower.ResetTimes.text == "1"));
                 Assert.Equal(new[] { false, true, true }, Shown(tower.FloorItems.Select(f => f.Lock).ToArray()));
                 Assert.Same(tower.FirstFloor, tower.Character.parent);
@@ -83,13 +83,13 @@ namespace Tests
                 Host.Frames(5);
                 Assert.Equal(0, SentCount(run, 4, (int)pve.PveMsg.SAMSARA_FIGHT));
 
-                App.game.guiMgr.sendEvnet("SamsaraTower_Purchase", string.Empty);
+                Assert.True(Host.Click("UI Root/SamsaraTower/Button_Purchase"));
                 Assert.Equal("20", PurchaseDialog.Instance.Cost.Num.text);
                 Assert.Equal("Take the tower back to floor 1?", PurchaseDialog.Instance.Details.text);
                 Assert.True(Host.Click("UI Root/PurchaseDialog/PurchaseDialog_Sure"));
                 Assert.True(run.RunUntil(() => PurchaseDialogFrame.Instance == null && SamsaraTower.Instance.ResetTimes.text == "2"));
 
-                App.game.guiMgr.sendEvnet("SamsaraTower_Climb", string.Empty);
+                Assert.True(Host.Click("UI Root/SamsaraTower/Button_Climb"));
                 Assert.True(run.RunUntil(() => SamsaraTower.Instance.Recorditems.Count == 2));
                 Assert.Equal(new[] { false, false, false, false, true }, TowerButtons());
             }
@@ -163,7 +163,7 @@ namespace Tests
                 Assert.True(BattleAccounts.Instance.loseObj.activeSelf);
                 Assert.False(BattleAccounts.Instance.winObj.activeSelf);
                 Assert.True(App.game.localUserData.pveLost);
-                App.game.guiMgr.sendEvnet("BattleAccounts_leave", string.Empty);
+                Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
                 Assert.True(InTown(run));
             }
         }
@@ -209,7 +209,7 @@ namespace Tests
                 Assert.Equal(new[] { "Aki", "8", "6", "2", "1200", "30" }, new[] { report.item1.NickName.text, report.item1.Rank.text, report.item1.Rank2.text, report.item1.RankChange.text, report.item1.prop1.text, report.item1.prop2.text });
                 Assert.True(report.RankTrans_increase.gameObject.activeSelf);
                 Assert.Equal("Mio", report.item2.NickName.text);
-                App.game.guiMgr.sendEvnet("WantedReport_Leave", string.Empty);
+                Assert.True(Host.Click("UI Root/WantedReport/WantedReport_Leave"));
                 Assert.True(InTown(run));
             }
         }
@@ -224,7 +224,7 @@ namespace Tests
                 Assert.StartsWith("Cooldown 04:", WantedList.Instance.cooltimetitle.text);
                 Assert.True(Host.Click("UI Root/WantedList/item0"));
                 Assert.True(run.RunUntil(() => Tip("You can challenge again when the cooldown ends.")));
-                App.game.guiMgr.sendEvnet("WantedList_Purchase", string.Empty);
+                Assert.True(Host.Click("UI Root/WantedList/WantedList_Purchase"));
                 Assert.Equal("End the cooldown now?", PurchaseDialog.Instance.Details.text);
                 Assert.Equal("10", PurchaseDialog.Instance.Cost.Num.text);
                 Assert.True(Host.Click("UI Root/PurchaseDialog/PurchaseDialog_Sure"));
@@ -259,7 +259,7 @@ namespace Tests
 
         static void EnterBossFight(GameRun run)
         {
-            App.game.guiMgr.sendEvnet("WorldBoss_Enter", string.Empty);
+            Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Enter"));
             Assert.True(run.RunUntil(() => App.game.sceneMgr.State is BossSceneState && ActivityMainUIFrame.Instance != null));
             Assert.Null(WorldBossFrame.Instance);
             ComeIn(run);
@@ -283,8 +283,8 @@ namespace Tests
                 Assert.Equal(new[] { "Aki", "96000", "4800" }, new[] { lobby.myName.text, lobby.myScore.text, lobby.myPoint.text });
                 Assert.Contains("roleName \"Ren\"\n    damageLabel \"182000\"", Host.Show("UI Root/WorldBoss/todayRankController"));
                 Assert.Equal("5", lobby.staminaNum.text);
-                App.game.guiMgr.sendEvnet("WorldBoss_BuyStamina", string.Empty);
-                App.game.guiMgr.sendEvnet("WorldBossStamina_Buy", string.Empty);
+                Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_BuyStamina"));
+                Assert.True(Host.Click("UI Root/WorldBossStamina/WorldBossStamina_Buy"));
                 Assert.True(Answered(run, () => WorldBossStaminaFrame.Instance == null));
                 Assert.Equal("10", lobby.staminaNum.text);
 
@@ -305,9 +305,9 @@ namespace Tests
                 Assert.True(run.RunUntil(() => ui.BossHp.count.text == "X2"));
                 Assert.Equal(new[] { "1 Ren", "30000/33.33%", "[ffff00]2 Aki[-]", "15000/16.67%" }, new[] { 0, 1 }.SelectMany(i => new[] { ui.GetMainActivityItemByIndex(i).desc1.text, ui.GetMainActivityItemByIndex(i).desc2.text }));
 
-                App.game.guiMgr.sendEvnet("ActivityMainUI_Encourage", string.Empty);
+                Assert.True(Host.Click("UI Root/ActivityMainUI/ActivityMainUI_Encourage"));
                 Assert.Equal("260/20", UpCourage.Instance.Diamond.text);
-                App.game.guiMgr.sendEvnet("UpCourage_Sure", string.Empty);
+                Assert.True(Host.Click("UI Root/UpCourage/UpCourage_Sure"));
                 Assert.True(Answered(run, () => ui.cdNum.text == "30"));
                 Assert.False(App.game.guiMgr.getFrame("UpCourage").Active);
                 Assert.True(App.game.localUserData.isPowerUp);
@@ -325,7 +325,7 @@ namespace Tests
                 // What the fight's death message does: the revive prompt.
                 Me.actorData.HP = 0;
                 BossReviveFrame.Register(true);
-                App.game.guiMgr.sendEvnet("BossRevive_Revive", string.Empty);
+                Assert.True(Host.Click("UI Root/BossRevive/BossRevive_Revive"));
                 Assert.True(Answered(run, () => BossReviveFrame.Instance == null));
                 Assert.Equal(Me.actorData.HPMAX, Me.actorData.HP);
                 Assert.Equal(new Vector3(2, 0, -6), Me.Position);
@@ -354,7 +354,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => WorldBossFinishFrame.Instance != null));
                 WorldBossFinish finish = WorldBossFinish.Instance;
                 Assert.Equal(new[] { "2", "Aki", "15000", "3", "1" }, new[] { finish.myRank.text, finish.myName.text, finish.myDamage.text, finish.boxNum.text, finish.keyNum.text });
-                App.game.guiMgr.sendEvnet("WorldBossFinish_Leave", string.Empty);
+                Assert.True(Host.Click("UI Root/WorldBossFinish/WorldBossFinish_Leave"));
                 Assert.True(InTown(run));
                 Assert.Null(Host.Find("UI Root/WorldBossFinish"));
                 Assert.Null(Host.Find("UI Root/BossBattle"));
@@ -370,14 +370,14 @@ namespace Tests
                 OpenWorldBoss(run);
                 Assert.Equal("The world boss is resting", WorldBoss.Instance.titleLabel.text);
                 Assert.StartsWith("09:5", WorldBoss.Instance.timeLabel.text);
-                App.game.guiMgr.sendEvnet("WorldBoss_Match", string.Empty);
+                Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Match"));
                 Assert.True(run.RunUntil(() => Tip("The world boss is not out yet.")));
-                App.game.guiMgr.sendEvnet("WorldBoss_Close", string.Empty);
+                Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Close"));
 
                 GameRun.Reply(run.Server, 32, 19, new battle.BossPageResponse { stamina = 5, time = -1 });
                 OpenWorldBoss(run);
                 Assert.Equal("Today's world boss is over.", WorldBoss.Instance.timeLabel.text);
-                App.game.guiMgr.sendEvnet("WorldBoss_List", string.Empty);
+                Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_List"));
                 Assert.True(run.RunUntil(() => Tip("Today's world boss is over.")));
                 Assert.Equal(0, SentCount(run, 32, 35) + SentCount(run, 32, 21));
             }
@@ -405,7 +405,7 @@ namespace Tests
                 Assert.Contains("itemName \"Ren\"\n    hurt \"520000\"", Host.Show("UI Root/ExceedLimit/exceedLimitRankItems"));
                 Assert.Contains("itemName \"Aki\"\n  hurt \"310000\"", Host.Show("UI Root/ExceedLimit/curRankItem"));
 
-                App.game.guiMgr.sendEvnet("ExceedLimit_Go", string.Empty);
+                Assert.True(Host.Click("UI Root/ExceedLimit/ExceedLimit_Go"));
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is ExceedLimitSceneState && ActivityMainUIFrame.Instance != null));
                 Assert.Null(ExceedLimitFrame.Instance);
                 Assert.Null(ActivityListFrame.Instance);
@@ -423,10 +423,10 @@ namespace Tests
                 Assert.Equal(new[] { "1", "2", "310000" }, new[] { result.lv.text, result.nextLv.text, result.nextHurtTotal.text });
                 Assert.Equal(Vector3.one, result.rightInfoTranRecord.localScale);
                 // It stays until its numbers have counted up.
-                App.game.guiMgr.sendEvnet("ExceedLimitFinish", string.Empty);
+                Assert.True(Host.Click("UI Root/ExceedLimitFinish/ExceedLimitFinish"));
                 Assert.Equal(0, SentCount(run, 37, 9));
                 Assert.True(run.RunUntil(() => result.canFinish));
-                App.game.guiMgr.sendEvnet("ExceedLimitFinish", string.Empty);
+                Assert.True(Host.Click("UI Root/ExceedLimitFinish/ExceedLimitFinish"));
                 Assert.True(InTown(run));
             }
         }
@@ -440,7 +440,7 @@ namespace Tests
                 OpenExceedLimit(run);
                 Assert.Equal("0/3", ExceedLimit.Instance.times.text);
                 Assert.True(ExceedLimit.Instance.noGoBg.enabled);
-                App.game.guiMgr.sendEvnet("ExceedLimit_Go", string.Empty);
+                Assert.True(Host.Click("UI Root/ExceedLimit/ExceedLimit_Go"));
                 Assert.True(run.RunUntil(() => Tip("No attacks left today.")));
                 Assert.Equal(0, SentCount(run, 37, 5));
                 Assert.NotNull(ExceedLimitFrame.Instance);

@@ -107,12 +107,15 @@ namespace Tests
             Host.Frames(1);
         }
 
-        /// <summary>Opens the activity list from the town's menu and presses a row's join button (tag "kind,index").</summary>
+        /// <summary>
+        /// Opens the activity list from the town's menu and presses a join button (tag "kind,id"): a
+        /// server row's ("13,8") or, for a named kind ("pve,1"), the missing prefab's.
+        /// </summary>
         public static void Attend(GameRun run, string tag)
         {
             Assert.True(Host.Click("UI Root/MainCityFunc/Area1/Activity"));
             Assert.True(Answered(run, () => Seed.ActivityListFrame.Instance != null));
-            Assert.True(Host.Click("UI Root/ActivityList/ActivityList_attend", tag));
+            Assert.True(char.IsDigit(tag[0]) ? Host.Click("UI Root/ActivityList/activity" + tag + "/join") : Host.Click("UI Root/ActivityList/ActivityList_attend", tag));
         }
 
         /// <summary>How many requests of the id the game has sent the server.</summary>

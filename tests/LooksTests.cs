@@ -68,7 +68,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                MsgPVP.SendSinglePvp();
+                Attend(run, "pvp,1");
                 Assert.True(Answered(run, () => SinglePvpFrame.Instance != null && SinglePvp.Instance.CanAward.localScale == Vector3.one));
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Award"));
                 Assert.True(Answered(run, () => SinglePvp.Instance.CanAward.localScale == Vector3.zero));
@@ -108,13 +108,12 @@ namespace Tests
                 Menu(run, "wing");
                 Assert.True(run.RunUntil(() => Wing.Instance != null));
                 Assert.Equal("Wings open at level 10.", Wing.Instance.unopenHint.text);
-                WingFrame.UnRegister();
+                Assert.True(Host.Click("UI Root/Wing/Wing"));
 
                 App.game.localUserData.Level = 12;
                 App.game.localUserData.wingLv = 1;
                 App.game.localUserData.Coin = 1999;
-                WingFrame.Register();
-                Host.Frames(1);
+                Menu(run, "wing");
                 Assert.True(Host.Click("UI Root/Wing/Wing_Upgrade"));
                 Assert.Equal("Not enough gold.", Dialog());
                 App.game.localUserData.wingLv = 5;
@@ -304,7 +303,9 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Assert.True(run.RunUntil(() => App.game.localUserData.Stamina == 80));
-                MsgProfile.SendFindStaminaBuy(false);
+                Menu(run, "stamina");
+                Assert.True(run.RunUntil(() => StaminaTips.Instance != null));
+                Assert.True(Host.Click("UI Root/StaminaTips/StaminaTips_Buy"));
                 Assert.True(Answered(run, () => StaminaBuy.Instance != null && App.game.guiMgr.getFrame("StaminaBuy") != null));
                 Assert.Equal("Buys left today: 0/3", StaminaBuy.Instance.limitLab.text);
                 Assert.Equal("VIP 2", StaminaBuy.Instance.nextVipLab.text);

@@ -35,7 +35,7 @@ namespace Tests
                 Assert.Equal("1/2", Text(enter + "titleItem(Clone)/titleProgress"));
                 // The stage after the last one cleared is chosen.
                 Assert.Equal(9153, CounterpartMgr.Instance.MapID);
-                App.game.guiMgr.sendEvnet("CounterpartEnter_custom", "1");
+                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_custom", "1"));
                 Assert.Equal(9152, CounterpartMgr.Instance.MapID);
 
                 Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
@@ -127,7 +127,7 @@ namespace Tests
                 // All cleared: the last stage stays chosen.
                 Assert.Equal(9153, CounterpartMgr.Instance.MapID);
 
-                App.game.guiMgr.sendEvnet("CounterpartEnter_titleReward", "1");
+                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_titleReward", "1"));
                 Assert.Equal("Claim the chapter reward", Text("UI Root/CounterpartReward/tips"));
                 Assert.Equal("Iron Ore", Text("UI Root/CounterpartReward/leftReward/Name"));
                 Assert.Equal("x2", Text("UI Root/CounterpartReward/leftReward/Num"));
@@ -151,11 +151,11 @@ namespace Tests
                 Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
                 Assert.True(CounterpartEnter.Instance.isTitleLock(1));
                 Assert.Equal("10", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleLevel"));
-                App.game.guiMgr.sendEvnet("CounterpartEnter_title", "1");
+                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_title", "1"));
                 Host.Frames(5);
                 Assert.Equal(0, SentCount(run, 10, 23));
 
-                App.game.guiMgr.sendEvnet("CounterpartEnter_titleReward", "1");
+                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_titleReward", "1"));
                 Assert.Equal("Clear the chapter to claim its reward", Text("UI Root/CounterpartReward/tips"));
                 Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
                 Host.Frames(5);
@@ -379,16 +379,21 @@ namespace Tests
 
         // Team rooms
 
+        /// <summary>The world boss lobby's room button, from the activity list's world boss row.</summary>
+        static void OpenBossRooms(GameRun run)
+        {
+            Attend(run, "21,7");
+            Assert.True(Answered(run, () => WorldBossFrame.Instance != null));
+            Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_List"));
+        }
+
         [Fact]
         public void The_team_room_list_shows_the_open_rooms_and_joining_or_making_one_opens_its_team()
         {
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // As the world boss lobby's room button opens it, for the world boss the activity list chose.
-                ActivityListFrame.activityType = gift.ActivityType.WORLD_BOSS;
-                TeamRoomListFrame.titleName = "Boss rooms";
-                TeamRoomListFrame.Register();
+                OpenBossRooms(run);
                 Assert.True(Answered(run, () => TeamRoomList.Instance.rooms.Count == 1));
                 Assert.Equal(gift.ActivityType.WORLD_BOSS, Sent<battle.RoomList>(run, 32, 21).type);
                 const string row = "UI Root/TeamRoomList/controller/roomItem(Clone)/";
@@ -406,9 +411,10 @@ namespace Tests
                 Assert.True(Answered(run, () => BossTeamFrame.Instance != null));
                 Assert.Equal(5001, Sent<battle.JoinRoom>(run, 32, 25).room_id);
                 Assert.Null(Host.Find("UI Root/TeamRoomList"));
-                BossTeamFrame.Instance.close();
+                Assert.True(Host.Click("UI Root/BossTeam/BossTeam_close"));
+                Assert.True(Answered(run, () => BossTeamFrame.Instance == null));
 
-                TeamRoomListFrame.Register();
+                OpenBossRooms(run);
                 Assert.True(Answered(run, () => TeamRoomList.Instance.rooms.Count == 1));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_hideRoom"));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_createRoom"));
@@ -547,8 +553,8 @@ namespace Tests
                 Assert.Equal(new[] { "Iron Ore", "Silver Ore", "Gold Ore Shard" }, SinglePVEReward.Instance.rewards.Select(r => r.GetComponentsInChildren<UILabel>().First(l => l.name == "Name").text));
                 // The first is chosen until another is.
                 Assert.Equal("915001", SinglePVEReward.Instance.getReward.Tag);
-                App.game.guiMgr.sendEvnet("SinglePVEReward_select", "915002");
-                App.game.guiMgr.sendEvnet("SinglePVEReward_get", SinglePVEReward.Instance.getReward.Tag);
+                Assert.True(Host.Click("UI Root/SinglePVEReward/SinglePVEReward_select", "915002"));
+                Assert.True(Host.Click("UI Root/SinglePVEReward/SinglePVEReward_get", SinglePVEReward.Instance.getReward.Tag));
                 Assert.True(run.RunUntil(InTown));
                 Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
                 Assert.Equal(1, SentCount(run, 4, 0));
@@ -622,8 +628,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                ActivityListFrame.activityType = gift.ActivityType.WORLD_BOSS;
-                TeamRoomListFrame.Register();
+                OpenBossRooms(run);
                 Assert.True(Answered(run, () => TeamRoomList.Instance.rooms.Count == 1));
                 Assert.True(Host.Click("UI Root/TeamRoomList/TeamRoomList_createRoom"));
                 // The server sends the room as it stands, and again as members come.

@@ -17,7 +17,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "rank");
+                Menu(run, "rank");
                 Assert.True(Answered(run, () => Host.Find("UI Root/Ranking/Trans/CopyItem(Clone)") != null));
                 Assert.Equal(ranking.RankingType.LEVEL, Sent<ranking.FindRankingByType>(run, 19, 0).type);
                 Assert.Equal("Level", Text("UI Root/Ranking/title/valueLab1"));
@@ -61,7 +61,7 @@ namespace Tests
             })))
             {
                 run.EnterMainCity();
-                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "rank");
+                Menu(run, "rank");
                 Assert.True(Answered(run, () => Host.Find("UI Root/Ranking/Trans/CopyItem(Clone)") != null));
                 Assert.Equal("Points", Text("UI Root/Ranking/title/valueLab1"));
                 Assert.Equal("League", Text("UI Root/Ranking/title/valueLab2"));
@@ -105,7 +105,6 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                // The list's rows carry numeric kinds: the arena's named kind, as its row would send it.
                 Attend(run, "pvp,1");
                 Assert.True(Answered(run, () => SinglePvp.Instance != null && Host.Find("UI Root/SinglePvp") != null));
                 Assert.Equal("Silver league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
@@ -135,7 +134,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 8, 80, new pvp.SinglePvpResponse { score = 20, rank = 9, times = 0 })))
             {
                 run.EnterMainCity();
-                MsgPVP.SendSinglePvp();
+                Attend(run, "pvp,1");
                 Assert.True(Answered(run, () => Host.Find("UI Root/SinglePvp") != null));
                 Assert.Equal("Bronze league", Text("UI Root/SinglePvp/rankTitle0/rankTitle"));
                 Assert.Equal(Vector3.one, SinglePvp.Instance.NoCanAward.localScale);
@@ -151,7 +150,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 8, 81, new pvp.SingleStartMatchResponse { match = true })))
             {
                 run.EnterMainCity();
-                MsgPVP.SendSinglePvp();
+                Attend(run, "pvp,1");
                 Assert.True(Answered(run, () => Host.Find("UI Root/SinglePvp") != null));
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Match"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/SingleMatch") != null));
@@ -175,7 +174,7 @@ namespace Tests
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                MsgPVP.SendSinglePvp();
+                Attend(run, "pvp,1");
                 Assert.True(Answered(run, () => Host.Find("UI Root/SinglePvp") != null));
                 Assert.True(Host.Click("UI Root/SinglePvp/SinglePvp_Reward"));
                 const string items = "UI Root/SinglePvpReward/singlePvpRewardItems/SinglePvpRewardItem";

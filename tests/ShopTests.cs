@@ -75,7 +75,7 @@ namespace Tests
                 Click("Shop/objCot/item0/buttonEvent");
                 for (int i = 0; i < 4; i++) Click("ShopItemBuyConfirm/ShopItemBuyConfirm_Add");
                 Assert.Equal("3", Text("ShopItemBuyConfirm/unitLab"));
-                App.game.guiMgr.sendEvnet("ShopItemBuyConfirm", string.Empty);
+                Click("ShopItemBuyConfirm/ShopItemBuyConfirm");
                 Host.Frames(1);
 
                 // 266 diamonds; the player has 260.
@@ -246,7 +246,7 @@ namespace Tests
                 Assert.Contains("nameLab \"Gold\"", gifts);
 
                 // The first gift's take button sends its reward id.
-                App.game.guiMgr.sendEvnet("Activity_Receive", "1");
+                Click("Activity/Activity_Receive:1");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 26, 2)));
                 gift.ActivityButtonClick click = Sent<gift.ActivityButtonClick>(run, 25, 30);
                 Assert.Equal(new[] { 6, 19, 1 }, new[] { click.subject.activity_id, (int)click.subject.type, click.reward_id });
@@ -298,10 +298,10 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Answered(run, 25, 7)));
                 Assert.Equal(1, Sent<gift.TargetCollect>(run, 25, 7).id);
                 Assert.Equal("Reach level 20", Text("TargetGift/Trans/gift0/txtLab1"));
-                App.game.guiMgr.sendEvnet("TargetGift", string.Empty);
+                Click("TargetGift/TargetGift");
 
                 App.game.localUserData.Vip = 0;
-                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "loginGift");
+                Menu(run, "loginGift");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 1)));
                 Assert.Equal("Gold", Text("CumulativeLandGift/vipGift1/vipGift/nameLab"));
                 Click("CumulativeLandGift/CumulativeLandGift_VipReceive");
@@ -355,7 +355,7 @@ namespace Tests
                 Click("LuckyCat/LuckyCat_Gold");
                 Assert.Equal(1, SentCount(run, 25, 23));
 
-                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "goldDraw");
+                Menu(run, "goldDraw");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 41)));
                 Assert.Equal("0 draws left today", Text("LuckyRunner/countLab"));
                 Click("LuckyRunner/LuckyRunner_Draw");
@@ -363,8 +363,8 @@ namespace Tests
                 Assert.Equal(0, SentCount(run, 25, 43));
 
                 run.Server.Replies.TryRemove((25, 41), out _);
-                App.game.guiMgr.sendEvnet("LuckyRunner", string.Empty);
-                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "goldDraw");
+                Click("LuckyRunner/LuckyRunner");
+                Menu(run, "goldDraw");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 41, 2)));
                 Assert.Equal("3 draws left today", Text("LuckyRunner/countLab"));
                 Click("LuckyRunner/LuckyRunner_Draw");
@@ -448,13 +448,13 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Answered(run, 25, 15) && ReceiveStaminaFrame.Instance == null));
                 Assert.Contains("You got 60 stamina", Tips());
 
-                App.game.guiMgr.sendEvnet("MainCityFunc_Func", "activeCode");
+                Menu(run, "activeCode");
                 Assert.NotNull(ActiveCodeFrame.Instance);
                 Assert.True(Host.Type("UI Root/ActiveCode/input", "  "));
                 Click("ActiveCode/ActiveCode_Sure");
                 Assert.Equal("Enter a gift code", CommonDialog.Instance.lblText.text);
                 Assert.Equal(0, SentCount(run, 25, 13));
-                App.game.guiMgr.sendEvnet("CommonDialog_Sure", string.Empty);
+                Click("CommonDialog/CommonDialog_Sure");
 
                 Assert.True(Host.Type("UI Root/ActiveCode/input", "GIFT2024"));
                 Click("ActiveCode/ActiveCode_Sure");

@@ -190,7 +190,9 @@ namespace Tests
                 Assert.True(run.RunUntil(() => SentCount(run, 15, 9) == 2));
 
                 run.Server.Replies[(15, 13)] = new List<(int, object)> { (GameServer.Server.Id(15, 13), new task.ExpListResponse { tasks = { 1532 }, daily_times = 11 }) };
-                MsgTask.SendExpList();
+                Assert.True(Host.Click("UI Root/ExpTask/ExpTask"));
+                Host.Frames(1);
+                Assert.True(Host.Click("UI Root/MainCityFunc/Area4/exptask"));
                 Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "11/11"));
                 Assert.False(Host.Find("UI Root/ExpTask/ExpTasks/1/AcceptBtn").GetComponent<BoxCollider>().enabled);
             }
@@ -203,7 +205,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 // The coin dungeons' join button of the list.
-                Attend(run, "13,2");
+                Attend(run, "13,8");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "3"));
                 Assert.Equal(string.Empty, Text("UI Root/ResourceTask/Label_CoolTime"));
                 // The kind's two stages: 15022 asks for level 16.
@@ -224,13 +226,13 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 102, new pve.EnterResourceResponse { number = 0 })))
             {
                 run.EnterMainCity();
-                Attend(run, "13,2");
+                Attend(run, "13,8");
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_RemainTimes") == "0"));
                 Assert.True(Host.Click("UI Root/ResourceTask/Trans_Move/CopyItem(Clone)/Button_Enter"));
                 Assert.Contains("No entries left today.", Host.Show("UI Root/ObtainTips"));
 
                 GameRun.Reply(run.Server, 4, 102, new pve.EnterResourceResponse { number = 2, time = 59 });
-                MsgTask.SendEnterResource("15021,15022");
+                Assert.True(Host.Click("UI Root/ActivityList/activity13,8/join"));
                 Assert.True(run.RunUntil(() => Text("UI Root/ResourceTask/Label_CoolTime") == "01:00"));
                 Assert.True(Host.Click("UI Root/ResourceTask/Trans_Move/CopyItem(Clone)/Button_Enter"));
                 Assert.Contains("The dungeon is cooling down.", Host.Show("UI Root/ObtainTips"));
