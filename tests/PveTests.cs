@@ -35,7 +35,7 @@ namespace Tests
                 Assert.Equal("1/2", Text(enter + "titleItem(Clone)/titleProgress"));
                 // The stage after the last one cleared is chosen.
                 Assert.Equal(9153, CounterpartMgr.Instance.MapID);
-                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_custom", "1"));
+                Assert.True(Host.Click("UI Root/CounterpartEnter/springList/customItem(Clone)/buttonAdd"));
                 Assert.Equal(9152, CounterpartMgr.Instance.MapID);
 
                 Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
@@ -151,7 +151,7 @@ namespace Tests
                 Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
                 Assert.True(CounterpartEnter.Instance.isTitleLock(1));
                 Assert.Equal("10", Text("UI Root/CounterpartEnter/springList/titleItem(Clone)/titleLevel"));
-                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_title", "1"));
+                Assert.True(Host.Click("UI Root/CounterpartEnter/springList/titleItem(Clone)/button"));
                 Host.Frames(5);
                 Assert.Equal(0, SentCount(run, 10, 23));
 

@@ -246,7 +246,7 @@ namespace Tests
                 Assert.Contains("nameLab \"Gold\"", gifts);
 
                 // The first gift's take button sends its reward id.
-                Click("Activity/Activity_Receive:1");
+                Click("Activity/controller/gift(Clone)/receiveEvent");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 26, 2)));
                 gift.ActivityButtonClick click = Sent<gift.ActivityButtonClick>(run, 25, 30);
                 Assert.Equal(new[] { 6, 19, 1 }, new[] { click.subject.activity_id, (int)click.subject.type, click.reward_id });

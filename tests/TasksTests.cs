@@ -248,7 +248,7 @@ namespace Tests
                 run.EnterMainCity();
                 Attend(run, "pve,1");
                 Assert.True(Answered(run, () => CounterpartEnterFrame.Instance != null));
-                Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_title", "1"));
+                Assert.True(Host.Click("UI Root/CounterpartEnter/springList/titleItem(Clone)/button"));
                 // No intro was seen yet (the server keeps no config).
                 Assert.True(run.RunUntil(() => CounterpartTalk.Instance != null));
                 Assert.Equal("Chapter I", Text("UI Root/CounterpartTalk/titleNo"));

@@ -29,6 +29,9 @@ public class CounterpartEnter : MonoBehaviour
         Instance = this;
         titleItem.gameObject.SetActive(false);
         customItem.gameObject.SetActive(false);
+        // The prefab's buttons: a chapter shows its stages, a stage is chosen.
+        titleItem.button.EventName = "CounterpartEnter_title";
+        customItem.buttonAdd.GetComponent<NGUIButtonEvent>().EventName = "CounterpartEnter_custom";
     }
 
     void OnDestroy()

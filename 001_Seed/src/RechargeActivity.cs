@@ -20,6 +20,9 @@ public class RechargeActivity : MonoBehaviour {
 
 	void Awake () {
 		Instance=this;
+		// The prefab's gift buttons; a gift's tag says which.
+		gift.receiveEvent.EventName="Activity_Receive";
+		gift.purchaseEvent.EventName="Activity_Purchase";
 	}
 
 	public void setActivityTitle(string title){
