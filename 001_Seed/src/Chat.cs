@@ -40,6 +40,8 @@ public class Chat : MonoBehaviour
 
         copyTag.transform.localScale = Vector3.zero;
         copyMessage.transform.localScale = Vector3.zero;
+        // The prefab's tab button: a tab shows its channel.
+        copyTag.GetComponent<ChatTag>().buttonEvent.EventName = "Chat_Tag";
     }
 
     /// <summary>

@@ -43,6 +43,8 @@ public class InviteFriend : MonoBehaviour {
 
 		FriendItemCopy.transform.localScale = Vector3.zero;
 		MemberItemCopy.transform.localScale = Vector3.zero;
+		// The prefab's slot button: a member's slot shows his profile by his role id.
+		MemberItemCopy.Button.EventName = "InviteFriend_Member";
 	}
 
     void Start()

@@ -18,6 +18,8 @@ public class InviteRequest : MonoBehaviour
     {
         Instance = this;
         RequestItemCopy.transform.localScale = Vector3.zero;
+        // The prefab's row button: an invitation is selected by its sender's role id.
+        RequestItemCopy.SelectButton.EventName = "InviteRequest_Select";
     }
 
     public void AddRequest(long role_id, string role_level, string role_vip, string role_icon, string role_name, string role_battle, string role_map, bool role_select)

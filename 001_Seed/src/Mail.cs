@@ -18,6 +18,8 @@ public class Mail : MonoBehaviour
     {
         Instance = this;
         MailItemCopy.transform.localScale = Vector3.zero;
+        // The prefab's row button: a mail is opened by its place in the list.
+        MailItemCopy.Button.EventName = "Mail_Read";
     }
 
     public void SetMail(int index, string title, string time, bool opened, bool attachment)

@@ -16,6 +16,8 @@ public class PassShop : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        // The prefab's good button buys it; its shop id is the tag.
+        item.EventName = "PassShop_buy";
         item.gameObject.SetActive(false);
     }
 

@@ -20,9 +20,6 @@ public class RechargeActivity : MonoBehaviour {
 
 	void Awake () {
 		Instance=this;
-		// The prefab's gift buttons; a gift's tag says which.
-		gift.receiveEvent.EventName="Activity_Receive";
-		gift.purchaseEvent.EventName="Activity_Purchase";
 	}
 
 	public void setActivityTitle(string title){
@@ -77,6 +74,9 @@ public class RechargeActivity : MonoBehaviour {
 		tempGift.setWarning(warning);
 		tempGift.purchaseEvent.Tag=tag;
 		tempGift.receiveEvent.Tag=tag;
+		// The events the prefab's gift buttons carry.
+		tempGift.purchaseEvent.EventName="Activity_Purchase";
+		tempGift.receiveEvent.EventName="Activity_Receive";
 	
 		controller.addItem(tempGift.transform,false);
 	}

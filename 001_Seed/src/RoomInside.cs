@@ -34,6 +34,8 @@ public class RoomInside : MonoBehaviour
     {
         Instance = this;
         seatItem.gameObject.SetActive(false);
+        // The prefab's seat button; a seat's tag says "id,index".
+        seatItem.button.EventName = "RoomInside_ClickSeat";
     }
 
     void OnDestroy()

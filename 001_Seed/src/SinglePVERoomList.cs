@@ -37,6 +37,8 @@ public class SinglePVERoomList : MonoBehaviour
 			newScale = 1f;
 		
 		parent.localScale = new Vector3(newScale,newScale,newScale);
+		// The prefab's join button; a room's tag says which.
+		roomItem.buttonAdd.GetComponent<NGUIButtonEvent>().EventName = "SinglePVERoomList_enterRoom";
 	}
 	
 	public void setTitle(string text)

@@ -103,6 +103,8 @@ public class TeamMemberInvite : MonoBehaviour {
     void Awake()
     {
         Instance = this;
+        // The prefab's invite button; a row's tag is its role id.
+        roleItem.canInviteObj.GetComponent<NGUIButtonEvent>().EventName = "TeamMemberInvite_inviteRole";
     }
 	
 	public void setTableActive(int No)

@@ -15,6 +15,8 @@ public class TeamNumberInput : MonoBehaviour
 	{
 		Instance = this;
 		InitRoomID();
+		// The prefab's join button; the typed number is its tag.
+		buttonJoin.EventName = "TeamNumberInput_enter";
 	}
 
 	public void addNumber(int num)

@@ -33,6 +33,8 @@ public class TeamRoomList : MonoBehaviour
 		if(currentScale > 1)
 			currentScale = 1;
 		parent.localScale = new Vector3(currentScale,currentScale,currentScale);
+		// The prefab's join button; a room's tag says which.
+		roomItem.buttonAdd.GetComponent<NGUIButtonEvent>().EventName = "TeamRoomList_enterRoom";
 	}
 
 	public void setTitle(string text)

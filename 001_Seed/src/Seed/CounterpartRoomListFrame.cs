@@ -66,6 +66,9 @@ namespace Seed
             base.Start();
             CounterpartRoomItem row = CounterpartRoomList.Instance.roomItem;
             row.roles = CommonTools.Slots<CounterpartRoleItem>(row.gameObject, "roles", 4);
+            // The prefab's join buttons: a room's, and the typed number's.
+            row.buttonAdd.GetComponent<NGUIButtonEvent>().EventName = "CounterpartRoomList_join";
+            CounterpartRoomList.Instance.buttonJoin.EventName = "CounterpartRoomList_join";
             titleInfo title = CounterpartMgr.Instance.getTitleInfoById();
             customInfo custom = CounterpartMgr.Instance.getCustomInfoByMapID();
             if (title != null)

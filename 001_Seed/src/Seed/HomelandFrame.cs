@@ -311,6 +311,8 @@ namespace Seed
             HomelandOccupation.Instance.occupationEvent.EventName = "HomelandOccupation_fightstart";
             HomelandOccupation.Instance.petItem.GetComponent<NGUIButtonEvent>().EventName = "HomelandOccupation_selectpet";
             HomelandOccupation.Instance.myPets = CommonTools.Slots<HomelandPetItem>(HomelandOccupationFrame.Instance.Root, "myPets", 3);
+            // The prefab's team slots: a touch lets the slot's pet go; its id is the tag.
+            HomelandOccupation.Instance.myPets.ForEach(slot => slot.GetComponent<NGUIButtonEvent>().EventName = "HomelandOccupation_cancleselectpet");
             HomelandOccupation.Instance.enemyPets = CommonTools.Slots<HomelandPetItem>(HomelandOccupationFrame.Instance.Root, "enemyPets", 3);
             HomelandOccupation.Instance.myPetCombat.text = "0";
             HomelandOccupation.Instance.enemyPetCombat.text = "0";

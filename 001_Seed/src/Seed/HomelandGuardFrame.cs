@@ -43,6 +43,8 @@ namespace Seed
             HomelandGuard.Instance.petItem.GetComponent<NGUIButtonEvent>().EventName = "HomelandGuard_selectpet";
             HomelandGuard.Instance.petItem.gameObject.SetActive(false);
             HomelandGuard.Instance.myPets = CommonTools.Slots<HomelandPetItem>(Root, "myPets", 3);
+            // The prefab's guard slots: a touch lets the slot's pet go; its id is the tag.
+            HomelandGuard.Instance.myPets.ForEach(slot => slot.GetComponent<NGUIButtonEvent>().EventName = "HomelandGuard_cancleselectpet");
             HomelandGuard.Instance.petCombat.text = "0";
         }
 
