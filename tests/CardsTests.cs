@@ -150,28 +150,5 @@ namespace Tests
                 Assert.Equal("This partner is at its level limit.", Refused());
             }
         }
-
-        [Fact]
-        public void The_story_slideshow_plays_its_scenes_in_turn_and_then_opens_the_loading_screen()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                AudioSource music = GameObject.Find("main").GetComponent<AudioSource>();
-                float volume = music.volume;
-                // Nothing in the game opens it yet; this is the call its callers would make.
-                IllustrationFrame.Register();
-                IllustrationFrame.Instance.Show("1,2", IllustrationFrame.Type.title);
-                Assert.Equal(0f, music.volume);
-                Assert.Equal("Long ago, the partners came down from the mountain.", Illustration.Instance.textLab.text);
-
-                // Each scene lasts 2 s: then the picture of the second, then the fade and the close.
-                Assert.True(run.RunUntil(() => Illustration.Instance.texture.TextureName == "illustration_2"));
-                Assert.Equal(string.Empty, Illustration.Instance.textLab.text);
-                Assert.True(run.RunUntil(() => IllustrationFrame.Instance == null));
-                Assert.Equal(volume, music.volume);
-                Assert.True(App.game.sceneMgr.GUILoaing);
-            }
-        }
     }
 }

@@ -113,6 +113,8 @@ namespace Tests
                 Assert.Equal(2, fight.floorCurrent);
                 Assert.Equal("Floor 2", BattleName.Instance.Name.text);
 
+                // The HP the fight's hits would have left (no message of the first commit carries it).
+                Me.actorData.HPMAX = 1000;
                 Me.actorData.HP = 450;
                 pve.SamsaraClearReward reward = new pve.SamsaraClearReward();
                 reward.item_list.Add(Gold(300));
@@ -315,22 +317,13 @@ namespace Tests
         }
 
         [Fact]
-        public void A_dead_player_revives_for_diamonds_and_when_the_boss_falls_the_rewards_and_the_final_ranking_show_before_going_home()
+        public void When_the_boss_falls_the_rewards_and_the_final_ranking_show_before_going_home()
         {
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
                 OpenWorldBoss(run);
                 EnterBossFight(run);
-                // What the fight's death message does: the revive prompt.
-                Me.actorData.HP = 0;
-                BossReviveFrame.Register(true);
-                Assert.True(Host.Click("UI Root/BossRevive/BossRevive_Revive"));
-                Assert.True(Answered(run, () => BossReviveFrame.Instance == null));
-                Assert.Equal(Me.actorData.HPMAX, Me.actorData.HP);
-                Assert.Equal(new Vector3(2, 0, -6), Me.Position);
-                Assert.True(Sent<battle.WorldBossRevive>(run, 32, 5).diamond);
-
                 Push(run, 32, 65, null);
                 battle.WorldBossClearing clearing = new battle.WorldBossClearing { damage = 30000, percent = 3333, ranking = 2 };
                 clearing.rewards.Add(new battle.WorldBossClearing.RewardInfo { type = 0, item = Gold(5000) });

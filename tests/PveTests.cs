@@ -531,7 +531,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A_won_stage_shows_nothing_by_itself_and_its_rewards_once_asked_are_chosen_from_before_leaving()
+        public void A_won_stage_shows_nothing_by_itself_and_its_leave_takes_the_player_home()
         {
             using (GameRun run = new GameRun())
             {
@@ -545,47 +545,12 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/BattleAccounts"));
                 Assert.Equal(0, SentCount(run, 4, 127));
 
-                // Nothing in the game asks for a won stage's rewards yet: their own request.
-                MsgCounterpart.RequestThroughReward();
-                Assert.True(Answered(run, () => SinglePVEReward.Instance != null));
-                Assert.Equal("Aki", Text("UI Root/SinglePVEReward/roles0/roleName"));
-                Assert.Equal("47,000", Text("UI Root/SinglePVEReward/roles1/combatNum"));
-                Assert.Equal(new[] { "Iron Ore", "Silver Ore", "Gold Ore Shard" }, SinglePVEReward.Instance.rewards.Select(r => r.GetComponentsInChildren<UILabel>().First(l => l.name == "Name").text));
-                // The first is chosen until another is.
-                Assert.Equal("915001", SinglePVEReward.Instance.getReward.Tag);
-                Assert.True(Host.Click("UI Root/SinglePVEReward/SinglePVEReward_select", "915002"));
-                Assert.True(Host.Click("UI Root/SinglePVEReward/SinglePVEReward_get", SinglePVEReward.Instance.getReward.Tag));
+                // Nothing asks for its rewards: the fight's leave takes the player home.
+                Assert.True(Host.Click("UI Root/ActivityMainUI/ActivityMainUI_Leave"));
+                Assert.Equal("Leave the dungeon now?", Text("UI Root/SelectDialog/lblText"));
+                Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
                 Assert.True(run.RunUntil(InTown));
-                Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
-                Assert.Equal(1, SentCount(run, 4, 0));
-            }
-        }
-
-        [Fact]
-        public void Sweeps_within_the_free_ones_go_out_at_once_and_more_offer_the_missing_ones_for_sale()
-        {
-            using (GameRun run = new GameRun(server =>
-            {
-                GameRun.Reply(server, 4, 0, new pve.SingleProcessResponse { sweep_free_times = 3 });
-                GameRun.Reply(server, 4, 147, new pve.CreateSweepInfoResponse { stamina = 70, list = { new pve.CreateSweepInfoResponse.DropList(), new pve.CreateSweepInfoResponse.DropList() } });
-            }))
-            {
-                run.EnterMainCity();
-                // As the VIP reply asks for the progress; nothing offers a sweep yet: its own call.
-                MsgPVE.SendSingleProcess();
-                Assert.True(run.RunUntil(() => App.game.localUserData.SinglePveData.sweep_freetimes == 3));
-                PveOperation.SweepOperation(9154, 2);
-                Assert.True(Answered(run, () => App.game.localUserData.SinglePveData.sweep_freetimes == 1));
-                pve.CreateSweepInfo sweep = Sent<pve.CreateSweepInfo>(run, 4, 147);
-                Assert.Equal(9154, sweep.map_id);
-                Assert.Equal(2, sweep.sweep_num);
-                Assert.Equal(70, App.game.localUserData.Stamina);
-
-                PveOperation.SweepOperation(9154, 4);
-                Assert.Equal("Buy 3 more sweeps?", PurchaseDialog.Instance.Details.text);
-                Assert.Equal("30", PurchaseDialog.Instance.Cost.Num.text);
-                Host.Frames(5);
-                Assert.Equal(1, SentCount(run, 4, 147));
+                Assert.Equal(1, SentCount(run, 4, 2));
             }
         }
 

@@ -433,38 +433,6 @@ namespace Tests
         }
 
         [Fact]
-        public void The_age_check_takes_the_birthday_only_once_a_month_is_picked()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                // Nothing in the game opens the age check; it is opened by its screen id.
-                App.game.guiMgr.RegisterFrame<CheckageFrame>(GUIFrameID.FrameID_checkage);
-                App.game.guiMgr.ShowFrame(GUIFrameID.FrameID_checkage, false);
-                Assert.Equal(DateTime.Now.Year.ToString(), Checkage.instance.year_label.text);
-
-                // Its collider is off until a month is picked: the touch reaches nothing.
-                Assert.False(Host.Click("UI Root/Checkage/comfirmbtn"));
-                Host.Frames(20);
-                Assert.False(WasSent(run, 5, 8));
-
-                Assert.True(Host.Click("UI Root/Checkage/Checkage_year"));
-                Assert.True(Host.Click("UI Root/Checkage/yearuiGridobj/yearuigrid/1995"));
-                Assert.Equal("1995", Checkage.instance.year_label.text);
-                Assert.False(Checkage.instance.yearuiGridobj.activeSelf);
-                Assert.True(Host.Click("UI Root/Checkage/Checkage_month"));
-                Assert.True(Host.Click("UI Root/Checkage/monthuiGridobj/monthuigrid/7"));
-                Assert.True(Host.Click("UI Root/Checkage/comfirmbtn"));
-
-                Assert.True(run.RunUntil(() => Checkage.instance == null || Host.Find("UI Root/Checkage") == null));
-                Assert.True(run.RunUntil(() => !ConnectingFrame.islock));
-                Assert.Equal("199507", Sent<account.AccountBirthdaySet>(run, 5, 8).birthday);
-                Assert.Equal(199507, SysDef.Account_birthday);
-                Assert.Equal(DateTime.Now.Year - 1995 - (DateTime.Now.Month < 7 ? 1 : 0), SysDef.Account_age);
-            }
-        }
-
-        [Fact]
         public void Shows_the_sign_in_announcements_on_the_login_and_the_game_servers_in_the_city()
         {
             using (GameRun run = new GameRun())

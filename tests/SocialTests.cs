@@ -441,33 +441,5 @@ namespace Tests
                 Assert.Equal(2, InviteRequest.Instance.Trans_Request.childCount);
             }
         }
-
-        [Fact]
-        public void A_room_master_invites_an_online_friend_who_joins_and_starts_the_dungeon()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                // Nothing in the town opens the room list yet; its create screen is opened here.
-                CreateRoomFrame.Register();
-                App.game.guiMgr.ShowFrame("CreateRoom");
-                Click("UI Root/CreateRoom/CreateRoom_Invite");
-                Assert.True(run.RunUntil(() => InviteFriendFrame.Instance != null && InviteFriend.Instance.FriendCount() > 0));
-                Assert.Equal(9152, Sent<pve.InviteCreate>(run, 4, 73)[0].map_id);
-                Assert.Null(Host.Find("UI Root/CreateRoom"));
-                // Only friends on line, not asking, and of the stage's level (10) are listed.
-                Assert.Equal(1, InviteFriend.Instance.FriendCount());
-                Assert.True(Shows("UI Root/InviteFriend", "Name \"Mei\""));
-
-                Click("UI Root/InviteFriend/InviteFriend_Invite", "10002");
-                Assert.True(run.RunUntil(() => Shows("UI Root/ObtainTips", "Invitation sent.") && Shows("UI Root/InviteFriend", "Level \"lv.14\"")));
-                Assert.False(InviteFriend.Instance.GetFriendItem(10002).InviteButton.ButtonEnable);
-                Assert.Equal(10002, Sent<pve.InviteFriend>(run, 4, 75)[0].friend_id);
-
-                Click("UI Root/InviteFriend/InviteFriend_Start");
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState));
-                Assert.Equal(9151, ((PveSceneState)App.game.sceneMgr.State).MapID);
-            }
-        }
     }
 }

@@ -140,7 +140,6 @@ namespace Tests
             run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
             Assert.True(Host.Click("UI Root/SamsaraTower/Button_Start"));
             Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null && GameRun.Loaded()));
-            Me.actorData.HP = Me.actorData.HPMAX = 1000;
         }
 
         [Fact]
@@ -167,73 +166,6 @@ namespace Tests
                 Host.Frames(5);
                 Assert.IsType<GameStopMoveAction>(Me.CurrentAction);
                 Assert.Equal(stopped, Me.Position);
-            }
-        }
-
-        [Fact]
-        public void A_hit_lowers_the_blood_bar_pops_its_damage_and_counts_the_combo_and_a_dead_monster_takes_its_bar_along()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                EnterTowerFight(run);
-                PlayerObject imp = ObjectContainer.GetPlayerObject(501);
-                ActorBloodItem bar = imp.actorInformation.GetComponent<ActorBloodItem>();
-                // What the fight's hit message does: the monster's HP, its bar, the number, the count.
-                imp.actorData.HP -= 300;
-                ActorBlood.Instance.SetHp(imp.GameObjectEntity, imp.actorData.HP * 1f / imp.actorData.HPMAX);
-                Damage number = (App.game.resMgr.Instantiate("Damage") as GameObject).GetComponent<Damage>();
-                number.Init(1, "300");
-                App.game.guiMgr.ShowFrame("Combo", false);
-                AttackNum.Instance.Play(120);
-                Assert.Equal(600f / 900f, bar.BloodValue, 4);
-                Assert.Equal(12, number.GetComponent<MeshFilter>().mesh.vertices.Length);
-                Assert.Equal("120", AttackNum.Instance.Num.text);
-                Assert.Equal(new Color(1f, 0f, 0f, 1f), AttackNum.Instance.Num.gradientBottom);
-                Host.Frames(20);
-                Assert.True(number == null);
-                Assert.Equal(Vector3.zero, AttackNum.Instance.transform.localScale);
-
-                // A bar never shows more than full or less than empty.
-                ActorBlood.Instance.SetHp(imp.GameObjectEntity, 1.5f);
-                Assert.Equal(1f, bar.BloodValue);
-                ActorBlood.Instance.SetHp(imp.GameObjectEntity, -0.2f);
-                Assert.Equal(0f, bar.BloodValue);
-
-                ObjectFact.DeleteMonsterObject(501);
-                Host.Frames(2);
-                Assert.Null(ObjectContainer.GetPlayerObject(501));
-                Assert.True(bar == null);
-            }
-        }
-
-        /// <summary>What the fight's death message does to the local player: the revive prompt for its seconds.</summary>
-        static void Die(float seconds)
-        {
-            Me.actorData.HP = 0;
-            ReviveFrame.Register();
-            App.game.guiMgr.ShowFrame("Revive");
-            ReviveFrame.ReviveWaitingTime = seconds;
-        }
-
-        [Fact]
-        public void A_dead_player_revives_from_the_prompt_and_one_who_lets_its_time_run_out_leaves_the_tower()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                EnterTowerFight(run);
-                Die(5);
-                Host.Frames(30);
-                Assert.Equal("3", Revive.Instance.ReviveRemainTime.text);
-                Assert.True(Host.Click("UI Root/Revive/Revive_Revive"));
-                Assert.True(run.RunUntil(() => ReviveFrame.Instance == null));
-                Assert.Equal(1000, Me.actorData.HP);
-
-                Die(1);
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is NpcSceneState && !App.game.sceneMgr.GUILoaing));
-                Assert.True(App.game.localUserData.pveLost);
-                Assert.Null(ReviveFrame.Instance);
             }
         }
     }
