@@ -313,9 +313,15 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/StaminaBuy/StaminaBuy_Ok"));
                 Assert.Equal("No stamina buys are left today.", Dialog());
 
+                Assert.True(Host.Click("UI Root/CommonDialog/CommonDialog_Sure"));
+                Assert.True(Host.Click("UI Root/StaminaBuy/StaminaBuy"));
                 App.game.localUserData.Vip = 2;
                 App.game.localUserData.Diaminds_Blue = 79;
-                StaminaBuyFrame.Instance.Init(3);
+                Host.Frames(1);
+                Menu(run, "stamina");
+                Assert.True(run.RunUntil(() => StaminaTips.Instance != null));
+                Assert.True(Host.Click("UI Root/StaminaTips/StaminaTips_Buy"));
+                Assert.True(Answered(run, () => StaminaBuy.Instance != null));
                 Assert.Equal("80", StaminaBuy.Instance.coinLab.text);
                 Assert.True(Host.Click("UI Root/StaminaBuy/StaminaBuy_Ok"));
                 Assert.Equal("Not enough diamonds.", Dialog());

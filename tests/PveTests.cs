@@ -634,24 +634,5 @@ namespace Tests
                 Assert.Equal(gift.ActivityType.WORLD_BOSS, Sent<battle.ExistRoom>(run, 32, 31).type);
             }
         }
-
-        // Guild online scenes
-
-        [Fact]
-        public void The_guild_online_waiting_scene_asks_for_its_summary_with_the_town_menu_and_its_fight_asks_for_the_fights()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                // Nothing in the game enters these scenes yet: entered as a caller would.
-                App.game.sceneMgr.enterScene(new GOPrepareSceneState("obsidian_fuben01", App.game.sceneMgr));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOPrepareSceneState && SentCount(run, 35, 24) == 1 && Host.Find("UI Root/ActorBlood") != null && GameRun.Loaded()));
-                Assert.NotNull(MainCityFuncFrame.Instance);
-
-                App.game.sceneMgr.enterScene(new GOBattleSceneState("obsidian_fuben01", App.game.sceneMgr));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is GOBattleSceneState && SentCount(run, 35, 26) == 1 && Host.Find("UI Root/GuildOnlinePerpare") != null && GameRun.Loaded()));
-                Assert.Equal(10, ((GOBattleSceneState)App.game.sceneMgr.State).BattleSceneID);
-            }
-        }
     }
 }

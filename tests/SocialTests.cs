@@ -46,6 +46,17 @@ namespace Tests
             Host.Frames(1);
         }
 
+        /// <summary>Says text on the chat screen (opened from the town's menu), as a person does.</summary>
+        static void Say(GameRun run, string text)
+        {
+            if (Host.Find("UI Root/Chat") == null)
+            {
+                Menu(run, "chat");
+            }
+            Assert.True(Host.Type("UI Root/Chat/inputLab", text));
+            Click("UI Root/Chat/Chat_Submit");
+        }
+
         // Chat
 
         [Fact]
@@ -148,7 +159,7 @@ namespace Tests
             }))
             {
                 run.EnterMainCity();
-                MsgChat.SendMessage(MessageType.kWorld, "hello");
+                Say(run, "hello");
 
                 Assert.True(run.RunUntil(() => Shows("UI Root/Notice", "Boss in ten minutes.")));
                 Assert.True(Shows("UI Root/ObtainTips", "You cannot chat until " + until.Year + "/" + until.Month + "/" + until.Day + " " + until.Hour + ":" + until.Minute + "."));
@@ -377,7 +388,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 // The file's chat answer brings Mei's invitation.
-                MsgChat.SendMessage(MessageType.kWorld, "Hello");
+                Say(run, "Hello");
                 // The label names the map (and its level once the team dungeons were loaded).
                 Assert.True(run.RunUntil(() => Shows("UI Root/InviteRequest", "Map \"Cave Mouth")));
                 Assert.True(Shows("UI Root/InviteRequest", "Name \"Mei\""));
@@ -406,7 +417,7 @@ namespace Tests
             }))
             {
                 run.EnterMainCity();
-                MsgChat.SendMessage(MessageType.kWorld, "Hello");
+                Say(run, "Hello");
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/InviteRequest") != null));
                 Click("UI Root/InviteRequest/InviteRequest_Accept");
 
@@ -429,14 +440,14 @@ namespace Tests
             }))
             {
                 run.EnterMainCity();
-                MsgChat.SendMessage(MessageType.kWorld, "Hello");
+                Say(run, "Hello");
                 Assert.True(run.RunUntil(() => Shows("UI Root/InviteRequest", "Taro")));
                 Assert.Equal(2, InviteRequest.Instance.Trans_Request.childCount);
 
                 Click("UI Root/InviteRequest/InviteRequest_Refuse");
                 Assert.Null(Host.Find("UI Root/InviteRequest"));
                 Assert.Empty(Sent<pve.InviteAccept>(run, 4, 77));
-                MsgChat.SendMessage(MessageType.kWorld, "Hello");
+                Say(run, "Hello");
                 Assert.True(run.RunUntil(() => Shows("UI Root/InviteRequest", "Taro")));
                 Assert.Equal(2, InviteRequest.Instance.Trans_Request.childCount);
             }
