@@ -240,7 +240,8 @@ namespace Tests
                 OpenWantedList(run);
                 Assert.Equal("Challenges:[ff0000]0[-]", WantedList.Instance.Challenge.text);
                 Assert.Equal("20", WantedList.Instance.Purchase_price.text);
-                NGUICommonTools.sNextClickTime = 0f;
+                // A row takes a touch 0.3 s after the last one.
+                Host.Frames(7);
                 Assert.True(Host.Click("UI Root/WantedList/item0"));
                 Assert.Equal("Buy one more challenge?", PurchaseDialog.Instance.Details.text);
                 Assert.Equal("20", PurchaseDialog.Instance.Cost.Num.text);
