@@ -20,6 +20,7 @@ namespace Tests
         public readonly GameServer.Server Server;
         public readonly List<string> Log = new List<string>();
         readonly string root;
+        static GameRun current;
 
         /// <summary>
         /// The server answers from the replies the jobs use (stubs/GameServer/replies) unless a
@@ -40,6 +41,7 @@ namespace Tests
             replies?.Invoke(Server);
             Host.MakeRunFolder(root, Server.HttpPort);
             Application.logMessageReceived += OnLog;
+            current = this;
             Host.Start(root);
         }
 
@@ -163,10 +165,17 @@ namespace Tests
             return text;
         }
 
-        /// <summary>A server push that no request brings, handed to the game as its network does.</summary>
+        /// <summary>
+        /// A server push that no request brings, sent by the server; the frames run until the game
+        /// has taken it, which a message of no kind sent after it shows (the connection keeps order).
+        /// </summary>
         public static void Push<T>(int package, int sub, T message)
         {
-            Seed.NetMsgHandlerFact.Handle(new Seed.NetMsg(Seed.SysUtil.MsgIdSplice(package, sub), Seed.SysUtil.GetByteFromProtoBuf(message)));
+            const string after = "no handler for message 99-99";
+            int seen = current.Log.Count(l => l.Contains(after));
+            current.Server.Push(GameServer.Server.Id(package, sub), message);
+            current.Server.Push(GameServer.Server.Id(99, 99), null);
+            Assert.True(current.RunUntil(() => current.Log.Count(l => l.Contains(after)) > seen));
         }
 
         public static void Reply<T>(GameServer.Server server, int package, int sub, T message)
