@@ -70,8 +70,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "chat");
-                Assert.True(Host.Type("UI Root/Chat/inputLab", "you idiot"));
-                Click("UI Root/Chat/Chat_Submit");
+                Say(run, "you idiot");
 
                 Assert.True(run.RunUntil(() => Shows("UI Root/Chat/messageTra", "Aki: you *****")));
                 Assert.Equal(MessageType.kWorld, Sent<SendMessage>(run, 13, 0)[0].type);
@@ -97,8 +96,7 @@ namespace Tests
             {
                 run.EnterMainCity();
                 Menu(run, "chat");
-                Assert.True(Host.Type("UI Root/Chat/inputLab", "   "));
-                Click("UI Root/Chat/Chat_Submit");
+                Say(run, "   ");
                 // The name link of a message: the sender's tip, then a private talk with him.
                 Click("UI Root/Chat/Chat_Role", "10002");
                 Assert.True(run.RunUntil(() => Chat.Instance.roleTipNameLab.text == "Mei"));
@@ -137,8 +135,7 @@ namespace Tests
                 run.EnterMainCity();
                 Menu(run, "chat");
                 Click("UI Root/Chat/Chat_Tag", "2");
-                Assert.True(Host.Type("UI Root/Chat/inputLab", "Go!"));
-                Click("UI Root/Chat/Chat_Submit");
+                Say(run, "Go!");
 
                 Assert.True(run.RunUntil(() => Shows("UI Root/Chat/messageTra", "Aki: Go!")));
                 Assert.Equal(MessageType.kTeam, Sent<SendMessage>(run, 13, 0)[0].type);
