@@ -230,7 +230,7 @@ namespace Tests
 
                 Assert.True(Host.Click("UI Root/Profile/fashion909973/takeonbutton"));
                 Assert.True(Answered(run, () => App.game.localUserData.fashionChest == 909973));
-                Assert.True(Host.Click("UI Root/Profile/Profile_FashionPeriod", "2"));
+                Assert.True(Host.Click("UI Root/Profile/fashionTimeItem/day2"));
                 Assert.Equal("300", Profile.Instance.fashionTimeItem.count.text);
                 Assert.True(Host.Click("UI Root/Profile/fashionTimeItem/delaybutton"));
                 Assert.True(Answered(run, () => WasSent(run, Packages.Pkg, 25) && WasSent(run, Packages.Pkg, 21)));

@@ -257,6 +257,14 @@ namespace Seed
             panel.day1.text = (period == 1 ? "> " : string.Empty) + App.game.multiLangMgr.GetText(909707, days[0]);
             panel.day2.text = (period == 2 ? "> " : string.Empty) + App.game.multiLangMgr.GetText(909707, days[1]);
             panel.count.text = SysDef.GetConfig("fashion_time_price").Split(',')[period - 1];
+            // The prefab's day buttons: a touch chooses that period.
+            UILabel[] dayLabels = { panel.day1, panel.day2 };
+            for (int i = 0; i < dayLabels.Length; i++)
+            {
+                NGUIButtonEvent button = dayLabels[i].GetComponent<NGUIButtonEvent>();
+                button.EventName = "Profile_FashionPeriod";
+                button.Tag = (i + 1).ToString();
+            }
         }
 
         private void FillFashion(FashionItem row, FashionInfo info)
