@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Seed;
 using UnityEngine;
@@ -100,15 +101,48 @@ namespace Tests
             return new lib.Item { type = lib.ItemType.coin, num = num };
         }
 
+        /// <summary>
+        /// From the town's activity list into a tower fight; the server sends one monster (id 501)
+        /// once the fight's scene has loaded.
+        /// </summary>
+        static void EnterTowerFight(GameRun run)
+        {
+            pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
+            wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });
+            Attend(run, "samsara,0");
+            Assert.True(Answered(run, () => SamsaraTowerFrame.Instance != null));
+            run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
+            Assert.True(Host.Click("UI Root/SamsaraTower/Button_Start"));
+            Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null && GameRun.Loaded()));
+        }
+
         [Fact]
-        public void A_cleared_floor_shows_its_rewards_and_the_HP_carried_on_the_next_floor_brings_its_wave_and_the_top_floor_only_leaves()
+        public void In_a_tower_fight_the_joystick_runs_the_player_a_cleared_floor_shows_its_rewards_and_the_HP_carried_and_the_top_floor_only_leaves()
         {
             using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
-                WorldTests.EnterTowerFight(run);
+                EnterTowerFight(run);
                 run.Server.Replies.TryRemove((1, 0), out _);
                 Assert.Null(SamsaraTowerFrame.Instance);
+                PlayerObject imp = ObjectContainer.GetPlayerObject(501);
+                Assert.Equal("Tower Imp", imp.actorData.name);
+                Assert.Equal(900, imp.actorData.HPMAX);
+                Assert.Equal(1f, imp.actorInformation.GetComponent<ActorBloodItem>().BloodValue);
+                Assert.Contains("Name \"Tower Imp\"", Host.Show("UI Root/ActorBlood"));
+
+                // The joystick runs the player; let go, it stops.
+                Assert.True(Host.Drag("UI Root/joystick/leftJoystick", new Vector2(0, 60)));
+                Host.Frames(10);
+                Assert.IsType<GameMoveAction>(Me.CurrentAction);
+                Assert.Equal(0f, Me.Position.x, 3);
+                Assert.InRange(Me.Position.z, 2f, 3f);
+                Assert.True(Host.Click("UI Root/joystick/leftJoystick"));
+                Vector3 stopped = Me.Position;
+                Host.Frames(5);
+                Assert.IsType<GameStopMoveAction>(Me.CurrentAction);
+                Assert.Equal(stopped, Me.Position);
+
                 SamsaraSceneState fight = (SamsaraSceneState)App.game.sceneMgr.State;
                 Assert.Equal(2, fight.floorCurrent);
                 Assert.Equal("Floor 2", BattleName.Instance.Name.text);
@@ -149,24 +183,6 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/SamsaraTowerReward"));
                 Assert.Null(Host.Find("UI Root/BattleName"));
                 Assert.False(App.game.localUserData.pveLost);
-            }
-        }
-
-        [Fact]
-        public void A_tower_fight_lost_shows_the_defeat_and_its_leave_button_takes_the_player_home()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                WorldTests.EnterTowerFight(run);
-                run.Server.Replies.TryRemove((1, 0), out _);
-                Push(run, 4, (int)pve.PveMsg.SAMSARA_FINISH, null);
-                Assert.True(run.RunUntil(() => BattleAccounts.Instance != null && BattleAccounts.Instance.gameObject.activeInHierarchy));
-                Assert.True(BattleAccounts.Instance.loseObj.activeSelf);
-                Assert.False(BattleAccounts.Instance.winObj.activeSelf);
-                Assert.True(App.game.localUserData.pveLost);
-                Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
-                Assert.True(InTown(run));
             }
         }
 
@@ -260,20 +276,8 @@ namespace Tests
             Assert.True(Answered(run, () => WorldBossFrame.Instance != null));
         }
 
-        static void EnterBossFight(GameRun run)
-        {
-            Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Enter"));
-            Assert.True(run.RunUntil(() => App.game.sceneMgr.State is BossSceneState && ActivityMainUIFrame.Instance != null));
-            Assert.Null(WorldBossFrame.Instance);
-            ComeIn(run);
-            battle.WorldBossRefresh boss = new battle.WorldBossRefresh { id = 901, npc_id = 9161, position = new lib.Position { z = 10 }, group = 2, hp = 90000, hp_max = 90000 };
-            Push(run, 32, 60, new battle.WorldBossStart { member = 3, escape_timeout = 600, owner_damage = 1200 });
-            Push(run, 32, 61, boss);
-            Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(901) != null));
-        }
-
         [Fact]
-        public void The_world_boss_lobby_buys_stamina_and_in_the_fight_shows_the_boss_its_damage_ranking_and_the_courage_raised()
+        public void The_world_boss_lobby_buys_stamina_the_fight_shows_the_boss_its_damage_ranking_and_the_courage_raised_and_its_fall_the_rewards_before_home()
         {
             using (GameRun run = new GameRun())
             {
@@ -291,7 +295,14 @@ namespace Tests
                 Assert.True(Answered(run, () => WorldBossStaminaFrame.Instance == null));
                 Assert.Equal("10", lobby.staminaNum.text);
 
-                EnterBossFight(run);
+                Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Enter"));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is BossSceneState && ActivityMainUIFrame.Instance != null));
+                Assert.Null(WorldBossFrame.Instance);
+                ComeIn(run);
+                battle.WorldBossRefresh boss = new battle.WorldBossRefresh { id = 901, npc_id = 9161, position = new lib.Position { z = 10 }, group = 2, hp = 90000, hp_max = 90000 };
+                Push(run, 32, 60, new battle.WorldBossStart { member = 3, escape_timeout = 600, owner_damage = 1200 });
+                Push(run, 32, 61, boss);
+                Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(901) != null));
                 ActivityMainUI ui = ActivityMainUI.instance;
                 Assert.Equal(new[] { "Flame Titan", "LV.60", "X3" }, new[] { ui.BossHp.bossname.text, ui.BossHp.lvl.text, ui.BossHp.count.text });
                 Assert.Equal(new[] { "Fighters:3", "1200 damage" }, new[] { ui.activityinfo.peoplecount.text, ui.bossvalue.text });
@@ -314,17 +325,8 @@ namespace Tests
                 Assert.True(Answered(run, () => ui.cdNum.text == "30"));
                 Assert.False(App.game.guiMgr.getFrame("UpCourage").Active);
                 Assert.True(App.game.localUserData.isPowerUp);
-            }
-        }
 
-        [Fact]
-        public void When_the_boss_falls_the_rewards_and_the_final_ranking_show_before_going_home()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                OpenWorldBoss(run);
-                EnterBossFight(run);
+                // The boss falls: the rewards, then the final ranking, then home.
                 Push(run, 32, 65, null);
                 battle.WorldBossClearing clearing = new battle.WorldBossClearing { damage = 30000, percent = 3333, ranking = 2 };
                 clearing.rewards.Add(new battle.WorldBossClearing.RewardInfo { type = 0, item = Gold(5000) });

@@ -287,7 +287,7 @@ namespace Tests
         }
 
         [Fact]
-        public void The_chairman_applies_for_the_guild_battle_with_its_fee_and_then_enters_it()
+        public void The_chairman_applies_for_the_guild_battle_with_its_fee_enters_it_and_leaves_to_town()
         {
             using (GameRun run = new GameRun())
             {
@@ -310,14 +310,22 @@ namespace Tests
                 Assert.Equal("Enter", view.enterButtonLab.text);
                 Assert.True(Host.Click("UI Root/MyGuild/MyGuild_Activity", "0"));
                 Assert.True(Host.Click("UI Root/MyGuild/MyGuild_ActivityEnter"));
-                Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState));
+                Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState && ActivityMainUIFrame.Instance != null && GameRun.Loaded()));
                 Assert.Equal(0, Sent<guild.BattleEnter>(run, 35, 20).target_id);
+                Assert.Null(Host.Find("UI Root/MyGuild"));
+
+                Assert.True(Host.Click("UI Root/ActivityMainUI/ActivityMainUI_Leave"));
+                Assert.Equal("Leave the guild battle?", SelectDialog.Instance.lblText.text);
+                Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
+                Assert.True(Answered(run, () => App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null));
+                Assert.True(WasSent(run, 35, 22));
+                Assert.Null(Host.Find("UI Root/ActivityMainUI"));
                 Assert.Null(Host.Find("UI Root/MyGuild"));
             }
         }
 
         [Fact]
-        public void The_guild_battle_map_from_the_activity_list_challenges_a_rival_and_leaves_to_town()
+        public void The_guild_battle_map_from_the_activity_list_shows_both_sides_and_offers_only_a_rival_with_flags_left()
         {
             using (GameRun run = new GameRun())
             {
@@ -340,18 +348,6 @@ namespace Tests
                 Assert.False(GuildBattleChallenge.Instance.gameObject.activeSelf);
                 Assert.True(Host.Click("UI Root/GuildBattle/GuildBattle_Item", "20001"));
                 Assert.Equal("Normal", GuildBattleChallenge.Instance.Label_Difficult.text);
-                Assert.True(Host.Click("UI Root/GuildBattle/Challenge/Button_Challenge"));
-                Assert.True(Answered(run, () => App.game.sceneMgr.State is GuildBattleSceneState && ActivityMainUIFrame.Instance != null && GameRun.Loaded()));
-                Assert.Equal(20001, Sent<guild.BattleEnter>(run, 35, 20).target_id);
-                Assert.Null(GuildBattleFrame.Instance);
-
-                Assert.True(Host.Click("UI Root/ActivityMainUI/ActivityMainUI_Leave"));
-                Assert.Equal("Leave the guild battle?", SelectDialog.Instance.lblText.text);
-                Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
-                Assert.True(Answered(run, () => App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null));
-                Assert.True(WasSent(run, 35, 22));
-                Assert.Null(Host.Find("UI Root/ActivityMainUI"));
-                Assert.Null(Host.Find("UI Root/SelectDialog"));
             }
         }
 

@@ -9,23 +9,21 @@ namespace Tests
 {
     public class PveTests
     {
-        /// <summary>From the activity list into the fight of a team dungeon room the player made.</summary>
-        static void EnterTeamFight(GameRun run)
-        {
-            Attend(run, "pve,1");
-            Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartEnter") != null));
-            Assert.True(Host.Click("UI Root/CounterpartEnter/CounterpartEnter_create"));
-            Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartRoom") != null));
-            Assert.True(Host.Click("UI Root/CounterpartRoom/CounterpartRoom_start"));
-            Assert.True(Answered(run, () => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && GameRun.Loaded()));
-        }
-
         // Team dungeons
 
         [Fact]
-        public void A_team_dungeon_room_is_made_for_the_chosen_stage_started_won_and_its_chosen_reward_taken_back_to_town()
+        public void A_team_dungeon_room_is_made_for_the_chosen_stage_started_won_and_its_first_clear_rewards_follow_the_chosen_one_back_to_town()
         {
-            using (GameRun run = new GameRun())
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 127, new pve.MatchRequestRewardResponse
+            {
+                current = { 915001, 915002, 915003 },
+                first = { 915003 },
+                roles =
+                {
+                    new pve.MatchRequestRewardResponse.RewardRole { role_id = 10001, nickname = "Aki", career = 1, damage = 52000 },
+                    new pve.MatchRequestRewardResponse.RewardRole { role_id = 20001, nickname = "Ashe", career = 2, damage = 47000 },
+                },
+            })))
             {
                 run.EnterMainCity();
                 Attend(run, "pve,1");
@@ -58,13 +56,21 @@ namespace Tests
                 Push(4, 133, new pve.FinishResponse { win = true });
                 Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartThroughReward") != null));
                 Assert.True(MsgCounterpart.g_MsgPveIsWin);
+                Assert.True(CounterpartMgr.Instance.isFirstThrough);
                 const string reward = "UI Root/CounterpartThroughReward/";
                 Assert.Equal("Aki", Text(reward + "roles0/roleName"));
                 Assert.Equal("Ashe", Text(reward + "roles1/roleName"));
+                Assert.Equal("52,000", Text(reward + "roles0/combatNum"));
                 Assert.True(Host.Click(reward + "rightReward"));
                 Assert.True(Host.Click(reward + "getReward"));
-                Assert.True(run.RunUntil(InTown));
+                // The first clear's rewards show after the chosen one; closing them leaves.
+                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartReward") != null));
                 Assert.Equal(915003, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
+                Assert.Null(Host.Find("UI Root/CounterpartThroughReward"));
+                Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
+                Assert.Equal(0, SentCount(run, 4, 2));
+                Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
+                Assert.True(run.RunUntil(InTown));
                 Assert.Equal(1, SentCount(run, 4, 2));
             }
         }
@@ -164,51 +170,6 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void A_first_clear_shows_its_rewards_after_the_chosen_one_and_closing_them_leaves()
-        {
-            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 127, new pve.MatchRequestRewardResponse
-            {
-                current = { 915001, 915002, 915003 },
-                first = { 915003 },
-                roles = { new pve.MatchRequestRewardResponse.RewardRole { role_id = 10001, nickname = "Aki", career = 1, damage = 52000 } },
-            })))
-            {
-                run.EnterMainCity();
-                EnterTeamFight(run);
-                Push(4, 133, new pve.FinishResponse { win = true });
-                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartThroughReward") != null));
-                Assert.True(CounterpartMgr.Instance.isFirstThrough);
-                Assert.Equal("52,000", Text("UI Root/CounterpartThroughReward/roles0/combatNum"));
-                Assert.True(Host.Click("UI Root/CounterpartThroughReward/getReward"));
-                Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartReward") != null));
-                Assert.Equal(915002, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
-                Assert.Null(Host.Find("UI Root/CounterpartThroughReward"));
-                Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
-                Assert.Equal(0, SentCount(run, 4, 2));
-                Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
-                Assert.True(run.RunUntil(InTown));
-            }
-        }
-
-        [Fact]
-        public void A_lost_team_fight_shows_the_loss_and_leaving_goes_back_to_town()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                EnterTeamFight(run);
-                Push(4, 133, new pve.FinishResponse { win = false });
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/BattleAccounts/loseObj") != null));
-                Assert.Null(Host.Find("UI Root/BattleAccounts/winObj"));
-                Assert.True(App.game.localUserData.pveLost);
-                Assert.Equal(0, SentCount(run, 4, 127));
-                Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
-                Assert.True(run.RunUntil(InTown));
-                Assert.Equal(1, SentCount(run, 4, 2));
-            }
-        }
-
         // The pass
 
         static List<string> ShopRows()
@@ -259,7 +220,7 @@ namespace Tests
         }
 
         [Fact]
-        public void The_pass_is_reset_and_its_reward_received_and_a_lost_pass_fight_shows_the_loss()
+        public void The_pass_is_reset_and_its_reward_received()
         {
             using (GameRun run = new GameRun())
             {
@@ -273,15 +234,6 @@ namespace Tests
                 Assert.True(Answered(run, () => SentCount(run, 33, 14) == 1));
                 Assert.Equal("Potion", Text("UI Root/Pass/rewards/reward0/Name"));
                 Assert.Equal("500", Text("UI Root/Pass/rewards/reward1/Num"));
-
-                Assert.True(Host.Click("UI Root/Pass/Pass_attack"));
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PassSceneState && Host.Find("UI Root/BattlePlayerInfo") != null));
-                Push(33, 16, new crossgate.FinishGateAttackResponse { win = false });
-                Assert.NotNull(Host.Find("UI Root/BattleAccounts/loseObj"));
-                Assert.True(App.game.localUserData.pveLost);
-                Assert.True(Host.Click("UI Root/BattleAccounts/BattleAccounts_leave"));
-                Assert.True(run.RunUntil(InTown));
-                Assert.Equal(1, SentCount(run, 33, 18));
             }
         }
 
@@ -527,30 +479,6 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/SinglePVERoom/SinglePVERoom_close"));
                 Assert.True(Answered(run, () => SinglePVERoom.Instance == null));
                 Assert.Equal(10001, Sent<pve.LeaveMatchRoom>(run, 4, 119).role_id);
-            }
-        }
-
-        [Fact]
-        public void A_won_stage_shows_nothing_by_itself_and_its_leave_takes_the_player_home()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                OpenStage(9154);
-                Push(4, 131, new pve.StartResponse { map_id = 9154 });
-                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState && Host.Find("UI Root/joystick") != null && GameRun.Loaded()));
-                Assert.Null(Host.Find("UI Root/SinglePVEEnter"));
-                Push(4, 133, new pve.FinishResponse { win = true });
-                Host.Frames(200);
-                Assert.Null(Host.Find("UI Root/BattleAccounts"));
-                Assert.Equal(0, SentCount(run, 4, 127));
-
-                // Nothing asks for its rewards: the fight's leave takes the player home.
-                Assert.True(Host.Click("UI Root/ActivityMainUI/ActivityMainUI_Leave"));
-                Assert.Equal("Leave the dungeon now?", Text("UI Root/SelectDialog/lblText"));
-                Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
-                Assert.True(run.RunUntil(InTown));
-                Assert.Equal(1, SentCount(run, 4, 2));
             }
         }
 

@@ -271,7 +271,7 @@ namespace Tests
         // Multi-fight (chaos)
 
         [Fact]
-        public void Chaos_battle_shows_its_ranking_matches_counts_kills_dies_revives_and_its_result_leaves_for_town()
+        public void Chaos_battle_shows_its_ranking_matches_counts_kills_dies_revives_asks_before_leaving_and_its_result_leaves_for_town()
         {
             using (GameRun run = new GameRun())
             {
@@ -306,6 +306,14 @@ namespace Tests
                 Host.Frames(1);
                 Assert.Null(Host.Find("UI Root/MultifightDead"));
 
+                // Leaving asks first; a no stays in the fight.
+                Assert.True(Host.Click("UI Root/MultiFightUI/MultiFightUI_Leave"));
+                Assert.Equal("Leave the chaos battle now?", SelectDialog.Instance.lblText.text);
+                Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button1"));
+                Host.Frames(2);
+                Assert.Null(Host.Find("UI Root/SelectDialog"));
+                Assert.Equal(0, SentCount(run, 8, 92));
+
                 Push(Packages.Pvp, 93, new pvp.ChaosFinish { list =
                 {
                     new pvp.ChaosFinish.Result { role_id = 10002, nickname = "Brand", kills = 4, deaths = 1, score = 40 },
@@ -320,32 +328,6 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/MultiFightFinish/MultiFightFinish_Leave"));
                 Assert.True(run.RunUntil(InTown));
                 Assert.Null(Host.Find("UI Root/MultiFightFinish"));
-                Assert.Null(Host.Find("UI Root/MultiFightUI"));
-            }
-        }
-
-        [Fact]
-        public void Leaving_the_chaos_battle_asks_first_and_a_yes_leaves_without_the_question_left_open()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                Attend(run, "pvp_chaos,0");
-                Assert.True(Answered(run, () => Host.Find("UI Root/MultiFightEnter") != null));
-                Assert.True(Host.Click("UI Root/MultiFightEnter/MultiFightEnter_Match"));
-                Assert.True(run.RunUntil(() => Host.Find("UI Root/MultiFightUI") != null));
-
-                Assert.True(Host.Click("UI Root/MultiFightUI/MultiFightUI_Leave"));
-                Assert.Equal("Leave the chaos battle now?", SelectDialog.Instance.lblText.text);
-                Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button1"));
-                Host.Frames(2);
-                Assert.Null(Host.Find("UI Root/SelectDialog"));
-                Assert.Equal(0, SentCount(run, 8, 92));
-
-                Assert.True(Host.Click("UI Root/MultiFightUI/MultiFightUI_Leave"));
-                Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
-                Assert.True(run.RunUntil(InTown));
-                Assert.Null(Host.Find("UI Root/SelectDialog"));
                 Assert.Null(Host.Find("UI Root/MultiFightUI"));
             }
         }

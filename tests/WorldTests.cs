@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using Seed;
 using UnityEngine;
@@ -124,48 +123,6 @@ namespace Tests
                 Assert.Null(Host.Find("UI Root/MapPortal"));
                 Tap(TownArt.PortalKeeper);
                 Assert.NotNull(Host.Find("UI Root/MapPortal"));
-            }
-        }
-
-        /// <summary>
-        /// From the town's activity list into a tower fight; the server sends one monster (id 501)
-        /// once the fight's scene has loaded.
-        /// </summary>
-        internal static void EnterTowerFight(GameRun run)
-        {
-            pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
-            wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });
-            Attend(run, "samsara,0");
-            Assert.True(Answered(run, () => SamsaraTowerFrame.Instance != null));
-            run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
-            Assert.True(Host.Click("UI Root/SamsaraTower/Button_Start"));
-            Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null && GameRun.Loaded()));
-        }
-
-        [Fact]
-        public void In_a_tower_fight_the_joystick_runs_the_player_and_the_monster_wears_its_blood_bar()
-        {
-            using (GameRun run = new GameRun())
-            {
-                run.EnterMainCity();
-                EnterTowerFight(run);
-                Assert.IsType<SamsaraSceneState>(App.game.sceneMgr.State);
-                PlayerObject imp = ObjectContainer.GetPlayerObject(501);
-                Assert.Equal("Tower Imp", imp.actorData.name);
-                Assert.Equal(900, imp.actorData.HPMAX);
-                Assert.Equal(1f, imp.actorInformation.GetComponent<ActorBloodItem>().BloodValue);
-                Assert.Contains("Name \"Tower Imp\"", Host.Show("UI Root/ActorBlood"));
-
-                Assert.True(Host.Drag("UI Root/joystick/leftJoystick", new Vector2(0, 60)));
-                Host.Frames(10);
-                Assert.IsType<GameMoveAction>(Me.CurrentAction);
-                Assert.Equal(0f, Me.Position.x, 3);
-                Assert.InRange(Me.Position.z, 2f, 3f);
-                Assert.True(Host.Click("UI Root/joystick/leftJoystick"));
-                Vector3 stopped = Me.Position;
-                Host.Frames(5);
-                Assert.IsType<GameStopMoveAction>(Me.CurrentAction);
-                Assert.Equal(stopped, Me.Position);
             }
         }
     }
