@@ -218,8 +218,7 @@ namespace Tests
                 Assert.Equal(20002, Sent<wanted.Challenge>(run, 23, 6).role_id);
                 Assert.Null(WantedListFrame.Instance);
                 Assert.Null(Host.Find("UI Root/WantedRanking"));
-                // The fight's scene has loaded (with its report's art) when the fight ends.
-                Assert.True(run.RunUntil(() => WantedReport.Instance != null && GameRun.Loaded()));
+                Assert.True(run.RunUntil(GameRun.Loaded));
                 Push(run, 23, 14, new wanted.FinishResponse { win = true, old_ranking = 8, new_ranking = 6, reward_gold = 1200, reward_denounce = 30, target_career = 3, target_name = "Mio" });
                 Assert.True(run.RunUntil(() => WantedReportFrame.Instance != null));
                 WantedReport report = WantedReport.Instance;

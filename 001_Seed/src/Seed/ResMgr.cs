@@ -4,8 +4,8 @@ using UnityEngine;
 namespace Seed
 {
     /// <summary>
-    /// Loads assets by name. A prefab comes back instantiated; any other asset (a texture, a
-    /// sound) comes back as it is.
+    /// Loads assets by name. A prefab comes back instantiated, unless it is only preloaded; any
+    /// other asset (a texture, a sound) comes back as it is.
     /// </summary>
     class ResMgr
     {
@@ -36,7 +36,7 @@ namespace Seed
         public Object Instantiate(string name, bool preload = false)
         {
             Object asset = Resources.Load(name);
-            if (asset is GameObject)
+            if (asset is GameObject && !preload)
             {
                 return Object.Instantiate(asset);
             }
