@@ -376,6 +376,7 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Text("LuckyRunner/goldLab") == "1888"));
                 Click("LuckyRunner/LuckyRunner_Draw");
                 Assert.True(run.RunUntil(() => Answered(run, 25, 43, 2)));
+                Assert.Equal(string.Empty, Text("LuckyRunner/goldLab"));
             }
         }
 

@@ -49,6 +49,7 @@ namespace Seed
         {
             gold = value;
             drawing = true;
+            LuckyRunner.Instance.goldLab.text = string.Empty;
             RunnerLine[] lines = LuckyRunner.Instance.lines;
             string digits = value.ToString().PadLeft(lines.Length, '0');
             LuckyRunner.Instance.status = 0;
