@@ -320,6 +320,7 @@ namespace Tests
                 Assert.True(Answered(run, () => App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null));
                 Assert.True(WasSent(run, 35, 22));
                 Assert.Null(Host.Find("UI Root/ActivityMainUI"));
+                Assert.Null(Host.Find("UI Root/SelectDialog"));
                 Assert.Null(Host.Find("UI Root/MyGuild"));
             }
         }
