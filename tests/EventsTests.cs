@@ -11,22 +11,6 @@ namespace Tests
     {
         static PlayerObject Me { get { return ObjectContainer.GetPlayerObject(App.game.localUserData.UserID); } }
 
-        static void Push(GameRun run, int package, int sub, object message)
-        {
-            run.Server.Push(GameServer.Server.Id(package, sub), message);
-        }
-
-        /// <summary>The fight's scene has loaded: the player stands in it.</summary>
-        static void ComeIn(GameRun run)
-        {
-            Assert.True(Answered(run, GameRun.Loaded));
-        }
-
-        static bool InTown(GameRun run)
-        {
-            return run.RunUntil(() => App.game.sceneMgr.State is NpcSceneState && !App.game.sceneMgr.GUILoaing);
-        }
-
         static bool[] Shown(params Transform[] parts)
         {
             return parts.Select(t => t.localScale != Vector3.zero).ToArray();
@@ -154,7 +138,7 @@ namespace Tests
                 reward.item_list.Add(Gold(300));
                 // Reward kinds as the reward tables number them: 5 an item.
                 reward.item_list.Add(new lib.Item { type = (lib.ItemType)enum_award.enum_award_goods, item_id = 27003, num = 1 });
-                Push(run, 4, (int)pve.PveMsg.SAMSARA_CLEAR_REWARD, reward);
+                Push(4, (int)pve.PveMsg.SAMSARA_CLEAR_REWARD, reward);
                 Assert.True(run.RunUntil(() => SamsaraTowerRewardFrame.Instance != null));
                 SamsaraTowerReward shown = SamsaraTowerReward.Instance;
                 Assert.Equal("Floor 2", shown.label.text);
@@ -168,18 +152,18 @@ namespace Tests
                 Assert.Equal("Get ready", BattleName.Instance.Name.text);
                 pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
                 wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 502, monster_id = 9162, position = new lib.Position { z = 8 }, group = 1, hp_max = 1200 });
-                Push(run, 4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH, wave);
+                Push(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH, wave);
                 Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(502) != null));
                 Assert.Equal("Floor 3", BattleName.Instance.Name.text);
 
                 // The top floor: no next floor, leaving takes the player home.
                 reward = new pve.SamsaraClearReward();
                 reward.item_list.Add(Gold(800));
-                Push(run, 4, (int)pve.PveMsg.SAMSARA_CLEAR_REWARD, reward);
+                Push(4, (int)pve.PveMsg.SAMSARA_CLEAR_REWARD, reward);
                 Assert.True(run.RunUntil(() => SamsaraTowerRewardFrame.Instance != null));
                 Assert.Equal(Vector3.zero, SamsaraTowerReward.Instance.nextbutton.localScale);
                 Assert.True(Host.Click("UI Root/SamsaraTowerReward/leavebutton"));
-                Assert.True(InTown(run));
+                Assert.True(run.RunUntil(InTown));
                 Assert.Null(Host.Find("UI Root/SamsaraTowerReward"));
                 Assert.Null(Host.Find("UI Root/BattleName"));
                 Assert.False(App.game.localUserData.pveLost);
@@ -219,7 +203,7 @@ namespace Tests
                 Assert.Null(WantedListFrame.Instance);
                 Assert.Null(Host.Find("UI Root/WantedRanking"));
                 Assert.True(run.RunUntil(GameRun.Loaded));
-                Push(run, 23, 14, new wanted.FinishResponse { win = true, old_ranking = 8, new_ranking = 6, reward_gold = 1200, reward_denounce = 30, target_career = 3, target_name = "Mio" });
+                Push(23, 14, new wanted.FinishResponse { win = true, old_ranking = 8, new_ranking = 6, reward_gold = 1200, reward_denounce = 30, target_career = 3, target_name = "Mio" });
                 Assert.True(run.RunUntil(() => WantedReportFrame.Instance != null));
                 WantedReport report = WantedReport.Instance;
                 Assert.Equal("Victory", report.label1.text);
@@ -227,7 +211,7 @@ namespace Tests
                 Assert.True(report.RankTrans_increase.gameObject.activeSelf);
                 Assert.Equal("Mio", report.item2.NickName.text);
                 Assert.True(Host.Click("UI Root/WantedReport/WantedReport_Leave"));
-                Assert.True(InTown(run));
+                Assert.True(run.RunUntil(InTown));
             }
         }
 
@@ -297,21 +281,21 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Enter"));
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is BossSceneState && ActivityMainUIFrame.Instance != null));
                 Assert.Null(WorldBossFrame.Instance);
-                ComeIn(run);
+                Assert.True(Answered(run, GameRun.Loaded));
                 battle.WorldBossRefresh boss = new battle.WorldBossRefresh { id = 901, npc_id = 9161, position = new lib.Position { z = 10 }, group = 2, hp = 90000, hp_max = 90000 };
-                Push(run, 32, 60, new battle.WorldBossStart { member = 3, escape_timeout = 600, owner_damage = 1200 });
-                Push(run, 32, 61, boss);
+                Push(32, 60, new battle.WorldBossStart { member = 3, escape_timeout = 600, owner_damage = 1200 });
+                Push(32, 61, boss);
                 Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(901) != null));
                 ActivityMainUI ui = ActivityMainUI.instance;
                 Assert.Equal(new[] { "Flame Titan", "LV.60", "X3" }, new[] { ui.BossHp.bossname.text, ui.BossHp.lvl.text, ui.BossHp.count.text });
                 Assert.Equal(new[] { "Fighters:3", "1200 damage" }, new[] { ui.activityinfo.peoplecount.text, ui.bossvalue.text });
                 Assert.Matches("^(10:00|09:5.)$", ui.activityinfo.time.text);
                 // The sync takes the damage dealt off the boss; the ranking marks the player's own row.
-                Push(run, 32, 62, new battle.WorldBossSync { boss_hp_now = 45000 });
+                Push(32, 62, new battle.WorldBossSync { boss_hp_now = 45000 });
                 battle.WorldBossDamageSync ranking = new battle.WorldBossDamageSync();
                 ranking.list.Add(new battle.WorldBossDamageSync.DamageInfo { nickname = "Ren", damage = 30000, percent = 3333 });
                 ranking.list.Add(new battle.WorldBossDamageSync.DamageInfo { nickname = "Aki", damage = 15000, percent = 1667 });
-                Push(run, 32, 63, ranking);
+                Push(32, 63, ranking);
                 Assert.True(run.RunUntil(() => ui.GetMainActivityItemByIndex(1).desc2.text != string.Empty));
                 Assert.Equal(45000, ObjectContainer.GetPlayerObject(901).actorData.HP);
                 // The bar runs down to half within a second.
@@ -326,11 +310,11 @@ namespace Tests
                 Assert.True(App.game.localUserData.isPowerUp);
 
                 // The boss falls: the rewards, then the final ranking, then home.
-                Push(run, 32, 65, null);
+                Push<object>(32, 65, null);
                 battle.WorldBossClearing clearing = new battle.WorldBossClearing { damage = 30000, percent = 3333, ranking = 2 };
                 clearing.rewards.Add(new battle.WorldBossClearing.RewardInfo { type = 0, item = Gold(5000) });
                 clearing.rewards.Add(new battle.WorldBossClearing.RewardInfo { type = 2, item = new lib.Item { type = (lib.ItemType)enum_award.enum_award_goods, item_id = 27003, num = 1 } });
-                Push(run, 32, 66, clearing);
+                Push(32, 66, clearing);
                 Assert.True(run.RunUntil(() => BossBattleFrame.Instance != null));
                 Assert.False(App.game.guiMgr.getFrame("joystick").Active);
                 Assert.Equal("You dealt 30000 damage (33.33% of the boss).", BossBattle.Instance.desc.text);
@@ -345,12 +329,12 @@ namespace Tests
                 end.ranks.Add(end.self);
                 end.items.Add(new lib.Item { item_id = 0, num = 3 });
                 end.items.Add(new lib.Item { item_id = 27003, num = 1 });
-                Push(run, 32, 68, end);
+                Push(32, 68, end);
                 Assert.True(run.RunUntil(() => WorldBossFinishFrame.Instance != null));
                 WorldBossFinish finish = WorldBossFinish.Instance;
                 Assert.Equal(new[] { "2", "Aki", "15000", "3", "1" }, new[] { finish.myRank.text, finish.myName.text, finish.myDamage.text, finish.boxNum.text, finish.keyNum.text });
                 Assert.True(Host.Click("UI Root/WorldBossFinish/WorldBossFinish_Leave"));
-                Assert.True(InTown(run));
+                Assert.True(run.RunUntil(InTown));
                 Assert.Null(Host.Find("UI Root/WorldBossFinish"));
                 Assert.Null(Host.Find("UI Root/BossBattle"));
             }
@@ -404,15 +388,15 @@ namespace Tests
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is ExceedLimitSceneState && ActivityMainUIFrame.Instance != null));
                 Assert.Null(ExceedLimitFrame.Instance);
                 Assert.Null(ActivityListFrame.Instance);
-                ComeIn(run);
+                Assert.True(Answered(run, GameRun.Loaded));
                 challengelimit.MonsterRefresh boss = new challengelimit.MonsterRefresh();
                 boss.monsters.Add(new challengelimit.MonsterInfo { id = 801, npc_id = 9163, position = new lib.Position { z = 10 }, rotation = new lib.Rotation { w = 1 }, group = 2, hp = 500000, hp_max = 600000 });
-                Push(run, 37, 10, boss);
+                Push(37, 10, boss);
                 Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(801) != null));
                 ActivityMainUI ui = ActivityMainUI.instance;
                 Assert.Equal(new[] { "Limit Warden", "LV.50", "X3" }, new[] { ui.BossHp.bossname.text, ui.BossHp.lvl.text, ui.BossHp.count.text });
 
-                Push(run, 37, 11, new challengelimit.LimitFinishResponse { rank = 1, total_hurt = 830000, current_hurt = 520000, last_rank = 2, last_hurt = 310000 });
+                Push(37, 11, new challengelimit.LimitFinishResponse { rank = 1, total_hurt = 830000, current_hurt = 520000, last_rank = 2, last_hurt = 310000 });
                 Assert.True(run.RunUntil(() => ExceedLimitFinishFrame.Instance != null));
                 ExceedLimitFinish result = ExceedLimitFinish.Instance;
                 Assert.Equal(new[] { "1", "2", "310000" }, new[] { result.lv.text, result.nextLv.text, result.nextHurtTotal.text });
@@ -422,7 +406,7 @@ namespace Tests
                 Assert.Equal(0, SentCount(run, 37, 9));
                 Assert.True(run.RunUntil(() => result.canFinish));
                 Assert.True(Host.Click("UI Root/ExceedLimitFinish/ExceedLimitFinish"));
-                Assert.True(InTown(run));
+                Assert.True(run.RunUntil(InTown));
             }
         }
 
