@@ -9,8 +9,6 @@ namespace Tests
 {
     public class EventsTests
     {
-        static PlayerObject Me { get { return ObjectContainer.GetPlayerObject(App.game.localUserData.UserID); } }
-
         static bool[] Shown(params Transform[] parts)
         {
             return parts.Select(t => t.localScale != Vector3.zero).ToArray();

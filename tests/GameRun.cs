@@ -82,10 +82,13 @@ namespace Tests
             return run.RunUntil(() => !Seed.ConnectingFrame.islock && shown());
         }
 
+        /// <summary>The local player, where the scene placed it; null when it stands nowhere.</summary>
+        public static Seed.PlayerObject Me { get { return Seed.ObjectContainer.GetPlayerObject(Seed.App.game.localUserData.UserID); } }
+
         /// <summary>A scene has loaded: the local player stands in it and the loading cover is gone.</summary>
         public static bool Loaded()
         {
-            return Seed.ObjectContainer.GetPlayerObject(Seed.App.game.localUserData.UserID) != null && Host.Find("LoadingWithProgressBar(Clone)") == null;
+            return Me != null && Host.Find("LoadingWithProgressBar(Clone)") == null;
         }
 
         /// <summary>Back in town: its menu is up and no request is waiting for its answer.</summary>

@@ -244,7 +244,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/Guild/Trans/CopyItem(Clone)/evt"));
                 Assert.True(Answered(run, () => App.game.localUserData.MyGuildId == 501));
                 Assert.Equal(4, App.game.localUserData.myGuildStatusId);
-                Assert.Equal("Dawn Member", ObjectContainer.GetPlayerObject(App.game.localUserData.UserID).actorData.guildTitle);
+                Assert.Equal("Dawn Member", Me.actorData.guildTitle);
 
                 Assert.True(Host.Click("UI Root/Guild/Guild"));
                 Assert.True(Host.Click("UI Root/MainCityFunc/Area3/guild"));
@@ -282,7 +282,7 @@ namespace Tests
                 Assert.True(Answered(run, () => WasSent(run, 34, 4)));
                 Host.Frames(10);
                 Assert.Equal(0, App.game.localUserData.MyGuildId);
-                Assert.Equal(string.Empty, ObjectContainer.GetPlayerObject(App.game.localUserData.UserID).actorData.guildTitle);
+                Assert.Equal(string.Empty, Me.actorData.guildTitle);
             }
         }
 
@@ -317,7 +317,7 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/ActivityMainUI/ActivityMainUI_Leave"));
                 Assert.Equal("Leave the guild battle?", SelectDialog.Instance.lblText.text);
                 Assert.True(Host.Click("UI Root/SelectDialog/SelectDialog_Button2"));
-                Assert.True(Answered(run, () => App.game.sceneMgr.State is NpcSceneState && Host.Find("UI Root/MainCityFunc") != null));
+                Assert.True(run.RunUntil(InTown));
                 Assert.True(WasSent(run, 35, 22));
                 Assert.Null(Host.Find("UI Root/ActivityMainUI"));
                 Assert.Null(Host.Find("UI Root/SelectDialog"));

@@ -41,8 +41,6 @@ namespace Tests
 
     public class WorldTests
     {
-        static PlayerObject Me { get { return ObjectContainer.GetPlayerObject(App.game.localUserData.UserID); } }
-
         [Fact]
         public void The_main_city_shows_its_npcs_player_and_menus_and_its_portal_leads_to_another_town()
         {
