@@ -351,7 +351,7 @@ SELECT 910001 + x, x / 6 + 1, 1, x % 6 + 1, (x / 6 + 1) * 100, 910041, x / 30 + 
 -- Gild levels 1 to 5 of the six slots for career 1: gold leaf and coins; level 5 is the last (target 0).
 WITH RECURSIVE n(x) AS (SELECT 0 UNION ALL SELECT x + 1 FROM n WHERE x < 29)
 INSERT INTO s_equip_dujin_info (id, level, profession, part, target, item, value, type)
-SELECT 910001 + x, x / 6 + 1, 1, x % 6 + 1, CASE WHEN x / 6 = 4 THEN 0 ELSE 1 END, '910044,2', (x / 6 + 1) || ',' || ((x / 6 + 1) * 500), '5,1' FROM n;
+SELECT 910001 + x, x / 6 + 1, 1, x % 6 + 1, CASE WHEN x / 6 = 4 THEN 0 ELSE 1 END, '910044,2', (x / 6 + 1) || ',' || ((x / 6 + 1) * 500), '5,2' FROM n;
 -- Refine levels 0 to 5 of the six slots for career 1, a mark a level; level 5 needs no exp (the last).
 WITH RECURSIVE n(x) AS (SELECT 0 UNION ALL SELECT x + 1 FROM n WHERE x < 35)
 INSERT INTO s_equip_refine_info (id, requireCareer, type, level, exp, icon, icon_number, properties, value)
@@ -877,7 +877,7 @@ INSERT INTO s_item_info (id, quality, icon, name) VALUES (27001, 1, 'item_potion
 INSERT INTO s_item_info (id, quality, icon, name) VALUES (27002, 2, 'item_scroll', 27000212);
 INSERT INTO s_item_info (id, quality, icon, name) VALUES (27003, 4, 'item_ruby', 27000213);
 INSERT INTO s_treasure_huodong_info (id, type) VALUES (1, 3);
-INSERT INTO s_resources_info (id, name, icon) VALUES (1, 27000311, 'res_gold');
+INSERT INTO s_resources_info (id, name, icon) VALUES (2, 27000311, 'res_gold');
 INSERT INTO s_resources_info (id, name, icon) VALUES (3, 27000312, 'res_diamond');
 INSERT INTO s_multi_language (id, key, text) VALUES (27000311, NULL, 'Gold');
 INSERT INTO s_multi_language (id, key, text) VALUES (27000312, NULL, 'Diamonds');
@@ -900,7 +900,7 @@ INSERT INTO s_multi_language (id, key, text) VALUES (27000307, NULL, 'Daily stam
 INSERT INTO s_multi_language (id, key, text) VALUES (27000308, NULL, 'Gift code');
 
 -- guild
-INSERT INTO s_config_info (id, name, type, number) VALUES (913001, 'guild_create_cost', 'string', '1,0,100000');
+INSERT INTO s_config_info (id, name, type, number) VALUES (913001, 'guild_create_cost', 'string', '2,0,100000');
 INSERT INTO s_config_info (id, name, type, number) VALUES (913002, 'guild_contribute_token_itemid', 'int', '913001');
 INSERT INTO s_config_info (id, name, type, number) VALUES (913003, 'guild_contribute_gold_bracket', 'string', '10000,50000,100000');
 INSERT INTO s_config_info (id, name, type, number) VALUES (913004, 'guild_contribute_gold_exchange', 'string', '10000,10,1');

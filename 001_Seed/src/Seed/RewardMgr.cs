@@ -8,7 +8,7 @@ namespace Seed
     {
         public enum TYPE
         {
-            MONEY = 1,
+            MONEY = 2,
             BLUEDIAMOND = 3,
             ITEM = 5,
             VIGOR = 6,

@@ -3,15 +3,16 @@ using ProtoBuf;
 namespace lib
 {
 	/// <summary>
-	/// What an Item entry counts: a bag item by item_id, or one of the currencies.
+	/// What an Item entry counts: a bag item by item_id, or one of the currencies. The values are
+	/// the reward types (RewardMgr.TYPE), as the fights' rewards read them.
 	/// </summary>
 	[ProtoContract(Name="ItemType")]
 	public enum ItemType
 	{
-		item = 0,
-		coin = 1,
-		diamond1 = 2,
-		BOSS_BOX = 3
+		item = 5,
+		coin = 2,
+		diamond1 = 3,
+		BOSS_BOX = 4
 	}
 	
 }
