@@ -214,8 +214,9 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/ResourceTask/Trans_Move/CopyItem(Clone)/Button_Enter"));
                 Assert.True(run.RunUntil(() => WasSent(run, 4, 88)));
                 // The stage's screen goes with the town it was opened in.
-                Push(4, 131, new pve.StartResponse { map_id = 9154 });
+                Push(4, 131, new pve.StartResponse { map_id = 15021 });
                 Assert.True(run.RunUntil(() => App.game.sceneMgr.State is PveSceneState));
+                Assert.Equal(15021, ((PveSceneState)App.game.sceneMgr.State).DuplicateId);
                 Assert.Null(Host.Find("UI Root/ResourceTask"));
             }
         }

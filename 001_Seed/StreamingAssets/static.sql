@@ -214,13 +214,13 @@ INSERT INTO s_npc_info (id, name, level, bornEffectTime) VALUES (15002, 150102, 
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (150201, 2, 'icon_wolf_fang', 150111, 1, 5);
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (150202, 3, 'icon_exp_scroll_piece', 150112, 1, 3);
 INSERT INTO s_item_info (id, quality, icon, name, smalltype, bigtype) VALUES (150203, 4, 'icon_coin_pouch', 150113, 1, 6);
-INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15041, 150141, 1, 1, 5, 'icon_15041');
-INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15011, 150131, 1, 10, 6, 'icon_15011');
-INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15012, 150132, 1, 12, 8, 'icon_15012');
-INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15013, 150133, 1, 20, 10, 'icon_15013');
-INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15021, 150134, 1, 8, 6, 'icon_15021');
-INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15022, 150135, 1, 16, 8, 'icon_15022');
-INSERT INTO s_pve_info (id, mapName, type, requiredLevel, costStamina, mapIcon) VALUES (15031, 150136, 1, 5, 6, 'icon_15031');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, scene, costStamina, mapIcon) VALUES (15041, 150141, 1, 1, '9151', 5, 'icon_15041');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, scene, costStamina, mapIcon) VALUES (15011, 150131, 1, 10, '9151', 6, 'icon_15011');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, scene, costStamina, mapIcon) VALUES (15012, 150132, 1, 12, '9151', 8, 'icon_15012');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, scene, costStamina, mapIcon) VALUES (15013, 150133, 1, 20, '9151', 10, 'icon_15013');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, scene, costStamina, mapIcon) VALUES (15021, 150134, 1, 8, '9151', 6, 'icon_15021');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, scene, costStamina, mapIcon) VALUES (15022, 150135, 1, 16, '9151', 8, 'icon_15022');
+INSERT INTO s_pve_info (id, mapName, type, requiredLevel, scene, costStamina, mapIcon) VALUES (15031, 150136, 1, 5, '9151', 6, 'icon_15031');
 -- Resource dungeon kinds 1 (stones), 2 (coins), 3 (experience), as the activity list names them.
 INSERT INTO s_resource_fuben_info (id, pvemap, name, icon, description, level, dropItem) VALUES (1, '15031', 150151, 'res_stone', 150161, 5, 150201);
 INSERT INTO s_resource_fuben_info (id, pvemap, name, icon, description, level, dropItem) VALUES (2, '15021,15022', 150152, 'res_coin', 150162, 8, 150203);
