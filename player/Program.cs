@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 static class Program
@@ -116,7 +117,9 @@ public static class Host
                 int last = rest.LastIndexOf(' ');
                 string clicked = last > 0 && rest.IndexOf('/', last) < 0 ? rest.Substring(0, last) : rest;
                 if (Click(clicked, clicked == rest ? null : rest.Substring(last + 1))) return string.Empty;
-                return Find(clicked) == null ? "no object " + clicked + "\n" : "the collider of " + clicked + " is disabled: the touch reaches nothing\n";
+                GameObject target = Find(clicked);
+                return target == null ? "no object " + clicked + "\n" : Hidden(target) ? clicked + " is scaled to nothing: the touch reaches nothing\n"
+                    : "the collider of " + clicked + " is disabled: the touch reaches nothing\n";
             case "type":
                 // type PATH [TEXT]: only a root's name ("UI Root") has a space, so the text (which may hold
                 // spaces and slashes) follows the first space after the root; with no text the field is emptied
@@ -134,29 +137,45 @@ public static class Host
         }
     }
 
-    /// <summary>An active object by path from a scene root ("UI Root/Login/Start").</summary>
+    /// <summary>
+    /// An active object by path from a scene root ("UI Root/Login/Start"); NAME[N] is the Nth
+    /// (from 1) of the objects of that name that show lists, as a list's rows all bear one name.
+    /// </summary>
     public static GameObject Find(string path)
     {
-        string[] names = path.Split('/', 2);
+        string[] names = path.Split('/');
         foreach (GameObject root in Engine.Roots())
         {
             if (root.name != names[0]) continue;
-            if (names.Length == 1) return root;
-            Transform t = root.transform.Find(names[1]);
+            Transform t = root.transform;
+            foreach (string name in names.Skip(1))
+            {
+                Match nth = Regex.Match(name, @"^(.+)\[(\d+)\]$");
+                t = !nth.Success ? t.Find(name) : t.Cast<Transform>().Where(c => c.name == nth.Groups[1].Value && c.gameObject.activeSelf && c.localScale != Vector3.zero)
+                    .ElementAtOrDefault(int.Parse(nth.Groups[2].Value) - 1);
+                if (t == null) break;
+            }
             if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
         }
         return null;
     }
 
+    /// <summary>Scaled to nothing, itself or a parent: NGUI draws none of it and a finger touches none of it.</summary>
+    static bool Hidden(GameObject go)
+    {
+        for (Transform t = go.transform; t != null; t = t.parent) if (t.localScale == Vector3.zero) return true;
+        return false;
+    }
+
     /// <summary>
-    /// A touch on the object: press, release, click; none when it is missing or its collider is
-    /// disabled, as a finger's touch reaches no such object. A button of a missing prefab carries no
+    /// A touch on the object: press, release, click; none when it is missing, scaled to nothing or
+    /// its collider is disabled, as a finger's touch reaches no such object. A button of a missing prefab carries no
     /// button component; its name stands for its event name, as the prefab's button would send.
     /// </summary>
     public static bool Click(string path, string tag = null)
     {
         GameObject go = Find(path);
-        if (go == null || go.GetComponents<Collider>().Any(c => !c.enabled)) return false;
+        if (go == null || Hidden(go) || go.GetComponents<Collider>().Any(c => !c.enabled)) return false;
         if (go.isPlaceholder)
         {
             NGUIButtonEvent button = go.GetComponent<NGUIButtonEvent>();

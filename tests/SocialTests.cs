@@ -169,6 +169,12 @@ namespace Tests
 
         // Friends
 
+        /// <summary>The Nth shown row (from 1) of the game friends.</summary>
+        static string FriendRow(int n)
+        {
+            return "UI Root/FriendsKr/gfPanelCol/trans/gfCopyItem(Clone)[" + n + "]/";
+        }
+
         [Fact]
         public void The_friend_list_passes_a_request_and_deletes_a_friend_from_his_menu()
         {
@@ -185,11 +191,12 @@ namespace Tests
                 FriendsKrItem ken = FriendsKr.Instance.GetMyFriendsGameObjectByRoleId(10003).GetComponent<FriendsKrItem>();
                 Assert.Equal(Vector3.one, ken.buttonTra.localScale);
 
-                Click("UI Root/FriendsKr/FriendsKr_Pass", "10003");
+                // Mei, Taro, then Ken, who asked.
+                Click(FriendRow(3) + "passButtonEvent");
                 Assert.True(run.RunUntil(() => FriendsKr.Instance.selfFriendNumbLab[0].text == "3"));
                 Assert.Equal(Vector3.zero, ken.buttonTra.localScale);
 
-                Click("UI Root/FriendsKr/FriendsKr_Player", "10004");
+                Click(FriendRow(2) + "playerButtonEvent");
                 Assert.True(Shows("UI Root/FriendMenu", "label1 \"Taro\""));
                 Click("UI Root/FriendMenu/FriendMenu_Delete", "10004");
                 Assert.True(run.RunUntil(() => Host.Find("UI Root/FriendMenu") == null));
@@ -208,9 +215,9 @@ namespace Tests
                 Menu(run, "friend");
                 Assert.True(run.RunUntil(() => Shows("UI Root/FriendsKr/gfPanelCol", "Ken")));
                 // One who asked has no menu; refusing takes him off the list.
-                Click("UI Root/FriendsKr/FriendsKr_Player", "10003");
+                Click(FriendRow(3) + "playerButtonEvent");
                 Assert.Null(Host.Find("UI Root/FriendMenu"));
-                Click("UI Root/FriendsKr/FriendsKr_Refuse", "10003");
+                Click(FriendRow(3) + "refuseButtonEvent");
                 Assert.True(run.RunUntil(() => !Shows("UI Root/FriendsKr/gfPanelCol", "Ken")));
                 Assert.Equal(10003, Sent<Refuse>(run, 14, 9)[0].target_id);
 
@@ -227,7 +234,7 @@ namespace Tests
                 Assert.True(Host.Type("UI Root/FriendsKr/SearchIpt", "Rin"));
                 Click("UI Root/FriendsKr/FriendsKr_Search");
                 Assert.True(run.RunUntil(() => Shows("UI Root/FriendsKr/agfPanelCol", "Rin")));
-                Click("UI Root/FriendsKr/FriendsKr_Add", "10005");
+                Click("UI Root/FriendsKr/agfPanelCol/trans/agfCopyItem(Clone)[1]/addButtonEvent");
                 Assert.True(run.RunUntil(() => Shows("UI Root/ObtainTips", "Friend request sent to Rin.")));
                 Assert.Equal(10005, Sent<AddFriend>(run, 14, 3)[0].friend_id);
             }
@@ -249,9 +256,9 @@ namespace Tests
                 Assert.Equal(Vector3.one, rows[0].canGetTra.localScale);
                 Assert.Equal(Vector3.one, rows[1].nssTra.localScale);
 
-                Click("UI Root/FriendsKr/FriendsKr_GiveGift", "k-yui");
+                Click("UI Root/FriendsKr/kfPanelCol/trans/kfCopyItem(Clone)[1]/giveButtonEvent");
                 Assert.True(run.RunUntil(() => Shows("UI Root/ObtainTips", "Stamina sent.") && Sent<FindKaKao>(run, 14, 15).Count == 2));
-                Click("UI Root/FriendsKr/FriendsKr_GetGift", "k-yui");
+                Click("UI Root/FriendsKr/kfPanelCol/trans/kfCopyItem(Clone)[1]/getButtonEvent");
                 Assert.True(run.RunUntil(() => rows[0].canGetTra.localScale == Vector3.zero));
                 Assert.Equal(new[] { "k-yui" }, Sent<KaKaoGetGift>(run, 14, 25)[0].ids);
             }
@@ -274,11 +281,11 @@ namespace Tests
                 Assert.Equal(Vector3.one, rewards[0].canGetTra.localScale);
                 Assert.Equal(Vector3.one, rewards[1].cantGetTra.localScale);
 
-                Click("UI Root/FriendsKr/FriendsKr_Apply", "k-yui");
+                Click("UI Root/FriendsKr/akfPanelCol/trans/akfCopyItem(Clone)[1]/applyButtonEvent");
                 Assert.True(run.RunUntil(() => FriendsKr.Instance.akfNumbLab.text == "2"));
                 Assert.Equal(Vector3.zero, rows[0].applyTra.localScale);
                 Assert.Contains(run.Log, line => line.StartsWith("Log: platform call invitefriend") && line.Contains("k-yui"));
-                Click("UI Root/FriendsKr/FriendsKr_GetReward", "1");
+                Click("UI Root/FriendsKr/akfRewardCopyItem(Clone)[1]/getButtonEvent");
                 Assert.True(run.RunUntil(() => rewards[0].getedTra.localScale == Vector3.one));
             }
         }

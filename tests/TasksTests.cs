@@ -159,6 +159,9 @@ namespace Tests
                 Assert.True(run.RunUntil(() => Text("UI Root/ExpTask/receiveNum") == "3/11"));
                 Assert.Equal(Vector3.zero, Host.Find(rows + "1/AcceptBtn").transform.localScale);
                 Assert.Equal(Vector3.one, Host.Find(rows + "1/CancleBtn").transform.localScale);
+                // An accepted task's award is hidden until it is cleared: no finger reaches it.
+                Assert.False(Host.Click(rows + "1/AwardBtn"));
+                Assert.False(WasSent(run, 15, 7));
 
                 Assert.True(Host.Click(rows + "0/CancleBtn"));
                 Assert.NotNull(Host.Find("UI Root/ExpTaskCancle"));

@@ -39,6 +39,7 @@ public class FriendsKrApplyRewardItem : MonoBehaviour
         // The button tag carries the tier index so the click handler can tell which tier was
         // pressed.
         getButtonEvent.Tag = info.index.ToString();
+        getButtonEvent.EventName = "FriendsKr_GetReward";
     }
 
     /// <summary>

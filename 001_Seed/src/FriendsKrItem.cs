@@ -73,19 +73,23 @@ public class FriendsKrItem : MonoBehaviour
         if (passButtonEvent != null)
         {
             passButtonEvent.Tag = roleId.ToString();
+            passButtonEvent.EventName = "FriendsKr_Pass";
         }
         if (refuseButtonEvent != null)
         {
             refuseButtonEvent.Tag = roleId.ToString();
+            refuseButtonEvent.EventName = "FriendsKr_Refuse";
         }
         if (addButtonEvent != null)
         {
             addButtonEvent.Tag = roleId.ToString();
+            addButtonEvent.EventName = "FriendsKr_Add";
         }
         // Every button is tagged with the role id so one handler can look up which row was
-        // pressed.
+        // pressed; the buttons carry the events their missing prefab gave them.
         playerButtonEvent.Tag = roleId.ToString();
         playerHeadButtonEvent.Tag = roleId.ToString();
+        playerButtonEvent.EventName = playerHeadButtonEvent.EventName = "FriendsKr_Player";
     }
 
     public bool isFriend = true;

@@ -19,6 +19,7 @@ public class FriendsKrKakaoIdItem : MonoBehaviour
         nameLab.text = info.name;
         SetState(info.canApply);
         applyButtonEvent.Tag = kakaoId;
+        applyButtonEvent.EventName = "FriendsKr_Apply";
     }
 
     /// <summary>

@@ -78,6 +78,9 @@ public class FriendsKrKakaoItem : MonoBehaviour
         giveButtonEvent.Tag = kakaoId.ToString();
         getButtonEvent.Tag = kakaoId.ToString();
         addButtonEvent.Tag = roleId.ToString();
+        giveButtonEvent.EventName = "FriendsKr_GiveGift";
+        getButtonEvent.EventName = "FriendsKr_GetGift";
+        addButtonEvent.EventName = "FriendsKr_Add";
     }
 
     public void SetGetGiftState(bool canGet)
