@@ -212,6 +212,9 @@ namespace Tests
                 Assert.True(Host.Click("UI Root/PetBag/PetBag_Buy"));
                 Assert.True(run.RunUntil(() => Tip("The pet has joined you.")));
                 Assert.Null(PetBagFrame.Instance);
+                // The town's pet tip names the new pet.
+                Assert.True(run.RunUntil(() => MainPetTip.Instance.Label_PetName.text == "Storm Hawk"));
+                Assert.Equal(UnityEngine.Vector3.one, MainPetTip.Instance.Trans_PetTip.localScale);
             }
         }
 

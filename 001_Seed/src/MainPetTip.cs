@@ -24,6 +24,9 @@ public class MainPetTip : MonoBehaviour {
 	void Awake ()
 	{
         Instance = this;
+        // No tip shows until PetTipLogic has one.
+        Trans_PetTip.localScale = Vector3.zero;
+        Trans_PetSoulTip.localScale = Vector3.zero;
 	}
 	
 

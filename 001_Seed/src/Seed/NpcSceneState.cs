@@ -64,6 +64,7 @@ namespace Seed
             App.game.inputMgr.actionMgr.UnRegisterListener(inputActionListener);
             App.game.guiMgr.CloseFrame("MainCityFunc");
             App.game.guiMgr.CloseFrame("MainPlayerInfo");
+            App.game.guiMgr.CloseFrame("MainPetTip");
             MapPortalFrame.UnRegister();
             ActivityListFrame.UnRegister();
             App.game.guiMgr.UnRegisterFrame("MyGuild", false);
@@ -86,6 +87,9 @@ namespace Seed
             App.game.guiMgr.RegisterFrame<MainCityFuncFrame>("MainCityFunc");
             App.game.guiMgr.ShowFrame("MainCityFunc", false);
             MainPlayerInfoFrame.Register(true);
+            // The tip of a new pet or pet soul (PetTipLogic shows them on it).
+            App.game.guiMgr.RegisterFrame<GUIFrame>("MainPetTip");
+            App.game.guiMgr.ShowFrame("MainPetTip", false);
         }
 
         private void initCamera()
