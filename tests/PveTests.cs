@@ -400,6 +400,9 @@ namespace Tests
                 OpenStage(9154);
                 Assert.Equal("Trial of Strength", Text("UI Root/SinglePVEEnter/customName"));
                 Assert.Equal("5/80", Text("UI Root/SinglePVEEnter/staminaNum"));
+                // It opens not matching: no cancel button, no wait time.
+                Assert.Null(Host.Find("UI Root/SinglePVEEnter/buttonCancleMatch"));
+                Assert.Null(Host.Find("UI Root/SinglePVEEnter/matchObj"));
                 Assert.True(Host.Click("UI Root/SinglePVEEnter/SinglePVEEnter_match"));
                 Assert.True(Answered(run, () => Host.Find("UI Root/SinglePVEEnter/matchObj") != null));
                 pve.StartMatch match = Sent<pve.StartMatch>(run, 4, 88);

@@ -18,6 +18,8 @@ public class SinglePVEEnter : MonoBehaviour
     void Awake()
     {
         Instance = this;
+        // The prefab opens not matching: the match button shows, the cancel button and the wait time do not.
+        setMatchState(false);
     }
 
     void OnDestroy()
