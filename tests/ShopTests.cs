@@ -226,6 +226,7 @@ namespace Tests
                 Assert.Equal("Bryn", Text("ActivityLevelRank/rank2/name"));
                 // Aki is not on the list.
                 Assert.Equal("12", Text("ActivityLevelRank/selfItem/level"));
+                Assert.Equal("The ten highest levels when the ranking ends win the rewards below", Text("ActivityLevelRank/instructionLab"));
                 Click("ActivityLevelRank/ActivityLevelRank_instruction");
                 Assert.Equal("First place", Text("ActivityRewardInstruction/controller/gift0/titleLab"));
                 Assert.Equal("Rank 2 to 10", Text("ActivityRewardInstruction/controller/gift1/titleLab"));

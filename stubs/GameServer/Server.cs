@@ -3,9 +3,10 @@
 // a request gets the replies given in Replies or in <repliesDir>/<package>-<sub>.json (read at each
 // request), else its own id with an empty body. In a reply file a value "$N" stands for the
 // request's field number N, and an entry with "when": {"N": [values]} is sent only when the
-// request's field N holds one of them, so a reply answers what was asked; an entry with no "type"
-// has an empty body (a message the game reads nothing of). Push(file) sends the entries of
-// <repliesDir>/push/<file> to every client, as the server does of its own accord.
+// request's field N (N.M: field M of the message in field N) holds one of them, so a reply answers
+// what was asked; an entry with no "type" has an empty body (a message the game reads nothing
+// of). Push(file) sends the entries of <repliesDir>/push/<file> to every client, as the server
+// does of its own accord.
 // HTTP: any method on /path answers <repliesDir>/http/<path>.json (or Http[path]) with 200, else 404.
 using System;
 using System.Collections;
@@ -165,7 +166,7 @@ namespace GameServer
             foreach (var entry in doc.RootElement.EnumerateArray())
             {
                 if (entry.TryGetProperty("when", out var when) && !when.EnumerateObject().All(f =>
-                    f.Value.EnumerateArray().Any(v => (request.TryGetValue(int.Parse(f.Name), out var asked) ? asked : 0L) is long n && n == v.GetInt64())))
+                    f.Value.EnumerateArray().Any(v => (Asked(request, f.Name) ?? 0L) is long n && n == v.GetInt64())))
                     continue;
                 var ids = entry.GetProperty("id");
                 var type = entry.TryGetProperty("type", out var name) ? FindType(name.GetString()) : null;
@@ -198,6 +199,18 @@ namespace GameServer
                 fields.TryAdd((int)(key >> 3), value);
             }
             return fields;
+        }
+
+        // The request's field at path "N" or "N.M" (field M of the message in field N), null when left off.
+        static object Asked(Dictionary<int, object> request, string path)
+        {
+            object value = null;
+            foreach (string number in path.Split('.'))
+            {
+                if (value != null) request = Fields((byte[])value);
+                if (!request.TryGetValue(int.Parse(number), out value)) return null;
+            }
+            return value;
         }
 
         static long Varint(byte[] b, ref int at)
