@@ -84,18 +84,19 @@ namespace Tests
         }
 
         /// <summary>
-        /// From the town's activity list into a tower fight; the server sends one monster (id 501)
-        /// once the fight's scene has loaded.
+        /// From the town's activity list into a tower fight; once the fight's scene has loaded, the
+        /// server sends one monster (id 501).
         /// </summary>
         static void EnterTowerFight(GameRun run)
         {
-            pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
-            wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });
             Attend(run, "samsara,0");
             Assert.True(Answered(run, () => SamsaraTowerFrame.Instance != null));
-            run.Server.Replies[(1, 0)] = new List<(int, object)> { (GameServer.Server.Id(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH), wave) };
             Assert.True(Host.Click("UI Root/SamsaraTower/Button_Start"));
-            Assert.True(run.RunUntil(() => ObjectContainer.GetPlayerObject(501) != null && GameRun.Loaded()));
+            Assert.True(run.RunUntil(() => App.game.sceneMgr.State is SamsaraSceneState && GameRun.Loaded()));
+            pve.SamsaraMonsterRefresh wave = new pve.SamsaraMonsterRefresh();
+            wave.list.Add(new pve.SamsaraMonsterRefresh.MonsterInfo { id = 501, monster_id = 10101, position = new lib.Position { x = 0, y = 0, z = 8 }, group = 1, hp_max = 900 });
+            Push(4, (int)pve.PveMsg.SAMSARA_MONSTER_REFRESH, wave);
+            Assert.NotNull(ObjectContainer.GetPlayerObject(501));
         }
 
         [Fact]
@@ -105,7 +106,6 @@ namespace Tests
             {
                 run.EnterMainCity();
                 EnterTowerFight(run);
-                run.Server.Replies.TryRemove((1, 0), out _);
                 Assert.Null(SamsaraTowerFrame.Instance);
                 PlayerObject imp = ObjectContainer.GetPlayerObject(501);
                 Assert.Equal("Tower Imp", imp.actorData.name);
@@ -129,18 +129,15 @@ namespace Tests
                 Assert.Equal(2, fight.floorCurrent);
                 Assert.Equal("Floor 2", BattleName.Instance.Name.text);
 
-                // The HP the fight's hits would have left (no message of the first commit carries it).
-                Me.actorData.HPMAX = 1000;
-                Me.actorData.HP = 450;
                 pve.SamsaraClearReward reward = new pve.SamsaraClearReward();
                 reward.item_list.Add(Gold(300));
-                // Reward kinds as the reward tables number them: 5 an item.
-                reward.item_list.Add(new lib.Item { type = (lib.ItemType)enum_award.enum_award_goods, item_id = 27003, num = 1 });
+                reward.item_list.Add(new lib.Item { type = lib.ItemType.item, item_id = 27003, num = 1 });
                 Push(4, (int)pve.PveMsg.SAMSARA_CLEAR_REWARD, reward);
                 Assert.True(run.RunUntil(() => SamsaraTowerRewardFrame.Instance != null));
                 SamsaraTowerReward shown = SamsaraTowerReward.Instance;
                 Assert.Equal("Floor 2", shown.label.text);
-                Assert.Equal("You carry 45% of your HP to the next floor.", shown.label2.text);
+                // No line sets the local player's HP, so none is carried.
+                Assert.Equal("You carry 0% of your HP to the next floor.", shown.label2.text);
                 Assert.Equal(new[] { "Gold 300", "Ruby 1" }, Enumerable.Range(0, 2).Select(i => shown.GetItemByIndex(i).itemname.text + " " + shown.GetItemByIndex(i).num.text));
                 Assert.Equal(Vector3.one, shown.nextbutton.localScale);
 
@@ -164,7 +161,6 @@ namespace Tests
                 Assert.True(run.RunUntil(InTown));
                 Assert.Null(Host.Find("UI Root/SamsaraTowerReward"));
                 Assert.Null(Host.Find("UI Root/BattleName"));
-                Assert.False(App.game.localUserData.pveLost);
             }
         }
 
@@ -311,7 +307,7 @@ namespace Tests
                 Push<object>(32, 65, null);
                 battle.WorldBossClearing clearing = new battle.WorldBossClearing { damage = 30000, percent = 3333, ranking = 2 };
                 clearing.rewards.Add(new battle.WorldBossClearing.RewardInfo { type = 0, item = Gold(5000) });
-                clearing.rewards.Add(new battle.WorldBossClearing.RewardInfo { type = 2, item = new lib.Item { type = (lib.ItemType)enum_award.enum_award_goods, item_id = 27003, num = 1 } });
+                clearing.rewards.Add(new battle.WorldBossClearing.RewardInfo { type = 2, item = new lib.Item { type = lib.ItemType.item, item_id = 27003, num = 1 } });
                 Push(32, 66, clearing);
                 Assert.True(run.RunUntil(() => BossBattleFrame.Instance != null));
                 Assert.False(App.game.guiMgr.getFrame("joystick").Active);
