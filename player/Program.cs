@@ -150,7 +150,7 @@ public static class Host
             Transform t = root.transform;
             foreach (string name in names.Skip(1))
             {
-                Match nth = Regex.Match(name, @"^(.+)\[(\d+)\]$");
+                Match nth = Regex.Match(name, @"^(.*)\[(\d+)\]$");
                 t = !nth.Success ? t.Find(name) : t.Cast<Transform>().Where(c => c.name == nth.Groups[1].Value && c.gameObject.activeSelf && c.localScale != Vector3.zero)
                     .ElementAtOrDefault(int.Parse(nth.Groups[2].Value) - 1);
                 if (t == null) break;
