@@ -151,8 +151,7 @@ public static class Host
             foreach (string name in names.Skip(1))
             {
                 Match nth = Regex.Match(name, @"^(.*)\[(\d+)\]$");
-                t = !nth.Success ? t.Find(name) : t.Cast<Transform>().Where(c => c.name == nth.Groups[1].Value && c.gameObject.activeSelf && c.localScale != Vector3.zero)
-                    .ElementAtOrDefault(int.Parse(nth.Groups[2].Value) - 1);
+                t = !nth.Success ? t.Find(name) : t.Cast<Transform>().Where(c => c.name == nth.Groups[1].Value && Drawn(c)).ElementAtOrDefault(int.Parse(nth.Groups[2].Value) - 1);
                 if (t == null) break;
             }
             if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
@@ -167,10 +166,17 @@ public static class Host
         return false;
     }
 
+    /// <summary>NGUI draws an active object not scaled to zero, the way the views hide their parts.</summary>
+    static bool Drawn(Transform t)
+    {
+        return t.gameObject.activeSelf && t.localScale != Vector3.zero;
+    }
+
     /// <summary>
     /// A touch on the object: press, release, click; none when it is missing, scaled to nothing or
-    /// its collider is disabled, as a finger's touch reaches no such object. A button of a missing prefab carries no
-    /// button component; its name stands for its event name, as the prefab's button would send.
+    /// its collider is disabled, as a finger's touch reaches no such object. A button of a missing
+    /// prefab carries no button component; its name stands for its event name, as the prefab's
+    /// button would send.
     /// </summary>
     public static bool Click(string path, string tag = null)
     {
@@ -225,8 +231,7 @@ public static class Host
 
     static bool Print(Transform t, int depth, StringBuilder sb)
     {
-        // NGUI draws nothing of an object scaled to zero, the way the views hide their parts.
-        if (!t.gameObject.activeSelf || t.localScale == Vector3.zero) return false;
+        if (!Drawn(t)) return false;
         StringBuilder mine = new StringBuilder();
         foreach (Transform child in t) Print(child, depth + 1, mine);
         List<string> texts = t.gameObject.GetComponents<Component>().Select(c => c.Shown()).Where(s => s != null).ToList();
