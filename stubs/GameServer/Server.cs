@@ -3,7 +3,8 @@
 // a request gets the replies given in Replies or in <repliesDir>/<package>-<sub>.json (read at each
 // request), else its own id with an empty body. In a reply file a value "$N" stands for the
 // request's field number N, and an entry with "when": {"N": [values]} is sent only when the
-// request's field N (N.M: field M of the message in field N) holds one of them, so a reply answers
+// request's field N (N.M: field M of the message in field N) holds one of them (a number, or a
+// string for a text field), so a reply answers
 // what was asked; an entry with no "type" has an empty body (a message the game reads nothing
 // of). Push(file) sends the entries of <repliesDir>/push/<file> to every client, as the server
 // does of its own accord.
@@ -166,7 +167,11 @@ namespace GameServer
             foreach (var entry in doc.RootElement.EnumerateArray())
             {
                 if (entry.TryGetProperty("when", out var when) && !when.EnumerateObject().All(f =>
-                    f.Value.EnumerateArray().Any(v => (Asked(request, f.Name) ?? 0L) is long n && n == v.GetInt64())))
+                    f.Value.EnumerateArray().Any(v => Asked(request, f.Name) switch
+                    {
+                        byte[] text => v.ValueKind == JsonValueKind.String && Encoding.UTF8.GetString(text) == v.GetString(),
+                        var asked => v.ValueKind == JsonValueKind.Number && (asked as long? ?? 0L) == v.GetInt64(),
+                    })))
                     continue;
                 var ids = entry.GetProperty("id");
                 var type = entry.TryGetProperty("type", out var name) ? FindType(name.GetString()) : null;
