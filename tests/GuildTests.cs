@@ -432,7 +432,6 @@ namespace Tests
                 Assert.True(Tip("The chest is not full yet."));
                 Assert.False(WasSent(run, 38, 14));
 
-                GameRun.Reply(run.Server, 38, 2, new homeland.FieldOperateResponse { role_id = 10002, field_id = 1, operate_id = 4 });
                 Assert.True(Host.Click("UI Root/Homeland/landLabs0/landLabs"));
                 Assert.True(Answered(run, () => Tip("Picked.")));
                 homeland.FieldOperate pick = Sent<homeland.FieldOperate>(run, 38, 2);
@@ -620,7 +619,6 @@ namespace Tests
                 Assert.False(WasSent(run, 38, 16));
 
                 Assert.True(Host.Click("UI Root/HomelandMolest/HomelandMolest_Chose", "10003"));
-                GameRun.Reply(run.Server, 38, 16, new homeland.HomeInteractionResponse { type = 1, target_name = "Cy" });
                 Assert.True(Host.Click("UI Root/HomelandMolest/HomelandMolest_Placate"));
                 Assert.True(Answered(run, () => view.placateLabel.text == "1/3"));
                 homeland.HomeInteraction act = Sent<homeland.HomeInteraction>(run, 38, 16);

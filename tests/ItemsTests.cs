@@ -9,7 +9,7 @@ namespace Tests
 {
     public class ItemsTests
     {
-        const int IronSword = 910001, SteelSword = 910011, WornRing = 910012, Fragment = 910021, Ruby = 910031, Sapphire = 910033;
+        const int IronSword = 910001, SteelSword = 910011, Fragment = 910021, Ruby = 910031, Sapphire = 910033;
         const int StrengthStone = 910041, PromoteBook = 910042, StarDust = 910043, GoldLeaf = 910044, Essence = 910045, GiftBag = 910046;
 
         static pkg.FindMainPackageResponse Held(params int[] idAndNum)
@@ -92,7 +92,7 @@ namespace Tests
                 Assert.Equal("Small Gift Bag", Bag.Instance.bagTip.nameLab.text);
 
                 Assert.True(Host.Click("UI Root/Bag/Bag_Sell"));
-                Assert.True(Answered(run, () => BagMgr.Instance.GetItemById(WornRing) == null));
+                Assert.True(Answered(run, () => BagMgr.Instance.GetItemById(GiftBag) == null));
                 Assert.Equal(17, Bag.Instance.bagObjsController.items.Count);
             }
         }

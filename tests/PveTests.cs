@@ -394,7 +394,7 @@ namespace Tests
         [Fact]
         public void A_stage_matches_lists_its_rooms_joins_one_invites_a_friend_and_the_masters_start_opens_its_fight()
         {
-            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 121, new pve.JoinMatchRoomResponse { label = 3002, map_id = 9154, list = { Role(20003, "Cyra", true), Role(10001, "Aki", false) } })))
+            using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
                 OpenStage(9154);
@@ -455,7 +455,7 @@ namespace Tests
         [Fact]
         public void A_room_made_alone_cannot_start_a_room_number_must_be_given_and_closing_leaves_the_room()
         {
-            using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 7, new pve.CreateRoomResponse { label = 3004, map_id = 9154, role_info = Role(10001, "Aki", true) })))
+            using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
                 OpenStage(9154);

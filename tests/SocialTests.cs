@@ -178,10 +178,7 @@ namespace Tests
         [Fact]
         public void The_friend_list_passes_a_request_and_deletes_a_friend_from_his_menu()
         {
-            using (GameRun run = new GameRun(server => GameRun.Reply(server, 14, 3, new AddFriendResponse
-            {
-                friendInfo = new FriendsInfo { friend_id = 10003, friend_nick_name = "Ken", relation_level = RelationLevel.APPLY },
-            })))
+            using (GameRun run = new GameRun())
             {
                 run.EnterMainCity();
                 Menu(run, "friend");
