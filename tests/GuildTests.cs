@@ -354,13 +354,6 @@ namespace Tests
 
         // ----- homeland -----
 
-        static homeland.HomePageResponse Home(long roleId, string name, params homeland.HomePageResponse.FieldInfo[] fields)
-        {
-            homeland.HomePageResponse home = new homeland.HomePageResponse { role_id = roleId, nickname = name, career = 2, level = 3, exp = 40, chest_time = 100, chest_max_time = 3600 };
-            home.field_list.AddRange(fields);
-            return home;
-        }
-
         static void OpenHome(GameRun run)
         {
             run.EnterMainCity();
@@ -368,10 +361,9 @@ namespace Tests
             Assert.True(Answered(run, () => HomelandFrame.Instance != null && Host.Find("UI Root/Homeland/friendScroll/friendItem(Clone)") != null));
         }
 
-        /// <summary>Visits Bo's home (the reply is his).</summary>
-        static void VisitBo(GameRun run, homeland.HomePageResponse home)
+        /// <summary>Visits Bo's home (his field 1 is ripe, field 2 empty).</summary>
+        static void VisitBo(GameRun run)
         {
-            GameRun.Reply(run.Server, 38, 0, home);
             Assert.True(Host.Click("UI Root/Homeland/friendScroll/friendItem(Clone)"));
             Assert.True(Answered(run, () => HomelandFrame.Instance.homeroleid == 10002));
         }
@@ -422,8 +414,7 @@ namespace Tests
                 OpenHome(run);
                 Assert.True(Host.Click("UI Root/Homeland/Homeland_Search"));
                 Assert.Equal("Enter a name.", Refused());
-                VisitBo(run, Home(10002, "Bo", new homeland.HomePageResponse.FieldInfo { field_id = 1, status = 3, seed_id = 913003 },
-                    new homeland.HomePageResponse.FieldInfo { field_id = 2, status = 1 }));
+                VisitBo(run);
                 Assert.Equal("Bo", Homeland.Instance.nameLab.text);
                 Assert.True(Host.Click("UI Root/Homeland/landLabs1/landLabs"));
                 Host.Frames(10);
@@ -477,7 +468,6 @@ namespace Tests
                 Assert.True(Answered(run, () => board.newses.Count == 1));
                 Assert.Equal("Bo picked 3 from your fields", board.newses[0].newsContext.text);
                 Assert.Equal("10002", board.newses[0].visitBack.Tag);
-                GameRun.Reply(run.Server, 38, 0, Home(10002, "Bo"));
                 Assert.True(Host.Click("UI Root/HomelandMessageBoard/newsScrollView/newsItem(Clone)/visitBack"));
                 Assert.True(Answered(run, () => Homeland.Instance.nameLab.text == "Bo"));
                 Assert.Null(HomelandMessageBoardFrame.Instance);
@@ -493,7 +483,7 @@ namespace Tests
                 // The own home is not occupied.
                 Assert.True(Host.Click("UI Root/Homeland/Homeland_Occupy"));
                 Assert.True(Tip("This home cannot be occupied."));
-                VisitBo(run, Home(10002, "Bo"));
+                VisitBo(run);
                 Assert.True(Host.Click("UI Root/Homeland/Homeland_Occupy"));
                 Assert.True(Answered(run, () => HomelandOccupation.Instance != null && HomelandOccupation.Instance.allPets.Count == 3));
                 HomelandOccupation view = HomelandOccupation.Instance;

@@ -4,10 +4,9 @@
 // request), else its own id with an empty body. In a reply file a value "$N" stands for the
 // request's field number N, and an entry with "when": {"N": [values]} is sent only when the
 // request's field N (N.M: field M of the message in field N) holds one of them (a number, or a
-// string for a text field), so a reply answers
-// what was asked; an entry with no "type" has an empty body (a message the game reads nothing
-// of). Push(file) sends the entries of <repliesDir>/push/<file> to every client, as the server
-// does of its own accord.
+// string for a text field), so a reply answers what was asked; an entry with no "type" has an
+// empty body (a message the game reads nothing of). Push(file) sends the entries of
+// <repliesDir>/push/<file> to every client, as the server does of its own accord.
 // HTTP: any method on /path answers <repliesDir>/http/<path>.json (or Http[path]) with 200, else 404.
 using System;
 using System.Collections;
