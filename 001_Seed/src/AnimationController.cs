@@ -355,6 +355,11 @@ public class AnimationController : MonoBehaviour
 		}
 	
 		currentState = null;
+		foreach(AnimationState s in fadingStates)
+		{
+			s.weight = 0.0f;
+			s.enabled = false;
+		}
 		fadingStates.Clear();
 	}
                 
