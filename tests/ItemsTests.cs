@@ -51,6 +51,8 @@ namespace Tests
                 Assert.True(run.RunUntil(() => BagFrame.Instance != null));
                 Assert.Equal("Iron Sword", Bag.Instance.bagTip.nameLab.text);
                 Assert.Equal(18, Bag.Instance.bagObjsController.items.Count);
+                // A green piece shows its rarity badge.
+                Assert.True(Bag.Instance.bagObjsController.items[0].rareIcon.gameObject.activeSelf);
 
                 // After the six worn pieces: the book (best quality), then the steel sword.
                 Assert.True(Host.Click("UI Root/Bag/bagObjsController/item_7"));

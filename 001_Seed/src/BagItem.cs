@@ -135,8 +135,9 @@ public class BagItem : MonoBehaviour
 				break;
         }
         bg.spriteName = spriteName;
-		// Runs after the switch, so the rarity badge ends hidden whatever the quality.
-		HideRare();
+		// Runs after the switch, so the rarity badge ends hidden for normal or unknown quality.
+		if (spriteName == "box1_bg")
+			HideRare();
 	}
 
 	/// <summary>
