@@ -18,6 +18,7 @@ public class ChangeCharacter : MonoBehaviour {
     public GameObject CreateItem;
 
     private List<Transform> Tabs = new List<Transform>();
+    private List<GameObject> CreateItems = new List<GameObject>();
 
     void Awake()
     {
@@ -106,9 +107,15 @@ public class ChangeCharacter : MonoBehaviour {
     {
         UIButtonScale scripts = null;
         GameObject item;
+        foreach (GameObject old in CreateItems)
+        {
+            GameObject.Destroy(old);
+        }
+        CreateItems.Clear();
         for (int i = Tabs.Count; i < 4; i++)
         {
             item = (GameObject)GameObject.Instantiate(CreateItem);
+            CreateItems.Add(item);
             item.transform.parent = CreateItem.transform.parent; 
             if(i == Tabs.Count )
             {
