@@ -51,6 +51,7 @@ public class CounterpartRoomList : MonoBehaviour
 	public UILabel switchItem;
 	public CounterpartRoomItem roomItem;
 	private CounterpartRoomItem tempRoom;
+	private bool refreshActive = true;
 	
 	private int[] roomID = new int[IDLenth];	
 	public string title;
@@ -115,6 +116,7 @@ public class CounterpartRoomList : MonoBehaviour
 	
 	public void setButtonRefreshActive(bool active)
 	{
+		refreshActive = active;
 		buttonRefresh.SetActive(active);
 		buttonCannotRefresh.SetActive(!active);
 		
@@ -131,8 +133,8 @@ public class CounterpartRoomList : MonoBehaviour
 	/// </summary>
 	public void setNumberActive(bool active)
 	{
-		buttonRefresh.SetActive(!active);
-		buttonCannotRefresh.SetActive(!active);
+		buttonRefresh.SetActive(!active && refreshActive);
+		buttonCannotRefresh.SetActive(!active && !refreshActive);
         switchObj.SetActive(!active);
         controller.gameObject.SetActive(!active);
 
