@@ -212,8 +212,10 @@ public class CreateRoom : MonoBehaviour {
                 UIWidget[] widgets = mapList[index1].trans.GetComponentsInChildren<UIWidget>();
                 foreach(UIWidget widget in widgets){
                     widget.color = new Color(1, 1, 1, 0.5f);
-                    // Adds to the current depth instead of resetting it, so repeated calls keep
-                    // raising depths.
+                    // Keeps only the widget's own depth within its 10-wide band, where 0 counts
+                    // as 10, then adds the map's band.
+                    widget.depth = widget.depth % 10;
+                    if (widget.depth == 0) widget.depth = 10;
                     widget.depth += (max1 - (index - index1)) * 10;
                 }
             }else if (index1 > index) {
@@ -222,6 +224,8 @@ public class CreateRoom : MonoBehaviour {
                 UIWidget[] widgets = mapList[index1].trans.GetComponentsInChildren<UIWidget>();
                 foreach (UIWidget widget in widgets) {
                     widget.color = new Color(1, 1, 1, 0.5f);
+                    widget.depth = widget.depth % 10;
+                    if (widget.depth == 0) widget.depth = 10;
                     widget.depth += (max1 - (index1 - index)) * 10;
                 }
             }else {
@@ -230,6 +234,8 @@ public class CreateRoom : MonoBehaviour {
                 UIWidget[] widgets = mapList[index1].trans.GetComponentsInChildren<UIWidget>();
                 foreach (UIWidget widget in widgets) {
                     widget.color = new Color(1, 1, 1, 1);
+                    widget.depth = widget.depth % 10;
+                    if (widget.depth == 0) widget.depth = 10;
                     widget.depth += max1*10;
                 }
             }
