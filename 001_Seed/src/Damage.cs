@@ -92,6 +92,8 @@ public class Damage : MonoBehaviour
     public void Init(int type, string  val)
     {
         //初始化 创建网格模型
+        if (mMesh != null)
+            Destroy(mMesh);
         mMesh = new Mesh();
         // Requires a MeshFilter on the same object.
         mFilter = gameObject.GetComponent<MeshFilter>();
