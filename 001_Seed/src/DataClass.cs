@@ -971,7 +971,7 @@ public partial class DataRecord
 		}
 	}
 
-	[System.Xml.Serialization.XmlElementAttribute("TxtAddedBuff", IsNullable=true)]
+	[System.Xml.Serialization.XmlElementAttribute("TxtAddedBuff")]
 	public ulong[] TxtAddedBuff
 	{
 		get
