@@ -151,7 +151,7 @@ public class DbAccess
 
         string query = "UPDATE " + tableName + " SET " + cols[0] + " = " + colsvalues[0];
         for (int i = 1; i < colsvalues.Length; ++i) {
-            query = query + ", " + cols[i] + " = '" + colsvalues[i] + "'";
+            query = query + ", " + cols[i] + " = " + colsvalues[i];
         }
         query = query + " WHERE " + selectkey + " = " + selectvalue + " ";
 
