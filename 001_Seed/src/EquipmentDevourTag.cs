@@ -92,7 +92,7 @@ public class EquipmentDevourTag : MonoBehaviour
         }
         else if (lv < 81)
         {
-            // From level 71 to 110 every branch shows the same single filled sunfire mark.
+            // Levels 71 to 80 show a single filled sunfire mark.
             strengthLvSpr[0].spriteName = "qianghua_sunfire";
             strengthLvSpr[1].spriteName = "qianghua_sunfire_box";
             strengthLvSpr[2].spriteName = "qianghua_sunfire_box";
@@ -100,14 +100,14 @@ public class EquipmentDevourTag : MonoBehaviour
         else if (lv < 91)
         {
             strengthLvSpr[0].spriteName = "qianghua_sunfire";
-            strengthLvSpr[1].spriteName = "qianghua_sunfire_box";
+            strengthLvSpr[1].spriteName = "qianghua_sunfire";
             strengthLvSpr[2].spriteName = "qianghua_sunfire_box";
         }
         else if (lv < 101)
         {
             strengthLvSpr[0].spriteName = "qianghua_sunfire";
-            strengthLvSpr[1].spriteName = "qianghua_sunfire_box";
-            strengthLvSpr[2].spriteName = "qianghua_sunfire_box";
+            strengthLvSpr[1].spriteName = "qianghua_sunfire";
+            strengthLvSpr[2].spriteName = "qianghua_sunfire";
         }
         else if (lv < 111)
         {
