@@ -43,8 +43,8 @@ public class EquipJewelItem : MonoBehaviour
 
     /// <summary>
     /// Every ten levels add one filled icon: 1-10 show none, 11-20 one star, 21-30 two, 31-40
-    /// three, then the same again with moons up to 70. Above 70 every band shows one sunfire, and
-    /// levels above 110 or below 1 change nothing, so the old sprites stay.
+    /// three, then the same again with moons up to 70 and sunfires up to 100. 101-110 show one
+    /// sunfire, and levels above 110 or below 1 change nothing, so the old sprites stay.
     /// </summary>
     public void SetStarLevel(int lv)
     {
@@ -99,14 +99,14 @@ public class EquipJewelItem : MonoBehaviour
         else if (lv > 80 && lv < 91)
         {
             starBg[0].spriteName = "qianghua_sunfire";
-            starBg[1].spriteName = "qianghua_sunfire_box";
+            starBg[1].spriteName = "qianghua_sunfire";
             starBg[2].spriteName = "qianghua_sunfire_box";
         }
         else if (lv > 90 && lv < 101)
         {
             starBg[0].spriteName = "qianghua_sunfire";
-            starBg[1].spriteName = "qianghua_sunfire_box";
-            starBg[2].spriteName = "qianghua_sunfire_box";
+            starBg[1].spriteName = "qianghua_sunfire";
+            starBg[2].spriteName = "qianghua_sunfire";
         }
         else if (lv > 100 && lv < 111)
         {

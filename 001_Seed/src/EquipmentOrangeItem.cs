@@ -116,15 +116,15 @@ public class EquipmentOrangeItem : MonoBehaviour
         if (lv < 91)
         {
             starBg[0].spriteName = "qianghua_sunfire";
-            starBg[1].spriteName = "qianghua_sunfire_box";
+            starBg[1].spriteName = "qianghua_sunfire";
             starBg[2].spriteName = "qianghua_sunfire_box";
             return;
         }
         if (lv < 101)
         {
             starBg[0].spriteName = "qianghua_sunfire";
-            starBg[1].spriteName = "qianghua_sunfire_box";
-            starBg[2].spriteName = "qianghua_sunfire_box";
+            starBg[1].spriteName = "qianghua_sunfire";
+            starBg[2].spriteName = "qianghua_sunfire";
             return;
         }
         if (lv < 111)
