@@ -50,6 +50,7 @@ public class EquipmentDiamondItems : MonoBehaviour {
             EquipmentDiamondItemsList.Add(tempItem);
         }
         SetClickItemEffect(EquipmentDiamondItemsList[0].transform.position);
+        mClickItemEffect.transform.localScale = Vector3.one;
         CopyItem.transform.localScale = Vector3.zero;
 
         // Five items fit in view. Example: 8 items at width 102 gives a scroll limit of 306; with

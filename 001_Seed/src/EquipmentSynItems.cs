@@ -50,6 +50,7 @@ public class EquipmentSynItems : MonoBehaviour
 		 if(EquipmentSynItemsList.Count > 0)
 		 {
 			SetClickItemEffect(EquipmentSynItemsList[0].transform.position);
+			mClickItemEffect.transform.localScale = Vector3.one;
 	        CopyItem.transform.localScale = Vector3.zero;
 
 	        // Five rows are visible; 7 items allow (7 - 5) * 105 = 210 of scrolling.
