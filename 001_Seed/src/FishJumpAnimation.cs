@@ -19,7 +19,7 @@ public class FishJumpAnimation : MonoBehaviour
     private bool init = true;
     void Awake()
     {
-        // goalX is fixed once; a negative Distance makes the fish travel left.
+        // goalX is fixed relative to OriginPoint on the first Update; a negative Distance makes the fish travel left.
         goalX = transform.localPosition.x + Distance;
     }
 
@@ -29,6 +29,11 @@ public class FishJumpAnimation : MonoBehaviour
         // Working relative to OriginPoint keeps the parabola's top at that point; it is added back
         // at the end.
         transform.localPosition -= OriginPoint;
+        if (init)
+        {
+            goalX = transform.localPosition.x + Distance;
+            init = false;
+        }
         if ((Distance > 0f && goalX > transform.localPosition.x) || ((Distance < 0f && goalX < transform.localPosition.x)))
         {
             transform.localPosition += new Vector3(Distance * Time.deltaTime/Circle, 0f,0f);
