@@ -316,9 +316,9 @@ public class FriendsKr : MonoBehaviour
 			// Spare rows get an empty kakaoId so lookups by id skip them.
 			akfGOList[i].GetComponent<FriendsKrKakaoIdItem>().kakaoId = string.Empty;
 		}
-		// Integer division drops a half line: 5 items give 90·2 + 10 = 190, although 3 lines are
+		// Rounded up to whole lines: 5 items give 90·3 + 10 = 280, matching the 3 lines
 		// shown.
-		akfPanelCol.SetBottomByObjsTotalLength(90 * (list.Count / 2) + 10);
+		akfPanelCol.SetBottomByObjsTotalLength(90 * ((list.Count + 1) / 2) + 10);
 		SetApplyNumb(addNumb);
 		akfSumLab.text = addSum;
 	}
@@ -338,18 +338,18 @@ public class FriendsKr : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Runs only once per component; later calls, even with new data, change neither the bar nor
-	/// the markers.
+	/// Builds the markers only once per component; later calls, even with new data, update only
+	/// the bar.
 	/// </summary>
 	public void SetAddKakaoFriendReward(List<FriendsKrUIInfo.ApplyKakaoReward> list, float barProgress)
 	{
+		// barProgress is a fraction; 0.5 gives a bar 295 units wide.
+		barSpr.width = (int)(barMaxLength * barProgress);
 		if (AddKakaoRewardInitFlag)
 			return;
 		AddKakaoRewardInitFlag = true;
 
 		applyRewardList.Clear();
-		// barProgress is a fraction; 0.5 gives a bar 295 units wide.
-		barSpr.width = (int)(barMaxLength * barProgress);
 		// The last entry's need count sets the full bar length, so the list must be non-empty and
 		// sorted by need, with a nonzero last value.
 		float needMax = list[list.Count - 1].needNumb;
