@@ -134,10 +134,10 @@ public class HomelandFightItem : MonoBehaviour
     {
         float endY = petItem.transform.localPosition.y - 100;
 
-        // The target is the negated value of the current y minus 100. For example, from y=100 the
+        // The target is the current y minus 100. For example, from y=100 the
         // target is 0.
         iTween.MoveTo(petItem.gameObject,
-                      iTween.Hash("y", -endY, "islocal", true, "time", 0.2f, "easetype", iTween.EaseType.easeOutCubic,
+                      iTween.Hash("y", endY, "islocal", true, "time", 0.2f, "easetype", iTween.EaseType.easeOutCubic,
                                   "oncomplete", "attackOver", "oncompletetarget", gameObject));
     }
 
