@@ -66,6 +66,7 @@ public class HomelandGuard : MonoBehaviour
                 item.SetPetIcon(icon);
                 item.SetPetQuality(quality);
                 item.SetPetStatus(-1);
+                item.SetPetCombat(combat);
                 refreshMyPetCombat(combat);
                 break;
             }
