@@ -60,11 +60,13 @@ public class MainTaskItem : MonoBehaviour
 
     void OnPress(bool pressed)
     {
-        // The first press event after a drag is swallowed and clears the flag, whether press or
-        // release.
+        // The first press event after a drag clears the flag; a release is passed on to the
+        // control so it can finish the drag.
         if (isDrag)
         {
             isDrag = false;
+            if (!pressed)
+                taskControl.OnPress(pressed, this.ItemID);
             return;
         }
         if (pressed)

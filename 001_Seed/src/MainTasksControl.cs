@@ -71,10 +71,10 @@ public class MainTasksControl : MonoBehaviour
     //drag the item.
     public void OnDrag(Vector2 delta)
     {
-        // Tiny moves and jumps of 50 or more in one frame are ignored.
+        // Tiny moves and jumps of 50 or more in one frame are ignored, but still end in a snap.
+        isDrag = true;
         if (Mathf.Abs(delta.y) > 0.1f && Mathf.Abs(delta.y) < 50f)
         {
-            isDrag = true;
             // Assumes at least one item exists; an empty list throws here.
             GameObject item = taskItemsList[taskItemsList.Count - 1] as GameObject;
             GameObject firstinitem = taskItemsList[0] as GameObject;

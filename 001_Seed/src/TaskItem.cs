@@ -31,14 +31,16 @@ public class TaskItem : MonoBehaviour {
     }
 
     /// <summary>
-    /// The release that ends a drag is swallowed instead of counting as a tap. Taps go through only
-    /// after a shared 0.3 second cooldown.
+    /// The release that ends a drag is passed on to the control to finish the drag instead of
+    /// counting as a tap. Taps go through only after a shared 0.3 second cooldown.
     /// </summary>
     void OnPress(bool pressed)
     {
         if (isDrag)
         {
             isDrag = false;
+            if (!pressed)
+                taskControl.OnPress(pressed, this.ItemID);
             return;
         }
         

@@ -64,9 +64,9 @@ public class TasksControl : MonoBehaviour
     /// </summary>
     public void OnDrag(Vector2 delta)
     {
+        isDrag = true;
         if (Mathf.Abs(delta.y) > 5)
         {
-            isDrag = true;
             Vector3 lastPos = ((GameObject)taskItemsList[taskItemsList.Count - 1]).transform.localPosition;
             Vector3 firstPos = ((GameObject)taskItemsList[0]).transform.localPosition;
             // The bound is checked before the move, so one drag can overshoot by its delta.
