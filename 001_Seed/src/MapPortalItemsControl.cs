@@ -41,6 +41,10 @@ public class MapPortalItemsControl : MonoBehaviour
         }
 
         Item.transform.localScale = Vector3.zero;
+        iTween.Stop(ItemsPos);
+        Vector3 homePos = ItemsPos.transform.localPosition;
+        homePos.x += offsetPos * curClickIndex;
+        ItemsPos.transform.localPosition = homePos;
         curClickIndex = 0;
         isDrag = false;
     }

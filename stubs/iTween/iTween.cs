@@ -51,6 +51,12 @@ public class iTween : MonoBehaviour
         foreach (iTween t in FindObjectsOfType<iTween>()) { t.stopped = true; Destroy(t); }
     }
 
+    /// <summary>Stops every tween on target.</summary>
+    public static void Stop(GameObject target)
+    {
+        foreach (iTween t in target.GetComponents<iTween>()) { t.stopped = true; Destroy(t); }
+    }
+
     static iTween Launch(GameObject target, string kind, Hashtable given)
     {
         iTween t = target.AddComponent<iTween>();
