@@ -54,10 +54,11 @@ public class MyGrid : UIWidgetContainer
 
 	void Start()
 	{
-		// Copying animateSmoothly out and back leaves its value unchanged.
+		// Lays the children out once without animating, then restores animateSmoothly.
 		mStarted = true;
 		bool smooth = animateSmoothly;
 		animateSmoothly = false;
+		Reposition();
 		animateSmoothly = smooth;
 		// Starts disabled; setting repositionNow enables it for one Update.
 		enabled = false;
