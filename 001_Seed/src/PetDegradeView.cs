@@ -250,8 +250,8 @@ public class PetDegradeView : MonoBehaviour
             levelFlags[i].GetComponent<UISprite>().spriteName = "pet_program_icon02";
         }
 
-        // Fills level flags from the left; a level above 10 runs past the ten flags.
-        for (int i = 0; i < selectedPet.level; i++)
+        // Fills level flags from the left; a level above 10 fills all ten flags.
+        for (int i = 0; i < selectedPet.level && i < levelFlags.Count; i++)
         {
             levelFlags[i].GetComponent<UISprite>().spriteName = "pet_program_icon01";
         }
