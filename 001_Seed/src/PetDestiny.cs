@@ -55,7 +55,7 @@ public class PetDestiny : MonoBehaviour
     {
         // Extra rows beyond the first; integer division makes 5 attributes give 2 and 1 attribute
         // give 0.
-        int row = destinyData.omniAttrib.Count / 2;
+        int row = (destinyData.omniAttrib.Count - 1) / 2;
         
         for (int i = 0; i < omniAttribtes.Count; i++)
         {
