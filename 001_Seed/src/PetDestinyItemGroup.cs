@@ -47,7 +47,10 @@ public class PetDestinyItemGroup : MonoBehaviour
                 temPos.y = temPos.y - itemBoder.height-gap;
                 lastItem.transform.localPosition = temPos;
             }
-            itemList[0].transform.localScale = Vector3.one;//确保它可见
+            for (int i = 0; i < itemList.Count; i++)
+            {
+                itemList[i].transform.localScale = Vector3.one;//确保它可见
+            }
         }
         else
         {
