@@ -41,7 +41,7 @@ public class Recharge : MonoBehaviour {
 		for(int i =0 ; i < itemlist.Count ; i ++)
 		{
 			RechargeItem item = itemlist[i];
-			DestroyImmediate(item.gameObject);
+			DestroyImmediate(item.transform.parent.gameObject);
 		}
 		
 		itemlist.Clear();
