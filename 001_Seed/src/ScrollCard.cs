@@ -36,8 +36,8 @@ public class ScrollCard
     {
 		if(item == null) return;
 		item.parent = this;
-		// The index is the count before adding minus one, so the first card gets -1.
-		item.index = mCardList.Count - 1;
+		// The index is the count before adding, so the first card gets 0.
+		item.index = mCardList.Count;
 		mCardList.Add(item);	
     }
 
