@@ -239,8 +239,8 @@ namespace Seed
             reader.Close();
             stream.Close();
             // Only Android copies bundled files into storage. iOS instead deletes local files that
-            // the bundle has made obsolete. On other platforms the status does not change, so this
-            // method runs again on the next Update.
+            // the bundle has made obsolete. Other platforms go straight on to the server chunk
+            // config.
             if (UnityEngine.Application.platform == RuntimePlatform.Android)
             {
                 this.SetStatus(AssetManagerStatus.MoveFilesAssetToExpansion);
@@ -248,6 +248,10 @@ namespace Seed
             else if (UnityEngine.Application.platform == RuntimePlatform.IPhonePlayer)
             {
                 this.SetStatus(AssetManagerStatus.RemoveFilesFromExpansion);
+            }
+            else
+            {
+                this.SetStatus(AssetManagerStatus.LoadServerChunkConfig);
             }
         }
 
@@ -361,9 +365,6 @@ namespace Seed
             this.needmovefileinfoList.Clear();
             this.FreeLoadEntityList.Clear();
             this.UsedLoadEntityList.Clear();
-            // The disk requirement is reset to its base value so a later pass does not add to the
-            // old total.
-            this.NeedDiskForAssetFile = 0x500000L;
         }
 
         private void MoveFilesAssetToExpansioning()
@@ -393,9 +394,14 @@ namespace Seed
             while (index-- > 0)
             {
                 ResLoadEntity loaded = this.UsedLoadEntityList[index];
-                // A loader that finished with an error is never removed, so the state stays here
-                // until it succeeds or the status changes.
-                if (string.IsNullOrEmpty(loaded.loader.error) && loaded.loader.isDone)
+                // A loader that finished with an error is freed without recording its file.
+                if (!string.IsNullOrEmpty(loaded.loader.error))
+                {
+                    this.UsedLoadEntityList.RemoveAt(index);
+                    loaded.loader = null;
+                    this.FreeLoadEntityList.Add(loaded);
+                }
+                else if (loaded.loader.isDone)
                 {
                     this.UsedLoadEntityList.RemoveAt(index);
                     this.FreeLoadEntityList.Add(loaded);
@@ -444,6 +450,9 @@ namespace Seed
         /// </summary>
         private void MoveFilesAssetToExpansionStart()
         {
+            // The disk requirement is reset to its base value so a later pass does not add to the
+            // old total.
+            this.NeedDiskForAssetFile = 0x500000L;
             foreach (KeyValuePair<string, CFileInfo> pair in this.assetsfileinfoDic)
             {
                 if (!this.expansionfileinfoDic.ContainsKey(pair.Key) || this.expansionfileinfoDic[pair.Key].isOldThan(pair.Value))
