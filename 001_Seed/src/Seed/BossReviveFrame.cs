@@ -45,7 +45,7 @@ namespace Seed
 		{
 			App.game.guiMgr.UnRegisterEvent("BossRevive_Revive");
 			App.game.guiMgr.UnRegisterEvent("BossRevive_ReviveStamina");
-			App.game.guiMgr.UnRegisterCloseEvent("SamsaraTowerTips");
+			App.game.guiMgr.UnRegisterCloseEvent("BossRevive");
 			BossReviveFrame.Instance = null;
 		}
 
@@ -58,7 +58,7 @@ namespace Seed
 			BossRevive.Instance.time.enabled = false;
 			BossRevive.Instance.bar.transform.parent.gameObject.SetActive(false);
 			this.fTime = 0f;
-			if (BattlePlayerInfo.Instance != null)
+			if (BattlePlayerInfoFrame.Instance != null)
 			{
 				BattlePlayerInfoFrame.Instance.SetAutoReviveCheckbox(false);
 			}
@@ -261,8 +261,8 @@ namespace Seed
 			this.uitype = type;
 			if (this.uitype == 1)
 			{
-				App.game.guiMgr.UnRegisterCloseEvent("SamsaraTowerTips");
-				BossRevive.Instance.leavebutton.gameObject.SetActive(true);
+				App.game.guiMgr.UnRegisterCloseEvent("BossRevive");
+				BossRevive.Instance.leavebutton.gameObject.SetActive(false);
 				BossRevive.Instance.revivebutton.localPosition = new Vector3(0f, BossRevive.Instance.revivebutton.localPosition.y, 0f);
 			}
 			else if (this.uitype == 2)
