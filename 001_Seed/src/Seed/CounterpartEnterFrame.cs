@@ -272,9 +272,6 @@ namespace Seed
                     if (this.tempTitle.customs[j].pass)
                     {
                         this.tempTitle.current++;
-                        // 1-based number of the stage after this one. It keeps only the value from
-                        // the last chapter looped.
-                        num2 = j + 2;
                     }
                 }
                 int state = this.getTitleState((App.game.localUserData.Level >= this.tempTitle.titleLevel) ? true : false, this.tempTitle.pass, this.tempTitle.reward);
@@ -287,7 +284,18 @@ namespace Seed
             {
                 num++;
             }
-            // Compared with the stage count of the last chapter only. With 5 stages and all
+            this.tempTitle = CounterpartMgr.Instance.getTitleInfoById(num);
+            num4 = this.tempTitle.customs.Count;
+            num2 = 1;
+            for (int j = 0; j < num4; j++)
+            {
+                if (this.tempTitle.customs[j].pass)
+                {
+                    // 1-based number of the stage after this one.
+                    num2 = j + 2;
+                }
+            }
+            // Compared with the stage count of the opened chapter. With 5 stages and all
             // passed, 6 becomes 5.
             if (num2 > num4)
             {
