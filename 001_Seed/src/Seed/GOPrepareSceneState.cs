@@ -275,9 +275,8 @@ namespace Seed
                     {
                         PlayerObject target = ObjectContainer.GetPlayerObject(con.ownerId);
                         int npcid = int.Parse(SysDef.GetConfig("maincity_map_portal"));
-                        // target is not null-checked; an NPC collider whose owner is not in the
-                        // container throws here.
-                        if (npcid != target.actorData.clientId)
+                        // An NPC collider whose owner is not in the container is ignored.
+                        if (target != null && npcid != target.actorData.clientId)
                         {
                             TaskMgr.Instance.ClickNpc(target.actorData.clientId);
                         }
@@ -379,7 +378,7 @@ namespace Seed
                     {
                         PlayerObject target = ObjectContainer.GetPlayerObject(con.ownerId);
                         int npcid = int.Parse(SysDef.GetConfig("maincity_map_portal"));
-                        if (npcid == target.actorData.clientId)
+                        if (target != null && npcid == target.actorData.clientId)
                         {
                             TaskMgr.Instance.FinishNavGotoOtherMap(0,string.Empty);
                         }
