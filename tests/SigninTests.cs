@@ -263,6 +263,19 @@ namespace Tests
         }
 
         [Fact]
+        public void A_server_list_with_no_used_servers_offers_the_first_open_one()
+        {
+            using (GameRun run = new GameRun(server => server.Http["obsidian/GetPartitionListByToken"] = "{\"all\": ["
+                + "{\"id\": 1, \"ip\": \"127.0.0.1:" + server.GamePort + "\", \"name\": \"Server 1\", \"status\": 1, \"maintain\": 0, \"content\": \"\"}]}"))
+            {
+                Assert.True(run.RunUntil(LoginShown));
+                Assert.True(Host.Click("UI Root/JapanLoginDialog/JapanLoginDialog_start"));
+                Assert.True(run.RunUntil(ServerListShown));
+                Assert.Equal("Server 1", LoginMainUI.Instance.serverNameLab.text);
+            }
+        }
+
+        [Fact]
         public void A_refused_or_dropped_game_server_connection_shows_the_connect_error_and_goes_back_to_the_login()
         {
             using (GameRun run = new GameRun(server => server.Http["obsidian/GetPartitionListByToken"] = server.Http["obsidian/GetPartitionListByToken"].Replace(":" + server.GamePort, ":1")))

@@ -581,7 +581,7 @@ namespace Seed
                 ConnectingFrame.EndConnect();
                 return;
             }
-            if (LoginAndRegisterDialog.Instance != null && LoginAndRegisterDialog.Instance.Login_Password.value == "obsidian")
+            if (Debug.isDebugBuild && LoginAndRegisterDialog.Instance != null && LoginAndRegisterDialog.Instance.Login_Password.value == "obsidian")
             {
                 int i = 0;
                 if (int.TryParse(LoginAndRegisterDialog.Instance.Login_Name.value, out i))
@@ -885,7 +885,7 @@ namespace Seed
                 arr = SeedJsonTool.ReadJsonList(login.text, "history");
                 if (arr == null)
                 {
-                    login = null;
+                    historyList.Clear();
                 }
                 else
                 {
