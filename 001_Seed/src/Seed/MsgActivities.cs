@@ -310,7 +310,7 @@ namespace Seed
                 {
                     if (ID != 0)
                     {
-                        int num2 = (int)jsonobject.GetNumber("id");
+                        int num2 = (int)jsonobject.GetNumberOrStr("id");
                         if (num2 == ID)
                         {
                             return text;
