@@ -17,7 +17,7 @@ namespace Tests
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 4, 127, new pve.MatchRequestRewardResponse
             {
                 current = { 915001, 915002, 915003 },
-                first = { 915003 },
+                first = { 915002, 915003, 915001 },
                 roles =
                 {
                     new pve.MatchRequestRewardResponse.RewardRole { role_id = 10001, nickname = "Aki", career = 1, damage = 52000 },
@@ -67,7 +67,7 @@ namespace Tests
                 Assert.True(Answered(run, () => Host.Find("UI Root/CounterpartReward") != null));
                 Assert.Equal(915003, Sent<pve.GetMatchMapReward>(run, 4, 129).drop_id);
                 Assert.Null(Host.Find("UI Root/CounterpartThroughReward"));
-                Assert.Equal("Silver Ore", Text("UI Root/CounterpartReward/middleReward/Name"));
+                Assert.Equal("Gold Ore Shard", Text("UI Root/CounterpartReward/middleReward/Name"));
                 Assert.Equal(0, SentCount(run, 4, 2));
                 Assert.True(Host.Click("UI Root/CounterpartReward/CounterpartReward_close"));
                 Assert.True(run.RunUntil(InTown));

@@ -650,9 +650,9 @@ namespace Seed
                 {
                     CounterpartMgr.Instance.isFirstThrough = true;
                     CounterpartMgr.Instance.firstReward.Clear();
-                    dropInfo drop0 = CounterpartMgr.Instance.getDropInfo(response.current[0]);
-                    dropInfo drop1 = CounterpartMgr.Instance.getDropInfo(response.current[1]);
-                    dropInfo drop2 = CounterpartMgr.Instance.getDropInfo(response.current[2]);
+                    dropInfo drop0 = CounterpartMgr.Instance.getDropInfo(response.first[0]);
+                    dropInfo drop1 = CounterpartMgr.Instance.getDropInfo(response.first[1]);
+                    dropInfo drop2 = CounterpartMgr.Instance.getDropInfo(response.first[2]);
                     CounterpartMgr.Instance.firstReward.Add(drop0);
                     CounterpartMgr.Instance.firstReward.Add(drop1);
                     CounterpartMgr.Instance.firstReward.Add(drop2);
