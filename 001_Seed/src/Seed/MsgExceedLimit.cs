@@ -148,7 +148,10 @@ namespace Seed
         {
             Debuger.Log("ResponseExceedLimitRefresh");
             MonsterRefresh monsterRefresh = SysUtil.DeserializeProtobuf<MonsterRefresh>(msg.Value);
-            ActivityMainUIFrame.Instance.SetBossHpVisility(true);
+            if (ActivityMainUIFrame.Instance != null)
+            {
+                ActivityMainUIFrame.Instance.SetBossHpVisility(true);
+            }
             ExceedLimitSceneState state = App.game.sceneMgr.State as ExceedLimitSceneState;
             
             int cnt = monsterRefresh.monsters.Count;
