@@ -237,7 +237,7 @@ namespace Seed
         {
             // While a batch claim is running (gettingMails), the overlay is not started per mail
             // so it is not toggled for each request; the response applies the same check.
-            if (!MailFrame.Instance.gettingMails)
+            if (MailFrame.Instance == null || !MailFrame.Instance.gettingMails)
             {
                 ConnectingFrame.StartConnect();
             }
@@ -251,7 +251,7 @@ namespace Seed
         /// <summary> 领取附件返回 </summary>
         public static void ReceiveAttachmentResponse(NetMsg msg)
         {
-            if (!MailFrame.Instance.gettingMails)
+            if (MailFrame.Instance == null || !MailFrame.Instance.gettingMails)
             {
                 ConnectingFrame.EndConnect();
             }
@@ -274,7 +274,10 @@ namespace Seed
             }
             // hasResponsed is set whether or not the claim succeeded, so a waiting batch can send
             // its next request.
-            MailFrame.Instance.hasResponsed = true;
+            if (MailFrame.Instance != null)
+            {
+                MailFrame.Instance.hasResponsed = true;
+            }
         }
 
         /// <summary> 是否拥有新邮件 </summary>
