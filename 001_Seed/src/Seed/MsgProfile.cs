@@ -249,14 +249,14 @@ namespace Seed
             {
                 for (int i = 0; i < data.gild_list.Count; i++)
                 {
-                    App.game.localUserData.gildData.Add((int)data.gild_list[i].position_type, data.gild_list[i].level);
+                    App.game.localUserData.gildData[(int)data.gild_list[i].position_type] = data.gild_list[i].level;
                 }
             }
             else
             {
                 for (int i = 0; i < 6; i++)
                 {
-                    App.game.localUserData.gildData.Add(i + 1, 0);
+                    App.game.localUserData.gildData[i + 1] = 0;
                 }
                 for (int i = 0; i < data.gild_list.Count; i++)
                 {
