@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 namespace Seed
@@ -71,12 +72,12 @@ namespace Seed
             }
 
             string[] strs = SysDef.GetConfig("camera_rotation_pve").Split(',');
-            Vector3 dir = new Vector3(float.Parse(strs[0]), float.Parse(strs[1]), float.Parse(strs[2]));
+            Vector3 dir = new Vector3(float.Parse(strs[0], CultureInfo.InvariantCulture), float.Parse(strs[1], CultureInfo.InvariantCulture), float.Parse(strs[2], CultureInfo.InvariantCulture));
 
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = dir;
 
             string field = SysDef.GetConfig("camera_fieldOfView_pve");
-            float fov = float.Parse(field);
+            float fov = float.Parse(field, CultureInfo.InvariantCulture);
 
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = fov;
         }

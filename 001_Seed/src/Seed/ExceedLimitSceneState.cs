@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 namespace Seed
@@ -140,17 +141,17 @@ namespace Seed
 
 
             string[] strs = SysDef.GetConfig("camera_rotation_boss").Split(',');
-            Vector3 dir = new Vector3(float.Parse(strs[0]), float.Parse(strs[1]), float.Parse(strs[2]));
+            Vector3 dir = new Vector3(float.Parse(strs[0], CultureInfo.InvariantCulture), float.Parse(strs[1], CultureInfo.InvariantCulture), float.Parse(strs[2], CultureInfo.InvariantCulture));
 
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = dir;
 
             string field = SysDef.GetConfig("camera_fieldOfView_boss");
-            float fov = float.Parse(field);
+            float fov = float.Parse(field, CultureInfo.InvariantCulture);
 
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = fov;
 
             string[] strs_pos = SysDef.GetConfig("camera_position_boss").Split(',');
-            App.game.sceneMgr.sceneCamera.boss_position = new Vector3(float.Parse(strs_pos[0]), float.Parse(strs_pos[1]), float.Parse(strs_pos[2]));
+            App.game.sceneMgr.sceneCamera.boss_position = new Vector3(float.Parse(strs_pos[0], CultureInfo.InvariantCulture), float.Parse(strs_pos[1], CultureInfo.InvariantCulture), float.Parse(strs_pos[2], CultureInfo.InvariantCulture));
         }
 
         /// <summary>

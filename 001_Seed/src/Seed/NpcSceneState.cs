@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 namespace Seed
@@ -95,9 +96,9 @@ namespace Seed
         private void initCamera()
         {
             string[] strs = SysDef.GetConfig("camera_rotation_city").Split(',');
-            Vector3 dir = new Vector3(float.Parse(strs[0]), float.Parse(strs[1]), float.Parse(strs[2]));
+            Vector3 dir = new Vector3(float.Parse(strs[0], CultureInfo.InvariantCulture), float.Parse(strs[1], CultureInfo.InvariantCulture), float.Parse(strs[2], CultureInfo.InvariantCulture));
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = dir;
-            float fov = float.Parse(SysDef.GetConfig("camera_fieldOfView_city"));
+            float fov = float.Parse(SysDef.GetConfig("camera_fieldOfView_city"), CultureInfo.InvariantCulture);
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = fov;
         }
 

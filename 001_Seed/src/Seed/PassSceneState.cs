@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 namespace Seed
@@ -78,16 +79,16 @@ namespace Seed
       // throw on indexing and non-numbers throw in float.Parse.
       Vector3 pveCamera_rotation = new Vector3
       (
-        float.Parse(values[0]),
-        float.Parse(values[1]),
-        float.Parse(values[2])
+        float.Parse(values[0], CultureInfo.InvariantCulture),
+        float.Parse(values[1], CultureInfo.InvariantCulture),
+        float.Parse(values[2], CultureInfo.InvariantCulture)
       );
       App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = pveCamera_rotation;
 
       string fieldOfView = SysDef.GetConfig("camera_fieldOfView_pve");
-      // float.Parse follows the current culture, so a config value like "45.5" parses differently
+      // float.Parse uses the invariant culture, so a config value like "45.5" parses the same
       // where the decimal separator is a comma.
-      float pveCamera_fieldOfView = float.Parse(fieldOfView);
+      float pveCamera_fieldOfView = float.Parse(fieldOfView, CultureInfo.InvariantCulture);
       App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = pveCamera_fieldOfView;
     }
   }

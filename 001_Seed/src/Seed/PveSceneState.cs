@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using System.Collections.Generic;
 
@@ -172,10 +173,10 @@ namespace Seed
             // IndexOutOfRangeException and a non-number throws FormatException.
             string[] arr = SysDef.GetConfig("camera_rotation_pve").Split(',');
 
-            Vector3 rotation = new Vector3(float.Parse(arr[0]), float.Parse(arr[1]), float.Parse(arr[2]));
+            Vector3 rotation = new Vector3(float.Parse(arr[0], CultureInfo.InvariantCulture), float.Parse(arr[1], CultureInfo.InvariantCulture), float.Parse(arr[2], CultureInfo.InvariantCulture));
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = rotation;
             string fieldOfViewValue = SysDef.GetConfig("camera_fieldOfView_pve");
-            float fieldOfView = float.Parse(fieldOfViewValue);
+            float fieldOfView = float.Parse(fieldOfViewValue, CultureInfo.InvariantCulture);
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = fieldOfView;
         }
 

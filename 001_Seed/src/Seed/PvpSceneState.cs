@@ -1,3 +1,4 @@
+using System.Globalization;
 using pvp;
 using UnityEngine;
 
@@ -68,10 +69,10 @@ namespace Seed
             }
             string[] arr = SysDef.GetConfig("camera_rotation_pvp").Split(',');
 
-            Vector3 rotation = new Vector3(float.Parse(arr[0]), float.Parse(arr[1]), float.Parse(arr[2]));
+            Vector3 rotation = new Vector3(float.Parse(arr[0], CultureInfo.InvariantCulture), float.Parse(arr[1], CultureInfo.InvariantCulture), float.Parse(arr[2], CultureInfo.InvariantCulture));
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = rotation;
             string fieldOfViewValue = SysDef.GetConfig("camera_fieldOfView_pvp");
-            float fieldOfView = float.Parse(fieldOfViewValue);
+            float fieldOfView = float.Parse(fieldOfViewValue, CultureInfo.InvariantCulture);
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = fieldOfView;
         }
 

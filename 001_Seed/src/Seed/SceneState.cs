@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -134,10 +135,10 @@ namespace Seed
             // Parsing assumes at least three numeric comma-separated values. A shorter or
             // non-numeric config entry throws here.
             String[] results = SysDef.GetConfig("camera_rotation_samsara").Split(',');
-            Vector3 cameraOrientation = new Vector3(float.Parse(results[0]), float.Parse(results[1]), float.Parse(results[2]));
+            Vector3 cameraOrientation = new Vector3(float.Parse(results[0], CultureInfo.InvariantCulture), float.Parse(results[1], CultureInfo.InvariantCulture), float.Parse(results[2], CultureInfo.InvariantCulture));
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = cameraOrientation;
             string fieldOfView = SysDef.GetConfig("camera_fieldOfView_samsara");
-            float value = float.Parse(fieldOfView);
+            float value = float.Parse(fieldOfView, CultureInfo.InvariantCulture);
 
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = value;
         }
@@ -258,15 +259,15 @@ namespace Seed
             }
 
             String[] results = SysDef.GetConfig("camera_position_samsara_select").Split(',');
-            Vector3 cameraPosition = new Vector3(float.Parse(results[0]), float.Parse(results[1]), float.Parse(results[2]));
+            Vector3 cameraPosition = new Vector3(float.Parse(results[0], CultureInfo.InvariantCulture), float.Parse(results[1], CultureInfo.InvariantCulture), float.Parse(results[2], CultureInfo.InvariantCulture));
             App.game.sceneMgr.sceneCamera.MainCamera.transform.position = cameraPosition;
 
             String[] content = SysDef.GetConfig("camera_rotation_samsara_select").Split(',');
-            Vector3 cameraRotaiton = new Vector3(float.Parse(content[0]), float.Parse(content[1]), float.Parse(content[2]));
+            Vector3 cameraRotaiton = new Vector3(float.Parse(content[0], CultureInfo.InvariantCulture), float.Parse(content[1], CultureInfo.InvariantCulture), float.Parse(content[2], CultureInfo.InvariantCulture));
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = cameraRotaiton;
 
             string fieldOfView = SysDef.GetConfig("camera_fieldOfView_samsara_select");
-            float value = float.Parse(fieldOfView);
+            float value = float.Parse(fieldOfView, CultureInfo.InvariantCulture);
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = value;
         }
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 namespace Seed
@@ -72,10 +73,10 @@ namespace Seed
             // Expects three comma-separated numbers, x,y,z in degrees; fewer or non-numeric values
             // throw.
             var param = SysDef.GetConfig("camera_rotation_pvp").Split(',');
-            Vector3 rotation = new Vector3(float.Parse(param[0]), float.Parse(param[1]), float.Parse(param[2]));
+            Vector3 rotation = new Vector3(float.Parse(param[0], CultureInfo.InvariantCulture), float.Parse(param[1], CultureInfo.InvariantCulture), float.Parse(param[2], CultureInfo.InvariantCulture));
             App.game.sceneMgr.sceneCamera.MainCamera.transform.localEulerAngles = rotation;
             var fieldofview = SysDef.GetConfig("camera_fieldOfView_pvp");
-            float CamFieldOfView = float.Parse(fieldofview);
+            float CamFieldOfView = float.Parse(fieldofview, CultureInfo.InvariantCulture);
             App.game.sceneMgr.sceneCamera.MainCamera.GetComponent<Camera>().fieldOfView = CamFieldOfView;
         }
     }
