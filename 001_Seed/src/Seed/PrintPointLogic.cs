@@ -307,7 +307,8 @@ namespace Seed
                     for(int j = (int)jsonObject[roleIds[i] + "_hasSent"].Number, jmax = jsonObject[roleIds[i]].Array.Length;j<jmax;j++)
                     {
                         JSONValue jsonValue1 = new JSONValue(JSONValueType.String);
-                        jsonValue1.Str = jsonObject[roleIds[i]].Array[j].Str;
+                        JSONValue entry = jsonObject[roleIds[i]].Array[j];
+                        jsonValue1.Str = entry.Type == JSONValueType.Number ? entry.Number.ToString() : entry.Str;
                         jsonValue.Obj.Add((j + 1+plus).ToString(), jsonValue1);
                         num++;
                     }
