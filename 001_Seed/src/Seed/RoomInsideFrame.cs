@@ -340,9 +340,8 @@ namespace Seed
 
         public void ChangeSeat(long userId, int SideId)
         {
-            // If no empty seat on the target side exists, the index stays 0 and the user is copied
-            // into the first seat.
-            int oldIndex = 0;
+            // If no empty seat on the target side exists, the index stays -1 and nothing moves.
+            int oldIndex = -1;
             for (int i = 0; i < RoomInside.Instance.SeatList.Count; i++)
             {
                 RoomInsideItem item = RoomInside.Instance.SeatList[i];
@@ -352,13 +351,14 @@ namespace Seed
                     break;
                 }
             }
+            if (oldIndex == -1)
+                return;
             foreach (RoomInsideItem item in RoomInside.Instance.SeatList)
             {
                 if (item.ID == userId)
                 {
-                    // Only identity, level, mark and master flags move to the new seat; head icon
-                    // and name move too, but VIP, fight value and server stay on the old seat
-                    // object.
+                    // Identity, level, mark and master flags move to the new seat; head icon,
+                    // name, VIP, fight value and server move too.
                     RoomInside.Instance.SeatList[oldIndex].ID = item.ID;
                     RoomInside.Instance.SeatList[oldIndex].HeadIcon = item.HeadIcon;
                     RoomInside.Instance.SeatList[oldIndex].Name = item.Name;
@@ -366,6 +366,15 @@ namespace Seed
                     RoomInside.Instance.SeatList[oldIndex].Level = item.Level;
                     RoomInside.Instance.SeatList[oldIndex].Mark = item.Mark;
                     RoomInside.Instance.SeatList[oldIndex].IsMaster = item.IsMaster;
+                    RoomInside.Instance.SeatList[oldIndex].FightValue = item.FightValue;
+                    RoomInside.Instance.SeatList[oldIndex].Server = item.Server;
+                    RoomInside.Instance.SeatList[oldIndex].vip.localScale = item.vip.localScale;
+                    UISprite[] fromSprites = item.vip.gameObject.GetComponentsInChildren<UISprite>(true);
+                    UISprite[] toSprites = RoomInside.Instance.SeatList[oldIndex].vip.gameObject.GetComponentsInChildren<UISprite>(true);
+                    for (int s = 0; s < fromSprites.Length && s < toSprites.Length; s++)
+                    {
+                        toSprites[s].spriteName = fromSprites[s].spriteName;
+                    }
                     if (userId == App.game.localUserData.UserID)
                         Owner = RoomInside.Instance.SeatList[oldIndex];
 
