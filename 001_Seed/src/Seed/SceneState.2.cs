@@ -222,8 +222,12 @@ namespace Seed
             //如果没有加载顺序，用默认的加载顺序预加载资源
             if(resourceLoadOrder.Count == 0)
             {
-                // With no order given, one empty group name is reported so subclasses still get
-                // both callbacks once.
+                this.resourceLoadOrder.AddRange(this.preloadResourceMap.Keys);
+            }
+            if(resourceLoadOrder.Count == 0)
+            {
+                // With no order and no resources, one empty group name is reported so subclasses
+                // still get both callbacks once.
                 this.resourceLoadOrder.Add(string.Empty);
                 this.OnResourceLoaded((string)this.resourceLoadOrder[0]);
                 this.OnAllResourcesLoaded();
