@@ -102,7 +102,7 @@ namespace Seed
             {
                 App.game.guiMgr.UnRegisterFrame("ResourceTask", false);
             }
-            WinTap.Instance.OnActive(1);
+            WinTap.Instance.OnActive(0);
             TaskDailyFrame.Register();
             App.game.guiMgr.ShowFrame("DailyTask");
             // Refresh runs after ShowFrame, because TaskDailyFrame.Instance is only set once the
