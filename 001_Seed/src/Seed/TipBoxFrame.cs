@@ -38,20 +38,21 @@ namespace Seed
         {
             instance = this;
 
-            // The callback runs before Close, so a callback that opens a new TipBox has its frame
-            // closed straight after.
+            // Close runs before the callback, so a callback may open a new TipBox.
             App.game.guiMgr.RegisterEvent("TIPBOX_CANCEL", (e) =>
             {
-                if (onCancel != null)
-                    onCancel();
+                Action callback = onCancel;
                 Close();
+                if (callback != null)
+                    callback();
             });
 
             App.game.guiMgr.RegisterEvent("TIPBOX_CONFIRM", (e) =>
             {
-                if (onConfirm != null)
-                    onConfirm();
+                Action callback = onConfirm;
                 Close();
+                if (callback != null)
+                    callback();
             });
 
             App.game.guiMgr.RegisterEvent("TIPBOX_CLOSE", (e) =>
