@@ -30,6 +30,7 @@ public class SingleMapController : MonoBehaviour
         for (int i = 0, j = this.Icon_Normal.Length; i < j; i++)
         {
             this.Icon_Normal[i].gameObject.SetActive(false);
+            this.Icon_Dark[i].gameObject.SetActive(true);
             this.Icon_Effect[i].gameObject.SetActive(false);
             if (this.Road_Current[i] != null)
             {
