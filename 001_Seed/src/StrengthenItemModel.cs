@@ -144,7 +144,8 @@ public class StrengthenItemModel
                     item.description = info.description;
                     item.name = info.name;
                     item.tag = info.tag;
-                    IWantStrongerView.Instance.UpdateViewState();
+                    if (IWantStrongerView.Instance != null)
+                        IWantStrongerView.Instance.UpdateViewState();
                 }
             }
         }
