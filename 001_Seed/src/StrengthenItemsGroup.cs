@@ -239,6 +239,10 @@ public class StrengthenItemsGroup : MonoBehaviour {
         }
 
         maxPageNum = itemsID.Count;
+        if (currentPageNum < 0)
+        {
+            currentPageNum = 0;
+        }
 
     }
 
