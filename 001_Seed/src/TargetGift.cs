@@ -77,7 +77,14 @@ public class TargetGift : MonoBehaviour
 		{
 			// This indexes itemList by position, while AddItem keys it by uiId, so uiIds must run
 			// 0 to Count-1.
-			this.SetInfo(this.itemList[i].GetComponent<TargetGiftItem>(), infoList[i], i);
+			if (this.itemList.ContainsKey(i))
+			{
+				this.SetInfo(this.itemList[i].GetComponent<TargetGiftItem>(), infoList[i], i);
+			}
+			else
+			{
+				this.AddItem(infoList[i], i);
+			}
 		}
 		int count2 = this.itemList.Count;
 		// Rows past the new count are destroyed. The bottom shrinks only while three or more rows
