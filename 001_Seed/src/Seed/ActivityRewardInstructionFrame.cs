@@ -52,18 +52,17 @@ namespace Seed
 
 		private void ActivityRewardInstruction_Tooltips(string msg)
 		{
-			// msg has the form built in setReward, quality,type,row,column. Note that element 0 is
-			// read as type here and element 1 as quality.
+			// msg has the form built in setReward: item id, type, row, column.
 			string[] array = msg.Split(',');
-			int type = int.Parse(array[0]);
-			int quality = int.Parse(array[1]);
-			int num = int.Parse(array[2]);
-			int num2 = int.Parse(array[3]);
-			Vector3 itemTipsPosition = ActivityRewardInstruction.Instance.getItemTipsPosition(num, num2);
+			int itemId = int.Parse(array[0]);
+			int type = int.Parse(array[1]);
+			int row = int.Parse(array[2]);
+			int column = int.Parse(array[3]);
+			Vector3 itemTipsPosition = ActivityRewardInstruction.Instance.getItemTipsPosition(row, column);
 			// Vector3.zero means no position was found, so no tooltip is shown.
 			if (itemTipsPosition != Vector3.zero)
 			{
-				ToolTipsMgr.Instance.CreateItemTips(type, itemTipsPosition, quality);
+				ToolTipsMgr.Instance.CreateItemTips(itemId, itemTipsPosition, type);
 			}
 		}
 
@@ -88,16 +87,16 @@ namespace Seed
 				JSONArray array3 = JSONObject.Parse(array[i].ToString()).GetArray("package");
 				for (int j = 0; j < array3.Length; j++)
 				{
-					// Each package entry is a type, quality, count array whose values are parsed
+					// Each package entry is a type, item id, count array whose values are parsed
 					// from strings; a non-numeric value throws.
 					JSONArray array4 = JSONArray.Parse(array3[j].ToString());
 					int type = int.Parse(array4[0].Str);
-					int quality = int.Parse(array4[1].Str);
+					int itemId = int.Parse(array4[1].Str);
 					int count = int.Parse(array4[2].Str);
-					string qualityBg = CommonTools.GetPackageQualityBg(quality, type);
-					string packageResIconName = CommonTools.GetPackageResIconName(type, quality);
-					string packageResName = CommonTools.GetPackageResName(type, quality);
-					string tipsInput = quality + "," + type + "," + i + "," + j;
+					string qualityBg = CommonTools.GetPackageQualityBg(itemId, type);
+					string packageResIconName = CommonTools.GetPackageResIconName(type, itemId);
+					string packageResName = CommonTools.GetPackageResName(type, itemId);
+					string tipsInput = itemId + "," + type + "," + i + "," + j;
 					ActivityRewardInstruction.Instance.addRewardItemOfFirstGift(i, qualityBg, packageResIconName, packageResName, count, tipsInput);
 				}
 			}
