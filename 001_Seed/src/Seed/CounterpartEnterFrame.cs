@@ -254,20 +254,20 @@ namespace Seed
         /// </summary>
         public void showTitle()
         {
-            int num = 0;
-            int num2 = 1;
+            int titleId = 0;
+            int customNo = 1;
             int count = CounterpartMgr.Instance.allTitles.Count;
-            int num4 = 0;
+            int customCount = 0;
             for (int i = 1; i <= count; i++)
             {
                 this.tempTitle = CounterpartMgr.Instance.getTitleInfoById(i);
-                num4 = this.tempTitle.customs.Count;
+                customCount = this.tempTitle.customs.Count;
                 this.tempTitle.current = 0;
                 if (this.tempTitle.pass)
                 {
-                    num = i;
+                    titleId = i;
                 }
-                for (int j = 0; j < num4; j++)
+                for (int j = 0; j < customCount; j++)
                 {
                     if (this.tempTitle.customs[j].pass)
                     {
@@ -280,31 +280,31 @@ namespace Seed
             }
             // Moves past the last passed chapter, but not beyond the final one. With nothing
             // passed, 0 becomes 1.
-            if (num < count)
+            if (titleId < count)
             {
-                num++;
+                titleId++;
             }
-            this.tempTitle = CounterpartMgr.Instance.getTitleInfoById(num);
-            num4 = this.tempTitle.customs.Count;
-            num2 = 1;
-            for (int j = 0; j < num4; j++)
+            this.tempTitle = CounterpartMgr.Instance.getTitleInfoById(titleId);
+            customCount = this.tempTitle.customs.Count;
+            customNo = 1;
+            for (int j = 0; j < customCount; j++)
             {
                 if (this.tempTitle.customs[j].pass)
                 {
                     // 1-based number of the stage after this one.
-                    num2 = j + 2;
+                    customNo = j + 2;
                 }
             }
             // Compared with the stage count of the opened chapter. With 5 stages and all
             // passed, 6 becomes 5.
-            if (num2 > num4)
+            if (customNo > customCount)
             {
-                num2--;
+                customNo--;
             }
-            this.showCustom(num);
-            CounterpartMgr.Instance.TitleID = num;
-            CounterpartEnter.Instance.TitleIndex = num;
-            this.CounterpartEnter_custom(num2.ToString());
+            this.showCustom(titleId);
+            CounterpartMgr.Instance.TitleID = titleId;
+            CounterpartEnter.Instance.TitleIndex = titleId;
+            this.CounterpartEnter_custom(customNo.ToString());
         }
 
         /// <summary>
