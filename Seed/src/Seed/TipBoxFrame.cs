@@ -41,18 +41,16 @@ namespace Seed
             // Close runs before the callback, so a callback may open a new TipBox.
             App.game.guiMgr.RegisterEvent("TIPBOX_CANCEL", (e) =>
             {
-                Action callback = onCancel;
                 Close();
-                if (callback != null)
-                    callback();
+                if (onCancel != null)
+                    onCancel();
             });
 
             App.game.guiMgr.RegisterEvent("TIPBOX_CONFIRM", (e) =>
             {
-                Action callback = onConfirm;
                 Close();
-                if (callback != null)
-                    callback();
+                if (onConfirm != null)
+                    onConfirm();
             });
 
             App.game.guiMgr.RegisterEvent("TIPBOX_CLOSE", (e) =>
