@@ -334,6 +334,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Without_the_stamina_the_world_boss_costs_enter_opens_the_stamina_purchase_and_after_buying_it_enters()
+        {
+            using (GameRun run = new GameRun(server => GameRun.Reply(server, 32, 19, new battle.BossPageResponse { stamina = 0, time = -1800, interval_time = 3600 })))
+            {
+                run.EnterMainCity();
+                OpenWorldBoss(run);
+                Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Enter"));
+                Assert.NotNull(WorldBossStaminaFrame.Instance);
+                Assert.Equal(0, SentCount(run, 32, 2));
+                Assert.True(Host.Click("UI Root/WorldBossStamina/WorldBossStamina_Buy"));
+                Assert.True(Answered(run, () => WorldBossStaminaFrame.Instance == null));
+                Assert.True(Host.Click("UI Root/WorldBoss/WorldBoss_Enter"));
+                Assert.True(run.RunUntil(() => App.game.sceneMgr.State is BossSceneState));
+            }
+        }
+
+        [Fact]
         public void Before_the_world_boss_comes_out_and_after_it_is_over_the_lobby_refuses_to_find_a_team()
         {
             using (GameRun run = new GameRun(server => GameRun.Reply(server, 32, 19, new battle.BossPageResponse { stamina = 5, time = 600, interval_time = 3600 })))

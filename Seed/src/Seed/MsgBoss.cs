@@ -544,6 +544,7 @@ namespace Seed
                             // The check is on WorldBossFrame, but the text is written through
                             // WorldBoss.Instance.
                             WorldBoss.Instance.staminaNum.text = response.value.ToString();
+                            WorldBossFrame.Instance.totalStamina = response.value;
                         }
                         if (BossTeamFrame.Instance != null)
                         {

@@ -70,7 +70,7 @@ namespace Seed
         bool isNext = false;
         bool isOver = false;
         int needStamina = 0;
-        int totalStamina = 0;
+        public int totalStamina = 0;
         float matchTime = 0f;
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Seed
         private void WorldBoss_Enter(string msg)
         {
             // When stamina is lower than the cost, the buy-stamina frame opens instead of
-            // entering. needStamina is never assigned here and stays 0.
+            // entering. needStamina is the activity's stamina cost.
             if (totalStamina - needStamina < 0)
             {
                 WorldBossStaminaFrame.Register();
@@ -430,6 +430,7 @@ namespace Seed
 
             WorldBoss.Instance.SetShowItems(imgNameList[0], imgNameList[1], imgNameList[2]);
             WorldBoss.Instance.SetCostNum(jsonData.GetArray("stamina")[0].Str);
+            needStamina = System.Int32.Parse(jsonData.GetArray("stamina")[0].Str);
             acitivtyText = jsonData.GetString("describe");
 
         }
