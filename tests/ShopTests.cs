@@ -211,6 +211,8 @@ namespace Tests
             {
                 Open(run, "Area1/Activity");
                 Assert.True(run.RunUntil(() => Answered(run, 32, 0, 2)));
+                // The coin dungeon's order number, 10, is the largest, so it is the first row.
+                Assert.Equal(ActivityList.Instance.activityItem.transform.localPosition, Host.Find("UI Root/ActivityList/activity13,8").transform.localPosition);
                 Assert.Equal("x2", Text("ActivityList/activity18,5/rate"));
                 Assert.Equal("12:00-14:00", Text("ActivityList/activity15,3/openTime"));
 

@@ -168,8 +168,7 @@ namespace Seed
                 ActivityInfo item = new ActivityInfo(num, activities[i]);
                 list2.Add(item);
             }
-            // The comparison is on decimal strings, so 10 sorts before 9; the list is then read
-            // backwards, so the largest string comes first.
+            // The list is sorted by order number, then read backwards, so the largest comes first.
             list2.Sort(new Comparison<ActivityInfo>(MsgActivities.SortByOrder));
             for (int j = list2.Count - 1; j >= 0; j--)
             {
@@ -180,7 +179,7 @@ namespace Seed
 
         public static int SortByOrder(ActivityInfo a, ActivityInfo b)
         {
-            return string.Compare(a.orderID.ToString(), b.orderID.ToString());
+            return a.orderID.CompareTo(b.orderID);
         }
 
         private static void initActivityListFrame(List<string> activities)
