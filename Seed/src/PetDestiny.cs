@@ -107,10 +107,11 @@ public class PetDestiny : MonoBehaviour
         panCtrl.SetBottomByObjsTotalLength(GetDisplayAreaHeight());
     }
     /// <summary>
-    /// Throws when no bond blocks exist.
+    /// With no bond blocks, the area is the attribute background alone.
     /// </summary>
     public int GetDisplayAreaHeight()
     {
+        if (petDestinyList.Count == 0) return omniAttribBG.height;
         return (int)(omniAttribBG.transform.localPosition.y - petDestinyList[petDestinyList.Count - 1].transform.localPosition.y + petDestinyList[petDestinyList.Count - 1].GetComponent<UISprite>().height);
     }
 

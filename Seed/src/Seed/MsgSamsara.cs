@@ -257,10 +257,8 @@ namespace Seed
                 {
                     sceneState.floorLastHp = curPlayer.actorData.HPMAX;
                 }
+                SamsaraTowerRewardFrame.Instance.SetDesc(App.game.multiLangMgr.GetText(700515, ((int)(sceneState.floorLastHp * 100f / curPlayer.actorData.HPMAX)).ToString()));
             }
-            // curPlayer is used here outside the null check above, so it must exist when this
-            // reply arrives.
-            SamsaraTowerRewardFrame.Instance.SetDesc(App.game.multiLangMgr.GetText(700515, ((int)(sceneState.floorLastHp * 100f / curPlayer.actorData.HPMAX)).ToString()));
             Debuger.Log("ResponseClearReward");
         }
 

@@ -249,8 +249,8 @@ namespace Seed
             starparmdic.Add(star_type3, star_value3);
         }
         /// <summary>
-        /// Moves on to the next goal entry. Past the last entry, or with empty text01, the Split
-        /// index throws.
+        /// Moves on to the next goal entry. Past the last entry the Split index throws; an empty
+        /// text01 leaves the goal text as it is, as in InitGoal.
         /// </summary>
         public void SwitchGoal()
         {
@@ -260,7 +260,10 @@ namespace Seed
             goalId++;
             goalType = int.Parse(goalTypes.Split(',')[goalId]);
             goalCondition = int.Parse(goalConditions.Split(',')[goalId]);
-            goalMultiLang = int.Parse(goalMultiLangs.Split(',')[goalId]);
+            if (!string.IsNullOrEmpty(goalMultiLangs))
+            {
+                goalMultiLang = int.Parse(goalMultiLangs.Split(',')[goalId]);
+            }
         }
 
         public void UpdateGoal()
@@ -367,7 +370,7 @@ namespace Seed
             }
         }
         /// <summary>
-        /// Star count equals the number of true flags; with none true, Star is left unchanged.
+        /// Star count equals the number of true flags.
         /// </summary>
         void compute_star()
         {
@@ -399,6 +402,10 @@ namespace Seed
                 if (contentstar_value3 == true && contentstar_value2 == false && contentstar_value1 == false)
                 {
                     App.game.simulationMgr.SinglePveDataIns.Star = 1;
+                }
+                if (contentstar_value3 == false && contentstar_value2 == false && contentstar_value1 == false)
+                {
+                    App.game.simulationMgr.SinglePveDataIns.Star = 0;
                 }
         }
     }

@@ -129,11 +129,7 @@ namespace Seed
         Null = 0,
         MP = 1,
         MPPercent = 2,
-        /// <summary>
-        /// HPPercent shares the value 2 with MPPercent, so the two cannot be told apart at runtime
-        /// and ToString may return either name.
-        /// </summary>
-        HPPercent = 2,
+        HPPercent = 3,
     }
 
     public enum SkillEffectTypeE
